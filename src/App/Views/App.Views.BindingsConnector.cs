@@ -1,0 +1,96 @@
+namespace App.Views
+{
+    internal sealed partial class BindingsConnector : EditorControlBase, System.Windows.Markup.IComponentConnector
+    {
+        public override string Save()
+        {
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32036), FirstNameGroup);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32040), AddressGroup);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32044), CommonNameGroup);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32048), BirthDateGroup);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32052), GroupBoxAttributes5);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32056), GroupBoxAttributes4);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32060), GroupBoxAttributes10);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32064), GroupBoxAttributes9);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32068), EmailGroup);
+            ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32072), GroupBoxAttributes7);
+
+            if ((SharedSlot25.StringEquals(SharedSlot59.GetText(FirstNameBox), HolderType059.GetName(CurrentStaff), (System.StringComparison)ResourceBinaryReader.ReadInt32(32076)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32080))
+                Holder106.SetFirstName(CurrentStaff, SharedSlot59.GetText(FirstNameBox));
+
+            if ((SharedSlot25.StringEquals(SharedSlot59.GetText(LastNameBox), HolderType059.GetName(CurrentStaff), (System.StringComparison)ResourceBinaryReader.ReadInt32(32084)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32088))
+                InstanceHolder992.SetLastName(CurrentStaff, SharedSlot59.GetText(LastNameBox));
+
+            if ((SharedSlot25.StringEquals(SharedSlot59.GetText(CommonNameBox), HolderType059.GetName(CurrentStaff), (System.StringComparison)ResourceBinaryReader.ReadInt32(32092)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32096))
+                InstanceHolder26.SetCommonName(CurrentStaff, SharedSlot59.GetText(CommonNameBox));
+
+            System.DateTime d;
+            if (DateParser.TryParse(SharedSlot59.GetText(BirthDateBox), DefaultHolder33.GetCulture(ResourceStringReader.ReadString(139)), (System.Globalization.DateTimeStyles)ResourceBinaryReader.ReadInt32(32100), out d))
+                StaticHolder0272.SetDateOfBirth(CurrentStaff, d);
+
+            InstanceHolder1243.SetNation(CurrentStaff, NationCaster.CastToNation((SingletonHolder01.GetSelectedItem(ComboBoxLegend))));
+
+            return ResourceText.Translate(ResourceStringReader.ReadString(78489));
+        }
+
+        private void FirstName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            VisibilitySetter.SetVisibility(ButtonPlus1, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32104));
+        }
+
+        private void FirstName_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            VisibilitySetter.SetVisibility(ButtonPlus1, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32108));
+        }
+
+        private void LastName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            VisibilitySetter.SetVisibility(ButtonMinus1, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32112));
+        }
+
+        private void LastName_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            VisibilitySetter.SetVisibility(ButtonMinus1, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32116));
+        }
+
+        private void CommonName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            VisibilitySetter.SetVisibility(ButtonPlus2, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32120));
+        }
+
+        private void CommonName_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            VisibilitySetter.SetVisibility(ButtonPlus2, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32124));
+        }
+        private void ApplyGroupStates()
+        {
+            ReflectionHelpers.RestoreGroupState(ResourceBinaryReader.ReadInt32(32128), CommonNameGroup, ResourceBinaryReader.ReadInt32(32132) != 0);
+            ReflectionHelpers.RestoreGroupState(ResourceBinaryReader.ReadInt32(32136), GroupBoxAttributes4, ResourceBinaryReader.ReadInt32(32140) != 0);
+            ReflectionHelpers.RestoreGroupState(ResourceBinaryReader.ReadInt32(32144), GroupBoxAttributes5, ResourceBinaryReader.ReadInt32(32148) != 0);
+            ReflectionHelpers.RestoreGroupState(ResourceBinaryReader.ReadInt32(32152), GroupBoxAttributes7, ResourceBinaryReader.ReadInt32(32156) != 0);
+            ReflectionHelpers.RestoreGroupState(ResourceBinaryReader.ReadInt32(32160), GroupBoxAttributes9, ResourceBinaryReader.ReadInt32(32164) != 0);
+            ReflectionHelpers.RestoreGroupState(ResourceBinaryReader.ReadInt32(32168), GroupBoxAttributes10, ResourceBinaryReader.ReadInt32(32172) != 0);
+            ReflectionHelpers.RestoreGroupState(ResourceBinaryReader.ReadInt32(32176), EmailGroup, ResourceBinaryReader.ReadInt32(32180) != 0);
+        }
+
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent()
+        {
+            if (contentLoaded)
+            {
+                return;
+            }
+            contentLoaded = (ResourceBinaryReader.ReadInt32(32192) != 0);
+            System.Uri resourceLocater = Slot40.CreateUri(ResourceStringReader.ReadString(115565), (System.UriKind)ResourceBinaryReader.ReadInt32(32196));
+            ComponentLoader.LoadComponent(this, resourceLocater);
+        }
+
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        internal System.Delegate CreateHandler(System.Type delegateType, string handler)
+        {
+            return Holder85.CreateDelegate(delegateType, this, handler);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace App.Views
+{
+    /// <summary>
+    /// Interaction logic for App2.xaml
+    /// </summary>
+    internal sealed partial class App2 : Application
+    {
+        /// <summary>
+        /// Must exist because App2.xaml's Startup attribute names it.
+        /// </summary>
+        private void Application_Startup(object sender, StartupEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using Norvatec.Framework.GameObjects;
+
+namespace App.Views
+{
+	internal sealed partial class FormBindings : EditorControlBase, System.Windows.Markup.IComponentConnector
+	{
+		[System.Serializable]
+		internal sealed class NationNameCache
+		{
+			public static Func<Nation, string> NationNameSelector;
+			public static readonly NationNameCache Instance = new NationNameCache();
+
+			public NationNameCache()
+			{
+			}
+
+			internal string GetNationName(Nation nation) => SingletonHolder852.ResolveNationName(nation);
+		}
+
+		private sealed class StaffFilter
+		{
+			public LoadContext Context;
+
+			public StaffFilter()
+			{
+			}
+
+			/// <summary>
+			/// Assign Context before filtering; each staff member is cast to BaseObject and
+			/// compared against Context with ObjectIdentityChecker.AreIdentical.
+			/// </summary>
+			internal bool IsStaffMatch(Staff staff) => ObjectIdentityChecker.AreIdentical(((BaseObject) staff).c48db5a7083b781b2026a905364de377b, Context);
+		}
+
+		/// <summary>
+		/// Passes the parameter unchanged to IncreaseAttributes.
+		/// </summary>
+		private void OnLoadedHandler(object parameter) => IncreaseAttributes(parameter);
+
+		private void OnSelectionHandler(object parameter) => DecreaseAttributes(parameter);
+	}
+}

@@ -1,0 +1,68 @@
+#pragma warning disable 1591
+
+namespace App.Views {
+    
+    
+    /// <summary>
+    /// ImageCardView
+    /// </summary>
+    internal sealed class ImageCardView : global::System.Windows.Controls.UserControl, global::System.Windows.Markup.IComponentConnector {
+        
+        #pragma warning disable 1591
+        
+        internal global::App.Views.ImageCardView rootView;
+        
+        internal global::System.Windows.Controls.Grid layoutGrid;
+        
+        internal global::System.Windows.Controls.Image cardImage;
+        
+        internal global::System.Windows.Controls.Grid footerGrid;
+        
+        #pragma warning restore 1591
+
+        private bool isContentLoaded;
+        
+        public ImageCardView() {
+            this.InitializeComponent();
+        }
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (isContentLoaded) {
+                return;
+            }
+            isContentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/NORVATEC;component/norvatec.wpf.windowsformshost/playerprofile.xaml", System.UriKind.Relative);
+            
+            global::System.Windows.Application.LoadComponent(this, resourceLocater);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
+            switch (connectionId)
+            {
+            case 1:
+            this.rootView = ((App.Views.ImageCardView)(target));
+            return;
+            case 2:
+            this.layoutGrid = ((System.Windows.Controls.Grid)(target));
+            return;
+            case 3:
+            this.cardImage = ((System.Windows.Controls.Image)(target));
+            return;
+            case 4:
+            this.footerGrid = ((System.Windows.Controls.Grid)(target));
+            return;
+            }
+            this.isContentLoaded = true;
+        }
+    }
+}
+
+#pragma warning restore 1591

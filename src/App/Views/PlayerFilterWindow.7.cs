@@ -1,0 +1,233 @@
+#pragma warning disable 1591
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+namespace App.Views
+{
+	internal sealed partial class PlayerFilterWindow : OverlayWindow, IComponentConnector
+	{
+		private sealed partial class BonusClauseFilter
+		{
+			internal bool MatchesPlayer(Norvatec.Framework.GameObjects.Player player)
+			{
+				// The upper-bound test runs only when the first check passes and the value reaches
+				// MinCount. Its result must equal a flag read from the resource table. Every other
+				// player gets a second resource-read value rather than false, so that table
+				// decides whether such players are kept.
+				int num = ((HasPlayersChecker.Get(player) && ContractValueReader.Get(Holder21.Get(player)) >= Holder122.Read(ref this.MinCount)) ? ((((ContractValueReader.Get(Holder21.Get(player)) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47008)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47012));
+				return num != 0;
+			}
+
+			internal bool HasBonusOfTypeOne(Norvatec.Framework.GameObjects.BonusAndClause bonus)
+			{
+				// default(BonusAndClauseType) is the enum's zero value. Only that type is
+				// range-checked, and every other type falls back to a resource-read value.
+				int num = ((HolderType001.Get(bonus) == default(Norvatec.Framework.GameObjects.BonusAndClauseType) && SharedSlot51.Get(bonus) >= Holder122.Read(ref this.MinCount)) ? ((((SharedSlot51.Get(bonus) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47020)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47024));
+				return num != 0;
+			}
+
+			internal bool HasBonusOfTypeTwo(Norvatec.Framework.GameObjects.BonusAndClause bonus)
+			{
+				int num = (((int)HolderType001.Get(bonus) == ResourceBinaryReader.ReadInt32(47032) && SharedSlot51.Get(bonus) >= Holder122.Read(ref this.MinCount)) ? ((((SharedSlot51.Get(bonus) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47036)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47040));
+				return num != 0;
+			}
+
+			internal bool HasBonusOfTypeThree(Norvatec.Framework.GameObjects.BonusAndClause bonus)
+			{
+				int num = (((int)HolderType001.Get(bonus) == ResourceBinaryReader.ReadInt32(47048) && SharedSlot51.Get(bonus) >= Holder122.Read(ref this.MinCount)) ? ((((SharedSlot51.Get(bonus) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47052)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47056));
+				return num != 0;
+			}
+
+			internal bool BonusValueMatchesTarget(Norvatec.Framework.GameObjects.BonusAndClause bonus)
+			{
+				// Exact match against Limit rather than a range. It applies only to the one type
+				// read from the table; other types take a resource-read value.
+				return ((((int)HolderType001.Get(bonus) != ResourceBinaryReader.ReadInt32(47064)) ? ResourceBinaryReader.ReadInt32(47068) : ((SharedSlot51.Get(bonus) == this.Limit) ? 1 : 0)) != 0);
+			}
+
+			internal bool BonusValueIsOther(Norvatec.Framework.GameObjects.BonusAndClause bonus)
+			{
+				return ((((int)HolderType001.Get(bonus) != ResourceBinaryReader.ReadInt32(47076)) ? ResourceBinaryReader.ReadInt32(47080) : ((SharedSlot51.Get(bonus) == this.Limit) ? 1 : 0)) != 0);
+			}
+
+			internal bool BonusValueIsThird(Norvatec.Framework.GameObjects.BonusAndClause bonus)
+			{
+				return ((((int)HolderType001.Get(bonus) != ResourceBinaryReader.ReadInt32(47088)) ? ResourceBinaryReader.ReadInt32(47092) : ((SharedSlot51.Get(bonus) == this.Limit) ? 1 : 0)) != 0);
+			}
+		}
+
+		private sealed class TeamStatusFilter
+		{
+			public KeyValuePair<Norvatec.Framework.GameObjects.TeamStatus, string> StatusEntry;
+
+			internal bool IsTeamStatusMatch(Norvatec.Framework.GameObjects.Player player)
+			{
+				// Only players passing HasPlayersChecker are compared; the rest take a
+				// resource-read value.
+				return (((!HasPlayersChecker.Get(player)) ? ResourceBinaryReader.ReadInt32(47096) : ((LocaleCache.Get(Holder21.Get(player)) == MapCache.Read(ref this.StatusEntry)) ? 1 : 0)) != 0);
+			}
+		}
+
+		private sealed class PositionFilter
+		{
+			public KeyValuePair<Norvatec.Framework.GameObjects.EnumPlayerPositions, string> PositionEntry;
+
+			public BonusClauseFilter bonusFilter;
+
+			internal bool MatchesScoutPosition(Norvatec.Framework.GameObjects.Player player)
+			{
+				// The rating comes from the scouting data, not the player's own attributes. This
+				// filter is bounded by MinFitness and MaxFitness.
+				return bonusFilter.Owner.IsPositionRatingWithinRange(Norvatec.Framework.Scouting.Scout.GetPositionalRating(ScoutDataReader.Read(player), SlotHolder33.Read(ref this.PositionEntry)), DualHolder135.Get(bonusFilter.Owner.MinFitness), DualHolder135.Get(bonusFilter.Owner.MaxFitness), ResourceBinaryReader.ReadInt32(47100) != 0);
+			}
+		}
+
+		private sealed class PositionRangeFilter
+		{
+			public KeyValuePair<Norvatec.Framework.GameObjects.EnumPlayerPositions, string> RangePositionEntry;
+
+			public BonusClauseFilter bonusFilter;
+
+			internal bool MatchesScoutRangePosition(Norvatec.Framework.GameObjects.Player player)
+			{
+				// Same scouted rating as the position filter, but bounded by MinMorale and
+				// MaxMorale.
+				return bonusFilter.Owner.IsPositionRatingWithinRange(Norvatec.Framework.Scouting.Scout.GetPositionalRating(ScoutDataReader.Read(player), SlotHolder33.Read(ref this.RangePositionEntry)), DualHolder135.Get(bonusFilter.Owner.MinMorale), DualHolder135.Get(bonusFilter.Owner.MaxMorale), ResourceBinaryReader.ReadInt32(47104) != 0);
+			}
+		}
+
+		private sealed class CheckBoxFilter
+		{
+			public CheckBox bonusCheckBox;
+
+			internal bool IsPlayerCheckedBonus(Norvatec.Framework.GameObjects.Player player)
+			{
+				bool isSet = player.IsFlagSet((int)Holder1033.Get(this.bonusCheckBox));
+				bool? isChecked = SharedSlot91.Get(this.bonusCheckBox);
+				// The flag must equal the box state, so the box picks between flag set and flag
+				// clear. It does not switch the test on or off.
+				return isSet == NullableBoolRef.Read(ref isChecked);
+			}
+		}
+
+		private sealed class NationFilter
+		{
+			public Norvatec.Framework.GameObjects.Nation nation;
+
+			internal bool IsClubNationMatch(Norvatec.Framework.GameObjects.Club club)
+			{
+				// The nation comparison runs only when LimitCache's result equals
+				// StateSlot100.Owner; other clubs take a resource-read value. The nations are
+				// compared by InstanceHolder0511's value, not by reference.
+				return (((!BaseObjectEquality.AreEqual(LimitCache.Get(club), StateSlot100.Owner)) ? ResourceBinaryReader.ReadInt32(47108) : ((InstanceHolder0511.Get(LimitCache.Get(club)) == InstanceHolder0511.Get(this.nation)) ? 1 : 0)) != 0);
+			}
+		}
+
+		private sealed class ClubStatusFilter
+		{
+			public KeyValuePair<Norvatec.Framework.GameObjects.ClubStatus, string> StatusEntry;
+
+			internal bool IsClubStatusMatch(Norvatec.Framework.GameObjects.Club club)
+			{
+				// Unlike the other club filters, this test has no precondition or fallback.
+				return ClubStatusReader.Get(club) == DefaultValueHolder007.Read(ref this.StatusEntry);
+			}
+		}
+
+		private sealed class StadiumFilter
+		{
+			public Norvatec.Framework.GameObjects.Club club;
+
+			internal bool IsStadiumOfClub(Norvatec.Framework.GameObjects.Stadium stadium)
+			{
+				// Stadiums are matched by Handle identity against the team at a fixed,
+				// resource-read index in the club's team list.
+				return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject)stadium).Handle, ((Norvatec.Framework.GameObjects.BaseObject)InstanceHolder924.Get(((IndexedCollection<Norvatec.Framework.GameObjects.Team>)ClubLookup.Get(this.club))[ResourceBinaryReader.ReadInt32(47120)])).Handle);
+			}
+		}
+
+		private sealed class ClubRangeFilter
+		{
+			public int? minCount;
+
+			public int? maxCount;
+
+			internal bool IsClubRangeOne(Norvatec.Framework.GameObjects.Club club)
+			{
+				// Same shape as the player range test. The bound checks run only when
+				// ClubToObject's result equals StateSlot100.Owner; every other club takes a
+				// resource-read value. The other three range tests below differ only in the value
+				// they read.
+				int num = ((BaseObjectEquality.AreEqual(ClubToObject.Get(club), StateSlot100.Owner) && SingletonHolder21.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((SingletonHolder21.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47124)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47128));
+				return num != 0;
+			}
+
+			internal bool IsClubRangeTwo(Norvatec.Framework.GameObjects.Club club)
+			{
+				int num = ((BaseObjectEquality.AreEqual(ClubToObject.Get(club), StateSlot100.Owner) && ClubValueReader2.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((ClubValueReader2.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47132)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47136));
+				return num != 0;
+			}
+
+			internal bool IsClubRangeThree(Norvatec.Framework.GameObjects.Club club)
+			{
+				int num = ((BaseObjectEquality.AreEqual(ClubToObject.Get(club), StateSlot100.Owner) && InstanceHolder1212.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((InstanceHolder1212.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47140)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47144));
+				return num != 0;
+			}
+
+			internal bool IsClubRangeFour(Norvatec.Framework.GameObjects.Club club)
+			{
+				int num = ((BaseObjectEquality.AreEqual(ClubToObject.Get(club), StateSlot100.Owner) && ClubValueReader4.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((ClubValueReader4.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47148)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47152));
+				return num != 0;
+			}
+		}
+
+		private sealed partial class ConditionContext
+		{
+			public int LowerBound;
+
+			public int MaxLevel;
+
+			public PlayerFilterWindow Owner;
+
+			/// <summary>
+			/// All seven tests share LowerBound and MaxLevel; each reads a different value from
+			/// InstanceHolder131's result.
+			/// </summary>
+			internal bool MatchesScoutAttributeA(Norvatec.Framework.GameObjects.Player player)
+			{
+				return Owner.IsWithinRange(StaticHolder101.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+			}
+
+			internal bool MatchesScoutAttributeB(Norvatec.Framework.GameObjects.Player player)
+			{
+				return Owner.IsWithinRange(SingletonHolder134.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+			}
+
+			internal bool MatchesScoutAttributeC(Norvatec.Framework.GameObjects.Player player)
+			{
+				return Owner.IsWithinRange(InstanceHolder039.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+			}
+
+			internal bool MatchesScoutAttributeD(Norvatec.Framework.GameObjects.Player player)
+			{
+				return Owner.IsWithinRange(AttributeReaderD.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+			}
+
+			internal bool MatchesScoutAttributeE(Norvatec.Framework.GameObjects.Player player)
+			{
+				return Owner.IsWithinRange(AttributeReaderE.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+			}
+
+			internal bool MatchesScoutAttributeF(Norvatec.Framework.GameObjects.Player player)
+			{
+				return Owner.IsWithinRange(BlendSlot.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+			}
+
+			internal bool MatchesScoutAttributeG(Norvatec.Framework.GameObjects.Player player)
+			{
+				return Owner.IsWithinRange(TechnicalValueReader1.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+			}
+		}
+	}
+}

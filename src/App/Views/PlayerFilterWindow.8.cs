@@ -1,0 +1,98 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics.CodeAnalysis;
+using System.Diagnostics.Contracts;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Automation.Peers;
+using System.Windows.Automation.Provider;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Threading;
+using System.Windows.Media.Media3D;
+using Norvatec.Framework.Controls;
+using Norvatec.Framework.GameObjects;
+using Norvatec.Framework.Managers;
+using Norvatec.Framework.UI;
+using System.ComponentModel.Design;
+namespace App.Views {
+    internal sealed partial class PlayerFilterWindow : OverlayWindow, System.Windows.Markup.IComponentConnector {
+        
+        private sealed partial class FilterContext {
+            
+            /// <summary>
+            /// Each MatchesFilterNN passes one value from the staff member, plus this context's
+            /// MinLevel and MaxLevel, to the owner's IsWithinRange. All fifteen filters therefore
+            /// share the same bound rules, and changing MinLevel or MaxLevel changes every filter
+            /// at once.
+            /// </summary>
+            internal bool MatchesFilter01(Norvatec.Framework.GameObjects.Staff staff) {
+                // There is no null check here; the staff argument goes straight into
+                // InstanceHolder904. Filters 01 to 07 all read their value from that object.
+                return this.Owner.IsWithinRange(FieldHolder.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter02(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(EddyHolder.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter03(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(Holder063.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter04(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(InstanceHolder702.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter05(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(SingletonHolder89.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter06(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(Holder039.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter07(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(InstanceHolder12.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            /// <summary>
+            /// From filter 08 on, the value comes from the object StateSlot029 returns for the
+            /// staff member instead of from InstanceHolder904.
+            /// </summary>
+            internal bool MatchesFilter08(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(PersonalityValueReader1.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter09(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(SharedInstanceHolder006.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter10(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(SlotHolder95.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter11(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(SharedInstanceHolder116.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter12(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(SingletonHolder1103.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter13(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(InstanceHolder0712.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter14(Norvatec.Framework.GameObjects.Staff staff) {
+                return this.Owner.IsWithinRange(SingletonHolder015.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+            
+            internal bool MatchesFilter15(Norvatec.Framework.GameObjects.Staff staff) {
+                // This is the last filter of the StateSlot029 group. A new filter here has to pass
+                // the same MinLevel and MaxLevel to keep the shared range.
+                return this.Owner.IsWithinRange(BinaryCache.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+            }
+        }
+    }
+}

@@ -1,0 +1,155 @@
+#pragma warning disable 1591
+
+using System.Linq;
+using Norvatec.Framework.GameObjects;
+
+namespace App.Views {
+    
+    
+    /// <summary>
+    /// RegionSettingsPage
+    /// </summary>
+    internal sealed partial class RegionSettingsPage : EditorControlBase, System.Windows.Markup.IComponentConnector {
+        
+        private LocalRegion region;
+        
+        internal System.Windows.Controls.GroupBox RegionGroup;
+        
+        internal System.Windows.Controls.Label TitleLabel;
+        
+        internal System.Windows.Controls.TextBox PopulationBox;
+        
+        internal System.Windows.Controls.TextBox AreaBox;
+        
+        internal System.Windows.Controls.TextBox CodeBox;
+        
+        internal System.Windows.Controls.TextBox RegionNameBox;
+        
+        internal System.Windows.Controls.ComboBox NationComboBox;
+        
+        internal System.Windows.Controls.TextBox StatusBox;
+        
+        internal System.Windows.Controls.Button LanguageLinkButton;
+        
+        internal System.Windows.Controls.Button ChangeLanguageButton;
+        
+        internal System.Windows.Controls.TextBox NotesBox;
+        
+        private bool isContentLoaded;
+        
+        private LoadContext context = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(29788));
+        
+        public RegionSettingsPage() {
+            SlotHolder56.InitializeView(this);
+        }
+        
+        internal override int TrackId {
+            get {
+                return ResourceBinaryReader.ReadInt32(29732);
+            }
+        }
+        
+        public override void Load(LoadContext ptr) {
+            this.PopulateNations();
+            this.region = DefaultHolder120.ResolveRegion(ptr, InstanceHolder1214.GetValue(SingletonHolder028.GetValue(this)));
+            try {
+                this.context = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(29736));
+                StaticHolder072.SetText(this.StatusBox, SingletonHolder922.ToText((object)InstanceHolder0511.GetValue(this.region)));
+                StaticHolder072.SetText(this.NotesBox, InstanceHolder95.GetValue(this.region));
+                if (BaseObjectEquality.AreEqual(SingletonHolder026.GetValue(this.region), StateSlot100.Owner)) {
+                    SharedHolder130.SetContent(this.LanguageLinkButton, DisplayTextHolder.GetValue(SingletonHolder026.GetValue(this.region)));
+                    Slot03.SetMenuItemTag(this.LanguageLinkButton, SingletonHolder026.GetValue(this.region));
+                }
+                StaticHolder0082.Assign(this.RegionNameBox, this.region);
+                System.Windows.Controls.TextBox nameBox = this.RegionNameBox;
+                System.Windows.DependencyProperty textProperty = System.Windows.Controls.TextBox.TextProperty;
+                System.Windows.Data.Binding binding = SingletonHolder432.CreateBinding(ResourceStringReader.ReadString(107472));
+                SlotHolder16.SetUpdateSourceTrigger(binding, (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(29740));
+                SharedInstanceHolder17.SetBinding(nameBox, textProperty, binding);
+                if (BaseObjectEquality.AreEqual(NationAccessor.GetValue(this.region), StateSlot100.Owner)) {
+                    ComboTextSetter.SetText(this.NationComboBox, (object)InstanceHolder0511.GetValue(NationAccessor.GetValue(this.region)));
+                }
+                else {
+                    ComboTextSetter.SetText(this.NationComboBox, ObjectHolder01.Value);
+                }
+            }
+            catch (System.Exception) {
+            }
+        }
+        
+        private void PopulateNations() {
+            SingletonHolder882.SetItemsSource(this.NationComboBox, SequenceHolder.Sequence);
+            CanvasHolder.Clear(SharedInstanceHolder80.GetItems(this.NationComboBox));
+            System.Windows.Controls.ComboBox nationBox = this.NationComboBox;
+            System.Collections.Generic.List<Nation> nations = ((GameContext2)ObjectAccessor.GetValue(this)).Nations;
+            SingletonHolder882.SetItemsSource(nationBox, nations.OrderBy(nation => SingletonHolder852.GetName(nation)).ToList());
+            Holder0842.SetMemberPath(this.NationComboBox, ResourceStringReader.ReadString(54333));
+            ComboBoxDefaults.ApplyPath(this.NationComboBox, ResourceStringReader.ReadString(43441));
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (this.isContentLoaded) {
+                return;
+            }
+            this.isContentLoaded = ResourceBinaryReader.ReadInt32(29772) != 0;
+            System.Uri resourceLocater = Slot40.CreateUri(ResourceStringReader.ReadString(107860), (System.UriKind)ResourceBinaryReader.ReadInt32(29776));
+            ComponentLoader.LoadComponent(this, resourceLocater);
+        }
+        
+        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        [System.Diagnostics.DebuggerNonUserCode]
+        internal System.Delegate CreateDelegate(System.Type delegateType, string handler) {
+            return Holder85.CreateDelegate(delegateType, this, handler);
+        }
+        
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
+            switch (connectionId - ResourceBinaryReader.ReadInt32(29780)) {
+                case 0:
+                    this.RegionGroup = GroupBoxCast.CastToGroupBox(target);
+                    break;
+                case 1:
+                    this.TitleLabel = LabelCast.ToLabel(target);
+                    break;
+                case 2:
+                    this.PopulationBox = TextBoxCasts.AsTextBox(target);
+                    break;
+                case 3:
+                    this.AreaBox = TextBoxCasts.AsTextBox(target);
+                    break;
+                case 4:
+                    this.CodeBox = TextBoxCasts.AsTextBox(target);
+                    break;
+                case 5:
+                    this.RegionNameBox = TextBoxCasts.AsTextBox(target);
+                    break;
+                case 6:
+                    this.NationComboBox = ComboBoxCaster.CastToComboBox(target);
+                    break;
+                case 7:
+                    this.StatusBox = TextBoxCasts.AsTextBox(target);
+                    break;
+                case 8:
+                    this.LanguageLinkButton = ButtonCaster.CastToButton(target);
+                    SharedSlot116.AddClick(this.LanguageLinkButton, new System.Windows.RoutedEventHandler(this.clkLbl_Language_Click));
+                    break;
+                case 9:
+                    this.ChangeLanguageButton = ButtonCaster.CastToButton(target);
+                    SharedSlot116.AddClick(this.ChangeLanguageButton, new System.Windows.RoutedEventHandler(this.btnChange_Language_Click));
+                    break;
+                case 10:
+                    this.NotesBox = TextBoxCasts.AsTextBox(target);
+                    break;
+                default:
+                    this.isContentLoaded = ResourceBinaryReader.ReadInt32(29784) != 0;
+                    break;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Input;
+
+namespace App.Views
+{
+    public sealed partial class RelayCommand : ICommand
+    {
+        private Action<object> _executeWithParameter;
+        private Action _execute;
+        private bool _canExecute;
+
+        /// <summary>
+        /// Only one action field is set per instance; this one takes the command parameter.
+        /// </summary>
+        public RelayCommand(Action<object> execute, bool canExecute)
+        {
+            _executeWithParameter = execute;
+            _canExecute = canExecute;
+        }
+
+        public RelayCommand(Action execute, bool canExecute)
+        {
+            _execute = execute;
+            _canExecute = canExecute;
+        }
+
+        /// <summary>
+        /// Availability is fixed at construction and ignores the parameter.
+        /// </summary>
+        public bool CanExecute(object parameter)
+        {
+            return _canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged;
+    }
+}

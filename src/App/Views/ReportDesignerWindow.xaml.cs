@@ -1,0 +1,70 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Threading;
+
+namespace App.Views
+{
+    /// <summary>
+    /// These fields stay null until LoadBrushes runs, so it must be called before any brush is
+    /// used. They are public and writable, so any caller can replace a brush afterwards.
+    /// </summary>
+    internal static class ThemeBrushes
+    {
+        public static System.Windows.Media.SolidColorBrush BackgroundBrush;
+        public static System.Windows.Media.SolidColorBrush ForegroundBrush;
+        public static System.Windows.Media.SolidColorBrush BorderBrush;
+        public static System.Windows.Media.SolidColorBrush AccentBrush;
+        public static System.Windows.Media.SolidColorBrush HighlightBrush;
+        public static System.Windows.Media.SolidColorBrush HoverBrush;
+        public static System.Windows.Media.SolidColorBrush PressedBrush;
+        public static System.Windows.Media.SolidColorBrush DisabledBrush;
+        public static System.Windows.Media.SolidColorBrush SelectionBrush;
+        public static System.Windows.Media.SolidColorBrush SeparatorBrush;
+        public static System.Windows.Media.SolidColorBrush FocusBrush;
+
+        /// <summary>
+        /// Each brush is looked up by its own resource key, and the current context is fetched
+        /// again for every lookup. The assignments do not depend on one another, so their order
+        /// does not matter. If one lookup throws, the brushes before it already hold new values and
+        /// the ones after keep their previous values, which are null on a first call. Calling this
+        /// again reassigns all eleven fields.
+        /// </summary>
+        internal static void LoadBrushes()
+        {
+            ThemeBrushes.BackgroundBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51232)));
+            ThemeBrushes.ForegroundBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51287)));
+            ThemeBrushes.BorderBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51348)));
+            ThemeBrushes.AccentBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51405)));
+            ThemeBrushes.HighlightBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51472)));
+            ThemeBrushes.PressedBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51535)));
+            ThemeBrushes.HoverBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51574)));
+            ThemeBrushes.DisabledBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51605)));
+            ThemeBrushes.SelectionBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51642)));
+            ThemeBrushes.SeparatorBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51675)));
+            ThemeBrushes.FocusBrush = CastToSolidColorBrush.AsSolidColorBrush(
+                StaticHolder0622.FindResource(
+                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51716)));
+        }
+    }
+}

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace App.Views {
+    public sealed partial class WonderKidsFinder : ScheduledNotification {
+
+        /// <summary>
+        /// Gives the field a value before RecurrenceBinder runs, so it is not null during that
+        /// call; the loaded ids replace it afterwards.
+        /// </summary>
+        List<int> _wonderKids;
+        public WonderKidsFinder() {
+            _wonderKids = VelvetHolder.Ids;
+            RecurrenceBinder.Invoke(this, ResourceBinaryReader.ReadInt32(44204) != 0);
+            _wonderKids = LoadWonderKids();
+        }
+
+        /// <summary>
+        /// Subscription changes leave this finder's state untouched.
+        /// </summary>
+        public override void OnSubscriptionChanged(bool enabled) {
+
+        }                  
+
+        GameContext Game {
+            get {
+                // Read on every access, never cached, so it always follows the current clock
+                // source.
+                return ClockSource.GetCurrent();
+            }
+        }  
+
+        
+        public override EntryType NextOccurrence() {
+            // Every early exit returns the shared RuleSetHolder.Value rather than building an
+            // entry.
+            if (!StaticHolder0592.Invoke(this) ? ResourceBinaryReader.ReadInt32(44180) != 0 : (SharedHolder022.Invoke(this) ? 1 : 0) == ResourceBinaryReader.ReadInt32(44176)) return RuleSetHolder.Value;
+            else if ((StaticHolder0832.Invoke(this) ? 1 : 0) == ResourceBinaryReader.ReadInt32(44184)) return RuleSetHolder.Value;
+            else {
+                var ids = LoadWonderKids();
+                // Reference comparison: only that exact list instance ends here, not a different
+                // list with the same ids.
+                if (ids == VelvetHolder.Ids) return RuleSetHolder.Value;
+                else {
+                    var found = YarrowHolder.Call(ids, new Predicate<int>(IsCandidate));
+                    if (found == null ? ResourceBinaryReader.ReadInt32(44192) != 0 : InstanceHolder1152.Call(found) > ResourceBinaryReader.ReadInt32(44188)) {
+
+                        // The found ids are merged before the entry is built, so the entry carries
+                        // every id reported so far. Distinct keeps repeats out of the list.
+                        OptionSlot.Call(_wonderKids, found);
+                        _wonderKids = _wonderKids.Distinct().ToList();
+                        
+                        var entry = CreateEntry(InstanceHolder1152.Call(found));
+                        IdListWriter.Call(entry, _wonderKids);
+                        return entry;
+                    }
+                    else return RuleSetHolder.Value;                           
+                }       
+            }
+            
+        }
+
+        EntryType CreateEntry(int count) {
+
+            var entry = new EntryType();
+
+            ClipSlot.Call(entry, StartDateReader.Invoke(this));
+
+            // The template is localized first and the count substituted afterwards, so the number
+            // itself never goes through localization.
+            string message = ResourceText.Localize(ResourceStringReader.ReadString(144910));
+            message = StateSlot117.Call(message, ResourceStringReader.ReadString(138702), SingletonHolder922.Invoke(count));                
+            MessageWriter.Call(entry, message);
+
+            FlagWriter.Call(entry, ResourceBinaryReader.ReadInt32(44196) != 0);
+            SharedInstanceHolder91.Call(entry, this);
+            StateSlot023.Call(entry, SharedSlot24.Invoke(this));
+            LinkWriter.Call(entry, SlotHolder10.Invoke(this));
+
+            return entry;
+        }                  
+
+
+        public override string Description {
+            get {
+                var date = StartDateReader.Invoke(this);
+                string dateText = InstanceHolder872.Invoke(ref date);
+                string stateText = "";
+                if (StaticHolder0832.Invoke(this)) stateText = ResourceText.Localize(ResourceStringReader.ReadString(142274));
+                else stateText = ResourceText.Localize(ResourceStringReader.ReadString(142379));
+                
+                string text = ResourceText.Localize(ResourceStringReader.ReadString(145078));
+                // Null texts become empty strings before substitution.
+                text = StateSlot117.Call(text, ResourceStringReader.ReadString(145246), dateText ?? "");
+                text = StateSlot117.Call(text, ResourceStringReader.ReadString(142613), stateText ?? "");
+
+
+                return text;
+                
+            }
+        }
+
+        public List<int> WonderKids {
+            get {
+                // Returns a new de-duplicated list on each get, so callers cannot change the
+                // internal list through it.
+                return _wonderKids.Distinct().ToList();
+
+            }
+            set {
+                // Stores the given list as is, without a copy or de-duplication.
+                _wonderKids = value;
+            }
+        }
+
+        /// <summary>
+        /// Reads _wonderKids at call time, so ids merged by an earlier NextOccurrence change later
+        /// results.
+        /// </summary>
+        bool IsCandidate(int id) => (Holder86.Call(_wonderKids, id) ? 1 : 0) == ResourceBinaryReader.ReadInt32(44200); 
+    }
+
+}

@@ -1,0 +1,273 @@
+#pragma warning disable 1591
+
+namespace App.Views {
+    
+    
+    /// <summary>
+    /// frm_EditPlayerA
+    /// </summary>
+    internal sealed partial class PlayerStaffPage : EditorControlBase, System.Windows.Markup.IComponentConnector {
+        
+        /// <summary>
+        /// Load sets this and Save reads it, so Save assumes Load has already run.
+        /// </summary>
+        private Norvatec.Framework.GameObjects.Player player;
+
+        private bool isContentLoaded;
+
+        public PlayerStaffPage() {
+            Holder1253.Invoke(this);
+        }
+
+        internal System.Windows.Controls.GroupBox staffGroupBox;
+
+        internal System.Windows.Controls.ListBox staffListBox;
+
+        internal System.Windows.Controls.Button clearButton;
+
+        internal System.Windows.Controls.Button selectAllButton;
+
+        internal override int TrackId {
+            get {
+                return ResourceBinaryReader.ReadInt32(34944);
+            }
+        }
+
+        public override void Load(LoadContext ptr) {
+            // This must run before ApplyMask below, which walks the list's items, so the check
+            // boxes have to exist by then.
+            PrepareControls();
+
+            // Both branches wrap the same pointer with the same context argument. The staff-list
+            // lookup only decides which factory builds the player.
+            player = BaseObjectEqualityChecker.AreEqual(SingletonHolder110.Call(((GameContext2)ObjectAccessor.Invoke(this)).Staff, staff => ObjectIdentityChecker.AreIdentical(((global::Norvatec.Framework.GameObjects.BaseObject)staff).Pointer, ptr)), StateSlot100.Owner)
+                    ? PlayerFactory.Invoke(ptr, InstanceHolder1214.Call(SingletonHolder028.Invoke(this)))
+                    : ContractHolder2.Invoke(ptr, InstanceHolder1214.Call(SingletonHolder028.Invoke(this)));
+
+            //  Load up data
+            ApplyMask(InstanceHolder089.Call(player));
+        }
+
+        public override string Save() {
+            // The mask is rebuilt from every box on each save, so every bit is written whether or
+            // not the user changed it.
+            Holder0912.Call(player, BuildMask());
+
+            return ResourceText.Get(ResourceStringReader.ReadString(122063));
+        }
+
+        /// <summary>
+        /// Sets the check boxes from the given mask
+        /// </summary>
+        public void ApplyMask(long mask) {
+            //  Pull out byte[] for permissions
+            byte[] d = Holder0422.Invoke(mask);
+            //  Create BitArray
+            System.Collections.BitArray e = HolderType125.Invoke(d);
+
+            //  Perform loop
+            for (int k = ResourceBinaryReader.ReadInt32(34964); k < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); k += ResourceBinaryReader.ReadInt32(34980)) {
+                //  Pull CheckBox
+                global::System.Windows.Controls.CheckBox r = CheckBoxCast.CastToCheckBox(PoolCache.Call(SharedInstanceHolder80.GetItems(staffListBox), k));
+                // Each box carries its own role number, and that number less a fixed offset is its
+                // bit. The order of the boxes in the list therefore does not matter.
+                int t = (int)Holder1033.Call(r);
+
+                //  Check if BitArray has X
+                if (HolderType077.Call(e, t - ResourceBinaryReader.ReadInt32(34968))) {
+                    //  Enable
+                    InstanceHolder042.Call(r, new bool?(ResourceBinaryReader.ReadInt32(34972) != 0));
+                } else //  Disable
+                    {
+                    // A clear bit unticks the box explicitly, so loading a different mask leaves
+                    // no stale ticks behind.
+                    InstanceHolder042.Call(r, new bool?(ResourceBinaryReader.ReadInt32(34976) != 0));
+                }
+            }
+        }
+
+        private void btnSelectAll_Click(object sender, global::System.Windows.RoutedEventArgs e) {
+            // This only changes the boxes. Nothing reaches the player until Save builds the mask.
+            for (int d = ResourceBinaryReader.ReadInt32(34984); d < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); d += ResourceBinaryReader.ReadInt32(34992)) //  Set every CheckBox
+                 {
+                InstanceHolder042.Call(CheckBoxCast.CastToCheckBox(PoolCache.Call(SharedInstanceHolder80.GetItems(staffListBox), d)), new bool?(ResourceBinaryReader.ReadInt32(34988) != 0));
+            }
+        }
+
+        private void btnClear_Click(object sender, global::System.Windows.RoutedEventArgs e) {
+            for (int d = ResourceBinaryReader.ReadInt32(34996); d < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); d += ResourceBinaryReader.ReadInt32(35004)) //  Set every CheckBox
+                 {
+                InstanceHolder042.Call(CheckBoxCast.CastToCheckBox(PoolCache.Call(SharedInstanceHolder80.GetItems(staffListBox), d)), new bool?(ResourceBinaryReader.ReadInt32(35000) != 0));
+            }
+        }
+
+        /// <summary>
+        /// Generates the infomask for the player
+        /// </summary>
+        /// <returns>Infomask value, in long format</returns>
+        public long BuildMask() {
+            #region Variable Declarations
+
+            global::System.Collections.BitArray e;
+            // The bool array is prefilled before the boxes are read, so bits with no matching box
+            // keep that fixed value.
+            long k;
+
+            #endregion
+
+            //  Create BitArray
+            bool[] d = BoolArrayFactory.CreateArray(ResourceBinaryReader.ReadInt32(35008));
+
+            //  Populate values
+            for (int r = ResourceBinaryReader.ReadInt32(35012); r < BoolArrayCaster.GetLength(d); r += ResourceBinaryReader.ReadInt32(35020)) //  Correct value
+                d[r] = ResourceBinaryReader.ReadInt32(35016) != 0;
+
+            //  Read CheckBoxes
+            for (int y = ResourceBinaryReader.ReadInt32(35024); y < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); y += ResourceBinaryReader.ReadInt32(35032)) {
+                //  Pull CheckBox
+                global::System.Windows.Controls.CheckBox @as = CheckBoxCast.CastToCheckBox(PoolCache.Call(SharedInstanceHolder80.GetItems(staffListBox), y));
+                int bo = (int)Holder1033.Call(@as);
+                bool[] bv = d;
+                // The box's number less the offset must fall inside the array, or the assignment
+                // throws. Two boxes with the same number write the same slot, and the later one
+                // wins.
+                int bw = bo - ResourceBinaryReader.ReadInt32(35028);
+                // IsChecked is nullable, and the helper below turns it into the plain bool the
+                // array stores.
+                bool?bp = SharedSlot91.Call(@as);
+                bv[bw] = NullableBoolRef.Invoke(ref bp);
+            }
+
+            //  Convert to array
+            e = Holder37.Invoke(d);
+
+            //  Generate long value
+            k = SingletonHolder392.Invoke(ToByteArray(e), ResourceBinaryReader.ReadInt32(35036));
+            //  Return value
+
+            return k;
+        }
+
+        /// <summary>
+        /// Generates new Byte array from given BitArray
+        /// </summary>
+        /// <param name="value">BitArray to translate</param>
+        /// <returns>Byte array of parameter</returns>
+        private byte[] ToByteArray(global::System.Collections.BitArray value) {
+            // Set bits are summed into one byte per group, each weighted by the current step. The
+            // byte arithmetic is unchecked, so a sum past 255 wraps rather than throws.
+            int @as;
+
+            // The byte count is the bit count divided by the group size. One more byte is added
+            // when the remainder passes the threshold, so a trailing group of bits still has a
+            // slot.
+            int d = ObserverCache.Call(value) / ResourceBinaryReader.ReadInt32(35040); if (ObserverCache.Call(value) % ResourceBinaryReader.ReadInt32(35044) > ResourceBinaryReader.ReadInt32(35048)) //  Truncated
+                {
+                @as = d;
+                d = @as + ResourceBinaryReader.ReadInt32(35052);
+            }
+
+            //  Create byte array
+            byte[] e = ByteArrayFactory.NewByteArray(d);
+
+            // Set static values
+            //	Accumulator
+            byte k = (byte)ResourceBinaryReader.ReadInt32(35056);
+            //	Step
+            byte r = (byte)ResourceBinaryReader.ReadInt32(35060);
+            //	Byte Index
+            int t = ResourceBinaryReader.ReadInt32(35064);
+
+            //  Iterator
+            for (int x = ResourceBinaryReader.ReadInt32(35068); x < ObserverCache.Call(value); ) {
+                // True
+                if (HolderType077.Call(value, x)) {
+                    //  Append to total
+                    k += r;
+                }
+
+                //  Increment index
+                @as = x;
+                // The index advances before the boundary test, so the test fires only after the
+                // last bit of a group has been added.
+                x = @as + ResourceBinaryReader.ReadInt32(35072);
+
+                //  Check if we've exceeded 8 bits
+                if (x % ResourceBinaryReader.ReadInt32(35076) == ResourceBinaryReader.ReadInt32(35080)) {
+                    //  Store value
+                    e[t] = k;
+                    //  Increment byte index
+                    @as = t;
+                    // The accumulator and the step reset together, so each byte's weights start
+                    // again from the first position.
+                    t = @as + ResourceBinaryReader.ReadInt32(35084);
+                    //  Reset Accumulator
+                    k = (byte)ResourceBinaryReader.ReadInt32(35088);
+
+                    //  Reset step
+                    r = (byte)ResourceBinaryReader.ReadInt32(35092);
+                } else {
+                    //  Step
+                    r *= (byte)ResourceBinaryReader.ReadInt32(35096);
+                }
+            }
+
+            //  Return values
+            return e;
+        }
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCode()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (isContentLoaded) {
+                return;
+            }
+            isContentLoaded = ResourceBinaryReader.ReadInt32(35100) != 0;
+            global::System.Uri d = Slot40.Invoke(ResourceStringReader.ReadString(122186), (global::System.UriKind)ResourceBinaryReader.ReadInt32(35104));
+            ComponentLoader.Invoke(this, d);
+        }
+        
+        /// <summary>
+        /// Generated code: WPF's markup loader calls this to resolve handler names given in the
+        /// markup.
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCode()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        internal global::System.Delegate CreateDelegate(global::System.Type delegateType, string handler) {
+            return Holder85.Invoke(delegateType, this, handler);
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCode()]
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        void global::System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
+            int d = connectionId;
+            // The cases follow the connection ids of the named markup elements, shifted by a fixed
+            // base. Both buttons get their click handlers only here, when connected.
+            switch (d - ResourceBinaryReader.ReadInt32(35108)) {
+                case 0:
+                this.staffGroupBox = GroupBoxCast.CastToGroupBox(target);
+                break;
+                case 1:
+                this.staffListBox = ListBoxCast.ToListBox(target);
+                break;
+                case 2:
+                this.clearButton = ButtonCaster.CastToButton(target);
+                SharedSlot116.Call(this.clearButton, new global::System.Windows.RoutedEventHandler(this.btnClear_Click));
+                break;
+                case 3:
+                this.selectAllButton = ButtonCaster.CastToButton(target);
+                SharedSlot116.Call(this.selectAllButton, new global::System.Windows.RoutedEventHandler(this.btnSelectAll_Click));
+                break;
+                default:
+                this.isContentLoaded = ResourceBinaryReader.ReadInt32(35112) != 0;
+                break;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

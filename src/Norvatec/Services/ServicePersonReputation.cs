@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace Norvatec.Services
+{
+	/// <summary>
+	/// Three reputation scores, and absent members deserialize to zero, not null.
+	/// </summary>
+	[DataContract]
+	public class ServicePersonReputation
+	{
+		[DataMember]
+		public int HomeReputation { get; set; }
+
+		[DataMember]
+		public int CurrentReputation { get; set; }
+
+		[DataMember]
+		public int WorldReputation { get; set; }
+	}
+}

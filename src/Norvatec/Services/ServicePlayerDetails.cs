@@ -1,0 +1,32 @@
+using System.Runtime.Serialization;
+
+namespace Norvatec.Services
+{
+	/// <summary>
+	/// IsBanned and IsInjured here are kept apart from the same-named flags on ServicePlayer.
+	/// </summary>
+	[DataContract]
+    public class ServicePlayerDetails
+    {
+		[DataMember]
+		public int Jadedness { get; set; }
+
+		[DataMember]
+		public int Condition { get; set; }
+
+		[DataMember]
+		public int Morale { get; set; }
+
+		[DataMember]
+		public int MatchSharpness { get; set; }
+
+		[DataMember]
+		public bool IsBanned { get; set; }
+
+		[DataMember]
+		public bool IsInjured { get; set; }
+
+		[DataMember]
+		public bool DeclaredForNation { get; set; }
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Norvatec.Services {
+    /// <summary>
+    /// No Order is set, so members serialize alphabetically, not in declaration order.
+    /// </summary>
+    [DataContract]
+    public class ServiceStaffChairmanAttributes {
+        [DataMember]
+        public Int32 Business { get; set; }
+        [DataMember]
+        public Int32 Interference { get; set; }
+        [DataMember]
+        public Int32 Patience { get; set; }
+        [DataMember]
+        public Int32 Resources { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Norvatec.Services {
+    /// <summary>
+    /// The serializer builds instances without running constructors, so constructor or field
+    /// defaults would not reach deserialized objects.
+    /// </summary>
+    [DataContract]
+    public class ServiceStaffMentalAttributes {
+        [DataMember]
+        public Int32 Adaptability { get; set; }
+        [DataMember]
+        public Int32 Determination { get; set; }
+        [DataMember]
+        public Int32 JudgingPlayerAbility { get; set; }
+        [DataMember]
+        public Int32 JudgingPlayerPotential { get; set; }
+        [DataMember]
+        public Int32 LevelOfDiscipline { get; set; }
+        [DataMember]
+        public Int32 Motivating { get; set; }
+        [DataMember]
+        public Int32 Physiotherapy { get; set; }
+        [DataMember]
+        public Int32 TacticalKnowledge { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Norvatec.Windows.Wpf.Pages
+{
+    /// <summary>
+    /// Parent is 0 and Feeder is 1, following declaration order.
+    /// </summary>
+    internal enum AffType
+    {
+        Parent,
+        Feeder
+    }
+}
