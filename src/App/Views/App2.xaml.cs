@@ -14,5 +14,13 @@ namespace App.Views
         private void Application_Startup(object sender, StartupEventArgs e)
         {
         }
+
+        /// <summary>
+        /// Loads App2.xaml; Startup calls it before Run.
+        /// </summary>
+        internal void Initialize()
+        {
+            InitializeComponent();
+        }
     }
 }
