@@ -1,0 +1,30 @@
+using System.Collections;
+using System.Windows.Controls;
+using System.Windows.Data;
+
+namespace App.Views
+{
+    internal sealed class MenuCache
+    {
+        internal static void Invoke(GridViewColumn a0, BindingBase a1)
+        {
+            a0.DisplayMemberBinding = a1;
+        }
+    }
+
+    internal sealed class PoolCache
+    {
+        internal static object Call(ItemCollection a0, int a1)
+        {
+            return a0[a1];
+        }
+    }
+
+    internal sealed class ObserverCache
+    {
+        internal static int Call(BitArray a0)
+        {
+            return a0.Length;
+        }
+    }
+}

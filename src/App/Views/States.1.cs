@@ -1,0 +1,21 @@
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace App.Views
+{
+    internal sealed class PanelState
+    {
+        internal static GridViewColumn Call()
+        {
+            return new GridViewColumn();
+        }
+    }
+
+    internal sealed class PipeState
+    {
+        internal static int Invoke(ref PixelFormat a0)
+        {
+            return a0.BitsPerPixel;
+        }
+    }
+}
