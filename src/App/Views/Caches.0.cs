@@ -1,0 +1,30 @@
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
+using System.Windows.Threading;
+
+namespace App.Views
+{
+    internal sealed class BrushCache
+    {
+        internal static SolidColorBrush Value;
+    }
+
+    internal sealed class BudgetCache
+    {
+        internal static void Attach(UIElement element, MouseEventHandler handler) { element.MouseLeave += handler; }
+
+        internal static void cefe06c18297b69e4778931c3a18900a9(UIElement element, MouseEventHandler handler) { element.MouseLeave += handler; }
+    }
+
+    internal sealed class HistoryCache
+    {
+        internal static void Invoke(Dispatcher dispatcher, DispatcherPriority priority, DispatcherOperationCallback callback, object arg) { dispatcher.BeginInvoke(priority, callback, arg); }
+    }
+
+    internal sealed class ImageCache
+    {
+        internal static BitmapImage Thumbnail;
+    }
+}

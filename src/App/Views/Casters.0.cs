@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace App.Views
+{
+    internal sealed class BoolArrayCaster
+    {
+        internal static int GetLength(bool[] array) { return array.Length; }
+    }
+
+    internal sealed class ButtonCaster
+    {
+        internal static Button CastToButton(object value) { return (Button)value; }
+    }
+
+    internal sealed class ComboBoxCaster
+    {
+        internal static ComboBox CastToComboBox(object value) { return (ComboBox)value; }
+    }
+
+    internal sealed class DependencyObjectCaster
+    {
+        internal static DependencyObject CastToDependencyObject(object value) { return (DependencyObject)value; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Windows;
+
+namespace App.Views
+{
+    internal sealed class ComponentLoader
+    {
+        internal static void LoadComponent(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
+
+        internal static void Call(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
+
+        internal static void Invoke(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
+
+        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
+    }
+}

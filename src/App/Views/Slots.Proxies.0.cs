@@ -1,0 +1,33 @@
+using System;
+using System.Net;
+using System.Reflection;
+using System.ServiceModel.Web;
+using System.Windows;
+using System.Windows.Input;
+
+namespace App.Views
+{
+    internal sealed class CrowdSlot
+    {
+        internal static Version GetVersion(AssemblyName name) { return name.Version; }
+
+        internal static Version Invoke(AssemblyName name) { return name.Version; }
+    }
+
+    internal sealed class DialogSlot
+    {
+        internal static string Trace(Exception exception) { return exception.StackTrace; }
+    }
+
+    internal sealed class DriftSlot
+    {
+        internal static void Attach(UIElement element, TextCompositionEventHandler handler) { element.PreviewTextInput += handler; }
+
+        internal static void cefe06c18297b69e4778931c3a18900a9(UIElement element, TextCompositionEventHandler handler) { element.PreviewTextInput += handler; }
+    }
+
+    internal sealed class GlowSlot
+    {
+        internal static void SetStatusCode(OutgoingWebResponseContext response, HttpStatusCode statusCode) { response.StatusCode = statusCode; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows;
+
+namespace App.Views
+{
+    internal sealed class DataContextEventSource
+    {
+        internal static void Attach(FrameworkElement element, DependencyPropertyChangedEventHandler handler) { element.DataContextChanged += handler; }
+    }
+
+    internal sealed class DictionarySource
+    {
+        internal static void Assign(ResourceDictionary dictionary, Uri source) { dictionary.Source = source; }
+    }
+}
