@@ -1,0 +1,17 @@
+using System.Collections;
+using System.Windows.Controls;
+
+namespace App.Views
+{
+    internal sealed class StadiumCache
+    {
+        internal static IEnumerator Invoke(IEnumerable items) { return items.GetEnumerator(); }
+    }
+
+    internal sealed class TunnelCache
+    {
+        internal static void Invoke(HeaderedContentControl control, object header) { control.Header = header; }
+        internal static void SetHeader(HeaderedContentControl control, object header) { control.Header = header; }
+        internal static void cefe06c18297b69e4778931c3a18900a9(HeaderedContentControl control, object header) { control.Header = header; }
+    }
+}
