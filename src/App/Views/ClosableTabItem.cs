@@ -19,10 +19,9 @@ namespace App.Views
         };
 
         /// <summary>
-        /// Direct routing means only handlers attached to the tab itself receive CloseTab. The
-        /// event does not bubble to the parent TabControl.
+        /// CloseTab bubbles, so the window that holds the tabs handles it for every tab.
         /// </summary>
-        internal static readonly RoutedEvent CloseTabEvent = EventManager.RegisterRoutedEvent("CloseTab", RoutingStrategy.Direct, typeof(RoutedEventHandler), typeof(ClosableTabItem));
+        internal static readonly RoutedEvent CloseTabEvent = EventManager.RegisterRoutedEvent("CloseTab", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(ClosableTabItem));
 
         static ClosableTabItem()
         {

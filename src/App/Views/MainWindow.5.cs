@@ -11,23 +11,6 @@ namespace App.Views
 {
     internal sealed partial class MainWindow : Window, Norvatec.Framework.Managers.IFavoriteItemUpdated, IPageHost, System.Windows.Markup.IComponentConnector
     {
-        BackupManager ConfigBackup;
-        public IItemCollection SearchLoader;
-        BackgroundWorker CitiesWorker = null;
-        BackgroundWorker ClubsWorker = null;
-        BackgroundWorker NationsWorker = null;
-        BackgroundWorker CompetitionsWorker = null;
-        BackgroundWorker PlayersWorker = null;
-        BackgroundWorker StaffWorker = null;
-        BackgroundWorker InjuriesWorker = null;
-        BackgroundWorker WeatherWorker = null;
-        BackgroundWorker OfficialWorker = null;
-        BackgroundWorker StadiumsWorker = null;
-        BackgroundWorker AgentWorker = null;
-        BackgroundWorker AwardsWorker = null;
-        BackgroundWorker MediaSourcesWorker = null;
-        internal System.Windows.Controls.TextBox SearchTextBox;
-        internal System.Windows.Controls.Button ClearButton;
         private void ApplySearch()
         {
             // Either guard returning true skips the request entirely, so nothing is written to
