@@ -3,8 +3,6 @@ using System.Linq;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Framework.Managers;
 using Norvatec.Framework.Freezer;
-using log4net;
-using Norvatec.Framework.Security;
 
 namespace Norvatec.Services
 {
@@ -95,7 +93,7 @@ namespace Norvatec.Services
 			// Manager stays null when the team has none, and the client must allow for that.
 			serviceTeam.Manager = (team.Manager != null) ? BuildServiceStaff(team.Manager) : null;
 			// Players is never null. A team without players maps to an empty array.
-			serviceTeam.Players = ((team.Players != null) ? MapPlayers(team.Players.ToList<Player>()) : new ServicePlayerBasic[0]);
+			serviceTeam.Players = ((team.Players != null) ? MapPlayers(team.Players.ToList<Player>()) : new ServicePlayer[0]);
 			return serviceTeam;
 		}
 		#endregion

@@ -1,7 +1,5 @@
 using Norvatec.Framework;
-using Norvatec.Framework.FootballGenerator.Helper;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Services.Helper;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,10 @@
+using App.Views;
 using System;
 using System.Linq;
 using System.Net;
 using System.ServiceModel.Web;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Framework.Freezer;
-using Holders;
 
 namespace Norvatec.Services
 {

@@ -2,7 +2,6 @@ using System.Linq;
 using Norvatec.Framework.ActionsCenter;
 using Norvatec.Framework.Enums;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.Mapping;
 using Player = Norvatec.Framework.GameObjects.Player;
 using System.ServiceModel.Web;
 using System.Net;

@@ -1,17 +1,8 @@
 using App.Views;
 using Norvatec.Framework.ActionsCenter;
-using Norvatec.Framework.Common;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.GameObjects.Types;
-using Norvatec.Framework.Tactics;
-using Norvatec.Framework.Tactics.Staff.Types;
-using Norvatec.GameObjects.Calculators;
 using Norvatec.GameObjects.Calculators.Team;
-using Norvatec.GameObjects.Converters;
-using Norvatec.Retire;
 using Norvatec.Services;
-using Norvatec.Services.Algorithms.Transfer;
-using log4net;
 using System.Linq;
 using System.Net;
 using System.ServiceModel.Web;
@@ -32,7 +23,7 @@ namespace Norvatec.Services
             {
                 // A game that is not loaded, or the default team id, returns false with no error
                 // status, so callers cannot tell these apart from a missing team.
-                if (Database.Status == GameStatus.Loaded && teamId != (int)TeamIds.Default)
+                if (Database.Status == DatabaseStatus.Loaded && teamId != (int)TeamIds.Default)
                 {
                     var team = ((GameContext2)Database).Teams.FirstOrDefault(dbTeam => dbTeam.Id == teamId);
 
@@ -71,7 +62,7 @@ namespace Norvatec.Services
             // Forbidden.
             if ((int)ContextProvider.GetGameDate().FromDate() == (int)GameDates.StaffTransferActions)
             {
-                if (Database.Status == GameStatus.Loaded && playerId != (int)PlayerIds.Default)
+                if (Database.Status == DatabaseStatus.Loaded && playerId != (int)PlayerIds.Default)
                 {
                     var player = ((GameContext2)Database).Players.FirstOrDefault(dbPlayer => dbPlayer.Id == playerId);
                     if (player != null)
@@ -98,7 +89,7 @@ namespace Norvatec.Services
 
             if ((int)ContextProvider.GetGameDate().FromDate() == (int)GameDates.StaffTransferActions)
             {
-                if (Database.Status == GameStatus.Loaded && playerId != (int)PlayerIds.Default)
+                if (Database.Status == DatabaseStatus.Loaded && playerId != (int)PlayerIds.Default)
                 {
                     var player = ((GameContext2)Database).Players.FirstOrDefault(dbPlayer => dbPlayer.Id == playerId);
                     if (player != null)
@@ -125,7 +116,7 @@ namespace Norvatec.Services
 
             if ((int)ContextProvider.GetGameDate().FromDate() == (int)GameDates.StaffTransferActions)
             {
-                if (Database.Status == GameStatus.Loaded && playerId != (int)PlayerIds.Default)
+                if (Database.Status == DatabaseStatus.Loaded && playerId != (int)PlayerIds.Default)
                 {
                     var player = ((GameContext2)Database).Players.FirstOrDefault(dbPlayer => dbPlayer.Id == playerId);
                     if (player != null)
@@ -156,7 +147,7 @@ namespace Norvatec.Services
 
             // Unlike the player actions, this lookup has no game-date check and never sets an
             // error status. It returns null when nothing is found.
-            if (Database.Status == GameStatus.Loaded && playerId != (int)PlayerIds.Default)
+            if (Database.Status == DatabaseStatus.Loaded && playerId != (int)PlayerIds.Default)
             {
                 var retire = ((GameContext2)Database).Retires.FirstOrDefault(r => r.PlayerId == playerId);
                 if (retire != null)

@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Framework.Managers;
-using Norvatec.Framework.Services;
 using System.Net;
 using App.Views;
 

@@ -1,18 +1,7 @@
-using Norvatec.Core;
-using Norvatec.Core.Freezer.Store;
-using Norvatec.Core.Freezer.Trading;
-using Norvatec.Core.WCF;
 using Norvatec.Framework;
-using Norvatec.Framework.Database;
-using Norvatec.Framework.Finances;
 using Norvatec.Framework.Freezer;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.Player;
 using Norvatec.Framework.Scouting;
-using Norvatec.Framework.Training;
-using Norvatec.Framework.Competition;
-using Norvatec.Core.Competition;
-using Norvatec.Framework.Support;
 
 namespace Norvatec.Services
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Norvatec.Core;
 using System.ServiceModel.Web;
 using System.ServiceModel;
 using Norvatec.Framework.GameObjects;

@@ -64,5 +64,43 @@ namespace Norvatec.Services
         public ServicePlayer[] PossibleSignings { get; set; }
         [DataMember]
         public ServiceTacticFamiliarity[] MatchPreparation { get; set; }
+        [DataMember]
+        public int ID { get; set; }
+        [DataMember]
+        public string ShortName { get; set; }
+        [DataMember]
+        public int Division { get; set; }
+        [DataMember]
+        public string Manager { get; set; }
+        [DataMember]
+        public int Attendence { get; set; }
+        [DataMember]
+        public int Squad { get; set; }
+        [DataMember]
+        public int Balance { get; set; }
+        [DataMember]
+        public int Games { get; set; }
+        [DataMember]
+        public int Win { get; set; }
+        [DataMember]
+        public int Loss { get; set; }
+        [DataMember]
+        public int Draw { get; set; }
+        [DataMember]
+        public int Scored { get; set; }
+        [DataMember]
+        public int Conceded { get; set; }
+        [DataMember]
+        public int Points { get; set; }
+        [DataMember]
+        public string Stadium { get; set; }
+        [DataMember]
+        public int Average_Attendance { get; set; }
+        [DataMember]
+        public int Goals_Conceded { get; set; }
+        [DataMember]
+        public int Number_of_Players { get; set; }
+        [DataMember]
+        public ServiceTacticFamiliarity[] TacticFamiliarities { get; set; }
     }
 }

@@ -34,5 +34,27 @@ namespace Norvatec.Services
         public float AverageSeasonTicketPrice { get; set; }
         [DataMember]
         public int StadiumRentalPerYear { get; set; }
+        [DataMember]
+        public int Competition_Prize_Money { get; set; }
+        [DataMember]
+        public int Gate_Receipts { get; set; }
+        [DataMember]
+        public int Individual_Signing_Bonuses { get; set; }
+        [DataMember]
+        public int Performance_Bonuses { get; set; }
+        [DataMember]
+        public int Squad_Size_Salary_Limit { get; set; }
+        [DataMember]
+        public int Proportional_Wage_Limit { get; set; }
+        [DataMember]
+        public int Spending_Limit_On_Players { get; set; }
+        [DataMember]
+        public int Actual_Spending_On_Players { get; set; }
+        [DataMember]
+        public int Total_Expenditure { get; set; }
+        [DataMember]
+        public int Youth_Bonuses_Repid { get; set; }
+        [DataMember]
+        public int Total_Income { get; set; }
     }
 }

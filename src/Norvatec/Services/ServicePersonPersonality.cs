@@ -30,6 +30,14 @@ namespace Norvatec.Services
 		public Int32 Temperament { get; set; }
 		[DataMember()]
 		public Int32 Controversy { get; set; }
+		[DataMember()]
+		public Int32 ControversyType { get; set; }
+		[DataMember()]
+		public Int32 ProfessionalType { get; set; }
+		[DataMember()]
+		public Int32 Sportmanship { get; set; }
+		[DataMember()]
+		public Int32 Loyality { get; set; }
 	}
 
 	/// <summary>
@@ -96,6 +104,8 @@ namespace Norvatec.Services
 		public Int32 Freekicks { get; set; }
 		[DataMember()]
 		public Int32 Longthrows { get; set; }
+		[DataMember()]
+		public Int32 Longshots { get; set; }
 	}
 	
 	[DataContract()]
@@ -129,5 +139,7 @@ namespace Norvatec.Services
 		public Int32 Teamwork { get; set; }
 		[DataMember()]
 		public Int32 Workrate { get; set; }
+		[DataMember()]
+		public Int32 WorkRate { get; set; }
 	}
 }

@@ -16,5 +16,13 @@ namespace Norvatec.Services
 
 		[DataMember]
 		public int WorldReputation { get; set; }
+		[DataMember]
+		public int CompatriotReputation { get; set; }
+		[DataMember]
+		public int Home { get; set; }
+		[DataMember]
+		public int World { get; set; }
+		[DataMember]
+		public int Competition { get; set; }
 	}
 }

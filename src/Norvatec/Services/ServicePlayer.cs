@@ -265,5 +265,53 @@ namespace Norvatec.Services
 			get;
 			set;
 		}
+		[DataMember]
+		public int ID { get; set; }
+		[DataMember]
+		public string FullName { get; set; }
+		[DataMember]
+		public string Name { get; set; }
+		[DataMember]
+		public string Position { get; set; }
+		[DataMember]
+		public string Club { get; set; }
+		[DataMember]
+		public int NationalityID { get; set; }
+		[DataMember]
+		public string NationalityName { get; set; }
+		[DataMember]
+		public string City { get; set; }
+		[DataMember]
+		public string DateOfBirth { get; set; }
+		[DataMember]
+		public int CurrentAbility { get; set; }
+		[DataMember]
+		public int PotentialAbility { get; set; }
+		[DataMember]
+		public int LeftFoot { get; set; }
+		[DataMember]
+		public int RightFoot { get; set; }
+		[DataMember]
+		public int Morale { get; set; }
+		[DataMember]
+		public int Condition { get; set; }
+		[DataMember]
+		public int Fitness { get; set; }
+		[DataMember]
+		public int Sharpness { get; set; }
+		[DataMember]
+		public bool IsFrozen { get; set; }
+		[DataMember]
+		public bool IsSelected { get; set; }
+		[DataMember]
+		public string Notes { get; set; }
+		[DataMember]
+		public bool IsInspired { get; set; }
+		[DataMember]
+		public bool IsTransferListed { get; set; }
+		[DataMember]
+		public bool HasActiveContract { get; set; }
+		[DataMember]
+		public ServicePositions PlayerPositions { get; set; }
     }
 }

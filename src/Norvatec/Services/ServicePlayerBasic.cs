@@ -20,5 +20,7 @@ namespace Norvatec.Services
 
         [DataMember]
         public string ClubName { get; set; }
+        [DataMember]
+        public string Name { get; set; }
     }
 }

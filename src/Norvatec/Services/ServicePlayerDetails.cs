@@ -28,5 +28,19 @@ namespace Norvatec.Services
 
 		[DataMember]
 		public bool DeclaredForNation { get; set; }
+		[DataMember]
+		public ServicePlayerMentalAttributes Characteristics { get; set; }
+		[DataMember]
+		public ServicePersonPersonality Personality { get; set; }
+		[DataMember]
+		public ServicePersonReputation Reputation { get; set; }
+		[DataMember]
+		public ServicePlayerPhysicalAttributes Attributes { get; set; }
+		[DataMember]
+		public ServicePlayerTechnicalAttributes Skills { get; set; }
+		[DataMember]
+		public int Position { get; set; }
+		[DataMember]
+		public int WorkingWithYouth { get; set; }
 	}
 }

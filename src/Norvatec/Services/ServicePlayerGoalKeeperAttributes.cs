@@ -74,5 +74,19 @@ namespace Norvatec.Services
         /// </summary>
         [DataMember]
         public int Throwing { get; set; }
+        [DataMember]
+        public int Aerial { get; set; }
+        [DataMember]
+        public int OneVsOnes { get; set; }
+        [DataMember]
+        public int Rushing { get; set; }
+        [DataMember]
+        public int DirectFreeKick { get; set; }
+        [DataMember]
+        public int GoalKick { get; set; }
+        [DataMember]
+        public int HandlingAttribute { get; set; }
+        [DataMember]
+        public int ThrowFrequency { get; set; }
     }
 }

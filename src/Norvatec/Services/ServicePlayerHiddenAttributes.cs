@@ -23,5 +23,13 @@ namespace Norvatec.Services
 
         [DataMember]
         public int InjuryProness { get; set; }
+        [DataMember]
+        public int Adaptability { get; set; }
+        [DataMember]
+        public int Controversy { get; set; }
+        [DataMember]
+        public int Determination { get; set; }
+        [DataMember]
+        public int Level { get; set; }
     }
 }

@@ -69,5 +69,35 @@ namespace Norvatec.Services
         /// <value>Graphical display of position of player on pitch.</value>
         [DataMember]
         public int Striker { get; set; }
+        [DataMember]
+        public int GK { get; set; }
+        [DataMember]
+        public int SK { get; set; }
+        [DataMember]
+        public int DL { get; set; }
+        [DataMember]
+        public int DC { get; set; }
+        [DataMember]
+        public int DR { get; set; }
+        [DataMember]
+        public int DM { get; set; }
+        [DataMember]
+        public int ML { get; set; }
+        [DataMember]
+        public int MC { get; set; }
+        [DataMember]
+        public int MR { get; set; }
+        [DataMember]
+        public int OM { get; set; }
+        [DataMember]
+        public int WL { get; set; }
+        [DataMember]
+        public int WR { get; set; }
+        [DataMember]
+        public int ST { get; set; }
+        [DataMember]
+        public int SC { get; set; }
+        [DataMember]
+        public int AM { get; set; }
     }
 }

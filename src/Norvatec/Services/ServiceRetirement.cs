@@ -8,7 +8,7 @@ namespace Norvatec.Services
     {
 
         [DataMember]
-        public long Id { get; set; }
+        public string Id { get; set; }
 
         [DataMember]
         public string PlayerName { get; set; }
@@ -32,5 +32,25 @@ namespace Norvatec.Services
         [DataMember]
         public string StartDate { get; set; }
 
+        [DataMember]
+        public string Name { get; set; }
+        [DataMember]
+        public int TeamPriority { get; set; }
+        [DataMember]
+        public string ClubName { get; set; }
+        [DataMember]
+        public string Week { get; set; }
+        [DataMember]
+        public string Year { get; set; }
+        [DataMember]
+        public string PlayerUid { get; set; }
+        [DataMember]
+        public string FirstName { get; set; }
+        [DataMember]
+        public string LastName { get; set; }
+        [DataMember]
+        public string LoanClub { get; set; }
+        [DataMember]
+        public string RetirementDate { get; set; }
     }
 }

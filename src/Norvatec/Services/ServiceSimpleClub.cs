@@ -18,5 +18,13 @@ namespace Norvatec.Services
         public int Reputation { get; set; }
         [DataMember]
         public bool InFavorites { get; set; }
+        [DataMember]
+        public int ID { get; set; }
+        [DataMember]
+        public string ShortName { get; set; }
+        [DataMember]
+        public int Division { get; set; }
+        [DataMember]
+        public int Average_Attendance { get; set; }
     }
 }

@@ -18,5 +18,9 @@ namespace Norvatec.Services
         public int Value { get; set; }
         [DataMember]
         public string EndDate { get; set; }
+        [DataMember]
+        public string Title { get; set; }
+        [DataMember]
+        public string LogoUrl { get; set; }
     }
 }

@@ -108,5 +108,43 @@ namespace Norvatec.Services
 
         [DataMember]
         public ServiceContract Contract { get; set; }
+        [DataMember]
+        public string Name { get; set; }
+        [DataMember]
+        public string SecondName { get; set; }
+        [DataMember]
+        public int PersonID { get; set; }
+        [DataMember]
+        public string Attributes { get; set; }
+        [DataMember]
+        public int ROLE { get; set; }
+        [DataMember]
+        public int Availability { get; set; }
+        [DataMember]
+        public int NationalityID { get; set; }
+        [DataMember]
+        public string Information { get; set; }
+        [DataMember]
+        public ServiceStaffRoleAttributes StaffRole { get; set; }
+        [DataMember]
+        public ServiceStaffChairmanAttributes Chairman { get; set; }
+        [DataMember]
+        public System.DateTime JoinedAt { get; set; }
+        [DataMember]
+        public string JoinedFrom { get; set; }
+        [DataMember]
+        public System.DateTime LeftAt { get; set; }
+        [DataMember]
+        public int RemainingContracts { get; set; }
+        [DataMember]
+        public bool IsPublicFigure { get; set; }
+        [DataMember]
+        public string DisplayName { get; set; }
+        [DataMember]
+        public string DisplayName2 { get; set; }
+        /// <summary>
+        /// The staff member's surname, the sort key of staff lists; it is the SecondName.
+        /// </summary>
+        public string SurName { get { return this.SecondName; } }
     }
 }

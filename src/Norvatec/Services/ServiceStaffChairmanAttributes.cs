@@ -15,5 +15,13 @@ namespace Norvatec.Services {
         public Int32 Patience { get; set; }
         [DataMember]
         public Int32 Resources { get; set; }
+        [DataMember]
+        public Int32 ExperienceInYears { get; set; }
+        [DataMember]
+        public Int32 RelationWithFans { get; set; }
+        [DataMember]
+        public Int32 RelationWithGovernment { get; set; }
+        [DataMember]
+        public Int32 RelationWithGovernmentLocal { get; set; }
     }
 }

@@ -28,5 +28,25 @@ namespace Norvatec.Services {
         public Int32 ManManagement { get; set; }
         [DataMember]
         public Int32 WorkingWithYoungsters { get; set; }
+        [DataMember]
+        public Int32 BestFormation { get; set; }
+        [DataMember]
+        public Int32 Discipline { get; set; }
+        [DataMember]
+        public Int32 Judgement { get; set; }
+        [DataMember]
+        public Int32 Level { get; set; }
+        [DataMember]
+        public Int32 Motivation { get; set; }
+        [DataMember]
+        public Int32 PreferedFormation4433 { get; set; }
+        [DataMember]
+        public Int32 PreferedFormation4141 { get; set; }
+        [DataMember]
+        public Int32 PreferedFormation4231 { get; set; }
+        [DataMember]
+        public Int32 PreferedFormation442 { get; set; }
+        [DataMember]
+        public Int32 PreferedFormation451 { get; set; }
     }
 }

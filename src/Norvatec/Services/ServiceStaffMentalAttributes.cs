@@ -24,5 +24,15 @@ namespace Norvatec.Services {
         public Int32 Physiotherapy { get; set; }
         [DataMember]
         public Int32 TacticalKnowledge { get; set; }
+        [DataMember]
+        public Int32 Discipline { get; set; }
+        [DataMember]
+        public Int32 Man_Management { get; set; }
+        [DataMember]
+        public Int32 Level_Of_Discipline { get; set; }
+        [DataMember]
+        public Int32 Tactical_Knowledge { get; set; }
+        [DataMember]
+        public Int32 Level_Of_Determination { get; set; }
     }
 }

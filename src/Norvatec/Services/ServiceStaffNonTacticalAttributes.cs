@@ -16,5 +16,13 @@ namespace Norvatec.Services {
         public Int32 MindGames { get; set; }
         [DataMember]
         public Int32 SquadRotation { get; set; }
+        [DataMember]
+        public Int32 Judging_Ability { get; set; }
+        [DataMember]
+        public Int32 Judging_Potential { get; set; }
+        [DataMember]
+        public Int32 The_Ability_and_Potential_to_judge_other_players { get; set; }
+        [DataMember]
+        public Int32 Working_with_Youngsters { get; set; }
     }
 }

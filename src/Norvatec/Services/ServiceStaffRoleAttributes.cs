@@ -40,5 +40,25 @@ namespace Norvatec.Services
 
         [DataMember]
         public int HeadOfYouthDevelopment { get; set; }
+        [DataMember]
+        public int StaffRoleCoachAttacking { get; set; }
+        [DataMember]
+        public int StaffRoleCoachDefending { get; set; }
+        [DataMember]
+        public int StaffRoleCoachFitness { get; set; }
+        [DataMember]
+        public int StaffRoleCoachKeepers { get; set; }
+        [DataMember]
+        public int StaffRoleCoachMidfield { get; set; }
+        [DataMember]
+        public int StaffRoleCoachPhysios { get; set; }
+        [DataMember]
+        public int StaffRoleCoachPressing { get; set; }
+        [DataMember]
+        public int StaffRoleCoachRecruitment { get; set; }
+        [DataMember]
+        public int StaffRoleCoachSetPieces { get; set; }
+        [DataMember]
+        public int StaffRoleCoachYouth { get; set; }
     }
 }

@@ -36,5 +36,33 @@ namespace Norvatec.Services {
         public Int32 UseOfSubstitutions { get; set; }
         [DataMember]
         public Int32 Width { get; set; }
+        [DataMember]
+        public Int32 Aerials { get; set; }
+        [DataMember]
+        public Int32 Defending { get; set; }
+        [DataMember]
+        public Int32 Heading { get; set; }
+        [DataMember]
+        public Int32 Jumping { get; set; }
+        [DataMember]
+        public Int32 Long_Passes { get; set; }
+        [DataMember]
+        public Int32 Pace { get; set; }
+        [DataMember]
+        public Int32 Passing { get; set; }
+        [DataMember]
+        public Int32 Positioning { get; set; }
+        [DataMember]
+        public Int32 Set_Pieces_Ability { get; set; }
+        [DataMember]
+        public Int32 Short_Passing { get; set; }
+        [DataMember]
+        public Int32 Stamina { get; set; }
+        [DataMember]
+        public Int32 Strength { get; set; }
+        [DataMember]
+        public Int32 Tackling { get; set; }
+        [DataMember]
+        public Int32 Technique { get; set; }
     }
 }

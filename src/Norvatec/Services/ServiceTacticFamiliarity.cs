@@ -28,5 +28,19 @@ namespace Norvatec.Services
         public int Tempo { get; set; }
         [DataMember]
         public int Width { get; set; }
+        [DataMember]
+        public int Height { get; set; }
+        [DataMember]
+        public int Crossing { get; set; }
+        [DataMember]
+        public int OffSideRisk { get; set; }
+        [DataMember]
+        public int Cover { get; set; }
+        [DataMember]
+        public int Kickout { get; set; }
+        [DataMember]
+        public int PassReception { get; set; }
+        [DataMember]
+        public int Counterattack { get; set; }
     }
 }

@@ -22,5 +22,9 @@ namespace Norvatec.Services
         public ServicePlayer[] Players { get; set; }
         [DataMember]
         public ServiceStaff Manager { get; set; }
+        [DataMember]
+        public bool IsUserTeam { get; set; }
+        [DataMember]
+        public string LogoUrl { get; set; }
     }
 }

@@ -11,5 +11,9 @@ namespace Norvatec.Services {
         /// </summary>
         [DataMember]
         public String Name { get; set; }
+        [DataMember]
+        public Int32 ClubId { get; set; }
+        [DataMember]
+        public String ClubName { get; set; }
     }
 }

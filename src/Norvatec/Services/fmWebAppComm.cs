@@ -16,7 +16,7 @@ namespace Norvatec.Services
         /// once, through its property.
         /// </summary>
         [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-        private long _Id;
+        private string _Id;
 
         [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
         private int _PlayerId;
@@ -53,7 +53,7 @@ namespace Norvatec.Services
         /// Reordering the declarations therefore leaves the XML unchanged.
         /// </summary>
         [DataMemberAttribute()]
-        public long Id
+        public string Id
         {
             get
             {
@@ -207,6 +207,246 @@ namespace Norvatec.Services
                 this._Currency = value;
             }
         }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _Name;
+
+        [DataMemberAttribute()]
+        public string Name
+        {
+            get
+            {
+                return this._Name;
+            }
+            set
+            {
+                this._Name = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _ClubId;
+
+        [DataMemberAttribute()]
+        public int ClubId
+        {
+            get
+            {
+                return this._ClubId;
+            }
+            set
+            {
+                this._ClubId = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _ClubName;
+
+        [DataMemberAttribute()]
+        public string ClubName
+        {
+            get
+            {
+                return this._ClubName;
+            }
+            set
+            {
+                this._ClubName = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _ToClubId;
+
+        [DataMemberAttribute()]
+        public int ToClubId
+        {
+            get
+            {
+                return this._ToClubId;
+            }
+            set
+            {
+                this._ToClubId = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _ToClubName;
+
+        [DataMemberAttribute()]
+        public string ToClubName
+        {
+            get
+            {
+                return this._ToClubName;
+            }
+            set
+            {
+                this._ToClubName = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _TransferType;
+
+        [DataMemberAttribute()]
+        public int TransferType
+        {
+            get
+            {
+                return this._TransferType;
+            }
+            set
+            {
+                this._TransferType = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _TransferWeek;
+
+        [DataMemberAttribute()]
+        public string TransferWeek
+        {
+            get
+            {
+                return this._TransferWeek;
+            }
+            set
+            {
+                this._TransferWeek = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private bool _IsApproved;
+
+        [DataMemberAttribute()]
+        public bool IsApproved
+        {
+            get
+            {
+                return this._IsApproved;
+            }
+            set
+            {
+                this._IsApproved = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _PlayerUid;
+
+        [DataMemberAttribute()]
+        public string PlayerUid
+        {
+            get
+            {
+                return this._PlayerUid;
+            }
+            set
+            {
+                this._PlayerUid = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _FromClubId;
+
+        [DataMemberAttribute()]
+        public int FromClubId
+        {
+            get
+            {
+                return this._FromClubId;
+            }
+            set
+            {
+                this._FromClubId = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _FromClubName;
+
+        [DataMemberAttribute()]
+        public string FromClubName
+        {
+            get
+            {
+                return this._FromClubName;
+            }
+            set
+            {
+                this._FromClubName = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _TransferFee;
+
+        [DataMemberAttribute()]
+        public int TransferFee
+        {
+            get
+            {
+                return this._TransferFee;
+            }
+            set
+            {
+                this._TransferFee = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _TransferDate;
+
+        [DataMemberAttribute()]
+        public string TransferDate
+        {
+            get
+            {
+                return this._TransferDate;
+            }
+            set
+            {
+                this._TransferDate = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private bool _IsExpiring;
+
+        [DataMemberAttribute()]
+        public bool IsExpiring
+        {
+            get
+            {
+                return this._IsExpiring;
+            }
+            set
+            {
+                this._IsExpiring = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private ServiceFutureTransferContract _NewTransferContractToAdd;
+
+        [DataMemberAttribute()]
+        public ServiceFutureTransferContract NewTransferContractToAdd
+        {
+            get
+            {
+                return this._NewTransferContractToAdd;
+            }
+            set
+            {
+                this._NewTransferContractToAdd = value;
+            }
+        }
     }
 
     /// <summary>
@@ -294,6 +534,166 @@ namespace Norvatec.Services
             set
             {
                 this._TeamStatusId = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _NewWage;
+
+        [DataMemberAttribute()]
+        public int NewWage
+        {
+            get
+            {
+                return this._NewWage;
+            }
+            set
+            {
+                this._NewWage = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _ClauseAmount;
+
+        [DataMemberAttribute()]
+        public int ClauseAmount
+        {
+            get
+            {
+                return this._ClauseAmount;
+            }
+            set
+            {
+                this._ClauseAmount = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _StartDate;
+
+        [DataMemberAttribute()]
+        public string StartDate
+        {
+            get
+            {
+                return this._StartDate;
+            }
+            set
+            {
+                this._StartDate = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _EndDate;
+
+        [DataMemberAttribute()]
+        public string EndDate
+        {
+            get
+            {
+                return this._EndDate;
+            }
+            set
+            {
+                this._EndDate = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _Period;
+
+        [DataMemberAttribute()]
+        public int Period
+        {
+            get
+            {
+                return this._Period;
+            }
+            set
+            {
+                this._Period = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _ContractWage;
+
+        [DataMemberAttribute()]
+        public int ContractWage
+        {
+            get
+            {
+                return this._ContractWage;
+            }
+            set
+            {
+                this._ContractWage = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _ContractCurrency;
+
+        [DataMemberAttribute()]
+        public string ContractCurrency
+        {
+            get
+            {
+                return this._ContractCurrency;
+            }
+            set
+            {
+                this._ContractCurrency = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _ContractStartDate;
+
+        [DataMemberAttribute()]
+        public string ContractStartDate
+        {
+            get
+            {
+                return this._ContractStartDate;
+            }
+            set
+            {
+                this._ContractStartDate = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private string _ContractEndDate;
+
+        [DataMemberAttribute()]
+        public string ContractEndDate
+        {
+            get
+            {
+                return this._ContractEndDate;
+            }
+            set
+            {
+                this._ContractEndDate = value;
+            }
+        }
+
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private int _ContractClubTeamId;
+
+        [DataMemberAttribute()]
+        public int ContractClubTeamId
+        {
+            get
+            {
+                return this._ContractClubTeamId;
+            }
+            set
+            {
+                this._ContractClubTeamId = value;
             }
         }
     }

@@ -1,0 +1,14 @@
+namespace App.Views
+{
+    using System;
+    using System.IO;
+
+    /// <summary>
+    /// Where the program keeps its per-user files.
+    /// </summary>
+    internal static class LanguageSettings
+    {
+        /// <summary>The user's roaming folder of the program.</summary>
+        internal static string RoamingDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "NORVATEC");
+    }
+}

@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace Norvatec.Framework.ActionsCenter
+{
+    /// <summary>What an action is performed on.</summary>
+    public enum DestinationType
+    {
+        DFMAbstractSet,
+        DFMAbstractSetLink,
+        DFMAbstract,
+        DFMAbstractLink,
+        DXrefAction,
+        DXrefActionLink,
+        DXrefFavorite,
+        DXrefFavoriteLink,
+        DXrefGlobal,
+        DXrefGlobalLink,
+        DXrefProcess,
+        DXrefProcessLink,
+        CLUB,
+        CITY,
+        NATION,
+        STAFF,
+        StaffsHashStaffPosition,
+        StaffPositionStaffsHash,
+        Player,
+        Engine,
+        Freezer
+    }
+
+    /// <summary>The actions the program performs on a player itself.</summary>
+    public enum ActionTypes
+    {
+        HealFromService,
+        Inspire,
+        RemoveInjury,
+        DestroyPlayer
+    }
+
+    /// <summary>Names of the actions the web service asks the engine for.</summary>
+    public static class ConstantsCenter
+    {
+        public const string HealPlayer = "HealPlayer";
+        public const string InspirePlayer = "InspirePlayer";
+        public const string RemovePlayerBans = "RemovePlayerBans";
+    }
+
+    /// <summary>One action: its name, category, what it acts on and the value it sets.</summary>
+    public sealed class FMAction
+    {
+        [XmlAttribute]
+        public string Name { get; set; }
+
+        [XmlAttribute]
+        public string Category { get; set; }
+
+        [XmlAttribute]
+        public DestinationType DestinationType { get; set; }
+
+        [XmlAttribute]
+        public int ObjectId { get; set; }
+
+        public string ObjectValue { get; set; }
+
+        public string Description { get; set; }
+
+        [XmlAttribute]
+        public bool Enabled { get; set; } = true;
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+
+    /// <summary>A named list of actions run together.</summary>
+    public sealed class ActionPreset
+    {
+        [XmlAttribute]
+        public string Name { get; set; }
+
+        [XmlAttribute]
+        public string Category { get; set; }
+
+        public string Description { get; set; }
+
+        [XmlAttribute]
+        public bool Enabled { get; set; } = true;
+
+        [XmlArray("Actions"), XmlArrayItem("Action")]
+        public List<FMAction> Actions { get; set; } = new List<FMAction>();
+    }
+
+    /// <summary>A preset as it is exported to and imported from its XML.</summary>
+    public sealed class ActionManagerExporter
+    {
+        public ActionManagerExporter()
+        {
+            Preset = new ActionPreset();
+        }
+
+        public ActionPreset Preset { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Norvatec.Framework.Enums
+{
+    public enum ApplyChangesVersionState
+    {
+        NotLoaded,
+        Loaded
+    }
+}

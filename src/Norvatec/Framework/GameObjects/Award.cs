@@ -1,0 +1,19 @@
+namespace Norvatec.Framework.GameObjects
+{
+    public class Award : BaseObject
+    {
+        public string Name { get; set; }
+
+        public string Title { get; set; }
+
+        public string Year { get; set; }
+
+        public int Prize { get; set; }
+
+        public Nation Nation { get; set; }
+
+        public Continent Continent { get; set; }
+
+        public Competition Competition { get; set; }
+    }
+}

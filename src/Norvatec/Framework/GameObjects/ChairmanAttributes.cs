@@ -1,0 +1,14 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A chairman's standing.</summary>
+    public class ChairmanAttributes
+    {
+        public short Authority { get; set; }
+
+        public short Influence { get; set; }
+
+        public short Prestige { get; set; }
+
+        public short Wealth { get; set; }
+    }
+}

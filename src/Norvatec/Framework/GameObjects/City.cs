@@ -1,0 +1,18 @@
+namespace Norvatec.Framework.GameObjects
+{
+    public class City : BaseObject
+    {
+        public string Name { get; set; }
+
+        public Nation Nation { get; set; }
+
+        public LocalRegion LocalRegion { get; set; }
+
+        public Weather Weather { get; set; }
+
+        public override string ToString()
+        {
+            return Name ?? string.Empty;
+        }
+    }
+}

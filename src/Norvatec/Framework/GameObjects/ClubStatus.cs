@@ -1,0 +1,9 @@
+namespace Norvatec.Framework.GameObjects
+{
+    public enum ClubStatus
+    {
+        UnknownStatus,
+        StartingStatus,
+        DissolvedStatus
+    }
+}

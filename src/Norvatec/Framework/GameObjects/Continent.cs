@@ -1,0 +1,12 @@
+namespace Norvatec.Framework.GameObjects
+{
+    public class Continent : BaseObject
+    {
+        public string Name { get; set; }
+
+        public override string ToString()
+        {
+            return Name ?? string.Empty;
+        }
+    }
+}

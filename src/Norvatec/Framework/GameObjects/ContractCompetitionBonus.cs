@@ -1,0 +1,22 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A contract bonus paid for reaching a stage of a competition.</summary>
+    public class ContractCompetitionBonus
+    {
+        public Competition Competition { get; set; }
+
+        public Stage Stage { get; set; }
+
+        public Stage Stage2 { get; set; }
+
+        public CompetitionBonusType Type { get; set; }
+    }
+
+    /// <summary>Kinds of competition bonus.</summary>
+    public enum CompetitionBonusType
+    {
+        Winning,
+        ReachingStage,
+        Qualifying
+    }
+}

@@ -1,0 +1,8 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A nation's or club's European coefficient.</summary>
+    public class EuroCoefficient : BaseObject
+    {
+        public double Value { get; set; }
+    }
+}

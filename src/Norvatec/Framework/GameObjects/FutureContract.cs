@@ -1,0 +1,22 @@
+using System;
+
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A contract agreed to start later (after a transfer or a renewal).</summary>
+    public class FutureContract
+    {
+        public DateTime StartDate { get; set; }
+
+        public DateTime EndDate { get; set; }
+
+        public int Wage { get; set; }
+
+        public string WageCurrency { get; set; }
+
+        public int ClauseAmount { get; set; }
+
+        public int ClubTeam { get; set; }
+
+        public int Period { get; set; }
+    }
+}

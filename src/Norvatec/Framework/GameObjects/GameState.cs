@@ -1,0 +1,48 @@
+using App.Views;
+
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>What the game's date allows.</summary>
+    public enum GameDates
+    {
+        None,
+        StaffTransferActions
+    }
+
+    /// <summary>How the editor runs beside the game.</summary>
+    public static class GlobalStatus
+    {
+        /// <summary>The editor is plugged into the running game's view, so it can act on it.</summary>
+        public static bool IsViewPlugin
+        {
+            get { return ContextProvider.Instance.State == ContextState.Attached; }
+        }
+    }
+
+    /// <summary>The editor's main form state shared with the services.</summary>
+    public static class FormMain
+    {
+        public static readonly ApplyChangesManager ApplyChangesManager = new ApplyChangesManager();
+    }
+
+    /// <summary>Tells whether edits can be applied to the current game.</summary>
+    public sealed class ApplyChangesManager
+    {
+        public ApplyChangesVersion GetCurrentVersion()
+        {
+            GameContext game = Context.CurrentGame;
+            return new ApplyChangesVersion(game != null && game.Status == DatabaseStatus.Loaded ? Norvatec.Framework.Enums.ApplyChangesVersionState.Loaded : Norvatec.Framework.Enums.ApplyChangesVersionState.NotLoaded);
+        }
+    }
+
+    /// <summary>The state of the game version that edits are applied to.</summary>
+    public sealed class ApplyChangesVersion
+    {
+        public ApplyChangesVersion(Norvatec.Framework.Enums.ApplyChangesVersionState state)
+        {
+            VersionState = state;
+        }
+
+        public Norvatec.Framework.Enums.ApplyChangesVersionState VersionState { get; }
+    }
+}

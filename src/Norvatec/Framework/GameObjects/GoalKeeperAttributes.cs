@@ -1,0 +1,28 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A player's goalkeeping attributes.</summary>
+    public class GoalKeeperAttributes
+    {
+        public int Aerial { get; set; }
+
+        public int Communication { get; set; }
+
+        public int DirectFreeKick { get; set; }
+
+        public int GoalKick { get; set; }
+
+        public int Handling { get; set; }
+
+        public int Kicking { get; set; }
+
+        public int OneOnOnes { get; set; }
+
+        public int OneVsOnes { get; set; }
+
+        public int Reflexes { get; set; }
+
+        public int Rushing { get; set; }
+
+        public int ThrowFrequency { get; set; }
+    }
+}

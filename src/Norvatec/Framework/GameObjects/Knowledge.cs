@@ -1,0 +1,10 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A staff member's knowledge of a nation's football.</summary>
+    public class Knowledge
+    {
+        public Nation Nation { get; set; }
+
+        public byte Level { get; set; }
+    }
+}

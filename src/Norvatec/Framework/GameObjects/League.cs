@@ -1,0 +1,9 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>
+    /// A nation's league competition.
+    /// </summary>
+    public class League : Competition
+    {
+    }
+}

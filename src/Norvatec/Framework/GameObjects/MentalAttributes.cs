@@ -1,0 +1,22 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A staff member's mental attributes.</summary>
+    public class MentalAttributes
+    {
+        public int Adaptability { get; set; }
+
+        public int Determination { get; set; }
+
+        public int Discipline { get; set; }
+
+        public int Level_Of_Determination { get; set; }
+
+        public int Level_Of_Discipline { get; set; }
+
+        public int Man_Management { get; set; }
+
+        public int Motivating { get; set; }
+
+        public int Tactical_Knowledge { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>The application's own states.</summary>
+    public static class NORVATEC_Application
+    {
+        /// <summary>Whether a saved game is loaded.</summary>
+        public enum GameSaveState
+        {
+            NotLoaded,
+            Loaded
+        }
+    }
+}

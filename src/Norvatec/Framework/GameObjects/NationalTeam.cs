@@ -1,0 +1,9 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>
+    /// A nation's representative side (senior, under-21, ...).
+    /// </summary>
+    public class NationalTeam : Team
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A person's reputation at home, in the world and in his competition.</summary>
+    public class PersonReputation
+    {
+        public int Competition { get; set; }
+
+        public int Home { get; set; }
+
+        public int World { get; set; }
+    }
+}

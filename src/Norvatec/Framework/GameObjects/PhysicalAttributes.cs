@@ -1,0 +1,20 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A player's physical ratings.</summary>
+    public class PhysicalAttributes
+    {
+        public short Agility { get; set; }
+
+        public short Endurance { get; set; }
+
+        public short Power { get; set; }
+
+        public short Reflex { get; set; }
+
+        public short Speed { get; set; }
+
+        public short Stamina { get; set; }
+
+        public short Strength { get; set; }
+    }
+}

@@ -1,0 +1,238 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>
+    /// A player: attributes, abilities, condition, contract, club and status flags.
+    /// </summary>
+    public class Player : Person
+    {
+        public PlayerAttributes Attributes { get; set; } = new PlayerAttributes();
+
+        public GoalKeeperAttributes GoalKeeperAttributes { get; set; } = new GoalKeeperAttributes();
+
+        public HiddenAttributes HiddenAttributes { get; set; } = new HiddenAttributes();
+
+        public PhysicalAttributes PhysicalAttributes { get; set; } = new PhysicalAttributes();
+
+        public Positions Positions { get; set; } = new Positions();
+
+        public PlayerStatic Static
+        {
+            get { return new PlayerStatic(this); }
+        }
+
+        /// <summary>Place on the pitch (x across, y along).</summary>
+        public Point Position { get; set; }
+
+        public int PreferedPosition { get; set; }
+
+        public Contract Contract { get; set; }
+
+        public FutureContract FutureContract { get; set; }
+
+        public PlayerLoan Loan { get; set; }
+
+        public Club Club { get; set; }
+
+        public Team CurrentTeam { get; set; }
+
+        public City City { get; set; }
+
+        public bool HasContract
+        {
+            get { return this.Contract != null && this.Contract.Club != null; }
+        }
+
+        public bool HasFutureContract
+        {
+            get { return this.FutureContract != null; }
+        }
+
+        public int CurrentAbility { get; set; }
+
+        public int PotentialAbility { get; set; }
+
+        public int CA
+        {
+            get { return this.CurrentAbility; }
+        }
+
+        public int PA
+        {
+            get { return this.PotentialAbility; }
+        }
+
+        public int Height { get; set; }
+
+        public int Weight { get; set; }
+
+        public int LeftFoot { get; set; }
+
+        public int RightFoot { get; set; }
+
+        public int Morale { get; set; }
+
+        public int Condition { get; set; }
+
+        public int Fitness { get; set; }
+
+        public int Sharpness { get; set; }
+
+        public int Value { get; set; }
+
+        public int Reputation { get; set; }
+
+        public int WorldReputation { get; set; }
+
+        public int CompatriotReputation { get; set; }
+
+        public int Priority { get; set; }
+
+        public bool IsInjured { get; set; }
+
+        public bool IsBanned { get; set; }
+
+        public bool IsInspired { get; set; }
+
+        public bool IsTransferListed { get; set; }
+
+        public bool IsTeamFrozen { get; set; }
+
+        public bool IsRetiredFromInternationalFootball { get; set; }
+
+        public HomeGrownStatus HomeGrownStatus { get; set; }
+
+        /// <summary>Bit flags of the player's record; see <see cref="IsFlagSet"/>.</summary>
+        public int Flags { get; set; }
+
+        /// <summary>Season-by-season career entries, oldest first.</summary>
+        public List<PlayerHistoryEntry> History { get; } = new List<PlayerHistoryEntry>();
+
+        public int PlayerId
+        {
+            get { return this.Id; }
+        }
+
+        public int ObjectID
+        {
+            get { return this.Id; }
+        }
+
+        public int GameId
+        {
+            get { return this.Id; }
+        }
+
+        public int NorvatecId
+        {
+            get { return this.Id; }
+        }
+
+        public ObjectUid UID
+        {
+            get { return this.Uid; }
+        }
+
+        public string NationName
+        {
+            get { return this.Nation != null ? this.Nation.Name : string.Empty; }
+        }
+
+        public int NationId
+        {
+            get { return this.Nation != null ? this.Nation.Id : -1; }
+        }
+
+        public string TeamName
+        {
+            get { return this.Club != null ? this.Club.Name : string.Empty; }
+        }
+
+        public int TeamId
+        {
+            get { return this.Club != null ? this.Club.Id : -1; }
+        }
+
+        public bool IsValid()
+        {
+            return this.IsActive();
+        }
+
+        public bool isValid()
+        {
+            return this.IsValid();
+        }
+
+        public bool BelongsTo(Club club)
+        {
+            return club != null && this.Club == club;
+        }
+
+        public bool IsAtClub(int clubId)
+        {
+            return this.Club != null && this.Club.Id == clubId;
+        }
+
+        public bool IsFromNation(Nation nation)
+        {
+            return nation != null && (this.Nation == nation || this.SecondNation == nation);
+        }
+
+        public bool IsFlagSet(int flag)
+        {
+            return (this.Flags & flag) != 0;
+        }
+
+        public void SetFlag(int flag, bool value)
+        {
+            this.Flags = value ? (this.Flags | flag) : (this.Flags & ~flag);
+        }
+
+        /// <summary>Moves the player to the given team.</summary>
+        public void ToTeam(Team team)
+        {
+            this.CurrentTeam = team;
+        }
+
+        /// <summary>Marks the player as trained at his club (home grown).</summary>
+        public void MakeHomeGrown()
+        {
+            this.HomeGrownStatus = HomeGrownStatus.TrainedAtClub;
+        }
+
+        /// <summary>Marks the player as trained in his nation only.</summary>
+        public void MakeCountryGrownOnly()
+        {
+            this.HomeGrownStatus = HomeGrownStatus.TrainedInNation;
+        }
+
+        /// <summary>
+        /// Makes the player meet the UEFA home-grown requirement (trained in the nation at least);
+        /// returns whether anything changed.
+        /// </summary>
+        public bool MakeReqUEFA()
+        {
+            if (this.HomeGrownStatus != HomeGrownStatus.None)
+            {
+                return false;
+            }
+            this.HomeGrownStatus = HomeGrownStatus.TrainedInNation;
+            return true;
+        }
+
+        /// <summary>Takes back the player's retirement from international football.</summary>
+        public void RemoveInternationalWithdrawal()
+        {
+            this.IsRetiredFromInternationalFootball = false;
+        }
+
+        /// <summary>Goals scored over the career in games of the given kind.</summary>
+        public int getGoalsInGames(MediaStyle gameType)
+        {
+            return this.History.Where(entry => Equals(entry.GameType, gameType)).Sum(entry => entry.Goals);
+        }
+    }
+}

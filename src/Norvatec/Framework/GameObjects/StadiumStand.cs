@@ -1,0 +1,13 @@
+namespace Norvatec.Framework.GameObjects
+{
+    public class StadiumStand : BaseObject
+    {
+        public StadiumStandType Type { get; set; }
+    }
+
+    /// <summary>Kind of a stand; 0 is no type chosen.</summary>
+    public enum StadiumStandType : byte
+    {
+        None = 0
+    }
+}

@@ -1,0 +1,14 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A chairman's experience and relations.</summary>
+    public class StaffChairmanAttributes
+    {
+        public int ExperienceInYears { get; set; }
+
+        public int RelationWithFans { get; set; }
+
+        public int RelationWithGovernment { get; set; }
+
+        public int RelationWithGovernmentLocal { get; set; }
+    }
+}

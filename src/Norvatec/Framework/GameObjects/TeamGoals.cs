@@ -1,0 +1,11 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>Reads the goals a club has scored.</summary>
+    public static class TeamGoals
+    {
+        public static int Invoke(Club club)
+        {
+            return club.Scored;
+        }
+    }
+}

@@ -1,0 +1,107 @@
+namespace Norvatec.Framework.GameObjects
+{
+    using System.Collections.Generic;
+    using App.Views;
+
+    /// <summary>
+    /// The values of a work-permit rule. Kept apart from WorkPermitRule because callers read the
+    /// rule type through a member named WorkPermitRule, which the class of that name cannot
+    /// declare itself.
+    /// </summary>
+    public abstract class WorkPermitRuleData : BaseObject
+    {
+        public WorkPermitRuleType RuleType { get; set; }
+
+        /// <summary>The rule's type (same as RuleType).</summary>
+        public WorkPermitRuleType WorkPermitRule
+        {
+            get { return RuleType; }
+        }
+
+        public DecisionDate DiscoveryDate { get; set; }
+
+        /// <summary>When the decision is taken (same as DiscoveryDate).</summary>
+        public DecisionDate DecisionDate
+        {
+            get { return DiscoveryDate; }
+        }
+
+        public DecisionType DecisionType { get; set; }
+
+        public short Minimal { get; set; }
+
+        public short Maximal { get; set; }
+    }
+
+    /// <summary>One rule a nation applies when it decides on a work permit.</summary>
+    public class WorkPermitRule : WorkPermitRuleData
+    {
+        /// <summary>Stands for "no rule"; its IsNull is true.</summary>
+        public static readonly WorkPermitRule Null = new WorkPermitRule();
+
+        public bool IsNull
+        {
+            get { return ReferenceEquals(this, Null); }
+        }
+
+        /// <summary>A new rule with the same values as this one.</summary>
+        public WorkPermitRule Copy()
+        {
+            return new WorkPermitRule
+            {
+                RuleType = RuleType,
+                DiscoveryDate = DiscoveryDate,
+                DecisionType = DecisionType,
+                Minimal = Minimal,
+                Maximal = Maximal
+            };
+        }
+    }
+
+    /// <summary>A nation's work-permit rules.</summary>
+    public class WorkPermitConfiguration
+    {
+        public WorkPermitRuleList WorkPermitRules { get; set; } = new WorkPermitRuleList();
+    }
+
+    /// <summary>The list of a nation's work-permit rules.</summary>
+    public class WorkPermitRuleList : ObservableList<WorkPermitRule>
+    {
+        /// <summary>Adds a copy of the rule at the end of the list and returns the copy.</summary>
+        public WorkPermitRule CopyObject(WorkPermitRule rule)
+        {
+            WorkPermitRule copy = rule.Copy();
+            Add(copy);
+            return copy;
+        }
+
+        /// <summary>Removes the rule from the list; true when it was in the list.</summary>
+        public bool RemoveBaseObject(WorkPermitRule rule)
+        {
+            return Remove(rule);
+        }
+    }
+
+    public enum WorkPermitRuleType
+    {
+        Default
+    }
+
+    /// <summary>When a work-permit decision is made.</summary>
+    public enum DecisionDate
+    {
+        None
+    }
+
+    /// <summary>What kind of work-permit decision is made.</summary>
+    public enum DecisionType
+    {
+        None
+    }
+
+    /// <summary>The category a non-EU player is registered under.</summary>
+    public enum EuropeanCategoryType
+    {
+        None
+    }
+}
