@@ -1,6 +1,5 @@
 namespace App.Views {
     using Norvatec.Framework.GameObjects;
-    using log4net;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;

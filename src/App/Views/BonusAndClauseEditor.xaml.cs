@@ -7,7 +7,6 @@ namespace App.Views {
     using System.Windows.Data;
     using System.Windows.Input;
     using Norvatec.Framework.GameObjects;
-    using Norvatec.Resources;
 
     /// <summary>
     /// Interaction logic for BonusAndClauseEditor.xaml

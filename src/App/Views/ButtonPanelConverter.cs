@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.GameObjects.Commands;
 using Norvatec.Windows.Wpf.Pages;
 
 namespace App.Views {

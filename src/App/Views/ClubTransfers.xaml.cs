@@ -6,7 +6,6 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Media;
 
-using NORVATEC;
 using Norvatec.Framework.GameObjects;
 
 namespace App.Views

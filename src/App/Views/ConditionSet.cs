@@ -5,8 +5,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Windows.Wpf.Pages;
-using Norvatec.Localization;
-using Norvatec.Core;
 
 namespace App.Views
 {

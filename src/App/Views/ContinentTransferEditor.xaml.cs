@@ -1,7 +1,5 @@
 using Norvatec.Framework;
-using Norvatec.Framework.Data;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.GeneralizedAlgorithmDataStructures;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

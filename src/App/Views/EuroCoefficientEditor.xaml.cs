@@ -4,7 +4,6 @@ namespace App.Views {
     using System.Windows.Controls;
     using System.Windows.Data;
     using Norvatec.Framework.GameObjects;
-    using Norvatec.Resources;
 
     internal sealed partial class EuroCoefficientEditor : UserControl {
         private EuroCoefficient euroBonus;

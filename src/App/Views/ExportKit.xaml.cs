@@ -7,9 +7,7 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-using log4net;
 using KitCol = Norvatec.Framework.GameObjects.KitAndColours;
-using Norvatec.Tools.PlayerExport;
 
 namespace App.Views
 {

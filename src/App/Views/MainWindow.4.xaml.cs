@@ -3,13 +3,6 @@ using System.Windows;
 
 using Norvatec.Framework;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.WebServices;
-using Norvatec.Framework.Control;
-using Norvatec.Framework.WPF;
-using Norvatec.Framework.WPF.ThinkBox;
-using Norvatec.Framework.States;
-using Norvatec.Framework.PI;
-using log4net;
 
 namespace App.Views
 {

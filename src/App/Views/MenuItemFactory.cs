@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Norvatec.Framework.GameObjects.Commands;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Windows.Wpf.Pages;
 

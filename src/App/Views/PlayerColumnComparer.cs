@@ -2,7 +2,6 @@ using System;
 using System.Linq.Expressions;
 using System.Windows.Controls;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Windows.Wpf.Utils;
 
 namespace App.Views
 {

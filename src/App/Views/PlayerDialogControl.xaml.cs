@@ -9,7 +9,6 @@ namespace App.Views
     using System.Windows.Markup;
 
     using Norvatec.Framework;
-    using Norvatec.Framework.FileIO;
     using Norvatec.Framework.GameObjects;
 
     internal sealed partial class CharacterCreationPage : EditorControlBase, IComponentConnector

@@ -2,12 +2,9 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Norvatec.Framework;
-using Norvatec.Framework.Calculators;
 using Norvatec.Framework.Enums;
-using Norvatec.Framework.Frontend;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Framework.Utils;
-using Norvatec.Gui.Utils;
 using Microsoft.Win32;
 
 namespace App.Views

@@ -10,10 +10,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using System.Windows.Media.Media3D;
-using Norvatec.Framework.Controls;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Framework.Managers;
-using Norvatec.Framework.UI;
 using System.ComponentModel.Design;
 namespace App.Views {
     internal sealed partial class PlayerFilterWindow : OverlayWindow, System.Windows.Markup.IComponentConnector {

@@ -1,7 +1,6 @@
 namespace App.Views
 {
     using Norvatec.Framework.GameObjects;
-    using log4net;
     using System.Windows.Controls.Primitives;
     using System.Windows.Forms;
     using System.Windows.Media.Animation;

@@ -4,7 +4,6 @@ namespace App.Views {
     using System;
     using System.Windows;
     using System.Windows.Controls;
-    using NORVATEC.Forms.ConfigurationScreens;
 
 
     internal sealed partial class PlayerTeamPage : EditorControlBase, System.Windows.Markup.IComponentConnector {

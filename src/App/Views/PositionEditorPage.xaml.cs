@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Norvatec.Framework.GridBase;
-using Norvatec.Framework.GameCommon;
 using Norvatec.Framework;
 using Norvatec.Framework.GameObjects;
 

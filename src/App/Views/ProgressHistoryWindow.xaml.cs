@@ -10,7 +10,6 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.Others;
 
 namespace App.Views
 {

@@ -4,9 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Norvatec.Framework.Extensions;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.GameObjects.ValueTypes;
-using Norvatec.Framework.UserInterface;
-using Norvatec.Framework.UserInterface.Internal;
 using System.Xml;
 
 namespace App.Views {

@@ -4,7 +4,6 @@ using System;
 using System.Xml.Serialization;
 using Norvatec.Framework;
 using Norvatec.Framework.Extensions;
-using Norvatec.Framework.Objects;
 using Norvatec.Windows.Wpf.Pages.NotificationManager;
 
 #endregion

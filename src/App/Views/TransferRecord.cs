@@ -1,7 +1,4 @@
-using Norvatec.Core;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.UI;
-using Norvatec.Localisation;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Data;
-using Norvatec.Framework.GameObjects.Commands;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Windows.Wpf.Pages;
 

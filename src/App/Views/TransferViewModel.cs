@@ -1,8 +1,4 @@
-using Norvatec.Core;
-using Norvatec.Framework.Database;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Framework.UI;
-using Norvatec.Localisation;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
 using Norvatec.Framework.GameObjects;
-using Norvatec.Windows.Wpf.Utils;
 
 namespace App.Views {
     internal sealed class PrizeMoneyPage : EditorControlBase, IComponentConnector {

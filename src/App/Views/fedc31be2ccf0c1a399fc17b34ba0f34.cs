@@ -7,8 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Norvatec.Framework.ActionsCenter;
 using Norvatec.Framework.ActionsCenter.XML;
-using Norvatec.Windows.Wpf.Helpers;
-using Norvatec.Windows.Wpf.Base;
 using Norvatec.Windows.Wpf.Pages;
 using System.Xml.Serialization;
 using System.Xml.Schema;

@@ -3,11 +3,8 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Norvatec.Framework.Common;
-using Norvatec.Framework.Context;
 using Norvatec.Framework.Freezer;
 using Norvatec.Framework.GameObjects;
-using log4net;
 
 
 namespace App.Views

@@ -1,7 +1,3 @@
-using Norvatec.Attribute.V2;
-using Norvatec.Exceptions;
-using Norvatec.Windows.Wpf.DataModels;
-using Norvatec.Windows.Wpf.Util;
 using System;
 
 namespace Norvatec.Windows.Wpf.MiniNorvatec
