@@ -50,7 +50,7 @@ namespace Norvatec.Framework.GameObjects
             var names = new List<string>(record.Fields.Keys);
             foreach (string name in FieldNames(type, value, context))
             {
-                if (!names.Contains(name))
+                if (!names.Contains(name) && Array.IndexOf(OwnAddressProperties, name) < 0)
                     names.Add(name);
             }
 
