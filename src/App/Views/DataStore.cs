@@ -84,6 +84,7 @@ namespace App.Views
                 context.CurrentDate = game.GameDate;
                 if (reloadObjects && context.Status == DatabaseStatus.Loaded)
                     GameObjectManager.ReadAll(game, context);
+                Norvatec.Framework.Freezer.Freezer.Instance.Refresh();
             }
         }
 
