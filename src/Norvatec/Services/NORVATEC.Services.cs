@@ -26,7 +26,7 @@ namespace Norvatec.Services
             cP.Club = aPlayer.HasContract ? aPlayer.Contract.Club.Name : "";
             cP.NationalityID = aPlayer.Nationality.ID;
             cP.NationalityName = aPlayer.Nationality.Name;
-            cP.City = aPlayer.City.Name;
+            cP.City = aPlayer.City != null ? aPlayer.City.Name : "";
             DateTime dateOfBirth = aPlayer.DateOfBirth;
             // ToShortDateString follows the current culture, so one birth date can read as
             // 03/05/1990 or 5/3/1990.
