@@ -73,6 +73,13 @@ namespace NORVATEC.Tests
 
                 Assert.Equal(15, player.Morale);
                 Assert.Equal("15", ContextProvider.Instance.Game.Read(0x2000)["Morale"]);
+
+                // The game loaded again (new objects) keeps the player frozen.
+                store = new GameDataStore();
+                store.Load(new Norvatec.Windows.Wpf.MiniNorvatec.LoadOptions());
+                ContextProvider.Instance.Game.Write(0x2000, "Morale", "4");
+                store.Refresh(true);
+                Assert.Equal("15", ContextProvider.Instance.Game.Read(0x2000)["Morale"]);
             }
             finally
             {

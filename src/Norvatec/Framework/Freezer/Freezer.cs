@@ -254,6 +254,9 @@ namespace Norvatec.Framework.Freezer
             /// <summary>Writes the taken values back to the object, and so to the game.</summary>
             internal void Apply()
             {
+                // A game loaded again holds a new object for the frozen one: follow it.
+                App.Views.GameContext game = Context.CurrentGame;
+                Target = (game == null ? null : game.Objects.FirstOrDefault(IsFor)) ?? Target;
                 foreach (KeyValuePair<PropertyInfo, object> value in values)
                 {
                     if (!Equals(value.Key.GetValue(Target, null), value.Value))
