@@ -1,0 +1,9 @@
+namespace Norvatec.Framework.GameObjects
+{
+    /// <summary>A role that a player can fill in a position.</summary>
+    public class PositionRole
+    {
+        /// <summary>The role's name.</summary>
+        public string Role { get; set; }
+    }
+}
