@@ -5,6 +5,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Windows.Wpf.Pages;
+using NotificationManager = Norvatec.Windows.Wpf.Pages.NotificationManager;
 
 namespace App.Views
 {
@@ -121,6 +122,33 @@ namespace App.Views
                     if (force)
                         cond.ResetState();
                 }
+            }
+        }
+
+        /// <summary>
+        /// The entry to post when the group's conditions are met, else null. Conditions joined
+        /// with And must all have fired, and of those joined with Or at least one. A group that
+        /// is not recurrent reports once; a recurrent one re-arms its conditions after reporting.
+        /// </summary>
+        public override EntryType NextOccurrence()
+        {
+            lock (conds)
+            {
+                if (conds.Count == 0 || (FiredOnce && !IsRecurrent))
+                    return null;
+
+                List<ValueTrigger> alternatives = conds.FindAll(c => c.TriggerKind == NotificationManager.AttributeTriggerKind.Or);
+                bool met = conds.TrueForAll(c => c.TriggerKind == NotificationManager.AttributeTriggerKind.Or || c.FiredOnce)
+                           && (alternatives.Count == 0 || alternatives.Exists(c => c.FiredOnce));
+                if (!met)
+                    return null;
+
+                EntryType entry = CondCreationSupport((int)EventType);
+                entry.Set("positive", true);
+                FiredOnce = true;
+                if (IsRecurrent)
+                    conds.ForEach(c => c.ResetState());
+                return entry;
             }
         }
 

@@ -35,7 +35,7 @@ namespace App.Views
             return GetObject<T>(source);
         }
 
-        public static explicit operator LoadContext(int address)
+        public static implicit operator LoadContext(int address)
         {
             return new LoadContext(address);
         }

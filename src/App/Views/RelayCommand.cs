@@ -32,6 +32,17 @@ namespace App.Views
             return _canExecute;
         }
 
+        /// <summary>
+        /// Runs the command's action: the one taking the parameter, or else the one without.
+        /// </summary>
+        public void Execute(object parameter)
+        {
+            if (_executeWithParameter != null)
+                _executeWithParameter(parameter);
+            else
+                _execute();
+        }
+
         public event EventHandler CanExecuteChanged;
     }
 }

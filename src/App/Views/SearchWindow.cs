@@ -11,7 +11,7 @@ namespace App.Views {
 		public SearchKind Kind;
 		public SearchMode Mode;
 		public object SelectedId;
-		private global::System.Collections.Generic.List<global::LoadContext> searchResultIds;
+		private global::System.Collections.Generic.List<global::App.Views.LoadContext> searchResultIds;
 		internal global::System.Windows.Controls.Button OkButton;
 		internal global::System.Windows.Controls.Button CancelButton;
 		internal global::System.Windows.Controls.Image ThumbnailImage1;
@@ -169,7 +169,7 @@ namespace App.Views {
 				players.FindAll(p => IsMatch(p.Name, pattern)) )
 			{
 				results.Add(
-					new global::System.Collections.Generic.KeyValuePair<global::LoadContext, global::System.String>(
+					new global::System.Collections.Generic.KeyValuePair<global::App.Views.LoadContext, global::System.String>(
 						player.Id, player.Name));
 			}
 
@@ -177,7 +177,7 @@ namespace App.Views {
 				players.FindAll(p => IsMatch(p.NationName, pattern)) )
 			{
 				results.Add(
-					new global::System.Collections.Generic.KeyValuePair<global::LoadContext, global::System.String>(
+					new global::System.Collections.Generic.KeyValuePair<global::App.Views.LoadContext, global::System.String>(
 						player.NationId, player.NationName));
 			}
 
@@ -185,7 +185,7 @@ namespace App.Views {
 				players.FindAll(p => IsMatch(p.TeamName, pattern)) )
 			{
 				results.Add(
-					new global::System.Collections.Generic.KeyValuePair<global::LoadContext, global::System.String>(
+					new global::System.Collections.Generic.KeyValuePair<global::App.Views.LoadContext, global::System.String>(
 						player.TeamId, player.TeamName));
 			}
 			return results;
@@ -317,7 +317,7 @@ namespace App.Views {
 		{
 			return global::App.Views.ObjectIdentityChecker.AreIdentical(
 				staff.Id, 
-				(global::LoadContext) SelectedId
+				(global::App.Views.LoadContext) SelectedId
 			);
 		}
 		public enum SearchKind : int

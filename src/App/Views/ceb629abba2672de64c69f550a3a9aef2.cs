@@ -3,6 +3,7 @@ namespace App.Views {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using Norvatec.Windows.Wpf.Pages;
+    using NotificationManager = Norvatec.Windows.Wpf.Pages.NotificationManager;
 
     /// <summary>
     /// Holds the same kind and change-type pair as ValueTrigger, without any target binding.
