@@ -9,6 +9,8 @@ namespace Norvatec.Framework.GameObjects
     {
         public string FirstName { get; set; }
 
+        public PersonalityAttributes PersonalityAttributes { get; set; } = new PersonalityAttributes();
+
         public string LastName { get; set; }
 
         public string CommonName { get; set; }

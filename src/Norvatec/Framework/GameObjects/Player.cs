@@ -17,6 +17,8 @@ namespace Norvatec.Framework.GameObjects
 
         public PhysicalAttributes PhysicalAttributes { get; set; } = new PhysicalAttributes();
 
+        public TechnicalAttributes TechnicalAttributes { get; set; } = new TechnicalAttributes();
+
         public Positions Positions { get; set; } = new Positions();
 
         public PlayerStatic Static

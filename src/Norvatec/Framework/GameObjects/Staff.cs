@@ -53,6 +53,10 @@ namespace Norvatec.Framework.GameObjects
 
         public MentalAttributes MentalAttributes { get; set; } = new MentalAttributes();
 
+        public StaffMentalAttributes StaffMentalAttributes { get; set; } = new StaffMentalAttributes();
+
+        public CoachTacticalAttributes CoachTacticalAttributes { get; set; } = new CoachTacticalAttributes();
+
         public PersonPersonality PersonPersonality { get; set; } = new PersonPersonality();
 
         public PersonReputation PersonReputation { get; set; } = new PersonReputation();
