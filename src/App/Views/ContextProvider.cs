@@ -15,7 +15,7 @@ namespace App.Views
     /// Holds the editor's connection to the running game (its attach state and the game's date) and
     /// hands out the licence client.
     /// </summary>
-    internal sealed class ContextProvider
+    internal sealed partial class ContextProvider
     {
         private static readonly ContextProvider instance = new ContextProvider();
         private static readonly object licenseLock = new object();
@@ -93,7 +93,7 @@ namespace App.Views
     }
 
     /// <summary>A date in the game's calendar.</summary>
-    public sealed class GameDate
+    public sealed partial class GameDate
     {
         public GameDate(DateTime date)
         {

@@ -11,7 +11,7 @@ namespace App.Views
     /// from the game later. Each load is one attempt: when the game is not found the store is
     /// unavailable and its status says not loaded, and the caller tries again with a new store.
     /// </summary>
-    public abstract class DataStore
+    public abstract partial class DataStore
     {
         private readonly object sync = new object();
         private GameContext2 context;
@@ -96,7 +96,7 @@ namespace App.Views
     }
 
     /// <summary>The data store of the running game process.</summary>
-    public sealed class GameDataStore : DataStore
+    public sealed partial class GameDataStore : DataStore
     {
         protected override GameProcess FindGame()
         {

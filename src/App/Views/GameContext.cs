@@ -10,7 +10,7 @@ namespace App.Views
     /// The objects loaded from the attached game, by address and as lists by kind, with the game's
     /// type, date and load status. The lists stay the same instances across refreshes.
     /// </summary>
-    public class GameContext
+    public partial class GameContext
     {
         private readonly Dictionary<int, object> byAddress = new Dictionary<int, object>();
         private readonly Dictionary<object, LoadContext> addresses = new Dictionary<object, LoadContext>(ReferenceComparer.Instance);
@@ -201,7 +201,7 @@ namespace App.Views
     }
 
     /// <summary>The loaded game with the lists the editor's pages and the web service use.</summary>
-    public class GameContext2 : GameContext
+    public partial class GameContext2 : GameContext
     {
         internal GameContext2(FMGameType gameType, DateTime currentDate) : base(gameType, currentDate)
         {

@@ -6,7 +6,7 @@ namespace App.Views
     /// <summary>
     /// Where the program keeps its per-user files.
     /// </summary>
-    internal static class LanguageSettings
+    internal static partial class LanguageSettings
     {
         /// <summary>The user's roaming folder of the program.</summary>
         internal static string RoamingDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "NORVATEC");

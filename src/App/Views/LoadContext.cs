@@ -6,7 +6,7 @@ namespace App.Views
     /// <summary>
     /// An object's address in the game's memory. Two contexts are equal when they hold the same address.
     /// </summary>
-    public sealed class LoadContext
+    public sealed partial class LoadContext
     {
         /// <summary>The address of no object (0).</summary>
         public static readonly LoadContext Empty = new LoadContext(0);

@@ -2,7 +2,7 @@ using System.Threading;
 
 namespace Norvatec.Framework
 {
-    public static class Bootstrapper
+    public static partial class Bootstrapper
     {
         public static readonly StringTable Strings = new StringTable();
     }
@@ -10,7 +10,7 @@ namespace Norvatec.Framework
     /// <summary>
     /// The program's texts by key. The text tables are not in the repository, so a key gives itself.
     /// </summary>
-    public sealed class StringTable
+    public sealed partial class StringTable
     {
         public string this[string key]
         {
@@ -18,13 +18,13 @@ namespace Norvatec.Framework
         }
     }
 
-    public static class Preferences
+    public static partial class Preferences
     {
         /// <summary>Whether a new alert starts subscribed.</summary>
         public static bool DefaultSubscriveToAlerts { get; set; }
     }
 
-    public sealed class AppData
+    public sealed partial class AppData
     {
         public static readonly AppData Instance = new AppData();
 

@@ -16,7 +16,7 @@ namespace Norvatec.Framework.ActionsCenter
     /// The actions centre: actions, presets and categories, loaded from and saved to Actions.xml in
     /// the user folder, and the actions performed on the loaded game's objects.
     /// </summary>
-    public static class ActionManager
+    public static partial class ActionManager
     {
         private const string FileName = "Actions.xml";
 

@@ -39,7 +39,7 @@ namespace Norvatec.Framework.ActionsCenter
     }
 
     /// <summary>Names of the actions the web service asks the engine for.</summary>
-    public static class ConstantsCenter
+    public static partial class ConstantsCenter
     {
         public const string HealPlayer = "HealPlayer";
         public const string InspirePlayer = "InspirePlayer";
@@ -47,7 +47,7 @@ namespace Norvatec.Framework.ActionsCenter
     }
 
     /// <summary>One action: its name, category, what it acts on and the value it sets.</summary>
-    public sealed class FMAction
+    public sealed partial class FMAction
     {
         [XmlAttribute]
         public string Name { get; set; }
@@ -75,7 +75,7 @@ namespace Norvatec.Framework.ActionsCenter
     }
 
     /// <summary>A named list of actions run together.</summary>
-    public sealed class ActionPreset
+    public sealed partial class ActionPreset
     {
         [XmlAttribute]
         public string Name { get; set; }
@@ -93,7 +93,7 @@ namespace Norvatec.Framework.ActionsCenter
     }
 
     /// <summary>A preset as it is exported to and imported from its XML.</summary>
-    public sealed class ActionManagerExporter
+    public sealed partial class ActionManagerExporter
     {
         public ActionManagerExporter()
         {

@@ -3,7 +3,7 @@ using Norvatec.Framework.Managers;
 namespace Norvatec.Framework.Events
 {
     /// <summary>Writes the backup settings and the list of backups to the config file.</summary>
-    public static class BackupSerializer
+    public static partial class BackupSerializer
     {
         public static void save()
         {

@@ -3,7 +3,7 @@ using System;
 namespace Norvatec.Framework.Events
 {
     /// <summary>One backup of a save game: when it was made, of which save, where it lies, what changed.</summary>
-    public sealed class SaveGameBackup
+    public sealed partial class SaveGameBackup
     {
         public DateTime Date { get; set; }
         public string SaveName { get; set; }

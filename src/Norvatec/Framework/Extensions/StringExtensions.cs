@@ -3,7 +3,7 @@ namespace Norvatec.Framework.Extensions
     using System.Text;
 
     /// <summary>Text clean-up for what the services send and receive.</summary>
-    public static class StringExtensions
+    public static partial class StringExtensions
     {
         /// <summary>The text without the wildcard asterisks a search may carry.</summary>
         public static string RemoveAsterisks(this string text)

@@ -3,12 +3,12 @@ using System;
 namespace Norvatec.Framework.Extensions
 {
     /// <summary>The clock the program reads the time from.</summary>
-    public static class SystemTime
+    public static partial class SystemTime
     {
         public static Func<DateTime> Now = () => DateTime.Now;
     }
 
-    public static class SystemTimeExtensions
+    public static partial class SystemTimeExtensions
     {
         /// <summary>The clock's time in UTC.</summary>
         public static DateTime ToUniversalTime(this Func<DateTime> clock)

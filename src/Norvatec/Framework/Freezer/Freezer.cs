@@ -10,7 +10,7 @@ namespace Norvatec.Framework.Freezer
     /// Freezes players and staff: freezing takes the object's current values, and Refresh writes
     /// them to the game again, so the game cannot change them while they stay frozen.
     /// </summary>
-    public sealed class Freezer
+    public sealed partial class Freezer
     {
         private static readonly object instanceLock = new object();
         private static Freezer instance;

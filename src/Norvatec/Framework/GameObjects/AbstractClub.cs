@@ -6,7 +6,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// What clubs and national sides share: a name, their teams and per-club option values.
     /// </summary>
-    public class AbstractClub : BaseObject
+    public partial class AbstractClub : BaseObject
     {
         private readonly Dictionary<object, int> options = new Dictionary<object, int>();
 

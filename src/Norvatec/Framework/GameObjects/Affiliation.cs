@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     using System;
 
     /// <summary>A link between a parent club and an affiliated club.</summary>
-    public class Affiliation : BaseObject
+    public partial class Affiliation : BaseObject
     {
         public Club ParentClub { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A players' agent.</summary>
-    public class Agent : Person
+    public partial class Agent : Person
     {
     }
 }

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>An agreement between nations (for example on the movement of players).</summary>
-    public class Agreement : BaseObject
+    public partial class Agreement : BaseObject
     {
         public string Name { get; set; }
 

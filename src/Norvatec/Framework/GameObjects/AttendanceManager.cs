@@ -5,7 +5,7 @@ namespace Norvatec.Framework.GameObjects
     using App.Views;
 
     /// <summary>Reads clubs' attendances from the loaded game.</summary>
-    public sealed class AttendanceManager
+    public sealed partial class AttendanceManager
     {
         /// <summary>
         /// The club's average attendance, rounded; 0 when the club is not in the loaded game. The

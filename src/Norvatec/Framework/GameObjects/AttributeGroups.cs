@@ -3,7 +3,7 @@ using System;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's technical attributes.</summary>
-    public class TechnicalAttributes
+    public partial class TechnicalAttributes
     {
         public int Defending { get; set; }
 
@@ -15,23 +15,23 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>A person's personality attributes.</summary>
-    public class PersonalityAttributes
+    public partial class PersonalityAttributes
     {
     }
 
     /// <summary>A staff member's mental attributes.</summary>
-    public class StaffMentalAttributes
+    public partial class StaffMentalAttributes
     {
     }
 
     /// <summary>A coach's tactical attributes.</summary>
-    public class CoachTacticalAttributes
+    public partial class CoachTacticalAttributes
     {
     }
 
     /// <summary>The translated name a property of a game object shows under.</summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public sealed class InternationalizedNameAttribute : Attribute
+    public sealed partial class InternationalizedNameAttribute : Attribute
     {
         public InternationalizedNameAttribute(string name)
         {
@@ -43,7 +43,7 @@ namespace Norvatec.Framework.GameObjects
 
     /// <summary>Whether a property of a game object is shown in the editor.</summary>
     [AttributeUsage(AttributeTargets.Property)]
-    public sealed class ShowInGUI : Attribute
+    public sealed partial class ShowInGUI : Attribute
     {
         public ShowInGUI(bool show)
         {

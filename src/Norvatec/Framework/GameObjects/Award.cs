@@ -1,6 +1,6 @@
 namespace Norvatec.Framework.GameObjects
 {
-    public class Award : BaseObject
+    public partial class Award : BaseObject
     {
         public string Name { get; set; }
 

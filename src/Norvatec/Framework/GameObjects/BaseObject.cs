@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// Base of every game object: its id in the game's tables and its unique identifier.
     /// </summary>
-    public class BaseObject
+    public partial class BaseObject
     {
         /// <summary>Id in the game's tables; -1 while the object has not been loaded.</summary>
         public int Id { get; set; } = -1;

@@ -6,7 +6,7 @@ namespace Norvatec.Framework.GameObjects
     /// A bonus or clause of a contract: its type, amount (<see cref="Value"/>) and number
     /// (<see cref="AltValue"/>, e.g. the games after which it applies).
     /// </summary>
-    public class BonusAndClause : BaseObject
+    public partial class BonusAndClause : BaseObject
     {
         /// <summary>The empty bonus: no type, no amount.</summary>
         public static readonly BonusAndClause None = new BonusAndClause();

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A chairman's standing.</summary>
-    public class ChairmanAttributes
+    public partial class ChairmanAttributes
     {
         public short Authority { get; set; }
 

@@ -1,6 +1,6 @@
 namespace Norvatec.Framework.GameObjects
 {
-    public class City : BaseObject
+    public partial class City : BaseObject
     {
         public string Name { get; set; }
 

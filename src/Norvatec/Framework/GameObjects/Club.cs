@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     using System.Collections.Generic;
     using App.Views;
 
-    public class Club : AbstractClub
+    public partial class Club : AbstractClub
     {
         /// <summary>Logo address given to teams that have no badge of their own.</summary>
         public const string DEFAULT_LOGO = "default_logo.png";

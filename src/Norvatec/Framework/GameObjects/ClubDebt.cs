@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     using System;
 
     /// <summary>Money a club has borrowed.</summary>
-    public class ClubDebt
+    public partial class ClubDebt
     {
         public int BorrowedAmount { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>Reads a club's rating (its reputation).</summary>
-    public static class ClubRating
+    public static partial class ClubRating
     {
         public static int Invoke(object club)
         {

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A coach's coaching attributes and formation preferences.</summary>
-    public class CoachingAttributes
+    public partial class CoachingAttributes
     {
         public int BestFormation { get; set; }
 

@@ -4,7 +4,7 @@ namespace Norvatec.Framework.GameObjects
     /// A competition (league or cup), run by a nation or, with no nation, by a continent or the
     /// world.
     /// </summary>
-    public class Competition : BaseObject
+    public partial class Competition : BaseObject
     {
         public string Name { get; set; }
 

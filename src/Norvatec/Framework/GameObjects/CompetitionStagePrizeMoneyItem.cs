@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>The prize money a competition pays for reaching one of its stages.</summary>
-    public class CompetitionStagePrizeMoneyItem : BaseObject
+    public partial class CompetitionStagePrizeMoneyItem : BaseObject
     {
     }
 }

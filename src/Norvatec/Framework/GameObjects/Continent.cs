@@ -1,6 +1,6 @@
 namespace Norvatec.Framework.GameObjects
 {
-    public class Continent : BaseObject
+    public partial class Continent : BaseObject
     {
         public string Name { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>How much a nation's players move to a continent.</summary>
-    public class ContinentTransferPreference : BaseObject
+    public partial class ContinentTransferPreference : BaseObject
     {
         public Continent Continent { get; set; }
     }

@@ -6,7 +6,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// A person's contract with a club: dates, role, status and wages.
     /// </summary>
-    public class Contract
+    public partial class Contract
     {
         public Club Club { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A contract bonus paid for reaching a stage of a competition.</summary>
-    public class ContractCompetitionBonus
+    public partial class ContractCompetitionBonus
     {
         public Competition Competition { get; set; }
 

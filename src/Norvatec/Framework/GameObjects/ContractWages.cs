@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A contract's wage, weekly in the contract's currency.</summary>
-    public class ContractWages
+    public partial class ContractWages
     {
         public const int WeeksPerYear = 52;
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A nation's or club's European coefficient.</summary>
-    public class EuroCoefficient : BaseObject
+    public partial class EuroCoefficient : BaseObject
     {
         public double Value { get; set; }
     }

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A club's finances as the game stores them.</summary>
-    public class Finances
+    public partial class Finances
     {
         public int Balance { get; set; }
 

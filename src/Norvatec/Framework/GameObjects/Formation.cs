@@ -5,7 +5,7 @@ using App.Views;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A team formation: its places on the pitch, each with the position played there.</summary>
-    public class Formation
+    public partial class Formation
     {
         /// <summary>The formation's places: each place's address with the position played there.</summary>
         public List<KeyValuePair<LoadContext, short>> Positions { get; } = new List<KeyValuePair<LoadContext, short>>();

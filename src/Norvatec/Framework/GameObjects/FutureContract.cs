@@ -3,7 +3,7 @@ using System;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A contract agreed to start later (after a transfer or a renewal).</summary>
-    public class FutureContract
+    public partial class FutureContract
     {
         public DateTime StartDate { get; set; }
 

@@ -15,7 +15,7 @@ namespace Norvatec.Framework.GameObjects
     /// a nested part such as <c>Attributes.Finishing</c>); a field of an object type holds the address
     /// of the object it refers to, a list of objects holds their addresses separated by ';'.
     /// </summary>
-    public static class GameObjectManager
+    public static partial class GameObjectManager
     {
         private const BindingFlags PublicInstance = BindingFlags.Public | BindingFlags.Instance;
         private static readonly string[] OwnAddressProperties = { "Context", "Pointer" };

@@ -10,7 +10,7 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>How the editor runs beside the game.</summary>
-    public static class GlobalStatus
+    public static partial class GlobalStatus
     {
         /// <summary>The editor is plugged into the running game's view, so it can act on it.</summary>
         public static bool IsViewPlugin
@@ -20,13 +20,13 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>The editor's main form state shared with the services.</summary>
-    public static class FormMain
+    public static partial class FormMain
     {
         public static readonly ApplyChangesManager ApplyChangesManager = new ApplyChangesManager();
     }
 
     /// <summary>Tells whether edits can be applied to the current game.</summary>
-    public sealed class ApplyChangesManager
+    public sealed partial class ApplyChangesManager
     {
         public ApplyChangesVersion GetCurrentVersion()
         {
@@ -36,7 +36,7 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>The state of the game version that edits are applied to.</summary>
-    public sealed class ApplyChangesVersion
+    public sealed partial class ApplyChangesVersion
     {
         public ApplyChangesVersion(Norvatec.Framework.Enums.ApplyChangesVersionState state)
         {

@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// The human manager's person in the game.
     /// </summary>
-    public class Gamer : Staff
+    public partial class Gamer : Staff
     {
         public bool GoingToRetire { get; set; }
 

@@ -4,7 +4,7 @@ namespace Norvatec.Framework.GameObjects
     /// The attribute template of one general position: the weight of each attribute when players
     /// are rated for it, and the ratings the template gives.
     /// </summary>
-    public sealed class GeneralPosition
+    public sealed partial class GeneralPosition
     {
         public int PlayerRating { get; set; }
 

@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// The club, city and stadium currently open for editing, shared by the stadium pages.
     /// </summary>
-    public static class Globals
+    public static partial class Globals
     {
         public static AbstractClub Club { get; set; }
 

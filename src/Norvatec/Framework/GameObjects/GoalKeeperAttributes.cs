@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's goalkeeping attributes.</summary>
-    public class GoalKeeperAttributes
+    public partial class GoalKeeperAttributes
     {
         public int Aerial { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's hidden attributes.</summary>
-    public class HiddenAttributes
+    public partial class HiddenAttributes
     {
         public short Charisma { get; set; }
 

@@ -3,7 +3,7 @@ using System;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>An injury record: when and where it happened, its kind and its state.</summary>
-    public class Injury : BaseObject
+    public partial class Injury : BaseObject
     {
         /// <summary>Season (year) in which the injury happened.</summary>
         public int Season { get; set; }
@@ -35,7 +35,7 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>An injury of one player, with its dates.</summary>
-    public class PlayerInjury : Injury
+    public partial class PlayerInjury : Injury
     {
         public DateTime StartDate { get; set; }
 

@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     using App.Views;
 
     /// <summary>One kit of a club and its colours.</summary>
-    public class KitAndColours
+    public partial class KitAndColours
     {
         public KitNumber Kit { get; set; }
 

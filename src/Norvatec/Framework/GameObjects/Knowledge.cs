@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A staff member's knowledge of a nation's football.</summary>
-    public class Knowledge
+    public partial class Knowledge
     {
         public Nation Nation { get; set; }
 

@@ -5,7 +5,7 @@ using App.Views;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A language of the game.</summary>
-    public class Language : BaseObject
+    public partial class Language : BaseObject
     {
         public string Name { get; set; }
 

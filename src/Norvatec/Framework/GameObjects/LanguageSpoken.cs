@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A language that a person speaks, as the game holds it.</summary>
-    public class LanguageSpoken : BaseObject
+    public partial class LanguageSpoken : BaseObject
     {
     }
 }

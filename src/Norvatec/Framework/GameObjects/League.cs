@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// A nation's league competition.
     /// </summary>
-    public class League : Competition
+    public partial class League : Competition
     {
     }
 }

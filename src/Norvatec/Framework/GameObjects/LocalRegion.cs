@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A region within a nation.</summary>
-    public class LocalRegion : BaseObject
+    public partial class LocalRegion : BaseObject
     {
         public string Name { get; set; }
 

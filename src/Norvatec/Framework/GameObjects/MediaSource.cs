@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     using System.Collections.Generic;
 
     /// <summary>A newspaper, channel or other outlet of the game's media.</summary>
-    public class MediaSource : BaseObject
+    public partial class MediaSource : BaseObject
     {
         public string Name { get; set; }
 

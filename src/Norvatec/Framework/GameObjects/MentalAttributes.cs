@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A staff member's mental attributes.</summary>
-    public class MentalAttributes
+    public partial class MentalAttributes
     {
         public int Adaptability { get; set; }
 

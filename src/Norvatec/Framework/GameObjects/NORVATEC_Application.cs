@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>The application's own states.</summary>
-    public static class NORVATEC_Application
+    public static partial class NORVATEC_Application
     {
         /// <summary>Whether a saved game is loaded.</summary>
         public enum GameSaveState

@@ -2,7 +2,7 @@ namespace Norvatec.Framework.GameObjects
 {
     using App.Views;
 
-    public class Nation : BaseObject
+    public partial class Nation : BaseObject
     {
         public string Name { get; set; }
 

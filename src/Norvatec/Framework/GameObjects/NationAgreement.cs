@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>An agreement a nation is part of.</summary>
-    public class NationAgreement : BaseObject
+    public partial class NationAgreement : BaseObject
     {
         /// <summary>Stands for "no agreement".</summary>
         public static readonly NationAgreement Null = new NationAgreement();

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>The settings a nation uses when the game generates its new players.</summary>
-    public class NationGeneratedPlayers : BaseObject
+    public partial class NationGeneratedPlayers : BaseObject
     {
     }
 }

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>How much a nation's players move to another nation.</summary>
-    public class NationTransferPreference : BaseObject
+    public partial class NationTransferPreference : BaseObject
     {
         /// <summary>Stands for "no preference".</summary>
         public static readonly NationTransferPreference Null = new NationTransferPreference();

@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// A nation's representative side (senior, under-21, ...).
     /// </summary>
-    public class NationalTeam : Team
+    public partial class NationalTeam : Team
     {
     }
 }

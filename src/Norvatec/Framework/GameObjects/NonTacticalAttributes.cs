@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A staff member's judging and youth work attributes.</summary>
-    public class NonTacticalAttributes
+    public partial class NonTacticalAttributes
     {
         public int Judging_Ability { get; set; }
 

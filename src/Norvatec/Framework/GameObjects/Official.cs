@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A match official (referee).</summary>
-    public class Official : Person
+    public partial class Official : Person
     {
         public City CityOfBirth { get; set; }
 

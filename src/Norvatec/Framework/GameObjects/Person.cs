@@ -5,7 +5,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// A person in the game: names, birth date and nationality.
     /// </summary>
-    public class Person : BaseObject
+    public partial class Person : BaseObject
     {
         public string FirstName { get; set; }
 

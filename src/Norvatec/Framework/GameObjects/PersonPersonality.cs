@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A person's personality attributes.</summary>
-    public class PersonPersonality
+    public partial class PersonPersonality
     {
         public int Adaptability { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A person's reputation at home, in the world and in his competition.</summary>
-    public class PersonReputation
+    public partial class PersonReputation
     {
         public int Competition { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's physical ratings.</summary>
-    public class PhysicalAttributes
+    public partial class PhysicalAttributes
     {
         public short Agility { get; set; }
 

@@ -7,7 +7,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// A player: attributes, abilities, condition, contract, club and status flags.
     /// </summary>
-    public class Player : Person
+    public partial class Player : Person
     {
         public PlayerAttributes Attributes { get; set; } = new PlayerAttributes();
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's technical, mental, physical and personality attributes.</summary>
-    public class PlayerAttributes
+    public partial class PlayerAttributes
     {
         public int Acceleration { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A clause of a player's contract, as the game holds it.</summary>
-    public class PlayerClause : BaseObject
+    public partial class PlayerClause : BaseObject
     {
     }
 }

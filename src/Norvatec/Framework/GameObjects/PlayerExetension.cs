@@ -1,6 +1,6 @@
 namespace Norvatec.Framework.GameObjects
 {
-    public static class PlayerExetension
+    public static partial class PlayerExetension
     {
         /// <summary>
         /// Games played in the current spell: the appearances of the latest history entries that

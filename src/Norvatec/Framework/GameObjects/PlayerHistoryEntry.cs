@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>One season of a player's career at one club.</summary>
-    public class PlayerHistoryEntry
+    public partial class PlayerHistoryEntry
     {
         public int Year { get; set; }
 

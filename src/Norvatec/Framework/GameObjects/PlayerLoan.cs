@@ -3,7 +3,7 @@ using System;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's loan to another club.</summary>
-    public class PlayerLoan
+    public partial class PlayerLoan
     {
         public Club Club { get; set; }
 

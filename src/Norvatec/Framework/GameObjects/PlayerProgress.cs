@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's progression, as the game holds it.</summary>
-    public class PlayerProgress
+    public partial class PlayerProgress
     {
     }
 }

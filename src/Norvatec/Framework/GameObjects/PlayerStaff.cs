@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A person who is both a player and a member of staff (e.g. a player-coach).</summary>
-    public class PlayerStaff : Player
+    public partial class PlayerStaff : Player
     {
     }
 }

@@ -4,7 +4,7 @@ namespace Norvatec.Framework.GameObjects
     /// A player's data used for position ratings: abilities and position ratings. A player
     /// converts to his static data.
     /// </summary>
-    public class PlayerStatic
+    public partial class PlayerStatic
     {
         private readonly Player player;
 

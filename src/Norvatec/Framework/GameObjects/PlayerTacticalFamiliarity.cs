@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's familiarity with one tactic, overall and in each of its parts.</summary>
-    public class PlayerTacticalFamiliarity
+    public partial class PlayerTacticalFamiliarity
     {
         public int Familiarity { get; set; }
 
@@ -25,7 +25,7 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>A player's familiarity with one position, role and duty of a tactic.</summary>
-    public class PlayerTacticalFamiliarityPositionRoleDuty
+    public partial class PlayerTacticalFamiliarityPositionRoleDuty
     {
         public int Familiarity { get; set; }
     }

@@ -3,7 +3,7 @@ using System;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A reason a player is unhappy, and from when to when.</summary>
-    public class PlayerUnhappiness
+    public partial class PlayerUnhappiness
     {
         public UnhappinessType Type { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>How players of a nation are treated (agreement, region and suggested nation).</summary>
-    public class PlayersTreatmentInfo
+    public partial class PlayersTreatmentInfo
     {
         public static readonly PlayersTreatmentInfo DefaultValue = new PlayersTreatmentInfo();
 

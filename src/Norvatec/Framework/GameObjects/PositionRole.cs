@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A role that a player can fill in a position.</summary>
-    public class PositionRole
+    public partial class PositionRole
     {
         /// <summary>The role's name.</summary>
         public string Role { get; set; }

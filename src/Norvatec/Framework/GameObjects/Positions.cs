@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's ratings (1-20) in each position.</summary>
-    public class Positions
+    public partial class Positions
     {
         /// <summary>Rating from which a position counts as one the player can play.</summary>
         public const int NaturalRating = 15;

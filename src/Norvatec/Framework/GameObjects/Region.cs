@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A region of the world (where a player may be treated, for example).</summary>
-    public class Region : BaseObject
+    public partial class Region : BaseObject
     {
         public string Name { get; set; }
 

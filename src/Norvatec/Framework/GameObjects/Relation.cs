@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A relation between two people, as the game holds it.</summary>
-    public class Relation : BaseObject
+    public partial class Relation : BaseObject
     {
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's announced retirement.</summary>
-    public class Retire
+    public partial class Retire
     {
         public Player Player { get; set; }
 

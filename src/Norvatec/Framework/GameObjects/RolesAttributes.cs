@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A staff member's role ratings.</summary>
-    public class RolesAttributes
+    public partial class RolesAttributes
     {
         public short Command { get; set; }
 

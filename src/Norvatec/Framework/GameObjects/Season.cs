@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>One season of a climate.</summary>
-    public class Season : BaseObject
+    public partial class Season : BaseObject
     {
     }
 }

@@ -2,7 +2,7 @@ namespace Norvatec.Framework.GameObjects
 {
     using System;
 
-    public class Sponsor
+    public partial class Sponsor
     {
         public long Id { get; set; }
 

@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     using System;
     using App.Views;
 
-    public class Stadium : BaseObject
+    public partial class Stadium : BaseObject
     {
         public string Name { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>Reads a stadium's capacity.</summary>
-    public static class StadiumCapacity
+    public static partial class StadiumCapacity
     {
         public static int Invoke(Stadium stadium)
         {

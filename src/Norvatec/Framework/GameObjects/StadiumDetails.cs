@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>The stadium record that the stadium editor view works on.</summary>
-    public class StadiumDetails : BaseObject
+    public partial class StadiumDetails : BaseObject
     {
     }
 }

@@ -1,6 +1,6 @@
 namespace Norvatec.Framework.GameObjects
 {
-    public class StadiumStand : BaseObject
+    public partial class StadiumStand : BaseObject
     {
         public StadiumStandType Type { get; set; }
     }

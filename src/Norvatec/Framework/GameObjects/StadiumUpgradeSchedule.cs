@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     using System;
 
     /// <summary>A planned enlargement of a stadium.</summary>
-    public class StadiumUpgradeSchedule : BaseObject
+    public partial class StadiumUpgradeSchedule : BaseObject
     {
         public Stadium Stadium { get; set; }
 

@@ -6,7 +6,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// A non-playing person: coach, scout, physio, director, chairman and so on.
     /// </summary>
-    public class Staff : Person
+    public partial class Staff : Person
     {
         public string SecondName { get; set; }
 

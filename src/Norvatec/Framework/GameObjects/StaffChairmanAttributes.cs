@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A chairman's experience and relations.</summary>
-    public class StaffChairmanAttributes
+    public partial class StaffChairmanAttributes
     {
         public int ExperienceInYears { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A staff member's job.</summary>
-    public class StaffJob
+    public partial class StaffJob
     {
         public JobType Type { get; set; }
     }

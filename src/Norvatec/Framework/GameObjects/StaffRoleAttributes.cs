@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A staff member's ratings in each coaching role.</summary>
-    public class StaffRoleAttributes
+    public partial class StaffRoleAttributes
     {
         public int StaffRoleCoachAttacking { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A coach's tactical and training attributes.</summary>
-    public class StaffTacticalAttributes
+    public partial class StaffTacticalAttributes
     {
         public int Aerials { get; set; }
 

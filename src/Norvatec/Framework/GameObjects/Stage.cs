@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>
     /// A stage of a competition (group stage, quarter-final, ...).
     /// </summary>
-    public class Stage : BaseObject
+    public partial class Stage : BaseObject
     {
         public string Name { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A club's supporters' profile.</summary>
-    public class SupportersProfile : BaseObject
+    public partial class SupportersProfile : BaseObject
     {
         public string Name { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>How familiar a team is with each part of its tactics.</summary>
-    public class TacticFamiliarity
+    public partial class TacticFamiliarity
     {
         public byte Height { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>One of a nation's tax rules, shown in the tax grid.</summary>
-    public class TaxRule : BaseObject
+    public partial class TaxRule : BaseObject
     {
     }
 }

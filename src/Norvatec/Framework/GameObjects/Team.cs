@@ -2,7 +2,7 @@ namespace Norvatec.Framework.GameObjects
 {
     using System.Collections.Generic;
 
-    public class Team : BaseObject
+    public partial class Team : BaseObject
     {
         public string Name { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>Reads the goals a club has scored.</summary>
-    public static class TeamGoals
+    public static partial class TeamGoals
     {
         public static int Invoke(Club club)
         {

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>One of a staff member's tendencies and how strong it is.</summary>
-    public class Tendency
+    public partial class Tendency
     {
     }
 }

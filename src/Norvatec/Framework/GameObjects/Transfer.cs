@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's transfer, as the game holds it.</summary>
-    public class Transfer : BaseObject
+    public partial class Transfer : BaseObject
     {
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A player's transfer between two teams.</summary>
-    public class TransferInfo
+    public partial class TransferInfo
     {
         public Player Player { get; set; }
 
@@ -40,7 +40,7 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>The date on which a player's transfer takes place.</summary>
-    public class TransferDate
+    public partial class TransferDate
     {
         public int PlayerId { get; set; }
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.GameObjects
 {
     /// <summary>A share of a player's wage that one club pays for another.</summary>
-    public class WageContribution : BaseObject
+    public partial class WageContribution : BaseObject
     {
         public Club PayingClub { get; set; }
 

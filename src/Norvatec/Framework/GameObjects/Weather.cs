@@ -3,7 +3,7 @@ namespace Norvatec.Framework.GameObjects
     using System.Collections.Generic;
 
     /// <summary>A climate, with its values for each season.</summary>
-    public class Weather : BaseObject
+    public partial class Weather : BaseObject
     {
         public string Name { get; set; }
 

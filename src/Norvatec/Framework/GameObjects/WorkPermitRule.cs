@@ -8,7 +8,7 @@ namespace Norvatec.Framework.GameObjects
     /// rule type through a member named WorkPermitRule, which the class of that name cannot
     /// declare itself.
     /// </summary>
-    public abstract class WorkPermitRuleData : BaseObject
+    public abstract partial class WorkPermitRuleData : BaseObject
     {
         public WorkPermitRuleType RuleType { get; set; }
 
@@ -34,7 +34,7 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>One rule a nation applies when it decides on a work permit.</summary>
-    public class WorkPermitRule : WorkPermitRuleData
+    public partial class WorkPermitRule : WorkPermitRuleData
     {
         /// <summary>Stands for "no rule"; its IsNull is true.</summary>
         public static readonly WorkPermitRule Null = new WorkPermitRule();
@@ -59,13 +59,13 @@ namespace Norvatec.Framework.GameObjects
     }
 
     /// <summary>A nation's work-permit rules.</summary>
-    public class WorkPermitConfiguration
+    public partial class WorkPermitConfiguration
     {
         public WorkPermitRuleList WorkPermitRules { get; set; } = new WorkPermitRuleList();
     }
 
     /// <summary>The list of a nation's work-permit rules.</summary>
-    public class WorkPermitRuleList : ObservableList<WorkPermitRule>
+    public partial class WorkPermitRuleList : ObservableList<WorkPermitRule>
     {
         /// <summary>Adds a copy of the rule at the end of the list and returns the copy.</summary>
         public WorkPermitRule CopyObject(WorkPermitRule rule)

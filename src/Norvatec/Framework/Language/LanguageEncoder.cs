@@ -6,7 +6,7 @@ namespace Norvatec.Framework.Language
     /// Translation. The translation tables are not in the repository, so the text (or key) given is
     /// returned as it is.
     /// </summary>
-    public static class LanguageEncoder
+    public static partial class LanguageEncoder
     {
         public static string Translate(object key)
         {

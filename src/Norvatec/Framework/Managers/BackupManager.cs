@@ -11,7 +11,7 @@ namespace Norvatec.Framework.Managers
     /// SaveBackup copies the save game into the backup folder, keeps the newest
     /// Config.NumberOfBackupsToKeep copies of that save and records each backup in the config.
     /// </summary>
-    public sealed class BackupManager
+    public sealed partial class BackupManager
     {
         private static readonly object instanceLock = new object();
         private static BackupManager instance;

@@ -10,7 +10,7 @@ namespace Norvatec.Framework.Managers
     /// with the list of backups made, kept in Config.xml in the user folder.
     /// </summary>
     [XmlRoot("Config")]
-    public sealed class Config
+    public sealed partial class Config
     {
         private const string FileName = "Config.xml";
 

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.Managers
 {
     /// <summary>A currency the editor shows money in: its code, its name and its rate.</summary>
-    public class Currency
+    public partial class Currency
     {
         public string Code { get; set; }
 

@@ -10,7 +10,7 @@ namespace Norvatec.Framework.Managers
     /// The user's favourites (players, staff, clubs, ...): id, type name and the name stored with it,
     /// kept in Favorites.xml in the user folder. Listeners are told of every change.
     /// </summary>
-    public sealed class FavoritesManager
+    public sealed partial class FavoritesManager
     {
         private const string FileName = "Favorites.xml";
 
@@ -145,14 +145,14 @@ namespace Norvatec.Framework.Managers
 
     /// <summary>The favourites file's content.</summary>
     [XmlRoot("Favorites")]
-    public sealed class FavoritesSaveGame
+    public sealed partial class FavoritesSaveGame
     {
         [XmlElement("Favorite")]
         public List<FavoriteItem> Favorites { get; set; } = new List<FavoriteItem>();
     }
 
     /// <summary>One favourite: the object's id, its type name ("Player", "Staff", "Club", ...) and its name.</summary>
-    public sealed class FavoriteItem
+    public sealed partial class FavoriteItem
     {
         [XmlAttribute]
         public int Id { get; set; }
@@ -195,9 +195,9 @@ namespace Norvatec.Framework.Managers
     }
 
     /// <summary>Names of the favourite lists used by the web service.</summary>
-    public static class Sections
+    public static partial class Sections
     {
-        public static class NORVATEC_static_text
+        public static partial class NORVATEC_static_text
         {
             /// <summary>The players' favourite list (type name "Player").</summary>
             public const string FavoritesBox = "Player";

@@ -7,7 +7,7 @@ using Norvatec.Framework.GameObjects;
 namespace Norvatec.Framework.Managers
 {
     /// <summary>Writes a changed value of a loaded object through to the attached game.</summary>
-    internal static class GameWriter
+    internal static partial class GameWriter
     {
         /// <summary>
         /// Sets the property on the object and writes the value into the field of that name at the

@@ -3,7 +3,7 @@ namespace Norvatec.Framework.Managers
     /// <summary>
     /// The save game being edited: its folder and file name, set when a game is attached.
     /// </summary>
-    public sealed class GeneralManager
+    public sealed partial class GeneralManager
     {
         private static readonly GeneralManager instance = new GeneralManager();
 

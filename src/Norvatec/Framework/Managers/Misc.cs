@@ -11,7 +11,7 @@ using System.Windows.Input;
 namespace Norvatec.Framework.Managers
 {
     /// <summary>The program's command-line arguments, without the program's own path.</summary>
-    public static class CommandLineArgs
+    public static partial class CommandLineArgs
     {
         public static string[] Get()
         {
@@ -22,7 +22,7 @@ namespace Norvatec.Framework.Managers
     /// <summary>
     /// Loads the module assemblies (*.dll) found in the Modules folder beside the program, once.
     /// </summary>
-    public static class ModuleLoader
+    public static partial class ModuleLoader
     {
         private static readonly List<Assembly> modules = new List<Assembly>();
         private static bool loaded;
@@ -43,13 +43,13 @@ namespace Norvatec.Framework.Managers
         }
     }
 
-    public static class UiStrings
+    public static partial class UiStrings
     {
         /// <summary>The empty text shown where there is nothing to show.</summary>
         public static readonly string _nullString = string.Empty;
     }
 
-    public static class MaximizedFlag
+    public static partial class MaximizedFlag
     {
         public static void Set(Config config, bool maximized)
         {
@@ -58,7 +58,7 @@ namespace Norvatec.Framework.Managers
     }
 
     /// <summary>Event handlers shared by every main window, created once.</summary>
-    public sealed class FavoriteMatchCaches
+    public sealed partial class FavoriteMatchCaches
     {
         public static readonly FavoriteMatchCaches Instance = new FavoriteMatchCaches();
 

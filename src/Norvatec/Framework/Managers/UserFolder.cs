@@ -6,7 +6,7 @@ namespace Norvatec.Framework.Managers
     /// <summary>
     /// The per-user folder the managers keep their files in: LanguageSettings.RoamingDir.
     /// </summary>
-    internal static class UserFolder
+    internal static partial class UserFolder
     {
         internal static string GetPath()
         {

@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.Runtime
 {
     /// <summary>The program's shared services.</summary>
-    public static class NorvatecRuntime
+    public static partial class NorvatecRuntime
     {
         public static Freezer.Freezer Freezer
         {

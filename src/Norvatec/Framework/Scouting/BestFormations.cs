@@ -1,7 +1,7 @@
 namespace Norvatec.Framework.Scouting
 {
     /// <summary>The formations that suit a squad best, as scouting rates them.</summary>
-    public class BestFormations
+    public partial class BestFormations
     {
     }
 }

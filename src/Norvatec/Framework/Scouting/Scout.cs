@@ -6,7 +6,7 @@ using Norvatec.Framework.GameObjects;
 namespace Norvatec.Framework.Scouting
 {
     /// <summary>A player's rating at a position, 0 to 100: now (Current) and at his potential.</summary>
-    public sealed class PlayerRating
+    public sealed partial class PlayerRating
     {
         public double Current { get; set; }
         public double Potential { get; set; }
@@ -16,13 +16,13 @@ namespace Norvatec.Framework.Scouting
     /// A player's rating at one position, 0 to 100 (Goalkeeper), and what he loses there against his
     /// whole ability (OutOfPosition).
     /// </summary>
-    public sealed class PlayerPositionalRating
+    public sealed partial class PlayerPositionalRating
     {
         public double Goalkeeper { get; set; }
         public double OutOfPosition { get; set; }
     }
 
-    public static class NewScouting
+    public static partial class NewScouting
     {
         public const string STATUS_SAVE_START = "Saving scouting positions";
         public const string STATUS_SAVE_SUCCESS = "Scouting positions saved";
@@ -32,7 +32,7 @@ namespace Norvatec.Framework.Scouting
     /// Rates players by position: the ability (CA, PA, 1 to 200) scaled by how well the player
     /// knows the position (1 to 20), as a value from 0 to 100.
     /// </summary>
-    public static class Scout
+    public static partial class Scout
     {
         private const double MaxAbility = 200.0;
         private const double MaxFamiliarity = 20.0;

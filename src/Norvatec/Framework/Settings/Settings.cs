@@ -16,7 +16,7 @@ namespace Norvatec.Framework.Settings
         Day
     }
 
-    public static class OpacitySetting
+    public static partial class OpacitySetting
     {
         public static void Set(Config config, object opacity)
         {

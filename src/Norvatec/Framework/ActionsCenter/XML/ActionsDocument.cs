@@ -5,7 +5,7 @@ namespace Norvatec.Framework.ActionsCenter.XML
 {
     /// <summary>The actions file: categories, actions and presets.</summary>
     [XmlRoot("ActionsCenter")]
-    public sealed class ActionsDocument
+    public sealed partial class ActionsDocument
     {
         [XmlArray("Categories"), XmlArrayItem("Category")]
         public List<string> Categories { get; set; } = new List<string>();
