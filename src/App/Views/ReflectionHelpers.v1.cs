@@ -1,0 +1,353 @@
+namespace App.Views {
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.IO;
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Data;
+    using System.Xml.Serialization;
+    using Norvatec.Framework.ActionsCenter;
+    using Norvatec.Framework.GameObjects;
+
+    /// <summary>
+    /// The list-view helpers the player, staff and transfer lists share: column-header sorting,
+    /// the shortlist and action-command menu entries, the saved open state of groups, and the record
+    /// a page writes when it saves.
+    /// </summary>
+    internal sealed partial class ReflectionHelpers {
+        private static readonly Dictionary<int, bool> groupStates = new Dictionary<int, bool>();
+
+        #region Column-header sorting
+
+        /// <summary>
+        /// Sorts listView by the clicked column: a new column sorts ascending, the same column again
+        /// turns the direction round. The clicked header and its direction come back through the
+        /// out parameters; a click on the padding header keeps the previous ones.
+        /// </summary>
+        internal static void HandleColumnHeaderClick(object sender, RoutedEventArgs e, GridViewColumnHeader lastHeader, ListSortDirection lastDirection, ListView listView, out GridViewColumnHeader header, out ListSortDirection direction) {
+            header = lastHeader;
+            direction = lastDirection;
+            GridViewColumnHeader clicked = e.OriginalSource as GridViewColumnHeader;
+            if (clicked == null || clicked.Role == GridViewColumnHeaderRole.Padding || clicked.Column == null) {
+                return;
+            }
+            if (clicked != lastHeader) {
+                direction = ListSortDirection.Ascending;
+            } else {
+                direction = lastDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            }
+            SortListView(GetColumnName(clicked.Column), direction, listView);
+            header = clicked;
+        }
+
+        internal static void GridViewColumnHeaderClickedHandler(object sender, RoutedEventArgs e, GridViewColumnHeader lastHeader, ListSortDirection lastDirection, ListView listView, out GridViewColumnHeader header, out ListSortDirection direction) {
+            HandleColumnHeaderClick(sender, e, lastHeader, lastDirection, listView, out header, out direction);
+        }
+
+        internal static void DoSorting(object sender, RoutedEventArgs e, GridViewColumnHeader lastHeader, ListSortDirection lastDirection, ListView listView, out GridViewColumnHeader header, out ListSortDirection direction) {
+            HandleColumnHeaderClick(sender, e, lastHeader, lastDirection, listView, out header, out direction);
+        }
+
+        internal static void SortByColumn(object sender, RoutedEventArgs e, GridViewColumnHeader lastHeader, ListSortDirection lastDirection, ListView listView, out GridViewColumnHeader header, out ListSortDirection direction) {
+            HandleColumnHeaderClick(sender, e, lastHeader, lastDirection, listView, out header, out direction);
+        }
+
+        /// <summary>The member a column shows: the path of its binding, else its header text.</summary>
+        internal static string GetColumnName(GridViewColumn column) {
+            Binding binding = column.DisplayMemberBinding as Binding;
+            if (binding != null && binding.Path != null && !string.IsNullOrEmpty(binding.Path.Path)) {
+                return binding.Path.Path;
+            }
+            return column.Header as string ?? string.Empty;
+        }
+
+        #endregion
+
+        #region Action commands
+
+        /// <summary>
+        /// Performs the action that the clicked menu item names (its Tag, else its Header) on every
+        /// selected object of listView, and gives back how many of them it was performed on.
+        /// </summary>
+        private static string ApplyActionToSelection(ListView listView, RoutedEventArgs e, DestinationType destination) {
+            string actionName = GetMenuText(e);
+            ActionTypes type;
+            if (string.IsNullOrEmpty(actionName) || !Enum.TryParse(actionName, true, out type)) {
+                return string.Empty;
+            }
+            int performed = 0;
+            int selected = 0;
+            foreach (object item in listView.SelectedItems) {
+                BaseObject target = item as BaseObject;
+                TransferViewModel transfer = item as TransferViewModel;
+                if (transfer != null) {
+                    target = transfer.Player;
+                }
+                if (target == null) {
+                    continue;
+                }
+                selected++;
+                Player player = target as Player;
+                if (ActionManager.PerformAction(type, player != null ? player.GameId : target.Id, destination)) {
+                    performed++;
+                }
+            }
+            return actionName + " " + performed + "/" + selected;
+        }
+
+        internal static string ApplyPlayerCommand(ListView listView, RoutedEventArgs e) {
+            return ApplyActionToSelection(listView, e, DestinationType.Player);
+        }
+
+        internal static string ApplyCommand(ListView listView, RoutedEventArgs e) {
+            return ApplyPlayerCommand(listView, e);
+        }
+
+        internal static string ApplyCommandOnSelectedPlayers(ListView listView, RoutedEventArgs e) {
+            return ApplyPlayerCommand(listView, e);
+        }
+
+        internal static string MenuPlayerApplyCommand(ListView listView, RoutedEventArgs e) {
+            return ApplyPlayerCommand(listView, e);
+        }
+
+        internal static string ApplyStaffCommand(ListView listView, RoutedEventArgs e) {
+            return ApplyActionToSelection(listView, e, DestinationType.STAFF);
+        }
+
+        internal static string MenuStaffApplyCommand(ListView listView, RoutedEventArgs e) {
+            return ApplyStaffCommand(listView, e);
+        }
+
+        internal static string ApplyNationCommand(ListView listView, RoutedEventArgs e) {
+            return ApplyActionToSelection(listView, e, DestinationType.NATION);
+        }
+
+        internal static string ApplyClubCommand(ListView listView, RoutedEventArgs e) {
+            return ApplyActionToSelection(listView, e, DestinationType.CLUB);
+        }
+
+        internal static string ApplyCityCommand(ListView listView, RoutedEventArgs e) {
+            return ApplyActionToSelection(listView, e, DestinationType.CITY);
+        }
+
+        #endregion
+
+        #region Shortlists
+
+        /// <summary>
+        /// Adds the players selected in listView (players, or the players of selected transfers) to
+        /// the shortlist that the clicked menu item names (its Tag, else its Header); with no name a
+        /// new shortlist is made. Gives back the shortlist's name.
+        /// </summary>
+        internal static string AddToShortlist(ListView listView, RoutedEventArgs e) {
+            return AddSelectionToShortlist(listView, GetMenuText(e));
+        }
+
+        internal static string AddPlayersToShortlist(ListView listView, RoutedEventArgs e) {
+            return AddToShortlist(listView, e);
+        }
+
+        internal static string AddPlayerToShortList(ListView listView, RoutedEventArgs e) {
+            return AddToShortlist(listView, e);
+        }
+
+        internal static string CreateShortlistWithSelectedPlayers(ListView listView, RoutedEventArgs e) {
+            return AddToShortlist(listView, e);
+        }
+
+        internal static string MenuPlayerAddToShortList(ListView listView, RoutedEventArgs e) {
+            return AddToShortlist(listView, e);
+        }
+
+        internal static string AddTransferToShortList(ListView listView, RoutedEventArgs e) {
+            return AddToShortlist(listView, e);
+        }
+
+        /// <summary>Adds the selected players to the shortlist shown now; with none shown, to a new one.</summary>
+        internal static string AddToExistingShortlist(ListView listView) {
+            ShortlistManager manager = GetShortlistManager();
+            return AddSelectionToShortlist(listView, manager == null ? null : manager.Current);
+        }
+
+        internal static string MenuAddToExistingShortlist_Click(ListView listView) {
+            return AddToExistingShortlist(listView);
+        }
+
+        internal static string AddMultiTransferToExistingShortlist(ListView listView) {
+            return AddToExistingShortlist(listView);
+        }
+
+        /// <summary>Makes a new shortlist of the selected players and gives back its name.</summary>
+        internal static string AddToNewShortlist(ListView listView) {
+            return AddSelectionToShortlist(listView, null);
+        }
+
+        internal static string MenuAddToNewShortlist_Click(ListView listView) {
+            return AddToNewShortlist(listView);
+        }
+
+        internal static string AddMultiTransferToNewShortlist(ListView listView) {
+            return AddToNewShortlist(listView);
+        }
+
+        private static string AddSelectionToShortlist(ListView listView, string name) {
+            List<Player> players = new List<Player>();
+            foreach (object item in listView.SelectedItems) {
+                Player player = item as Player;
+                TransferViewModel transfer = item as TransferViewModel;
+                if (transfer != null) {
+                    player = transfer.Player;
+                }
+                if (player != null) {
+                    players.Add(player);
+                }
+            }
+            if (players.Count == 0) {
+                return string.Empty;
+            }
+            if (string.IsNullOrEmpty(name)) {
+                name = "Shortlist " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss", System.Globalization.CultureInfo.InvariantCulture);
+            }
+            string folder = Path.Combine(Norvatec.Framework.Managers.UserFolder.GetPath(), "Shortlists");
+            string path = Path.Combine(folder, name + ".xml");
+            XmlSerializer serializer = new XmlSerializer(typeof(ShortlistFile));
+            ShortlistFile file = new ShortlistFile();
+            if (File.Exists(path)) {
+                using (StreamReader reader = new StreamReader(path)) {
+                    file = (ShortlistFile)serializer.Deserialize(reader);
+                }
+            }
+            foreach (Player player in players) {
+                if (!file.PlayerIds.Contains(player.Id)) {
+                    file.PlayerIds.Add(player.Id);
+                }
+            }
+            Directory.CreateDirectory(folder);
+            using (StreamWriter writer = new StreamWriter(path)) {
+                serializer.Serialize(writer, file);
+            }
+            ShortlistManager manager = GetShortlistManager();
+            if (manager != null) {
+                // An opened shortlist of that name is read again, so the menu shows the new players.
+                manager.Load(name, false, true);
+            }
+            return name;
+        }
+
+        private static ShortlistManager GetShortlistManager() {
+            GameContext game = Context.CurrentGame;
+            return game == null ? null : ShortlistManager.GetMenuEntries(game);
+        }
+
+        private static string GetMenuText(RoutedEventArgs e) {
+            MenuItem item = (e.OriginalSource as MenuItem) ?? (e.Source as MenuItem);
+            if (item == null) {
+                return null;
+            }
+            return (item.Tag as string) ?? (item.Header as string);
+        }
+
+        #endregion
+
+        #region Group states
+
+        /// <summary>Keeps whether the group's content is shown, under key.</summary>
+        internal static void SaveGroupState(int key, GroupBox group) {
+            UIElement content = group.Content as UIElement;
+            groupStates[key] = content == null ? group.Visibility == Visibility.Visible : content.Visibility == Visibility.Visible;
+        }
+
+        /// <summary>Shows or hides the group's content as kept under key; open when nothing was kept.</summary>
+        internal static void RestoreGroupState(int key, GroupBox group, bool open) {
+            bool kept;
+            if (groupStates.TryGetValue(key, out kept)) {
+                open = kept;
+            }
+            SetGroupOpen(group, open);
+        }
+
+        internal static void ApplyGroupState(int key, GroupBox group, bool open) {
+            RestoreGroupState(key, group, open);
+        }
+
+        internal static void RefreshGrids(int key, GroupBox group, bool open) {
+            RestoreGroupState(key, group, open);
+        }
+
+        /// <summary>Shows the group when show is set and hides it otherwise; the index is the group's place.</summary>
+        internal static void checkDisplayProperty(int index, GroupBox group, bool show) {
+            group.Visibility = show ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        internal static void checkTextBoxState(TextBox box, bool show) {
+            box.Visibility = show ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        private static void SetGroupOpen(GroupBox group, bool open) {
+            UIElement content = group.Content as UIElement;
+            if (content != null) {
+                content.Visibility = open ? Visibility.Visible : Visibility.Collapsed;
+            } else {
+                group.Visibility = open ? Visibility.Visible : Visibility.Collapsed;
+            }
+        }
+
+        #endregion
+
+        #region Save records
+
+        /// <summary>Writes to the log that page saves, with the key of its save.</summary>
+        internal static void Record(int key, object page) {
+            ErrorLogger.LogMessage("Save " + (page == null ? string.Empty : page.GetType().Name) + " " + key);
+        }
+
+        internal static void Trace(int key, object page) { Record(key, page); }
+
+        internal static void Invoke(int key, object page) { Record(key, page); }
+
+        internal static void Apply(int key, object page) { Record(key, page); }
+
+        internal static void Track(int key, object page) { Record(key, page); }
+
+        internal static void TrackAction(int key, object page) { Record(key, page); }
+
+        internal static void LogAction(int key, object page) { Record(key, page); }
+
+        internal static void SaveState(int key, object page) { Record(key, page); }
+
+        internal static void AccessDenied(int key, object page) { Record(key, page); }
+
+        #endregion
+
+        /// <summary>The name a property path is kept under: the path with its dots replaced by separator.</summary>
+        internal static string c0890f4f96e493e8db77b79f1d414c562(string path, string separator) {
+            return (path ?? string.Empty).Replace(".", separator);
+        }
+
+        private sealed partial class PropertyFilterState {
+            /// <summary>A property matches when its type is one of Types.</summary>
+            internal bool Matches(System.Reflection.PropertyInfo property) {
+                return Types == null || Array.IndexOf(Types, property.PropertyType) >= 0;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Keeps the comparer a list view sorts its rows with.
+    /// </summary>
+    internal static class ListViewSorter {
+        internal static readonly DependencyProperty ComparerProperty = DependencyProperty.RegisterAttached("Comparer", typeof(ListViewCustomComparer), typeof(ListViewSorter), new PropertyMetadata(null));
+
+        internal static void SetComparer(ListView listView, ListViewCustomComparer comparer) {
+            listView.SetValue(ComparerProperty, comparer);
+        }
+
+        internal static ListViewCustomComparer GetComparer(ListView listView) {
+            return (ListViewCustomComparer)listView.GetValue(ComparerProperty);
+        }
+    }
+}
