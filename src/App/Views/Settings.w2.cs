@@ -9,12 +9,12 @@ namespace App.Views
 
     internal sealed class StaticHolder0172
     {
-        internal static void SetHeight(Config config, double value) { config.Height = value; }
+        internal static void SetHeight(Config config, double value) { config.WindowHeight = value; }
     }
 
     internal sealed class SlotHolder87
     {
-        internal static void SetWidth(Config config, double value) { config.Width = value; }
+        internal static void SetWidth(Config config, double value) { config.WindowWidth = value; }
     }
 
     internal sealed class StateSlot008

@@ -53,7 +53,7 @@ namespace Norvatec.Framework.Managers
     {
         public static void Set(Config config, bool maximized)
         {
-            config.Maximized = maximized;
+            config.WindowMaximized = maximized;
         }
     }
 
