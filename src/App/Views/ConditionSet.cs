@@ -42,7 +42,7 @@ namespace App.Views
         /// Instanzia una nuova classe di group con delle condizioni di default.
         /// </summary>
         public ConditionSet()
-            : this(NotificationManager.SubscrivedEventType.ANY)
+            : this(NotificationManager.SubscrivedEventType.None)
         {
         }
 
@@ -233,8 +233,8 @@ namespace App.Views
 
             // PERSON always looks up a name, using the first condition's GroupId even when several
             // kinds exist. PLAYER looks up a name only when every condition shares one GroupId.
-            bool isPerson = (kindCount == 1 && EventType == NotificationManager.SubscrivedEventType.PLAYER)
-                            || EventType == NotificationManager.SubscrivedEventType.PERSON;
+            bool isPerson = (kindCount == 1 && EventType == NotificationManager.SubscrivedEventType.Player)
+                            || EventType == NotificationManager.SubscrivedEventType.Person;
 
             if (isPerson)
             {
@@ -246,7 +246,7 @@ namespace App.Views
                 if (target != null)
                     realSender = target.Name;
             }
-            else if (kindCount == 1 && EventType == NotificationManager.SubscrivedEventType.CLUB)
+            else if (kindCount == 1 && EventType == NotificationManager.SubscrivedEventType.Club)
             {
                 Club club = ((GameContext2)MainModel).Clubs.Find(c => c.Id == ownerId);
                 if (club != null)
@@ -264,11 +264,11 @@ namespace App.Views
             {
                 realSender = kindCount.ToString();
 
-                if (EventType == NotificationManager.SubscrivedEventType.PLAYER)
+                if (EventType == NotificationManager.SubscrivedEventType.Player)
                     realles = ResourceText.GetResource(ResourceStringReader.ReadString(141879)).ToLower();
-                else if (EventType == NotificationManager.SubscrivedEventType.STAFF)
+                else if (EventType == NotificationManager.SubscrivedEventType.Staff)
                     realles = ResourceText.GetResource(ResourceStringReader.ReadString(142009)).ToLower();
-                else if (EventType == NotificationManager.SubscrivedEventType.CLUB)
+                else if (EventType == NotificationManager.SubscrivedEventType.Club)
                     realles = ResourceText.GetResource(ResourceStringReader.ReadString(142149)).ToLower();
             }
 

@@ -7,7 +7,8 @@ namespace Norvatec.Windows.Wpf.Pages.NotificationManager
     }
 
     /// <summary>
-    /// None is declared last, so it equals 4, not 0, and a default or unset value means Wonderkids.
+    /// None is declared after the four kinds, so it equals 4, not 0, and a default or unset value means Wonderkids;
+    /// Person (a player or a staff member) comes after it.
     /// </summary>
     public enum SubscrivedEventType
     {
@@ -15,7 +16,8 @@ namespace Norvatec.Windows.Wpf.Pages.NotificationManager
         Player,
         Staff,
         Club,
-        None
+        None,
+        Person
     }
 
     public enum ValueChangeType
