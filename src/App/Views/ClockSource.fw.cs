@@ -26,6 +26,11 @@ namespace App.Views
             return GetCurrent();
         }
 
+        public static GameContext c3501c393d6646a9c7654c833c9dd3641()
+        {
+            return GetCurrent();
+        }
+
         public static GameContext Instance()
         {
             return GetCurrent();

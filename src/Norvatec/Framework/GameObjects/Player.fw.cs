@@ -54,6 +54,6 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>The injuries a player has had.</summary>
     public partial class PlayerInjuryHistory
     {
-        public EntityHandle<PlayerInjury> Injuries { get; set; } = new EntityHandle<PlayerInjury>();
+        public ObservableList<PlayerInjury> Injuries { get; set; } = new ObservableList<PlayerInjury>();
     }
 }
