@@ -1,0 +1,28 @@
+using System.Windows.Media;
+using Norvatec.Framework.GameObjects;
+
+namespace App.Views
+{
+    /// <summary>The stadium's owner: only a stadium whose owner is set gets the upgrade tab, tagged with the owner's context.</summary>
+    internal sealed class SlotHolder50
+    {
+        internal static Club Get(Stadium stadium) { return stadium.Owner; }
+    }
+
+    internal sealed class SlotHolder56
+    {
+        internal static void InitializeView(RegionSettingsPage page) { page.InitializeComponent(); }
+    }
+
+    // ProgressHistoryWindow palette slot 6 (slot order as listed at SingletonHolder92).
+    internal sealed class SlotHolder117
+    {
+        internal static Color Invoke() { return Colors.Brown; }
+    }
+
+    // CurrentClubMainView RecordStat05 (short): see the mapping note in StaffSlots.r2c.cs.
+    internal sealed class SlotHolder92
+    {
+        internal static void Invoke(Staff staff, short value) { staff.Attributes = value; }
+    }
+}
