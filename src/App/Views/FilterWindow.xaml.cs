@@ -785,6 +785,9 @@ namespace App.Views {
                 ClubDeleteButton = ButtonCaster.CastToButton(target);
                 SharedSlot116.Attach(ClubDeleteButton, new System.Windows.RoutedEventHandler(btnApplyTo_Click));
                 break;
+                case 255:
+                chkHideAllQueries = CheckBoxCast.CastToCheckBox(target);
+                break;
                 default:
                 isLoaded = ResourceBinaryReader.ReadInt32(13160) != 0;
                 break;

@@ -8,5 +8,7 @@ namespace App.Views
         Idle = 0,
         Loading = 1,
         Loaded = 2,
+        GreaterThan = 3,
+        GreaterThanEqualTo = 4,
     }
 }
