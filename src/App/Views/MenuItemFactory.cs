@@ -9,6 +9,15 @@ using Norvatec.Windows.Wpf.Pages;
 namespace App.Views {
     internal static class MenuItemFactory {
 
+        /// <summary>The shortlist's name, as its menu entries and tabs show it.</summary>
+        internal static string GetName(Shortlist shortlist) {
+            return shortlist.Name;
+        }
+
+        internal static string GetTitle(Shortlist shortlist) {
+            return GetName(shortlist);
+        }
+
         internal static MenuItem CreateMenuItem(ItemCollection @this, Delegate event_all_handler) {
             GameContext gameContext = ClockSource.GetGameContext();
             if ((object)gameContext == null) {

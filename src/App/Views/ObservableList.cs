@@ -5,7 +5,7 @@ namespace App.Views
     /// <summary>
     /// A list of the game's objects that also gives each object's address in the game.
     /// </summary>
-    public class ObservableList<T> : EntityHandle<T>
+    public partial class ObservableList<T> : EntityHandle<T>
     {
         /// <summary>
         /// The address of the object in the game (its Pointer); null when it is not a game object.

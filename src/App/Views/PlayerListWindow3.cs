@@ -162,7 +162,7 @@ namespace App.Views {
                     // selection afterwards does not change what is exported.
                     var combiningStuff = new ProgressWindow(new PlayerExportOperation(optionsAsPerson.ToList(), folderBrowserDialog.SelectedPath, string.Format(ResourceText.Translate(ResourceStringReader.ReadString(85498), ResourceStringReader.ReadString(85567)), numEntryPlayers, ResourceText.Translate(ResourceStringReader.ReadString(85590), ResourceStringReader.ReadString(85681)))));
                     // ShowDialog blocks until the progress window closes.
-                    var processor = combiningStuff.ShowDialog();
+                    combiningStuff.ShowDialog();
                 }
 
             }
@@ -185,7 +185,7 @@ namespace App.Views {
                     var people = PlayersList.SelectedItems;
                     var optionsAsPerson = people.Cast<Player>();
                     var combiningStuff = new ProgressWindow(new PlayerExportOperation(optionsAsPerson.ToList(), folderBrowserDialog.SelectedPath, string.Format(ResourceText.Translate(ResourceStringReader.ReadString(85498), ResourceStringReader.ReadString(85567)), numEntryPlayers, ResourceText.Translate(ResourceStringReader.ReadString(86290), ResourceStringReader.ReadString(86381)))));
-                    var processor = combiningStuff.ShowDialog();
+                    combiningStuff.ShowDialog();
                 }
 
             }

@@ -799,10 +799,10 @@ namespace App.Views
                     // Dynamic LINQ parses sortBy as a member name of the element type. An unknown
                     // name, or a null ItemsSource, throws here; the exception is logged and the
                     // list keeps its previous order.
-                    listView.ItemsSource = listView.ItemsSource.AsQueryable().OrderBy(sortBy, null);
+                    listView.ItemsSource = listView.ItemsSource.AsQueryable().OrderBy(sortBy);
                 }
                 else
-                    listView.ItemsSource = listView.ItemsSource.AsQueryable().OrderBy(sortBy + " descending", null);
+                    listView.ItemsSource = listView.ItemsSource.AsQueryable().OrderBy(sortBy + " descending");
             }
             catch (Exception ex)
             {
@@ -848,7 +848,7 @@ namespace App.Views
                     var progressWindow = new ProgressWindow(new PlayerExportOperation(list.ToList(), folderBrowserDialog.SelectedPath,
                         string.Format(ResourceText.Get("ExportPlayersFormat", "Exporting {0} players. {1}"), playersCount,
                             ResourceText.Get("ExportCsvDone", "Data export to csv file done successfully."))));
-                    var dialogResult = progressWindow.ShowDialog();
+                    progressWindow.ShowDialog();
                 }
             }
             else

@@ -79,7 +79,7 @@ namespace App.Views {
                         // The loop ends when the provider id changes or the context leaves Loaded,
                         // so loading another session stops the worker.
                         if (ClockSource.GetCurrent().HotelProviderId != providerId
-                            || this.pageHost.Context.Status != ContextState.Loaded)
+                            || this.pageHost.GameContext.Status != Norvatec.Framework.GameObjects.DatabaseStatus.Loaded)
                             return;
                         DateTime currentMonth = ClockSource.GetCurrent().ReservationMonth;
                         bool due;
@@ -95,7 +95,7 @@ namespace App.Views {
                         if (due) {
                             foreach (ScheduledNotification subscribedEvent in this.subscribedEvents) {
                                 IEventItem entry = null;
-                                if (this.pageHost.Context.Status == ContextState.Loaded && subscribedEvent.IsActive && (entry = subscribedEvent.NextOccurrence()) != null)
+                                if (this.pageHost.GameContext.Status == Norvatec.Framework.GameObjects.DatabaseStatus.Loaded && subscribedEvent.IsActive && (entry = subscribedEvent.NextOccurrence()) != null)
                                     this.notificationManager.PostNotification(entry);
                             }
                         }

@@ -1,0 +1,32 @@
+namespace App.Views {
+    using System.Xml.Serialization;
+
+    public sealed partial class ValueTrigger {
+        /// <summary>The id of the watched object; a group's conditions on one object share it.</summary>
+        [XmlIgnore] public int GroupId {
+            get { return ObjectID; }
+        }
+
+        /// <summary>The name of the watched property (as <see cref="PropertyIntName"/>).</summary>
+        [XmlIgnore] public string Name {
+            get { return PropertyIntName; }
+        }
+
+        /// <summary>The watched property's current value on the bound object; null while unbound.</summary>
+        [XmlIgnore] public object PropertyValue {
+            get { return _target == null || _propertyInfo == null ? null : _propertyInfo.GetValue(_target, null); }
+        }
+
+        /// <summary>
+        /// Checks the condition against the property's current value and records it as fired once
+        /// it is met. Values that are not whole numbers never meet it.
+        /// </summary>
+        internal void Persist() {
+            object initial = ToIntegerOrNull(InitialValue);
+            object current = ToIntegerOrNull(PropertyValue);
+            object desired = DesiredValue == null ? (object)0 : ToIntegerOrNull(DesiredValue);
+            if (initial != null && current != null && desired != null && IsConditionMet((int)initial, (int)current, (int)desired))
+                FiredOnce = true;
+        }
+    }
+}
