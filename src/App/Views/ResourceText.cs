@@ -36,6 +36,13 @@ namespace App.Views
 
         internal static string GetResource(string key) { return Translate(key); }
 
+        // The flag asks for the lookup without a default text; with no translations here, the key.
+        internal static string Get(string key, bool noDefault) { return Translate(key); }
+
+        internal static string GetString(string key, bool noDefault) { return Translate(key); }
+
+        internal static string Localize(string key, bool noDefault) { return Translate(key); }
+
         internal static string GetFallbackString(string key) { return Translate(key); }
 
         internal static string Resolve(string key) { return Translate(key); }

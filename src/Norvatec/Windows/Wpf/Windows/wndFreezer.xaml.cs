@@ -133,7 +133,7 @@ namespace Norvatec.Windows.Wpf.Windows
 			copyNameMenu.Click += MenuCopyName_Click;
 			copyNameMenu.Header = ResourceText.GetText("Copy Name");
 			peopleList.ContextMenu.Items.Add(copyNameMenu);
-			peopleList.ContextMenu.Items.Add(new MenuSeparator());
+			peopleList.ContextMenu.Items.Add(new Separator());
 
 			nationalJobMenu = new MenuItem();
 			nationalJobMenu.Click += MenuSwapNationalJob_Click;
@@ -168,7 +168,7 @@ namespace Norvatec.Windows.Wpf.Windows
 						fmrMenu.Items.Add(group);
 					}
 				}
-				peopleList.ContextMenu.Items.Add(new MenuSeparator());
+				peopleList.ContextMenu.Items.Add(new Separator());
 				peopleList.ContextMenu.Items.Add(fmrMenu);
 			}
 		}
