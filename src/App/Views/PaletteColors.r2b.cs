@@ -2,15 +2,14 @@ using System.Windows.Media;
 
 namespace App.Views
 {
-    // The ProgressHistoryWindow graph palette has 16 slots and no code names their colours: the
-    // slots take the 16 basic named colours in their usual order (Black, Silver, Gray, White,
-    // Maroon, Red, Purple, Fuchsia, Green, Lime, Olive, Yellow, Navy, Blue, Teal, Aqua), one
-    // System.Windows.Media.Colors getter per slot; these are slots 3, 7, 13 and 16.
+    // ProgressHistoryWindow palette: its sixteen slots take distinct named Colors in slot order, the
+    // same list as ColorHolders.r2a.cs: Red, Blue, Green, Orange, Purple, Brown, Magenta, Teal, Gold,
+    // Navy, Olive, Maroon, DeepPink, SteelBlue, YellowGreen, Gray (slots 3, 7, 13 and 16 here).
     internal sealed class LedgerHolder
     {
         internal static Color Invoke()
         {
-            return Colors.Gray;
+            return Colors.Green;
         }
     }
 
@@ -18,7 +17,7 @@ namespace App.Views
     {
         internal static Color Invoke()
         {
-            return Colors.Purple;
+            return Colors.Magenta;
         }
     }
 
@@ -26,7 +25,7 @@ namespace App.Views
     {
         internal static Color Invoke()
         {
-            return Colors.Navy;
+            return Colors.DeepPink;
         }
     }
 
@@ -34,7 +33,7 @@ namespace App.Views
     {
         internal static Color Invoke()
         {
-            return Colors.Aqua;
+            return Colors.Gray;
         }
     }
 }

@@ -2,22 +2,20 @@ using Norvatec.Framework.GameObjects;
 
 namespace App.Views
 {
-    // Staff stat slots of the staff range filter (Person.xaml.cs isStaffInRange1-18) and of the staff
-    // passes (CurrentClubMainView.g.cs RecordStat01-12). No code names these slots, so each unnamed
-    // slot is a plain Staff field named after its isStaffInRange number (Staff.r2b.cs): slot 2 (the
-    // RecordStat01 pair) Stat02, slot 6 Stat06, slots 10/11 (one reader) Stat10, slot 12 (the
-    // RecordStat10 pair) Stat12, slot 14 Stat14. The player overloads use the field their pass names
-    // (SetTransferValue: Player.Value; SetTrainingScore: Person.TrainingScore).
+    // Staff stat passes of PlayerFilterWindow2 (CurrentClubMainView RecordStat01-12), mapped as the
+    // partner proxies map them (StaffSlots.r2c.cs, AttributeProxies.r2a.cs): the unnamed passes take
+    // Staff's remaining numeric fields in declaration order, RecordStat05 Attributes, 08/09 Arrivals,
+    // 10 Consistency, 12 HitsTheBall. SetTrainingScore (InstanceHolder162) sets the field it names.
     internal sealed class InstanceHolder222
     {
         internal static short Get(Staff a0)
         {
-            return (short)a0.Stat06;
+            return (short)a0.Attributes;
         }
 
         internal static short Invoke(Staff a0)
         {
-            return (short)a0.Stat06;
+            return (short)a0.Attributes;
         }
     }
 
@@ -25,17 +23,17 @@ namespace App.Views
     {
         internal static byte Apply(Staff a0)
         {
-            return (byte)a0.Stat10;
+            return (byte)a0.Arrivals;
         }
 
         internal static byte Get(Staff a0)
         {
-            return (byte)a0.Stat10;
+            return (byte)a0.Arrivals;
         }
 
         internal static byte Invoke(Staff a0)
         {
-            return (byte)a0.Stat10;
+            return (byte)a0.Arrivals;
         }
     }
 
@@ -43,17 +41,17 @@ namespace App.Views
     {
         internal static byte Apply(Staff a0)
         {
-            return (byte)a0.Stat14;
+            return (byte)a0.HitsTheBall;
         }
 
         internal static byte Get(Staff a0)
         {
-            return (byte)a0.Stat14;
+            return (byte)a0.HitsTheBall;
         }
 
         internal static byte Invoke(Staff a0)
         {
-            return (byte)a0.Stat14;
+            return (byte)a0.HitsTheBall;
         }
     }
 
@@ -61,20 +59,7 @@ namespace App.Views
     {
         internal static void Invoke(Staff a0, byte a1)
         {
-            a0.Stat12 = a1;
-        }
-    }
-
-    internal sealed class ScopeCache
-    {
-        internal static void Invoke(Staff a0, byte a1)
-        {
-            a0.Stat02 = a1;
-        }
-
-        internal static void Invoke(Player a0, byte a1)
-        {
-            a0.Value = a1;
+            a0.Consistency = a1;
         }
     }
 

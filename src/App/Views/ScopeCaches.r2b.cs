@@ -1,0 +1,16 @@
+using Norvatec.Framework.GameObjects;
+
+namespace App.Views
+{
+    /// <summary>
+    /// Writer of stat slot 2 (SetTransferValue; RecordStat01 for staff): the field its partner reader
+    /// HolderType083 reads, Person.TransferValue (added in Person.r2a.cs).
+    /// </summary>
+    internal sealed class ScopeCache
+    {
+        internal static void Invoke(Person a0, byte a1)
+        {
+            a0.TransferValue = a1;
+        }
+    }
+}
