@@ -229,6 +229,11 @@ namespace App.Views {
             this.RefreshSeats();
         }
         
+        /// <summary>Starts the panel afresh: counts reset, seats and tool tips drawn.</summary>
+        internal void Initialize() {
+            this.Reload();
+        }
+        
         private void btnFC_Click(object sender, System.Windows.RoutedEventArgs e) {
             this.IncreaseCount(ref this.FcCount);
         }

@@ -11,5 +11,11 @@ namespace App.Views
         internal PositionRole Role { get; set; }
         internal RoleDuty Duty { get; set; }
         internal List<PageEntry> Attributes { get; set; }
+
+        /// <summary>The duty (as <see cref="Duty"/>; the role menus set it under this name).</summary>
+        internal RoleDuty RoleDuty { get { return Duty; } set { Duty = value; } }
+
+        /// <summary>The attribute entries the role and duty rest on (<see cref="Attributes"/>).</summary>
+        internal List<PageEntry> Duties { get { return Attributes; } }
     }
 }
