@@ -6,9 +6,6 @@ namespace Norvatec.Windows.Wpf.Pages
     internal enum AffType
     {
         Parent,
-        Feeder,
-        Coll,
-        Feed,
-        Other
+        Feeder
     }
 }
