@@ -28,5 +28,8 @@ namespace App.Views
         internal static Nation Invoke(LoadContext context, object source) { return context.GetObject<Nation>(source); }
 
         internal static Nation Resolve(LoadContext context, object source) { return context.GetObject<Nation>(source); }
+
+        /// <summary>The same lookup, typed for the club-like object the familiarity page reads (name and teams).</summary>
+        internal static AbstractClub FindClub(LoadContext context, object source) { return context.GetObject<AbstractClub>(source); }
     }
 }

@@ -264,6 +264,8 @@ namespace App.Views
 
         internal static GameContext cefe06c18297b69e4778931c3a18900a9(IPageHost host) { return host.GameContext; }
 
+        internal static GameContext GetClubId(IPageHost host) { return host.GameContext; }
+
         internal static GameContext Apply(IPageHost host) { return host.GameContext; }
 
         internal static GameContext GetDataContext(IPageHost host) { return host.GameContext; }
