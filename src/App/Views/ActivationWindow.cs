@@ -63,7 +63,7 @@ namespace App.Views
 
         public void RunOnUiThread()
         {
-            object result = Dispatcher.Invoke(new Action(CompleteActivation));
+            Dispatcher.Invoke(new Action(CompleteActivation));
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace App.Views
                     // message shown by ShowError.
                     if ((int)result.Status == ResourceBinaryReader.ReadInt32(46664))
                     {
-                        object invoked = Dispatcher.Invoke(new Action(ShowErrorText));
+                        Dispatcher.Invoke(new Action(ShowErrorText));
                     }
                 }
             }

@@ -31,7 +31,7 @@ namespace App.Views
 
 			// Only transfers whose Club equals the active club are kept. The cast needs this view
 			// hosted in a GameContext2 window, and it runs outside the try.
-			list = ((EntityHandle<TransferInfo>)((GameContext2)Window.GetWindow(this)).databaseManager).GetDataSet(t => t.Club == _activeClub);
+			list = ((EntityHandle<TransferInfo>)((GameContext2)GameContext).Transfers).GetDataSet(t => t.Club == _activeClub);
 			try
 			{
 				initializeGridView();
@@ -87,11 +87,11 @@ namespace App.Views
                 gridViewColumn.DisplayMemberBinding = new Binding("Edition")
                 {
                     Converter = new CoreUI.CommonConverters.EditionColorConverter(),
-                    ConverterParameter = global::NORVATEC.Settings_Game.Instance.SaveFileEdition == Edition.CM,
+                    ConverterParameter = Settings_Game.Instance.SaveFileEdition == Edition.CM,
                 };
                 this.TransferGrid.Columns.Add(gridViewColumn);
 			}
-			catch (Exception e) { Logging.Logger.LogException(ErrorCategories.APP, e); }
+			catch (Exception e) { Logger.LogError(ErrorCategories.APP, e); }
 		}
 
 		private void listAffClubs_SelectionChanged(object sender, SelectionChangedEventArgs e)

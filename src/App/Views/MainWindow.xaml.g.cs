@@ -101,7 +101,7 @@ namespace App.Views
             this.loadingIndicator = C7e27Cast.CastToC7e27(target);
             return;
             case 19:
-            this.detailsPanel = ((System.Windows.Controls.Control)(target));
+            this.detailsPanel = ((KitImageControl2)(target));
             return;
             case 20:
             this.toolbarPanel = ((System.Windows.Controls.StackPanel)(target));

@@ -38,6 +38,17 @@ namespace App.Views
 
 			_showOverlayOnWindow = ResourceBinaryReader.ReadInt32(2864) != 0;
 		}
+
+		/// <summary>An overlay owned by the window given; with none, by the main window.</summary>
+		public OverlayWindow(Window owner)
+			: this()
+		{
+			if (owner != null)
+			{
+				this.Owner = owner;
+				_previousWindow = owner;
+			}
+		}
         #endregion
 
         #region Extended Methods

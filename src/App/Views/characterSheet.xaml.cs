@@ -28,7 +28,7 @@ namespace App.Views
         {
             try
             {
-                PlayerStaff staff = ((GameContext2)DataContext).Staff.Find(member => ObjectIdentityChecker.AreIdentical(member.Context, ptr));
+                PlayerStaff staff = ((GameContext2)DataContext).PlayerStaffs.Find(member => ObjectIdentityChecker.AreIdentical(member.Context, ptr));
                 result = staff;
                 // A result equal to StateSlot100.Owner counts as no match and falls through to the
                 // next source.

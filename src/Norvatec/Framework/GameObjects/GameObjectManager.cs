@@ -38,7 +38,8 @@ namespace Norvatec.Framework.GameObjects
                 throw new ArgumentNullException(nameof(value));
             GameContext context = Context.CurrentGame;
             GameProcess game = ContextProvider.Instance.Game;
-            LoadContext address = context == null ? null : context.AddressOf(value);
+            // A copy made from a loaded object (not loaded itself) is written through its own address.
+            LoadContext address = (context == null ? null : context.AddressOf(value)) ?? (value as BaseObject)?.Pointer;
             if (address == null || game == null)
                 throw new InvalidOperationException("The object was not loaded from the attached game.");
             GameRecord record = game.Read(address.Address);
