@@ -45,6 +45,10 @@ namespace App.Views
 
         internal static bool Check(Player player) { return player.HasContract; }
 
+        internal static bool Get(Staff staff) { return staff.HasContract; }
+
+        internal static bool Check(Staff staff) { return staff.HasContract; }
+
         internal static bool cefe06c18297b69e4778931c3a18900a9(Player player) { return player.HasContract; }
     }
 

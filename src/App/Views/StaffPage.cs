@@ -62,7 +62,7 @@ namespace App.Views
             // Assigns playerStaff from the search on every call. When that result equals
             // StateSlot100.Owner, the staff member comes from Slot52 with the load pointer;
             // otherwise it is derived from the matched entry.
-            if (BaseObjectEqualityChecker.AreEqual(this.playerStaff = SingletonHolder110.Apply(((GameContext2)ObjectAccessor.Invoke(this)).Staffs, new Predicate<PlayerStaff>(lookup.MatchesPlayer)), StateSlot100.Owner))
+            if (BaseObjectEqualityChecker.AreEqual(this.playerStaff = SingletonHolder110.Apply(((GameContext2)ObjectAccessor.Invoke(this)).PlayerStaffs, new Predicate<PlayerStaff>(lookup.MatchesPlayer)), StateSlot100.Owner))
             {
                 this.currentStaff = Slot52.Invoke(lookup.Pointer, InstanceHolder1214.Apply(SingletonHolder028.Invoke(this)));
             }
