@@ -146,4 +146,28 @@ namespace App.Views
             return true;
         }
     }
+
+    /// <summary>
+    /// The mark that the item editors of a list (sponsors, debts, languages, agreements) toggle
+    /// when their row is clicked: the marked ones are those the page's apply buttons act on.
+    /// </summary>
+    internal static class RowMark
+    {
+        /// <summary>
+        /// Gives the new state of the mark and shows it on the clicked row's background.
+        /// </summary>
+        internal static bool Toggle(object row, bool marked)
+        {
+            bool now = !marked;
+            System.Windows.Controls.Panel panel = row as System.Windows.Controls.Panel;
+            if (panel != null)
+            {
+                if (now)
+                    panel.Background = SystemColors.HighlightBrush;
+                else
+                    panel.ClearValue(System.Windows.Controls.Panel.BackgroundProperty);
+            }
+            return now;
+        }
+    }
 }

@@ -41,6 +41,22 @@ namespace App.Views
         /// </summary>
         internal string IconStyleName { get; set; }
 
+        /// <summary>The tab's icon, as a pack URI; the theme's template shows it.</summary>
+        public static readonly DependencyProperty IconSrcProperty = DependencyProperty.Register("IconSrc", typeof(string), typeof(IconTabItem));
+
+        internal string IconSrc
+        {
+            get { return (string)GetValue(IconSrcProperty); }
+            set { SetValue(IconSrcProperty, value); }
+        }
+
+        /// <summary>The same icon as <see cref="IconSrc"/>.</summary>
+        internal string Icon
+        {
+            get { return IconSrc; }
+            set { IconSrc = value; }
+        }
+
         private void closeButton_Click(object sender, RoutedEventArgs e)
         {
             // This raises the same CloseTabEvent as the base class, so handlers registered through
