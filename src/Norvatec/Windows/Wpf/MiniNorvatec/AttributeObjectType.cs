@@ -8,5 +8,5 @@ namespace Norvatec.Windows.Wpf.MiniNorvatec
     /// Members take implicit values from Player=0 to Gamer=3, so inserting one in the middle
     /// renumbers the rest.
     /// </summary>
-    public enum AttributeObjectType { Player, Coach, Club, Gamer }
+    public enum AttributeObjectType { Player, Coach, Club, Gamer, TYPE_DOCUMENT_TEXT_FORMATTING = Player, TYPE_HTML_FORMAT = Coach, TYPE_MARKUP_DOCUMENT_STRUCTURE = Club }
 }
