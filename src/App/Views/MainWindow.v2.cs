@@ -9,6 +9,14 @@ namespace App.Views
         /// Takes the keyboard focus off the focused text box, so that what was typed there reaches
         /// its bound value before a page saves or resets. True when nothing stays in edit.
         /// </summary>
+        /// <summary>
+        /// Opens the object in its editor tab, as ShowStatus does.
+        /// </summary>
+        internal void OpenEditor(object target, bool announce, string prefix)
+        {
+            ShowStatus(target, announce, prefix);
+        }
+
         internal bool ResignFocus()
         {
             TextBox box = Keyboard.FocusedElement as TextBox;
