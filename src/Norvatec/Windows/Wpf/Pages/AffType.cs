@@ -6,6 +6,9 @@ namespace Norvatec.Windows.Wpf.Pages
     internal enum AffType
     {
         Parent,
-        Feeder
+        Feeder,
+        Coll,
+        Other,
+        Feed = Feeder
     }
 }
