@@ -39,11 +39,7 @@ namespace App.Views
 			_showOverlayOnWindow = ResourceBinaryReader.ReadInt32(2864) != 0;
 		}
 
-<<<<<<< HEAD
 		/// <summary>As the plain constructor, owned by the given window; a null owner keeps the main window.</summary>
-=======
-		/// <summary>An overlay owned by the window given; with none, by the main window.</summary>
->>>>>>> c_r3t
 		public OverlayWindow(Window owner)
 			: this()
 		{
