@@ -71,7 +71,7 @@ namespace App.Views
                 currentSaveGameId = value;
             }
         }
-        private bool gameLoaded
+        internal bool gameLoaded
         {
             get
             {
