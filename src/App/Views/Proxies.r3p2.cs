@@ -200,4 +200,33 @@ namespace App.Views
             return a0.ClubRole;
         }
     }
+
+    /// <summary>Whether a role duty's attribute is a key one (coloured with the key brushes).</summary>
+    internal sealed class StaticHolder0792
+    {
+        internal static bool Invoke(PageEntry a0)
+        {
+            return a0.IsKey;
+        }
+    }
+
+    // The folder the attribute layouts are saved under: the program's base directory, as the other
+    // files of the program find theirs (AppDomain.CurrentDomain.BaseDirectory); InstanceHolder672
+    // takes the domain's BaseDirectory.
+    internal sealed class SingletonHolder1352
+    {
+        internal static AppDomain Invoke()
+        {
+            return AppDomain.CurrentDomain;
+        }
+    }
+
+    /// <summary>The program's command line, from which the updater's argument is cut (a Substring ending at an IndexOf).</summary>
+    internal sealed class SingletonHolder032
+    {
+        internal static string Call()
+        {
+            return Environment.CommandLine;
+        }
+    }
 }
