@@ -300,7 +300,7 @@ namespace App.Views
             }
         }
 
-        private void UnhighlightAttributes(object sender, RoutedEventArgs e)
+        internal void UnhighlightAttributes(object sender, RoutedEventArgs e)
         {
             // Clears the current selection together with the highlighted borders.
             selectedRoleItem = null;

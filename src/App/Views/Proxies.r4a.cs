@@ -1,0 +1,316 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Linq.Expressions;
+using Expression = System.Linq.Expressions.Expression;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using Norvatec.Framework.GameObjects;
+using Norvatec.Windows.Wpf.MiniNorvatec;
+
+namespace App.Views
+{
+    /// <summary>The transfer's fee, which the view model shows as its value.</summary>
+    internal sealed class FeeSelectorChain
+    {
+        internal static int Invoke(TransferInfo a0)
+        {
+            return a0.TransferFee;
+        }
+    }
+
+    // The agreement signed/pending/active tests compare one int of the agreement with stored codes:
+    // its id (Agreement has no other int; it could be a status code the model lacks).
+    internal sealed class Holder79
+    {
+        internal static int Invoke(Agreement a0)
+        {
+            return a0.Id;
+        }
+    }
+
+    /// <summary>The player's nations (nationality and second nationality) as one list.</summary>
+    internal sealed class Holder096
+    {
+        internal static List<Nation> Invoke(Player a0)
+        {
+            return a0.GetNations();
+        }
+    }
+
+    /// <summary>The agent's nation: the agent tab's primary button and menu open it.</summary>
+    internal sealed class Holder74
+    {
+        internal static Nation Invoke(Agent a0)
+        {
+            return a0.Nation;
+        }
+    }
+
+    /// <summary>The agent's age, the title part after the name (as SingletonHolder672 on the player-staff tab).</summary>
+    internal sealed class InstanceHolder514
+    {
+        internal static int Invoke(Agent a0)
+        {
+            return a0.Age;
+        }
+    }
+
+    /// <summary>The eighth generated-players setting (PlayerEightComboBox), as Slot75's family reads them.</summary>
+    internal sealed class InstanceHolder079
+    {
+        internal static byte Invoke(NationGeneratedPlayers a0)
+        {
+            return a0.PlayerEight;
+        }
+    }
+
+    /// <summary>The clubs count as text, as DamageSlot writes the staff count beside it.</summary>
+    internal sealed class InstanceHolder109
+    {
+        internal static string Invoke(int count)
+        {
+            return count.ToString();
+        }
+    }
+
+    // Slots 9 and 11 of the format-symbol family (see FormatHolder21 in Proxies.r3p0.cs).
+    internal sealed class InstanceHolder110
+    {
+        internal static string Invoke(NumberFormatInfo a0)
+        {
+            return a0.CurrencyGroupSeparator;
+        }
+    }
+
+    internal sealed class InstanceHolder1114
+    {
+        internal static string Invoke(NumberFormatInfo a0)
+        {
+            return a0.PercentGroupSeparator;
+        }
+    }
+
+    /// <summary>The player's injury history, whose tab (InjuryEditorPage) this test guards.</summary>
+    internal sealed class HolderType071
+    {
+        internal static PlayerInjuryHistory GetValue(Player a0)
+        {
+            return a0.InjuryHistory;
+        }
+    }
+
+    // The command-line flag applied to the main window and the shared tool windows on creation:
+    // Topmost (it could also be ShowInTaskbar).
+    internal sealed class HolderType015
+    {
+        internal static void Set(Window a0, bool a1)
+        {
+            a0.Topmost = a1;
+        }
+
+        internal static void Apply(Window a0, bool a1)
+        {
+            a0.Topmost = a1;
+        }
+    }
+
+    // Set after the dialog has shown: FullOpen (the other bool options AllowFullOpen, AnyColor,
+    // ShowHelp fit as well).
+    internal sealed class InstanceHolder783
+    {
+        internal static void Invoke(System.Windows.Forms.ColorDialog a0, bool a1)
+        {
+            a0.FullOpen = a1;
+        }
+    }
+
+    // The grid's attribute items: IsTabStop, so that Tab reaches the boxes inside the item, not the
+    // item itself (it could also be UseLayoutRounding or OverridesDefaultStyle).
+    internal sealed class InstanceHolder1293
+    {
+        internal static void Invoke(userAttributeItem a0, bool a1)
+        {
+            a0.IsTabStop = a1;
+        }
+    }
+
+    /// <summary>The notification's date as short date text (it could be the long form).</summary>
+    internal sealed class InstanceHolder872
+    {
+        internal static string Invoke(ref DateTime a0)
+        {
+            return a0.ToShortDateString();
+        }
+    }
+
+    /// <summary>The contract of the club the player is on loan at, whose club the loan branch shows.</summary>
+    internal sealed class InstanceHolder83
+    {
+        internal static Contract Get(Player a0)
+        {
+            return a0.LoanContract;
+        }
+    }
+
+    /// <summary>The staff record of a player who is also staff.</summary>
+    internal sealed class Holder1023
+    {
+        internal static Staff Apply(PlayerStaff a0)
+        {
+            return a0.Staff;
+        }
+    }
+
+    /// <summary>The attribute name of a role duty's entry, by which its element is found.</summary>
+    internal sealed class Holder030
+    {
+        internal static string Invoke(PageEntry a0)
+        {
+            return a0.Name;
+        }
+    }
+
+    // The owner's index among the children of its panel, the index BorderMatchFilter.MatchesBorder
+    // compares (it could be Grid.GetRow).
+    internal sealed class IndexHolder
+    {
+        internal static int Invoke(FrameworkElement a0)
+        {
+            Panel panel = VisualTreeHelper.GetParent(a0) as Panel;
+            return panel == null ? -1 : panel.Children.IndexOf(a0);
+        }
+    }
+
+    /// <summary>Writes the city's region number, the index picked in the region box.</summary>
+    internal sealed class InstanceHolder101
+    {
+        internal static void Call(City a0, sbyte a1)
+        {
+            a0.RegionNumber = a1;
+        }
+    }
+
+    // SetSlider01: no numeric Club field precedes Reputation (SetSlider02), and SetSlider02-09 take
+    // Reputation..Draw in declaration order; the first field after them is Scored (a new field
+    // before Reputation would be the other choice).
+    internal sealed class InstanceHolder103
+    {
+        internal static void Invoke(object a0, byte a1)
+        {
+            ((Club)a0).Scored = a1;
+        }
+    }
+
+    /// <summary>The language's name, shown on its link button.</summary>
+    internal sealed class DisplayTextHolder
+    {
+        internal static string GetValue(Language a0)
+        {
+            return a0.Name;
+        }
+    }
+
+    // The values a category's EntryType carries under the names the callers read (as FlagWriter and
+    // StateSlot023 store theirs).
+    internal sealed class HolderType075
+    {
+        internal static object GetSource(EntryType a0)
+        {
+            return a0.Get("Source");
+        }
+    }
+
+    internal sealed class InstanceHolder813
+    {
+        internal static string GetTitle(EntryType a0)
+        {
+            return Convert.ToString(a0.Get("Title"));
+        }
+
+        internal static string Invoke(EntryType a0)
+        {
+            return Convert.ToString(a0.Get("Title"));
+        }
+    }
+
+    /// <summary>The tendency's strength, shown in the search box beside its kind.</summary>
+    internal sealed class Holder42
+    {
+        internal static byte Get(Tendency a0)
+        {
+            return a0.Strength;
+        }
+    }
+
+    /// <summary>The folder the program runs from.</summary>
+    internal sealed class InstanceHolder672
+    {
+        internal static string Invoke(AppDomain a0)
+        {
+            return a0.BaseDirectory;
+        }
+    }
+
+    /// <summary>The staff's mental attributes (the group before StaffMentalAttributes, which the boxes beside read).</summary>
+    internal sealed class InstanceHolder23
+    {
+        internal static MentalAttributes Invoke(Staff a0)
+        {
+            return a0.MentalAttributes;
+        }
+    }
+
+    /// <summary>The backup file's path: its folder and its name.</summary>
+    internal sealed class Holder54
+    {
+        internal static string Invoke(string a0, string a1)
+        {
+            return System.IO.Path.Combine(a0, a1);
+        }
+    }
+
+    /// <summary>
+    /// Orders a list by a property path, "Name" or "Name desc" (the dynamic-query OrderBy). The
+    /// values are the parameters such an ordering may name; a plain path names none.
+    /// </summary>
+    internal sealed class KayakHolder
+    {
+        internal static IQueryable OrderBy(IQueryable source, string ordering, object[] values)
+        {
+            string[] parts = ordering.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            bool descending = parts.Length > 1 && parts[1].StartsWith("desc", StringComparison.OrdinalIgnoreCase);
+            ParameterExpression item = Expression.Parameter(source.ElementType, "x");
+            Expression body = item;
+            foreach (string member in parts[0].Split('.'))
+                body = Expression.PropertyOrField(body, member);
+            LambdaExpression key = Expression.Lambda(body, item);
+            MethodCallExpression call = Expression.Call(typeof(Queryable), descending ? "OrderByDescending" : "OrderBy",
+                new[] { source.ElementType, body.Type }, source.Expression, Expression.Quote(key));
+            return source.Provider.CreateQuery(call);
+        }
+
+        internal static IQueryable Call(IQueryable source, string ordering, object[] values)
+        {
+            return OrderBy(source, ordering, values);
+        }
+    }
+}
+
+namespace App.Views
+{
+    // The licence gate in front of the editor's features: true only while the licence is active.
+    // The two flags and the host are the activation prompt's choices and the window that asks, as
+    // CategoryType carries them; the check itself reads only the licence state (it could instead
+    // raise that prompt when the licence is not active).
+    internal sealed class FallbackHolder
+    {
+        internal static bool Evaluate(bool primary, bool secondary, IStatusHost host)
+        {
+            return ContextProvider.GetInstance().GetActivationState() != ActivationState.NotActivated;
+        }
+    }
+}
