@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Linq.Expressions;
-using Expression = System.Linq.Expressions.Expression;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -281,16 +279,7 @@ namespace App.Views
     {
         internal static IQueryable OrderBy(IQueryable source, string ordering, object[] values)
         {
-            string[] parts = ordering.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            bool descending = parts.Length > 1 && parts[1].StartsWith("desc", StringComparison.OrdinalIgnoreCase);
-            ParameterExpression item = Expression.Parameter(source.ElementType, "x");
-            Expression body = item;
-            foreach (string member in parts[0].Split('.'))
-                body = Expression.PropertyOrField(body, member);
-            LambdaExpression key = Expression.Lambda(body, item);
-            MethodCallExpression call = Expression.Call(typeof(Queryable), descending ? "OrderByDescending" : "OrderBy",
-                new[] { source.ElementType, body.Type }, source.Expression, Expression.Quote(key));
-            return source.Provider.CreateQuery(call);
+            return System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(source, ordering, values ?? new object[0]);
         }
 
         internal static IQueryable Call(IQueryable source, string ordering, object[] values)
