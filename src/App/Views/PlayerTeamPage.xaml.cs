@@ -67,10 +67,10 @@ namespace App.Views {
                 return "";
             }
 
-            c5fbeb5997d576ef22f27164956b709d3 changeTeamAction = new c5fbeb5997d576ef22f27164956b709d3(player, selectedTeam);
-            ((cc6b721e43c35ca18e32b2f629f50f382)changeTeamAction).c2628b9ee91a664baec1097b1acae5a1d();
+            BackupPayload changeTeamAction = new BackupPayload(player, selectedTeam);
+            changeTeamAction.CreateChangeTeam();
             Norvatec.Framework.Managers.BackupManager backupManager = Norvatec.Framework.Managers.BackupManager.c7424c89273a3d477d9ff4d17f41cbbc0();
-            backupManager.c0d20726659b6075d7e7581b751d851ac(c5613ce326a0bb4067fb8ade0314f3e44.c7b3d4b8209eb30b9e9eaccddd3480ffd(ResourceStringReader.ReadString(72340), LeaseCache.cefe06c18297b69e4778931c3a18900a9(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
+            backupManager.c0d20726659b6075d7e7581b751d851ac(string.Format(ResourceStringReader.ReadString(72340), LeaseCache.cefe06c18297b69e4778931c3a18900a9(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
             backupManager.cc392b4113adc4628e64c50e438303294(ClockSource.c3501c393d6646a9c7654c833c9dd3641().c4a55be466b7c9fd74878650aa9abc97d, ClockSource.c3501c393d6646a9c7654c833c9dd3641().c408c46c88e7720f299256059f8bc4c5a);
             RefreshTeam();
             return ResourceText.cc2b6a93188b1b9e4627f5ce33f3d4491(ResourceStringReader.ReadString(71963));

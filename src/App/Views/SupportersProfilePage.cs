@@ -30,7 +30,7 @@ namespace App.Views {
         try {
             
                 // Connect to Object(s)
-                this.dummyDataSource = ((Norvatec.Framework.GameObjects.SupportersProfile)(ProfileProxy.ExpandPointer(ptr, Norvatec.HashRetriever.Retrieve(this.TrackId))));
+                this.dummyDataSource = ((Norvatec.Framework.GameObjects.SupportersProfile)(ProfileProxy.ExpandPointer(ptr, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this)))));
                 
                 // Setup Object Bindings
                 this.AddressBox.DataContext = this.dummyDataSource;

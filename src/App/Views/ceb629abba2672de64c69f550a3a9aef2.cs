@@ -183,7 +183,7 @@ namespace App.Views {
         private object ToIntegerOrNull(object value) {
             IConvertible convertible = ConvertibleCast.CastToIConvertible(value);
             int number = SingletonHolder063.c7b3d4b8209eb30b9e9eaccddd3480ffd(convertible);
-            if ((c8662c64a11d7f46a2ddb9e94f97fb245.c7b3d4b8209eb30b9e9eaccddd3480ffd(convertible) == ce62aa99168556488c064c883777f3aa3.c7b3d4b8209eb30b9e9eaccddd3480ffd(number) ? 1 : 0) == ResourceBinaryReader.ReadInt32(42956)) return null;
+            if ((Convert.ToDouble(convertible) == Convert.ToDouble(number) ? 1 : 0) == ResourceBinaryReader.ReadInt32(42956)) return null;
             else return number;
         }
 
@@ -192,7 +192,7 @@ namespace App.Views {
             parts[ResourceBinaryReader.ReadInt32(42964)] = ResourceStringReader.ReadString(141539);
             parts[ResourceBinaryReader.ReadInt32(42968)] = ObjectID;
             parts[ResourceBinaryReader.ReadInt32(42972)] = ResourceStringReader.ReadString(28014);
-            parts[ResourceBinaryReader.ReadInt32(42976)] = HolderType007.cefe06c18297b69e4778931c3a18900a9(c879a8d280616f2fb62a8282bc576987c.c7b3d4b8209eb30b9e9eaccddd3480ffd(this));
+            parts[ResourceBinaryReader.ReadInt32(42976)] = HolderType007.cefe06c18297b69e4778931c3a18900a9(PropertyFullPath);
             parts[ResourceBinaryReader.ReadInt32(42980)] = ResourceStringReader.ReadString(141548);
             parts[ResourceBinaryReader.ReadInt32(42984)] = PropertyValue;
             return Holder88.c7b3d4b8209eb30b9e9eaccddd3480ffd(parts);
