@@ -1,0 +1,7 @@
+namespace Norvatec.Framework.GameObjects
+{
+    public partial class Nation
+    {
+        public Continent Continent { get; set; }
+    }
+}
