@@ -57,7 +57,7 @@ namespace App.Views
                 if (BonusAndClause.EditableTypes.Contains(type))
                 {
                     var enumVal = type.ToString();
-                    var text = Properties.Resources.ResourceManager.GetString($"BonusConditionView_{enumVal}", Properties.Resources.Culture) ?? enumVal;
+                    var text = ResourceText.Translate($"BonusConditionView_{enumVal}", enumVal);
                     this.TypeComboBox.Items.Add(new KeyValuePair<BonusAndClauseType, string>(type, text));
                 }
             }
@@ -100,7 +100,7 @@ namespace App.Views
             else
             {
                 var numberName = numberType.ToString();
-                this.NumberLabel.Content = Properties.Resources.ResourceManager.GetString($"BonusConditionView_{numberName}", Properties.Resources.Culture) ?? numberName;
+                this.NumberLabel.Content = ResourceText.Translate($"BonusConditionView_{numberName}", numberName);
                 this.NumberPanel.Visibility = Visibility.Visible;
             }
         }

@@ -45,7 +45,7 @@ namespace App.Views
                 if (SingletonHolder53.Invoke(StateSlot093.Call(this)) <= ResourceBinaryReader.ReadInt32(6208))
                     s = ResourceStringReader.ReadString(27524);
                 else
-                    s = Holder54.Invoke(StateSlot027.Invoke(Holder0772.Call()), StateSlot117.Invoke(((ObjectCaster)SingletonHolder53.Invoke(StateSlot093.Call(this))).ToString(), ResourceStringReader.ReadString(9493), ResourceStringReader.ReadString(4704)));
+                    s = Holder54.Invoke(StateSlot027.Invoke(Holder0772.Call()), StateSlot117.Invoke(((int)SingletonHolder53.Invoke(StateSlot093.Call(this))).ToString(), ResourceStringReader.ReadString(9493), ResourceStringReader.ReadString(4704)));
                 string file = s;
                 ConfigBackup.SetPath(file);
             }

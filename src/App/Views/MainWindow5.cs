@@ -238,7 +238,8 @@ namespace App.Views
                     return ResourceBinaryReader.ReadInt32(14048) != 0;
                 }
             }
-            catch (MarkerType ex) {
+            // The framework's read failures (GameObjectManager); any exception is the wider reading.
+            catch (InvalidOperationException ex) {
                 System.Windows.MessageBox.Show(SingletonHolder0110.Invoke(ex));
 
                 ErrorReporter.Report(ErrorCategories.General, ResourceStringReader.ReadString(42070), ex);

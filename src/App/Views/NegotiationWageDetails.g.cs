@@ -127,7 +127,7 @@ namespace App.Views {
                 return;
             }
             isContentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/player-management-module;component/negotiationwagedetails.xaml", System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri("/NORVATEC;component/negotiationwagedetails.xaml", System.UriKind.Relative);
             
             System.Windows.Application.LoadComponent(this, resourceLocater);
         }

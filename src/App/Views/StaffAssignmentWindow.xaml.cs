@@ -92,7 +92,8 @@ namespace App.Views
             SharedHolder130.SetContent(this.HeaderValueLabel, LeaseCache.Invoke(primary));
             if (SharedSlot09.Invoke(primary))
             {
-                SharedHolder130.SetContent(this.PrimaryStaffValueLabel, SingletonHolder852.Invoke(InstanceHolder1111.Invoke(StaticHolder123.Invoke(primary))));
+                // The staff member's own nation: the model holds no nation of the national team itself.
+                SharedHolder130.SetContent(this.PrimaryStaffValueLabel, SingletonHolder852.Invoke(StaticHolder123.Invoke(primary)));
                 SharedHolder130.SetContent(this.PrimaryStaffRoleValueLabel, Holder014.Invoke(primary));
                 VisibilitySetter.Invoke(this.PrimaryStaffGroup, (Visibility)ResourceBinaryReader.ReadInt32(20592));
             }
@@ -100,7 +101,7 @@ namespace App.Views
             {
                 // SecondaryStaffGroup shows a second set of the primary member's fields, not
                 // another staff member.
-                SharedHolder130.SetContent(this.SecondaryStaffRoleValueLabel, SingletonHolder852.Invoke(Slot34.Invoke(Holder21.Invoke(primary))));
+                SharedHolder130.SetContent(this.SecondaryStaffRoleValueLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.Invoke(Holder21.Invoke(primary))));
                 SharedHolder130.SetContent(this.SecondaryStaffRoleLabel, ValeHolder.Invoke(primary));
                 VisibilitySetter.Invoke(this.SecondaryStaffGroup, (Visibility)ResourceBinaryReader.ReadInt32(20596));
             }
@@ -121,13 +122,13 @@ namespace App.Views
             SharedHolder130.SetContent(this.StatusLabel, LeaseCache.Invoke(selected));
             if (SharedSlot09.Invoke(selected))
             {
-                SharedHolder130.SetContent(this.DetailsValueLabel, SingletonHolder852.Invoke(InstanceHolder1111.Invoke(StaticHolder123.Invoke(selected))));
+                SharedHolder130.SetContent(this.DetailsValueLabel, SingletonHolder852.Invoke(StaticHolder123.Invoke(selected)));
                 SharedHolder130.SetContent(this.DetailsRoleValueLabel, Holder014.Invoke(selected));
                 VisibilitySetter.Invoke(this.DetailsGroup, (Visibility)ResourceBinaryReader.ReadInt32(20608));
             }
             if (HasPlayersChecker.Invoke(selected))
             {
-                SharedHolder130.SetContent(this.AlternateValueLabel, SingletonHolder852.Invoke(Slot34.Invoke(Holder21.Invoke(selected))));
+                SharedHolder130.SetContent(this.AlternateValueLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.Invoke(Holder21.Invoke(selected))));
                 SharedHolder130.SetContent(this.AlternateRoleValueLabel, ValeHolder.Invoke(selected));
                 VisibilitySetter.Invoke(this.AlternateGroup, (Visibility)ResourceBinaryReader.ReadInt32(20612));
             }

@@ -74,7 +74,7 @@ namespace App.Views
         {
             if (currentNotification == null || subscriptionManager == null)
                 return;
-            currentNotification.Enabled = enabledCheckBox.IsChecked == true;
+            currentNotification.Subscribed = enabledCheckBox.IsChecked == true;
             ConditionSet conditions = currentNotification as ConditionSet;
             if (conditions != null)
                 conditions.ApplyConditions();

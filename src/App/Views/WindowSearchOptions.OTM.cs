@@ -157,7 +157,7 @@ namespace App.Views
                             SessionScopeCache.Invoke(
                                 ((GameContext2)
                                     SlotHolder66.Call(this))
-                                    .FirstCount);
+                                    .Players);
                         objArray1[ResourceBinaryReader.ReadInt32(5596)] = ResourceText.Translate(
                             ResourceStringReader.ReadString(22421));
                         objArray1[ResourceBinaryReader.ReadInt32(5600)] = (object)
