@@ -15,6 +15,17 @@ namespace App.Views
     internal static class FilterSettingsXml
     {
         /// <summary>
+        /// The XML file the user picks to load from or save to; null when the dialog is cancelled.
+        /// </summary>
+        internal static string PickFile(Window owner, bool save)
+        {
+            Microsoft.Win32.FileDialog dialog = save ? (Microsoft.Win32.FileDialog)new Microsoft.Win32.SaveFileDialog() : new Microsoft.Win32.OpenFileDialog();
+            dialog.DefaultExt = ".xml";
+            dialog.Filter = "XML (*.xml)|*.xml";
+            return dialog.ShowDialog(owner) == true ? dialog.FileName : null;
+        }
+
+        /// <summary>
         /// Appends an element for each named value control under content to section; group is the
         /// number the caller gives the panel, kept on each element.
         /// </summary>

@@ -538,23 +538,17 @@ namespace App.Views
         /// <summary>Filter menu: loads the filters from a file the user picks.</summary>
         private void MenuBtnFilterLoad_Click(object sender, RoutedEventArgs e)
         {
-            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
-            dialog.DefaultExt = ".xml";
-            dialog.Filter = "XML (*.xml)|*.xml";
-            if (dialog.ShowDialog(this) != true)
-                return;
-            LoadFilters(dialog.FileName);
+            string file = FilterSettingsXml.PickFile(this, false);
+            if (file != null)
+                LoadFilters(file);
         }
 
         /// <summary>Filter menu: saves the filters to a file the user picks.</summary>
         private void MenuBtnFilterSave_Click(object sender, RoutedEventArgs e)
         {
-            Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
-            dialog.DefaultExt = ".xml";
-            dialog.Filter = "XML (*.xml)|*.xml";
-            if (dialog.ShowDialog(this) != true)
-                return;
-            SaveFilters(dialog.FileName);
+            string file = FilterSettingsXml.PickFile(this, true);
+            if (file != null)
+                SaveFilters(file);
         }
     }
 }

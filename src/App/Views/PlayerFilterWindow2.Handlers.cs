@@ -15,15 +15,13 @@ namespace App.Views
         /// </summary>
         private void btnSaveFilter_Click(object sender, RoutedEventArgs e)
         {
-            Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
-            dialog.DefaultExt = ".xml";
-            dialog.Filter = "XML (*.xml)|*.xml";
-            if (dialog.ShowDialog(this) != true)
+            string file = FilterSettingsXml.PickFile(this, true);
+            if (file == null)
                 return;
             if (MainTabs.SelectedItem == ClubGridView)
-                SaveLoadFilter(dialog.FileName);
+                SaveLoadFilter(file);
             else
-                SaveFilterToFile(dialog.FileName);
+                SaveFilterToFile(file);
         }
 
         /// <summary>

@@ -33,12 +33,9 @@ namespace App.Views
         /// <summary>Filter menu: loads the settings from a file the user picks.</summary>
         private void MenuBtnFilterLoad_Click(object sender, RoutedEventArgs e)
         {
-            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
-            dialog.DefaultExt = ".xml";
-            dialog.Filter = "XML (*.xml)|*.xml";
-            if (dialog.ShowDialog(this) != true)
-                return;
-            LoadFilter(dialog.FileName);
+            string file = FilterSettingsXml.PickFile(this, false);
+            if (file != null)
+                LoadFilter(file);
         }
 
         /// <summary>Filter menu: saves the settings as the filter button does.</summary>
