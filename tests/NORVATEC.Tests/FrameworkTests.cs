@@ -63,6 +63,19 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void APlayersTransferPartIsLinkedAtLoad()
+        {
+            GameContext2 game = TestGame.Load();
+
+            Player moving = game.Players.Single(p => p.Id == 8);
+            Assert.Same(game.TransferInfos.Single(), moving.Transfer.Info);
+            Assert.Equal("Korvenstad Athletic", moving.Transfer.Info.ToTeam.Name);
+            Player staying = game.Players.Single(p => p.Id == 1);
+            Assert.Null(staying.Transfer.Info);
+            Assert.False(staying.Transfer.IsActive());
+        }
+
+        [Fact]
         public void WithNoGameTheStateStaysNotAttachedAndNothingLoads()
         {
             GameContext game = TestGame.Load(Path.Combine(TestGame.Folder, "missing.xml"));

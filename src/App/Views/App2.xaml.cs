@@ -9,10 +9,11 @@ namespace App.Views
     internal sealed partial class App2 : Application
     {
         /// <summary>
-        /// Must exist because App2.xaml's Startup attribute names it.
+        /// Opens the editor's main window, which becomes the application's main window.
         /// </summary>
         private void Application_Startup(object sender, StartupEventArgs e)
         {
+            new MainWindow().Show();
         }
 
         /// <summary>

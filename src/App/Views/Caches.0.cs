@@ -20,7 +20,7 @@ namespace App.Views
 
     internal sealed class HistoryCache
     {
-        internal static void Invoke(Dispatcher dispatcher, DispatcherPriority priority, DispatcherOperationCallback callback, object arg) { dispatcher.BeginInvoke(priority, callback, arg); }
+        internal static void Invoke(Dispatcher dispatcher, DispatcherPriority priority, DispatcherOperationCallback callback, object arg) { dispatcher.Invoke(priority, callback, arg); }
     }
 
     internal sealed class ImageCache

@@ -37,6 +37,8 @@ namespace App.Views
 			_previousWindow = this.Owner;
 
 			_showOverlayOnWindow = ResourceBinaryReader.ReadInt32(2864) != 0;
+			// The window works on the loaded game.
+			this.DataContext = Norvatec.Framework.GameObjects.Context.CurrentGame;
 		}
 
 		/// <summary>As the plain constructor, owned by the given window; a null owner keeps the main window.</summary>

@@ -22,8 +22,8 @@ namespace Norvatec.Framework.Managers
 
         public double Left { get; set; }
         public double Top { get; set; }
-        public double WindowWidth { get; set; }
-        public double WindowHeight { get; set; }
+        public double WindowWidth { get; set; } = 1280;
+        public double WindowHeight { get; set; } = 800;
         public bool WindowMaximized { get; set; }
         public double Opacity { get; set; } = 1.0;
 
