@@ -59,6 +59,7 @@ namespace NORVATEC.Tests
             Assert.Equal("Lindqvar", player.LastName);
             Assert.Equal("Korvenstad Athletic", player.Club);
             Assert.Equal(98, player.CurrentAbility);
+            Assert.Equal(27, player.Age);
         }
 
         [Fact]

@@ -45,12 +45,12 @@ namespace Norvatec.Framework.GameObjects
             get { return string.Join(" ", new[] { this.FirstName, this.LastName, this.CommonName }).Trim(); }
         }
 
-        /// <summary>Age in whole years on today's date.</summary>
+        /// <summary>Age in whole years on the loaded game's date (today's date while no game is loaded).</summary>
         public int Age
         {
             get
             {
-                DateTime today = DateTime.Today;
+                DateTime today = this.GameContext != null ? this.GameContext.CurrentDate : DateTime.Today;
                 int age = today.Year - this.DateOfBirth.Year;
                 if (this.DateOfBirth.Date > today.AddYears(-age))
                 {
