@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows;
@@ -8,19 +9,38 @@ using Norvatec.Framework.ActionsCenter;
 namespace App.Views
 {
     /// <summary>
-    /// Editing the actions of a preset, and loading and saving the preset as XML.
+    /// Editing the actions of a preset, loading a preset from XML, and keeping presets and actions
+    /// in ActionManager.
     /// </summary>
     internal sealed partial class ActionsEditorWindow
     {
         /// <summary>
-        /// Shows the object value box for the chosen destination type: a "link" type refers to an
-        /// object by its id, the others take a value. The current action takes the type.
+        /// The kinds of object ActionManager performs actions on (the destinations of the menus
+        /// that list actions); an action of a preset names its object of that kind by id.
+        /// </summary>
+        private static readonly DestinationType[] ObjectKinds =
+        {
+            DestinationType.Player, DestinationType.STAFF, DestinationType.StaffsHashStaffPosition,
+            DestinationType.StaffPositionStaffsHash, DestinationType.CLUB, DestinationType.NATION,
+            DestinationType.CITY, DestinationType.Freezer
+        };
+
+        /// <summary>True when the destination names its object by id: a kind of object or a "link" type.</summary>
+        private static bool TakesObjectId(DestinationType destination)
+        {
+            return Array.IndexOf(ObjectKinds, destination) >= 0 || destination.ToString().EndsWith("Link");
+        }
+
+        /// <summary>
+        /// Shows the object value box for the chosen destination type: a kind of object or a "link"
+        /// type refers to an object by its id, the others take a value. The current action takes
+        /// the type.
         /// </summary>
         private void UpdateObjectValueFields()
         {
             object selected = this.cmbObjectType.SelectedItem;
             this.txtObjectValue.IsEnabled = selected != null;
-            bool isLink = selected is DestinationType && selected.ToString().EndsWith("Link");
+            bool isLink = selected is DestinationType && TakesObjectId((DestinationType)selected);
             this.lblObjectValue.Content = isLink
                 ? StringLocalizer.GetString("ACTMAN_OBJECT_ID", "Object ID")
                 : StringLocalizer.GetString("ACTMAN_OBJECT_VALUE", "Value");
@@ -39,6 +59,17 @@ namespace App.Views
             this.txtDescription.Text = command.Description ?? string.Empty;
             this.txtActionName.Text = command.Name ?? string.Empty;
             this.cmbObjectType.SelectedItem = command.DestinationType;
+            SelectActionType(command);
+        }
+
+        /// <summary>Shows the action's type in the action-type box; nothing picked when it has none.</summary>
+        private void SelectActionType(FMAction action)
+        {
+            ActionTypes type;
+            if (action.TryGetType(out type))
+                this.cmbActionType.SelectedItem = type;
+            else
+                this.cmbActionType.SelectedIndex = -1;
         }
 
         /// <summary>
@@ -55,12 +86,14 @@ namespace App.Views
             this.txtObjectValue.Text = action.ObjectValue ?? string.Empty;
             this.txtNotes.Text = action.Description ?? string.Empty;
             this.cmbObjectType.SelectedItem = action.DestinationType;
+            SelectActionType(action);
             this.cmbCategory.SelectedItem = action.Category;
             this.chkEnabled.IsChecked = action.Enabled;
         }
 
         /// <summary>
-        /// The typed value goes to the current action; for a link type it is also the object's id.
+        /// The typed value goes to the current action; for a destination that names its object by
+        /// id it is also the object's id.
         /// </summary>
         private void txtObjectValue_TextChanged(object sender, TextChangedEventArgs e)
         {
@@ -68,8 +101,15 @@ namespace App.Views
                 return;
             this._currentSelectedAction.ObjectValue = this.txtObjectValue.Text;
             int id;
-            if (this._currentSelectedAction.DestinationType.ToString().EndsWith("Link") && int.TryParse(this.txtObjectValue.Text, out id))
+            if (TakesObjectId(this._currentSelectedAction.DestinationType) && int.TryParse(this.txtObjectValue.Text, out id))
                 this._currentSelectedAction.ObjectId = id;
+        }
+
+        /// <summary>Lists ActionManager's actions again, with those just kept.</summary>
+        private void RebindCommands()
+        {
+            this.listCommands.ItemsSource = null;
+            this.listCommands.ItemsSource = ActionManager.Actions;
         }
 
         private void RebindActions()
@@ -80,8 +120,8 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Writes the editor's fields into the current action and, when it is new, adds it to the
-        /// preset.
+        /// Writes the editor's fields into the current action, adds it to the preset when it is
+        /// new, and keeps it among ActionManager's actions (the menus list them).
         /// </summary>
         private void btnSaveAction_Click(object sender, RoutedEventArgs e)
         {
@@ -93,6 +133,11 @@ namespace App.Views
             action.Description = this.txtNotes.Text;
             if (this.cmbObjectType.SelectedItem is DestinationType)
                 action.DestinationType = (DestinationType)this.cmbObjectType.SelectedItem;
+            int id;
+            if (TakesObjectId(action.DestinationType) && int.TryParse(action.ObjectValue, out id))
+                action.ObjectId = id;
+            if (this.cmbActionType.SelectedItem is ActionTypes)
+                action.Type = this.cmbActionType.SelectedItem.ToString();
             action.Category = this.cmbCategory.SelectedItem as string;
             action.Enabled = this.chkEnabled.IsChecked == true;
             if (this._exporter.Value == null)
@@ -100,6 +145,8 @@ namespace App.Views
             if (this._isNewAction && !this._exporter.Value.Preset.Actions.Contains(action))
                 this._exporter.Value.Preset.Actions.Add(action);
             this._isNewAction = false;
+            ActionManager.AddAction(action);
+            RebindCommands();
             RebindActions();
             this.listActions.SelectedItem = action;
         }
@@ -120,7 +167,7 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Opens a preset from an XML file.
+        /// Opens a preset from an XML file; a named one is added to ActionManager's presets.
         /// </summary>
         private void btnLoadXML_Click(object sender, RoutedEventArgs e)
         {
@@ -135,6 +182,11 @@ namespace App.Views
                 exporter = (ActionManagerExporter)serializer.Deserialize(stream);
             if (exporter.Preset == null)
                 exporter.Preset = new ActionPreset();
+            if (!string.IsNullOrWhiteSpace(exporter.Preset.Name))
+            {
+                ActionManager.SavePreset(exporter.Preset);
+                RebindCommands();
+            }
             this._exporter = new KeyValuePair<string, ActionManagerExporter>(dialog.FileName, exporter);
             this.txtTitle.Text = exporter.Preset.Name ?? string.Empty;
             this.chkEnabled.IsChecked = exporter.Preset.Enabled;
@@ -144,27 +196,16 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Saves the preset to the file it came from, or to one the user picks.
+        /// Keeps the preset in edit, under its title, among ActionManager's presets (the user's
+        /// actions file), where hot keys, the web service and a restart find it.
         /// </summary>
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
-            if (this._exporter.Value == null)
+            if (this._exporter.Value == null || string.IsNullOrWhiteSpace(this.txtTitle.Text))
                 return;
-            string path = this._exporter.Key;
-            if (string.IsNullOrEmpty(path))
-            {
-                Microsoft.Win32.SaveFileDialog dialog = new Microsoft.Win32.SaveFileDialog();
-                dialog.DefaultExt = ".xml";
-                dialog.Filter = "XML (*.xml)|*.xml";
-                if (dialog.ShowDialog(this) != true)
-                    return;
-                path = dialog.FileName;
-            }
-            this._exporter.Value.Preset.Name = this.txtTitle.Text;
-            XmlSerializer serializer = new XmlSerializer(typeof(ActionManagerExporter));
-            using (Stream stream = File.Create(path))
-                serializer.Serialize(stream, this._exporter.Value);
-            this._exporter = new KeyValuePair<string, ActionManagerExporter>(path, this._exporter.Value);
+            this._exporter.Value.Preset.Name = this.txtTitle.Text.Trim();
+            ActionManager.SavePreset(this._exporter.Value.Preset);
+            RebindCommands();
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using Norvatec.Framework.ActionsCenter;
 using System.Windows.Controls;
@@ -41,8 +42,11 @@ namespace App.Views {
             this.txtActionName.Text = "";
             this.txtObjectValue.Text = "";
 
-            // Cleared first so that repeated resets don't list each destination type twice.
+            // Cleared first so that repeated resets don't list each destination type twice. The
+            // kinds of object the actions act on come first.
             this.cmbObjectType.Items.Clear();
+            foreach (DestinationType kind in ObjectKinds)
+                this.cmbObjectType.Items.Add(kind);
             this.cmbObjectType.Items.Add(DestinationType.DFMAbstractSet);
             this.cmbObjectType.Items.Add(DestinationType.DFMAbstractSetLink);
             this.cmbObjectType.Items.Add(DestinationType.DFMAbstract);
@@ -55,6 +59,11 @@ namespace App.Views {
             this.cmbObjectType.Items.Add(DestinationType.DXrefGlobalLink);
             this.cmbObjectType.Items.Add(DestinationType.DXrefProcess);
             this.cmbObjectType.Items.Add(DestinationType.DXrefProcessLink);
+
+            // The actions ActionManager performs.
+            this.cmbActionType.Items.Clear();
+            foreach (ActionTypes type in Enum.GetValues(typeof(ActionTypes)))
+                this.cmbActionType.Items.Add(type);
 
             // Nulling first forces the list to rebind. Assigning the same collection instance
             // again would not refresh the items.

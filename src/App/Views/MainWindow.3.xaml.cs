@@ -143,6 +143,9 @@ namespace App.Views
                     SharedHolder130.SetContent(this.titleLabel, Holder88.Concat(parts));
                 }
 
+                // The title's menu (copy name, actions) acts on this player.
+                this.BuildContextMenu(player);
+
                 // As in RefreshPlayerStaffTab, the InstanceHolder83 check comes before the
                 // Holder21 check.
                 if (Holder008.Get(player))
@@ -201,6 +204,9 @@ namespace App.Views
                 parts[ResourceBinaryReader.ReadInt32(6764)] = ResourceText.Get(ResourceStringReader.ReadString(27870));
                 parts[ResourceBinaryReader.ReadInt32(6768)] = ResourceStringReader.ReadString(16328);
                 SharedHolder130.SetContent(this.titleLabel, Holder88.Concat(parts));
+
+                // The title's menu (copy name, swap jobs, actions) acts on this staff member.
+                this.BuildContextMenu(staff);
 
                 if (HasPlayersChecker.Get(staff))
                 {

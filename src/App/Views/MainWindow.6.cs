@@ -231,8 +231,7 @@ namespace App.Views
 
         private void MenuStaffApplyCommand(object sender, RoutedEventArgs e)
         {
-            // Throws on every call. This menu action has no behaviour yet.
-            throw SharedInstanceHolder48.Create(ResourceStringReader.ReadString(28910));
+            ApplyCommandToTab(e);
         }
 
         private void FavoriteMenuShowGamerProfile(object sender, RoutedEventArgs e)
@@ -269,8 +268,20 @@ namespace App.Views
 
         private void MenuPlayerApplyCommand(object sender, RoutedEventArgs e)
         {
-            // Throws on every call. This menu action has no behaviour yet.
-            throw SharedInstanceHolder48.Create(ResourceStringReader.ReadString(29001));
+            ApplyCommandToTab(e);
+        }
+
+        /// <summary>
+        /// Performs the action the clicked title-menu item names (its Tag) on the tab's player or
+        /// staff member, the object the menu was built for, and shows the tab again from the game.
+        /// </summary>
+        private void ApplyCommandToTab(RoutedEventArgs e)
+        {
+            MenuItem item = (e.OriginalSource as MenuItem) ?? (e.Source as MenuItem);
+            string actionName = item == null ? null : item.Tag as string;
+            BaseObject target = contextMenu == null ? null : contextMenu.Tag as BaseObject;
+            if (actionName != null && target != null && ActionManager.PerformAction(actionName, target))
+                btnRefresh_Click(this, e);
         }
 
         private void MenuPlayerAddToShortList(object sender, RoutedEventArgs e)

@@ -70,12 +70,13 @@ namespace App.Views {
 
         /// <summary>
         /// Performs the action that the clicked menu item names (its Tag, else its Header) on every
-        /// selected object of listView, and gives back how many of them it was performed on.
+        /// selected object of listView, and gives back how many of them it was performed on. The
+        /// menus list the actions of one destination; the action acts on each object as its kind
+        /// allows (a player, a staff member, a club's players...).
         /// </summary>
-        private static string ApplyActionToSelection(ListView listView, RoutedEventArgs e, DestinationType destination) {
+        private static string ApplyActionToSelection(ListView listView, RoutedEventArgs e) {
             string actionName = GetMenuText(e);
-            ActionTypes type;
-            if (string.IsNullOrEmpty(actionName) || !Enum.TryParse(actionName, true, out type)) {
+            if (string.IsNullOrEmpty(actionName) || ActionManager.GetAction(actionName) == null) {
                 return string.Empty;
             }
             int performed = 0;
@@ -90,16 +91,16 @@ namespace App.Views {
                     continue;
                 }
                 selected++;
-                Player player = target as Player;
-                if (ActionManager.PerformAction(type, player != null ? player.GameId : target.Id, destination)) {
+                if (ActionManager.PerformAction(actionName, target)) {
                     performed++;
                 }
             }
+            listView.Items.Refresh();
             return actionName + " " + performed + "/" + selected;
         }
 
         internal static string ApplyPlayerCommand(ListView listView, RoutedEventArgs e) {
-            return ApplyActionToSelection(listView, e, DestinationType.Player);
+            return ApplyActionToSelection(listView, e);
         }
 
         internal static string ApplyCommand(ListView listView, RoutedEventArgs e) {
@@ -115,7 +116,7 @@ namespace App.Views {
         }
 
         internal static string ApplyStaffCommand(ListView listView, RoutedEventArgs e) {
-            return ApplyActionToSelection(listView, e, DestinationType.STAFF);
+            return ApplyActionToSelection(listView, e);
         }
 
         internal static string MenuStaffApplyCommand(ListView listView, RoutedEventArgs e) {
@@ -123,15 +124,15 @@ namespace App.Views {
         }
 
         internal static string ApplyNationCommand(ListView listView, RoutedEventArgs e) {
-            return ApplyActionToSelection(listView, e, DestinationType.NATION);
+            return ApplyActionToSelection(listView, e);
         }
 
         internal static string ApplyClubCommand(ListView listView, RoutedEventArgs e) {
-            return ApplyActionToSelection(listView, e, DestinationType.CLUB);
+            return ApplyActionToSelection(listView, e);
         }
 
         internal static string ApplyCityCommand(ListView listView, RoutedEventArgs e) {
-            return ApplyActionToSelection(listView, e, DestinationType.CITY);
+            return ApplyActionToSelection(listView, e);
         }
 
         #endregion

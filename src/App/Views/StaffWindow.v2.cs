@@ -150,14 +150,13 @@ namespace App.Views
         {
             MenuItem item = sender as MenuItem;
             string name = item == null ? null : item.Tag as string;
-            ActionTypes type;
-            if (name == null || !Enum.TryParse(name, true, out type))
+            if (name == null || ActionManager.GetAction(name) == null)
                 return;
             List<Staff> targets = SelectedStaff().ToList();
             if (targets.Count == 0)
                 targets = this.staffList;
             foreach (Staff staff in targets)
-                ActionManager.PerformAction(type, staff.ID, DestinationType.StaffPositionStaffsHash);
+                ActionManager.PerformAction(name, staff);
             this.staffListView.Items.Refresh();
         }
 

@@ -107,9 +107,53 @@ namespace Norvatec.Framework.ActionsCenter
             return action == null ? string.Empty : ToJson(action);
         }
 
+        /// <summary>The enabled action of that name (the name a menu lists); null when there is none.</summary>
+        public static FMAction GetAction(string actionName)
+        {
+            lock (documentLock)
+                return Document.Actions.FirstOrDefault(a => a.Enabled && string.Equals(a.Name, actionName, StringComparison.OrdinalIgnoreCase));
+        }
+
         /// <summary>
-        /// Runs the named preset: performs each of its enabled actions that the program performs on a
-        /// player, and gives the preset's actions as JSON. Empty when there is no such preset.
+        /// Keeps the action among the actions the menus list, in place of the one of the same name
+        /// and destination, and saves the actions file.
+        /// </summary>
+        public static void AddAction(FMAction action)
+        {
+            lock (documentLock)
+            {
+                if (!Document.Actions.Contains(action))
+                {
+                    int index = Document.Actions.FindIndex(a => string.Equals(a.Name, action.Name, StringComparison.OrdinalIgnoreCase) && a.DestinationType == action.DestinationType);
+                    if (index < 0)
+                        Document.Actions.Add(action);
+                    else
+                        Document.Actions[index] = action;
+                }
+                Save();
+            }
+        }
+
+        /// <summary>
+        /// Keeps the preset, in place of the one of the same name, with its actions among those
+        /// the menus list, and saves the actions file.
+        /// </summary>
+        public static void SavePreset(ActionPreset preset)
+        {
+            lock (documentLock)
+            {
+                Document.Presets.RemoveAll(p => p != preset && string.Equals(p.Name, preset.Name, StringComparison.OrdinalIgnoreCase));
+                if (!Document.Presets.Contains(preset))
+                    Document.Presets.Add(preset);
+                foreach (FMAction action in preset.Actions)
+                    AddAction(action);
+                Save();
+            }
+        }
+
+        /// <summary>
+        /// Runs the named preset: performs each of its enabled actions on the object it names,
+        /// and gives the preset's actions as JSON. Empty when there is no such preset.
         /// </summary>
         public static string ExecutePreset(string presetName)
         {
@@ -122,42 +166,124 @@ namespace Norvatec.Framework.ActionsCenter
             List<FMAction> actions = preset.Actions.Where(a => a.Enabled).ToList();
             foreach (FMAction action in actions)
             {
-                ActionTypes type;
-                if (Enum.TryParse(action.Name, true, out type))
-                    PerformAction(type, action.ObjectId, action.DestinationType);
+                BaseObject target = FindObject(action.ObjectId, action.DestinationType);
+                if (target != null)
+                    PerformAction(action, target);
             }
             return ToJson(actions);
         }
 
         /// <summary>
-        /// Performs the action on the loaded player with that game id. False when the destination is
-        /// not a player or no loaded player has the id.
+        /// Performs the action on the loaded object of that kind (the destination) and id. False
+        /// when no loaded object has the id or the action does nothing to it.
         /// </summary>
         public static bool PerformAction(ActionTypes type, int gameId, DestinationType destination)
         {
-            if (destination != DestinationType.Player)
-                return false;
-            Player player = FindPlayer(p => p.GameId == gameId);
-            if (player == null)
-                return false;
+            BaseObject target = FindObject(gameId, destination);
+            return target != null && Perform(type, target);
+        }
 
-            switch (type)
+        /// <summary>
+        /// Performs the action of that name (as a menu lists it) on the object. False when there is
+        /// no such action or it does nothing to the object.
+        /// </summary>
+        public static bool PerformAction(string actionName, BaseObject target)
+        {
+            FMAction action = GetAction(actionName);
+            return action != null && target != null && PerformAction(action, target);
+        }
+
+        private static bool PerformAction(FMAction action, BaseObject target)
+        {
+            ActionTypes type;
+            return action.TryGetType(out type) && Perform(type, target);
+        }
+
+        /// <summary>
+        /// Changes the object as the action says and writes it into the game: a player's injury,
+        /// inspiration, morale, condition and fitness; a staff member's morale; for a club, nation
+        /// or city, each of its players. False when the action does nothing to the object.
+        /// </summary>
+        private static bool Perform(ActionTypes type, BaseObject target)
+        {
+            Player player = target as Player;
+            if (player != null)
             {
-                case ActionTypes.HealFromService:
-                case ActionTypes.RemoveInjury:
-                    GameWriter.Write(player, "IsInjured", false);
-                    break;
-                case ActionTypes.Inspire:
-                    GameWriter.Write(player, "IsInspired", true);
-                    break;
-                case ActionTypes.DestroyPlayer:
-                    GameWriter.Write(player, "IsInspired", false);
-                    GameWriter.Write(player, "Morale", 0);
-                    GameWriter.Write(player, "Condition", 0);
-                    GameWriter.Write(player, "Fitness", 0);
-                    break;
+                switch (type)
+                {
+                    case ActionTypes.HealFromService:
+                    case ActionTypes.RemoveInjury:
+                        player.IsInjured = false;
+                        break;
+                    case ActionTypes.Inspire:
+                        player.IsInspired = true;
+                        break;
+                    case ActionTypes.DestroyPlayer:
+                        player.IsInspired = false;
+                        player.Morale = 0;
+                        player.Condition = 0;
+                        player.Fitness = 0;
+                        break;
+                }
+                GameObjectManager.WriteObject(player);
+                return true;
             }
-            return true;
+
+            Staff staff = target as Staff;
+            if (staff != null)
+            {
+                if (type != ActionTypes.DestroyPlayer)
+                    return false;
+                staff.Morale = 0;
+                GameObjectManager.WriteObject(staff);
+                return true;
+            }
+
+            bool performed = false;
+            foreach (Player member in PlayersOf(target))
+                performed |= Perform(type, member);
+            return performed;
+        }
+
+        /// <summary>The loaded players of a club, nation or city; none for other objects.</summary>
+        private static List<Player> PlayersOf(BaseObject group)
+        {
+            GameContext game = Context.CurrentGame;
+            if (game == null || game.Players == null)
+                return new List<Player>();
+            if (group is Club)
+                return game.Players.Where(p => p.Club == group).ToList();
+            if (group is Nation)
+                return game.Players.Where(p => p.Nation == group).ToList();
+            if (group is City)
+                return game.Players.Where(p => p.City == group).ToList();
+            return new List<Player>();
+        }
+
+        /// <summary>The loaded object of the destination's kind with that id; null when there is none.</summary>
+        private static BaseObject FindObject(int id, DestinationType destination)
+        {
+            GameContext2 game = Context.CurrentGame as GameContext2;
+            if (game == null)
+                return null;
+            switch (destination)
+            {
+                case DestinationType.Player:
+                case DestinationType.Engine:
+                    return game.Players.FirstOrDefault(p => p.GameId == id);
+                case DestinationType.STAFF:
+                case DestinationType.StaffsHashStaffPosition:
+                case DestinationType.StaffPositionStaffsHash:
+                    return game.Staff.FirstOrDefault(s => s.Id == id);
+                case DestinationType.CLUB:
+                    return game.Clubs.FirstOrDefault(c => c.Id == id);
+                case DestinationType.NATION:
+                    return game.Nations.FirstOrDefault(n => n.Id == id);
+                case DestinationType.CITY:
+                    return game.Cities.FirstOrDefault(c => c.Id == id);
+                default:
+                    return null;
+            }
         }
 
         /// <summary>
@@ -169,31 +295,24 @@ namespace Norvatec.Framework.ActionsCenter
             FMAction action = new FMAction { Name = actionName, ObjectId = objectId, DestinationType = destination };
             if (destination != DestinationType.Engine)
                 return action;
-            Player player = FindPlayer(p => p.NorvatecId == objectId);
+            Player player = FindObject(objectId, destination) as Player;
             if (player == null)
                 return action;
 
             switch (actionName)
             {
                 case ConstantsCenter.HealPlayer:
-                    GameWriter.Write(player, "IsInjured", false);
+                    player.IsInjured = false;
                     break;
                 case ConstantsCenter.InspirePlayer:
-                    GameWriter.Write(player, "IsInspired", true);
+                    player.IsInspired = true;
                     break;
                 case ConstantsCenter.RemovePlayerBans:
-                    GameWriter.Write(player, "IsBanned", false);
+                    player.IsBanned = false;
                     break;
             }
+            GameObjectManager.WriteObject(player);
             return action;
-        }
-
-        private static Player FindPlayer(Func<Player, bool> match)
-        {
-            GameContext game = Context.CurrentGame;
-            if (game == null || game.Players == null)
-                return null;
-            return game.Players.FirstOrDefault(match);
         }
 
         private static ActionsDocument Document

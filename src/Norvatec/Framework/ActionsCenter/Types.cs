@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
@@ -29,7 +30,7 @@ namespace Norvatec.Framework.ActionsCenter
         Freezer
     }
 
-    /// <summary>The actions the program performs on a player itself.</summary>
+    /// <summary>The actions the program performs on the game's objects (ActionManager.PerformAction).</summary>
     public enum ActionTypes
     {
         HealFromService,
@@ -61,12 +62,22 @@ namespace Norvatec.Framework.ActionsCenter
         [XmlAttribute]
         public int ObjectId { get; set; }
 
+        /// <summary>What the action does: the name of one of the <see cref="ActionTypes"/>.</summary>
+        [XmlAttribute]
+        public string Type { get; set; }
+
         public string ObjectValue { get; set; }
 
         public string Description { get; set; }
 
         [XmlAttribute]
         public bool Enabled { get; set; } = true;
+
+        /// <summary>What the action does: its type, or else the type its name names.</summary>
+        public bool TryGetType(out ActionTypes type)
+        {
+            return Enum.TryParse(string.IsNullOrEmpty(Type) ? Name : Type, true, out type);
+        }
 
         public override string ToString()
         {
