@@ -15,10 +15,12 @@ namespace App.Views
     public sealed partial class ConditionSet : ScheduledNotification
     {
         /// <summary>
-        /// Questa Lista contiene la lista di tutte le condizioni attive per la notifica
+        /// Questa Lista contiene la lista di tutte le condizioni attive per la notifica. Set where it
+        /// is declared: the base constructor sets Subscribed, which runs OnSubscriptionChanged
+        /// (and its lock on this list) before the constructors of this class.
         /// </summary>
         [XmlIgnore]
-        private List<ValueTrigger> conds;
+        private List<ValueTrigger> conds = new List<ValueTrigger>();
 
         /// <summary>
         /// Modello di testo da cui viene costruita la descrizione del gruppo di condizioni
@@ -52,7 +54,6 @@ namespace App.Views
         /// <param name="type"></param>
         public ConditionSet(NotificationManager.SubscrivedEventType type)
         {
-            conds = new List<ValueTrigger>();
             customErrorDescription = ResourceText.GetResource(LocalizationKeys.TEXT_BRANCH_GENERIC_GROUP);
             isInitpersisted = false;
             AddCondition(type);
@@ -126,7 +127,9 @@ namespace App.Views
         }
 
         /// <summary>
-        /// The entry to post when the group's conditions are met, else null. Conditions joined
+        /// The entry to post when the group's conditions are met, else null. Each condition first
+        /// checks its watched value as the loaded game has it now (a condition read back from the
+        /// subscriptions file is first bound to the loaded object it watches). Conditions joined
         /// with And must all have fired, and of those joined with Or at least one. A group that
         /// is not recurrent reports once; a recurrent one re-arms its conditions after reporting.
         /// </summary>
@@ -136,6 +139,14 @@ namespace App.Views
             {
                 if (conds.Count == 0 || (FiredOnce && !IsRecurrent))
                     return null;
+
+                foreach (ValueTrigger cond in conds)
+                {
+                    if (!cond.IsBound)
+                        cond.TryHandleEvent(EventType);
+                    if (cond.IsBound)
+                        cond.Persist();
+                }
 
                 List<ValueTrigger> alternatives = conds.FindAll(c => c.TriggerKind == NotificationManager.AttributeTriggerKind.Or);
                 bool met = conds.TrueForAll(c => c.TriggerKind == NotificationManager.AttributeTriggerKind.Or || c.FiredOnce)

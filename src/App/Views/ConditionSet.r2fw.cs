@@ -1,4 +1,6 @@
+using System.Reflection;
 using System.Xml.Serialization;
+using Norvatec.Framework.GameObjects;
 using NotificationManager = Norvatec.Windows.Wpf.Pages.NotificationManager;
 
 namespace App.Views
@@ -13,6 +15,34 @@ namespace App.Views
         private void AddCondition(NotificationManager.SubscrivedEventType type)
         {
             EventType = type;
+        }
+
+        /// <summary>Takes every condition out of the group.</summary>
+        internal void ClearConditions()
+        {
+            lock (conds)
+                conds.Clear();
+            isInitpersisted = false;
+        }
+
+        /// <summary>
+        /// Adds a condition on the property (a dotted path) of the watched object, measured from
+        /// its value now; an empty desired value counts as none. False when the object has no such
+        /// property.
+        /// </summary>
+        internal bool Watch(BaseObject target, string propertyPath, NotificationManager.ValueChangeType changeType,
+            NotificationManager.AttributeTriggerKind triggerKind, string desiredValue)
+        {
+            object owner;
+            PropertyInfo property = target.ccdeb0297966ad5bfd43896bb7e57d914(propertyPath, out owner);
+            if (property == null)
+                return false;
+            ValueTrigger trigger = new ValueTrigger(propertyPath, owner, property, target.Id, target.GetType(), changeType, triggerKind);
+            trigger.DesiredValue = string.IsNullOrEmpty(desiredValue) ? null : desiredValue;
+            lock (conds)
+                conds.Add(trigger);
+            isInitpersisted = false;
+            return true;
         }
     }
 }

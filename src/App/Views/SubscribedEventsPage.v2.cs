@@ -77,7 +77,10 @@ namespace App.Views
             currentNotification.Subscribed = enabledCheckBox.IsChecked == true;
             ConditionSet conditions = currentNotification as ConditionSet;
             if (conditions != null)
+            {
+                WatchListedObjects(conditions);
                 conditions.ApplyConditions();
+            }
             currentNotification.IsNew = false;
             if (currentNotification.EventType != SubscrivedEventType.None)
                 subscriptionManager.Subscribe(currentNotification);
@@ -86,6 +89,25 @@ namespace App.Views
             hasChanges = false;
             RefreshNotificationLists();
             UpdateSubscriptionButtons();
+        }
+
+        /// <summary>
+        /// Makes the condition rows the group's conditions, on each listed object. With no row
+        /// or no object listed (the lists start empty for a saved subscription) the group keeps
+        /// the conditions it has.
+        /// </summary>
+        private void WatchListedObjects(ConditionSet conditions)
+        {
+            List<Norvatec.Framework.GameObjects.BaseObject> watched = objectsList.Items.OfType<Norvatec.Framework.GameObjects.BaseObject>().ToList();
+            List<ConditionEditor> rows = conditionsList.Items.OfType<ConditionEditor>().Where(r => r.ConditionProperty is string).ToList();
+            if (watched.Count == 0 || rows.Count == 0)
+                return;
+            conditions.ClearConditions();
+            foreach (Norvatec.Framework.GameObjects.BaseObject target in watched)
+            {
+                foreach (ConditionEditor row in rows)
+                    conditions.Watch(target, (string)row.ConditionProperty, row.ChangeType, row.TriggerKind, row.DesiredValue);
+            }
         }
 
         private void btnNewEventSubscription_Click(object sender, RoutedEventArgs e)

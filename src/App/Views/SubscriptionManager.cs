@@ -72,13 +72,15 @@ namespace App.Views {
                 // every pass.
                 int providerId = ClockSource.GetCurrent().HotelProviderId;
                 DateTime reservationMonth = ClockSource.GetCurrent().ReservationMonth;
+                GameContext game = this.pageHost.GameContext;
                 this.LoadEvents();
                 NotificationManager2.GetInstance().RequestSave();
                 do {
                     try {
-                        // The loop ends when the provider id changes or the context leaves Loaded,
-                        // so loading another session stops the worker.
+                        // The loop ends when the provider id changes, another game is loaded or the
+                        // context leaves Loaded, so loading another session stops the worker.
                         if (ClockSource.GetCurrent().HotelProviderId != providerId
+                            || this.pageHost.GameContext != game
                             || this.pageHost.GameContext.Status != Norvatec.Framework.GameObjects.DatabaseStatus.Loaded)
                             return;
                         DateTime currentMonth = ClockSource.GetCurrent().ReservationMonth;

@@ -17,6 +17,11 @@ namespace App.Views {
             get { return _target == null || _propertyInfo == null ? null : _propertyInfo.GetValue(_target, null); }
         }
 
+        /// <summary>Whether the trigger is bound to a loaded object (one read back from the subscriptions file is not).</summary>
+        internal bool IsBound {
+            get { return _target != null && _propertyInfo != null; }
+        }
+
         /// <summary>
         /// Checks the condition against the property's current value and records it as fired once
         /// it is met. Values that are not whole numbers never meet it.
