@@ -68,6 +68,7 @@ namespace App.Views
         public PlayerListPage()
         {
             InitializeComponent();
+            ReflectionHelpers.AddShortlistMenu(listPlayers, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             nationComboBox.Items.Clear();
             playerGridView.Columns.CollectionChanged += PlayerColumns_CollectionChanged;
         }

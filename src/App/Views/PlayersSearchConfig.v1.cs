@@ -12,7 +12,18 @@ namespace App.Views
     /// </summary>
     internal sealed partial class PlayerListWindow
     {
-        private void FillPlayersList() { FillList(PlayersList, players); }
+        private void FillPlayersList()
+        {
+            FillList(PlayersList, players);
+            SetupPlayerContextMenu();
+        }
+
+        private void SetupPlayerContextMenu()
+        {
+            PlayersList.ContextMenu = new ContextMenu();
+            PlayersList.ContextMenu.Style = (Style)FindResource("ContextMenuStyle");
+            ReflectionHelpers.AddShortlistMenu(PlayersList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
+        }
 
         private void FillClubsList()
         {

@@ -167,7 +167,7 @@ namespace App.Views {
             return AddToShortlist(listView, e);
         }
 
-        /// <summary>Adds the selected players to the shortlist shown now; with none shown, to a new one.</summary>
+        /// <summary>Adds the selected players to the shortlist in use; with none in use, to a new one.</summary>
         internal static string AddToExistingShortlist(ListView listView) {
             ShortlistManager manager = GetShortlistManager();
             return AddSelectionToShortlist(listView, manager == null ? null : manager.Current);
@@ -194,6 +194,46 @@ namespace App.Views {
             return AddToNewShortlist(listView);
         }
 
+        /// <summary>
+        /// Adds the shortlist entries to the list's context menu: the selection goes to a new
+        /// shortlist, to the shortlist in use, or to a saved shortlist picked by name. The list's
+        /// own handlers do the adding; the saved names are read as the menu opens.
+        /// </summary>
+        internal static void AddShortlistMenu(ListView listView, RoutedEventHandler addToNew, RoutedEventHandler addToExisting, RoutedEventHandler addToNamed) {
+            ContextMenu menu = listView.ContextMenu;
+            if (menu == null) {
+                menu = new ContextMenu();
+                listView.ContextMenu = menu;
+            } else if (menu.Items.Count > 0) {
+                menu.Items.Add(new Separator());
+            }
+            MenuItem toNew = new MenuItem();
+            toNew.Header = ResourceText.Get("Add to new shortlist");
+            toNew.Click += addToNew;
+            menu.Items.Add(toNew);
+            MenuItem toExisting = new MenuItem();
+            toExisting.Click += addToExisting;
+            menu.Items.Add(toExisting);
+            MenuItem toNamed = new MenuItem();
+            toNamed.Header = ResourceText.Get("Add to shortlist");
+            menu.Items.Add(toNamed);
+            menu.Opened += (sender, e) => {
+                ShortlistManager manager = GetShortlistManager();
+                string current = manager == null ? null : manager.Current;
+                toExisting.Header = ResourceText.Get("Add to existing shortlist") + (current == null ? string.Empty : " " + current);
+                toExisting.IsEnabled = current != null;
+                toNamed.Items.Clear();
+                foreach (Shortlist shortlist in manager == null ? new List<Shortlist>() : manager.GetShortlists()) {
+                    MenuItem entry = new MenuItem();
+                    entry.Header = shortlist.Name;
+                    entry.Tag = shortlist.Name;
+                    entry.Click += addToNamed;
+                    toNamed.Items.Add(entry);
+                }
+                toNamed.IsEnabled = toNamed.Items.Count > 0;
+            };
+        }
+
         private static string AddSelectionToShortlist(ListView listView, string name) {
             List<Player> players = new List<Player>();
             foreach (object item in listView.SelectedItems) {
@@ -209,33 +249,8 @@ namespace App.Views {
             if (players.Count == 0) {
                 return string.Empty;
             }
-            if (string.IsNullOrEmpty(name)) {
-                name = "Shortlist " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss", System.Globalization.CultureInfo.InvariantCulture);
-            }
-            string folder = Path.Combine(Norvatec.Framework.Managers.UserFolder.GetPath(), "Shortlists");
-            string path = Path.Combine(folder, name + ".xml");
-            XmlSerializer serializer = new XmlSerializer(typeof(ShortlistFile));
-            ShortlistFile file = new ShortlistFile();
-            if (File.Exists(path)) {
-                using (StreamReader reader = new StreamReader(path)) {
-                    file = (ShortlistFile)serializer.Deserialize(reader);
-                }
-            }
-            foreach (Player player in players) {
-                if (!file.PlayerIds.Contains(player.Id)) {
-                    file.PlayerIds.Add(player.Id);
-                }
-            }
-            Directory.CreateDirectory(folder);
-            using (StreamWriter writer = new StreamWriter(path)) {
-                serializer.Serialize(writer, file);
-            }
             ShortlistManager manager = GetShortlistManager();
-            if (manager != null) {
-                // An opened shortlist of that name is read again, so the menu shows the new players.
-                manager.Load(name, false, true);
-            }
-            return name;
+            return manager == null ? string.Empty : manager.Add(name, players);
         }
 
         private static ShortlistManager GetShortlistManager() {

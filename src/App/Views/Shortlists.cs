@@ -28,7 +28,7 @@ namespace App.Views
 
     /// <summary>
     /// The shortlists of a game: files Shortlists\&lt;name&gt;.xml in the user folder, each a list of
-    /// player ids, read against the game's players. The shortlists opened are kept for the menu.
+    /// player ids, read against the game's players. The shortlists read are kept until Clear.
     /// </summary>
     public sealed class ShortlistManager
     {
@@ -42,7 +42,7 @@ namespace App.Views
             this.game = game;
         }
 
-        /// <summary>The name of the shortlist shown now.</summary>
+        /// <summary>The name of the shortlist in use: the one last opened or added to.</summary>
         public string Current { get; private set; }
 
         /// <summary>The manager of the game's shortlists, one per game.</summary>
@@ -60,14 +60,50 @@ namespace App.Views
             }
         }
 
-        /// <summary>The shortlists opened, for the menu.</summary>
+        /// <summary>The saved shortlists (the files of the user's shortlists folder) by name, for the menus.</summary>
         public List<Shortlist> GetShortlists()
         {
-            lock (shortlists)
-                return shortlists.ToList();
+            string folder = GetFolder();
+            if (!Directory.Exists(folder))
+                return new List<Shortlist>();
+            return Directory.GetFiles(folder, "*.xml")
+                .Select(Path.GetFileNameWithoutExtension)
+                .OrderBy(name => name, StringComparer.OrdinalIgnoreCase)
+                .Select(name => Load(name, true, false))
+                .ToList();
         }
 
-        /// <summary>Empties the list of opened shortlists.</summary>
+        /// <summary>
+        /// Adds the players to the named shortlist, a new one with no name, and saves it; the
+        /// shortlist becomes the current one. Gives back its name.
+        /// </summary>
+        public string Add(string name, IEnumerable<Player> players)
+        {
+            if (string.IsNullOrEmpty(name))
+                name = "Shortlist " + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss", System.Globalization.CultureInfo.InvariantCulture);
+            string path = GetPath(name);
+            XmlSerializer serializer = new XmlSerializer(typeof(ShortlistFile));
+            ShortlistFile file = new ShortlistFile();
+            if (File.Exists(path))
+            {
+                using (StreamReader reader = new StreamReader(path))
+                    file = (ShortlistFile)serializer.Deserialize(reader);
+            }
+            foreach (Player player in players)
+            {
+                if (!file.PlayerIds.Contains(player.Id))
+                    file.PlayerIds.Add(player.Id);
+            }
+            Directory.CreateDirectory(GetFolder());
+            using (StreamWriter writer = new StreamWriter(path))
+                serializer.Serialize(writer, file);
+            // A shortlist of that name already read is read again, so the menus show the new players.
+            Load(name, false, true);
+            SetCurrent(name);
+            return name;
+        }
+
+        /// <summary>Forgets the shortlists read, so that the next listing reads their files again.</summary>
         public void Clear()
         {
             lock (shortlists)
@@ -100,9 +136,19 @@ namespace App.Views
             Current = name;
         }
 
+        private static string GetFolder()
+        {
+            return Path.Combine(Norvatec.Framework.Managers.UserFolder.GetPath(), "Shortlists");
+        }
+
+        private static string GetPath(string name)
+        {
+            return Path.Combine(GetFolder(), name + ".xml");
+        }
+
         private List<Player> ReadPlayers(string name)
         {
-            string path = Path.Combine(Norvatec.Framework.Managers.UserFolder.GetPath(), "Shortlists", name + ".xml");
+            string path = GetPath(name);
             XmlSerializer serializer = new XmlSerializer(typeof(ShortlistFile));
             ShortlistFile file;
             using (StreamReader reader = new StreamReader(path))

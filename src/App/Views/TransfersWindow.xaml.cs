@@ -23,6 +23,7 @@ namespace App.Views
         {
             ShowingPlayers = false;
             InitializeComponent();
+            ReflectionHelpers.AddShortlistMenu(transfersList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             transfersGridView.Columns.Clear();
         }
 

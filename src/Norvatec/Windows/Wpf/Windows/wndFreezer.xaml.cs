@@ -171,6 +171,7 @@ namespace Norvatec.Windows.Wpf.Windows
 				peopleList.ContextMenu.Items.Add(new Separator());
 				peopleList.ContextMenu.Items.Add(fmrMenu);
 			}
+			ReflectionHelpers.AddShortlistMenu(peopleList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
 		}
 
 		private void MenuSwapClubJob_Click(object sender, RoutedEventArgs e)
@@ -178,8 +179,10 @@ namespace Norvatec.Windows.Wpf.Windows
 
 		}
 
+		/// <summary>The menu is built as it opens, so its action entries are current.</summary>
 		private void list1_ContextMenuOpening(object sender, ContextMenuEventArgs e)
 		{
+			setupContextMenu();
 		}
 
 		internal void Reload()
