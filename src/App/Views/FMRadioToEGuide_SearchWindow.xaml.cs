@@ -33,6 +33,7 @@ namespace App.Views
                         this.OptionsPanel.ReleaseMouseCapture();
                     }
                 };
+            this.FavoritesMenu.SubmenuOpened += FavoritesMenu_SubmenuOpened;
         }
 
         private void SaveCheckBoxSettings()

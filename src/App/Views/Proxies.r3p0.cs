@@ -139,10 +139,10 @@ namespace App.Views
         internal static void Invoke(GroupBox box, Brush brush) { box.Background = brush; }
     }
 
-    /// <summary>The gamer at a favourite's address, in the window's game.</summary>
+    /// <summary>The person (player or staff member) at a favourite's address, in the window's game.</summary>
     internal sealed class HolderType094
     {
-        internal static Gamer Resolve(LoadContext context, object source) { return context.GetObject<Gamer>(source); }
+        internal static Person Resolve(LoadContext context, object source) { return context.GetObject<Person>(source); }
     }
 
     /// <summary>

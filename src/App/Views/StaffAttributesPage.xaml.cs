@@ -384,13 +384,13 @@ namespace App.Views
             if (isChecked.GetValueOrDefault())
             {
                 // CurrentStaff must be set before the toggle changes, otherwise this throws
-                // outside any try block. Add and remove use the same "Player" key, so both must
+                // outside any try block. Add and remove use the same "Staff" key, so both must
                 // stay equal for removal to find the entry.
-                favorites.AddToFavorites(this.CurrentStaff.ID, "Player", this.CurrentStaff.GetName());
+                favorites.AddToFavorites(this.CurrentStaff.ID, "Staff", this.CurrentStaff.GetName());
             }
             else
             {
-                favorites.RemoveFromFavorites(this.CurrentStaff.ID, "Player");
+                favorites.RemoveFromFavorites(this.CurrentStaff.ID, "Staff");
             }
         }
 

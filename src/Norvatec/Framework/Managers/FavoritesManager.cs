@@ -87,6 +87,24 @@ namespace Norvatec.Framework.Managers
             return true;
         }
 
+        /// <summary>Stores a new name for the favourite; false when it is not in the list.</summary>
+        public bool RenameFavorite(int id, string type, string name)
+        {
+            FavoriteItem item;
+            lock (SaveGame)
+            {
+                item = SaveGame.Favorites.FirstOrDefault(f => f.Id == id && string.Equals(f.Type, type, StringComparison.OrdinalIgnoreCase));
+                if (item == null)
+                    return false;
+                item.Name = name;
+                Save();
+            }
+            // Listeners drop the entry under its old name and show it under the new one.
+            Notify(item, false);
+            Notify(item, true);
+            return true;
+        }
+
         public void AddToFavorites(int id, string type, string name)
         {
             AddFavorite(id, type, name);
