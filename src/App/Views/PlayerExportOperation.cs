@@ -8,28 +8,29 @@ namespace App.Views
     using System.Linq;
     using System.Reflection;
     using System.Text;
+    using System.Xml;
     using Norvatec.Framework.GameObjects;
 
     /// <summary>
-    /// Exports players to Players.csv in a folder, one row per player and one column per plain
-    /// value (text, number, flag, enum, date) the Player type exposes. Runs in the background
-    /// and reports each player to the progress window.
+    /// Exports players to Players.csv (or Players.xml) in a folder, one row (Player element) per
+    /// player and one column (child element) per plain value (text, number, flag, enum, date) the
+    /// Player type exposes. Runs in the background and reports each player to the progress window.
     /// </summary>
     internal sealed class PlayerExportOperation : IProgressOperation
     {
-        private const string FileName = "Players.csv";
-
         private readonly List<Player> players;
         private readonly string folder;
         private readonly string message;
+        private readonly bool xml;
         private int current;
         private string currentText = string.Empty;
 
-        internal PlayerExportOperation(List<Player> players, string folder, string message)
+        internal PlayerExportOperation(List<Player> players, string folder, string message, bool xml = false)
         {
             this.players = players;
             this.folder = folder;
             this.message = message;
+            this.xml = xml;
         }
 
         /// <summary>
@@ -85,7 +86,12 @@ namespace App.Views
             PropertyInfo[] columns = typeof(Player).GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && IsPlainValue(p.PropertyType))
                 .ToArray();
-            using (StreamWriter writer = new StreamWriter(Path.Combine(folder, FileName), false, Encoding.UTF8))
+            if (xml)
+            {
+                ExportXml(worker, columns);
+                return;
+            }
+            using (StreamWriter writer = new StreamWriter(Path.Combine(folder, "Players.csv"), false, Encoding.UTF8))
             {
                 writer.WriteLine(string.Join(",", columns.Select(p => Escape(p.Name))));
                 for (int i = 0; i < players.Count; i++)
@@ -94,6 +100,26 @@ namespace App.Views
                     worker.ReportProgress(i + 1, Convert.ToString(player, CultureInfo.CurrentCulture));
                     writer.WriteLine(string.Join(",", columns.Select(p => Escape(Convert.ToString(p.GetValue(player, null), CultureInfo.InvariantCulture)))));
                 }
+            }
+        }
+
+        private void ExportXml(BackgroundWorker worker, PropertyInfo[] columns)
+        {
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            using (XmlWriter writer = XmlWriter.Create(Path.Combine(folder, "Players.xml"), settings))
+            {
+                writer.WriteStartElement("Players");
+                for (int i = 0; i < players.Count; i++)
+                {
+                    Player player = players[i];
+                    worker.ReportProgress(i + 1, Convert.ToString(player, CultureInfo.CurrentCulture));
+                    writer.WriteStartElement("Player");
+                    foreach (PropertyInfo column in columns)
+                        writer.WriteElementString(column.Name, Convert.ToString(column.GetValue(player, null), CultureInfo.InvariantCulture));
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
             }
         }
 

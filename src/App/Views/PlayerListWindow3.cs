@@ -29,6 +29,7 @@ namespace App.Views {
             // The sorter is installed in the constructor, so it is already in place before Load or
             // ResetPlayers fills the list.
             DefaultHolder71.SetSorter(PlayersList, new PlayerColumnComparer());
+            ReflectionHelpers.AddShortlistMenu(PlayersList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             // This hook keeps the saved column order in step with the grid whenever its columns
             // collection changes.
             PlayersGridView.Columns.CollectionChanged += new NotifyCollectionChangedEventHandler(PlayerColumns_CollectionChanged);
@@ -172,7 +173,8 @@ namespace App.Views {
         }
 
         /// <summary>
-        /// This matches the CSV handler step for step, apart from the resource strings it passes.
+        /// This matches the CSV handler step for step, apart from the resource strings it passes and
+        /// the export writing XML.
         /// </summary>
         private void btnExportXMLPlayers_Click(object sender, RoutedEventArgs e) {
             Int32 numEntryPlayers = ResourceBinaryReader.ReadInt32(23024);
@@ -184,7 +186,7 @@ namespace App.Views {
                 if (((int)result == ResourceBinaryReader.ReadInt32(23036))) {
                     var people = PlayersList.SelectedItems;
                     var optionsAsPerson = people.Cast<Player>();
-                    var combiningStuff = new ProgressWindow(new PlayerExportOperation(optionsAsPerson.ToList(), folderBrowserDialog.SelectedPath, string.Format(ResourceText.Translate(ResourceStringReader.ReadString(85498), ResourceStringReader.ReadString(85567)), numEntryPlayers, ResourceText.Translate(ResourceStringReader.ReadString(86290), ResourceStringReader.ReadString(86381)))));
+                    var combiningStuff = new ProgressWindow(new PlayerExportOperation(optionsAsPerson.ToList(), folderBrowserDialog.SelectedPath, string.Format(ResourceText.Translate(ResourceStringReader.ReadString(85498), ResourceStringReader.ReadString(85567)), numEntryPlayers, ResourceText.Translate(ResourceStringReader.ReadString(86290), ResourceStringReader.ReadString(86381))), true));
                     combiningStuff.ShowDialog();
                 }
 

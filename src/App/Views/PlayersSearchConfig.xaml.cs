@@ -879,7 +879,7 @@ namespace App.Views
                     var list = items.Cast<Player>();
                     var progressWindow = new ProgressWindow(new PlayerExportOperation(list.ToList(), folderBrowserDialog.SelectedPath,
                         string.Format(ResourceText.Get("ExportPlayersFormat", "Exporting {0} players. {1}"), playersCount,
-                            ResourceText.Get("ExportXmlDone", "Data export to xml file done successfully."))));
+                            ResourceText.Get("ExportXmlDone", "Data export to xml file done successfully.")), true));
                     progressWindow.ShowDialog();
                 }
             }

@@ -228,7 +228,7 @@ namespace App.Views
                 return;
             }
             this.isContentLoaded = true;
-            System.Uri resourceLocator = new System.Uri("/FMWiaXamlLibrary;component/leadtools/progress/progresswindow.xaml", System.UriKind.Relative);
+            System.Uri resourceLocator = new System.Uri("/NORVATEC;component/leadtools/progress/progresswindow.xaml", System.UriKind.Relative);
             System.Windows.Application.LoadComponent(this, resourceLocator);
         }
 
