@@ -8,7 +8,8 @@ namespace Norvatec.Framework.Freezer
 {
     /// <summary>
     /// Freezes players and staff: freezing takes the object's current values, and Refresh writes
-    /// them to the game again, so the game cannot change them while they stay frozen.
+    /// them to the game again, so the game cannot change them while they stay frozen. A person once
+    /// frozen stays listed with his frozen state until removed: unfreezing only clears the state.
     /// </summary>
     public sealed partial class Freezer
     {
@@ -56,7 +57,8 @@ namespace Norvatec.Framework.Freezer
 
         public bool IsFrozen(object person)
         {
-            return Find(person) != null;
+            FrozenObject entry = Find(person);
+            return entry != null && entry.IsFrozen;
         }
 
         public bool IsPlayerFrozen(object person)
@@ -77,13 +79,13 @@ namespace Norvatec.Framework.Freezer
 
         public void Unfreeze(Staff staff)
         {
-            Remove(staff, false);
+            Release(staff, false);
         }
 
         /// <summary>Unfreezes the player; writeFrozenValues writes the frozen values to the game once more first.</summary>
         public void Unfreeze(Player player, bool writeFrozenValues)
         {
-            Remove(player, writeFrozenValues);
+            Release(player, writeFrozenValues);
         }
 
         public void FreezePlayer(object person)
@@ -93,7 +95,7 @@ namespace Norvatec.Framework.Freezer
 
         public void UnfreezePlayer(object person, bool writeFrozenValues)
         {
-            Remove(person, writeFrozenValues);
+            Release(person, writeFrozenValues);
         }
 
         /// <summary>Freezes (freeze true) or unfreezes the player, writing its frozen values to the game at once.</summary>
@@ -108,7 +110,7 @@ namespace Norvatec.Framework.Freezer
             }
             else
             {
-                Remove(player, false);
+                Release(player, false);
             }
         }
 
@@ -119,7 +121,7 @@ namespace Norvatec.Framework.Freezer
 
         public void UnfreezeStaff(Staff staff, bool writeFrozenValues)
         {
-            Remove(staff, writeFrozenValues);
+            Release(staff, writeFrozenValues);
         }
 
         public void freezePlayer(Player player)
@@ -134,22 +136,29 @@ namespace Norvatec.Framework.Freezer
 
         public void unfreezePlayer(Player player, bool writeFrozenValues)
         {
-            Remove(player, writeFrozenValues);
+            Release(player, writeFrozenValues);
         }
 
         public void unfreezeStaff(Staff staff, bool writeFrozenValues)
         {
-            Remove(staff, writeFrozenValues);
+            Release(staff, writeFrozenValues);
         }
 
-        /// <summary>The frozen players.</summary>
+        /// <summary>Takes the person off the list, frozen or not, writing nothing.</summary>
+        public void Remove(Person person)
+        {
+            lock (frozen)
+                frozen.RemoveAll(f => f.IsFor(person));
+        }
+
+        /// <summary>The listed players, frozen or not.</summary>
         public List<Player> getPlayerList()
         {
             lock (frozen)
                 return frozen.Select(f => f.Target).OfType<Player>().ToList();
         }
 
-        /// <summary>The frozen staff.</summary>
+        /// <summary>The listed staff, frozen or not.</summary>
         public List<Staff> getStaffList()
         {
             lock (frozen)
@@ -162,12 +171,12 @@ namespace Norvatec.Framework.Freezer
             return IsFrozen(staff) ? 1 : 0;
         }
 
-        /// <summary>Writes every frozen value to the game again; called on each refresh.</summary>
+        /// <summary>Writes the values of every frozen person to the game again; called on each refresh.</summary>
         public void Refresh()
         {
             FrozenObject[] entries;
             lock (frozen)
-                entries = frozen.ToArray();
+                entries = frozen.Where(f => f.IsFrozen).ToArray();
             foreach (FrozenObject entry in entries)
                 entry.Apply();
         }
@@ -195,37 +204,41 @@ namespace Norvatec.Framework.Freezer
                 FrozenObject entry = frozen.FirstOrDefault(f => f.IsFor(target));
                 if (entry == null)
                     frozen.Add(new FrozenObject(target));
-                else if (takeValuesAgain)
+                else if (!entry.IsFrozen || takeValuesAgain)
+                {
                     entry.TakeValues();
+                    entry.IsFrozen = true;
+                }
             }
         }
 
-        private void Remove(object target, bool writeFrozenValues)
+        /// <summary>Clears the person's frozen state; he stays listed.</summary>
+        private void Release(object target, bool writeFrozenValues)
         {
-            FrozenObject entry;
-            lock (frozen)
-            {
-                entry = frozen.FirstOrDefault(f => f.IsFor(target));
-                if (entry == null)
-                    return;
-                frozen.Remove(entry);
-            }
+            FrozenObject entry = Find(target);
+            if (entry == null || !entry.IsFrozen)
+                return;
+            entry.IsFrozen = false;
             if (writeFrozenValues)
                 entry.Apply();
         }
 
-        /// <summary>One frozen object and the values taken from it.</summary>
+        /// <summary>One listed object, its frozen state and the values taken from it.</summary>
         private sealed class FrozenObject
         {
-            private readonly List<KeyValuePair<PropertyInfo, object>> values = new List<KeyValuePair<PropertyInfo, object>>();
+            // Each value by its field name, dotted for a value of a nested part (Attributes.Pace).
+            private readonly List<KeyValuePair<string, object>> values = new List<KeyValuePair<string, object>>();
 
             internal FrozenObject(object target)
             {
                 Target = target;
                 TakeValues();
+                IsFrozen = true;
             }
 
             internal object Target { get; private set; }
+
+            internal bool IsFrozen { get; set; }
 
             /// <summary>The same object: the same instance, or a loaded one of the same kind with the same id.</summary>
             internal bool IsFor(object other)
@@ -237,31 +250,70 @@ namespace Norvatec.Framework.Freezer
                 return a != null && b != null && a.GetType() == b.GetType() && a.Id >= 0 && a.Id == b.Id;
             }
 
-            /// <summary>Takes the object's current plain values (numbers, flags, text, dates).</summary>
+            /// <summary>
+            /// Takes the object's current plain values (numbers, flags, text, dates), and those of its
+            /// nested parts (attributes, contract), which are not objects of the game themselves.
+            /// </summary>
             internal void TakeValues()
             {
                 values.Clear();
-                foreach (PropertyInfo property in Target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                App.Views.GameContext game = Context.CurrentGame;
+                foreach (string name in Settable(Target))
                 {
-                    if (!property.CanRead || !property.CanWrite || property.GetIndexParameters().Length > 0 || !IsPlainValue(property.PropertyType))
-                        continue;
-                    if (property.GetSetMethod() == null || property.GetGetMethod() == null)
-                        continue;
-                    values.Add(new KeyValuePair<PropertyInfo, object>(property, property.GetValue(Target, null)));
+                    object value = ValueAt(Target, name);
+                    if (IsPlainValue(PropertyType(Target, name)))
+                        values.Add(new KeyValuePair<string, object>(name, value));
+                    else if (value != null && IsPart(value.GetType()) && (game == null || game.AddressOf(value) == null))
+                    {
+                        foreach (string inner in Settable(value).Where(n => IsPlainValue(PropertyType(value, n))))
+                            values.Add(new KeyValuePair<string, object>(name + "." + inner, ValueAt(value, inner)));
+                    }
                 }
             }
 
-            /// <summary>Writes the taken values back to the object, and so to the game.</summary>
+            /// <summary>
+            /// Puts the taken values back into the object and writes it into the game, where the
+            /// game's memory holds other values.
+            /// </summary>
             internal void Apply()
             {
                 // A game loaded again holds a new object for the frozen one: follow it.
                 App.Views.GameContext game = Context.CurrentGame;
                 Target = (game == null ? null : game.Objects.FirstOrDefault(IsFor)) ?? Target;
-                foreach (KeyValuePair<PropertyInfo, object> value in values)
+                foreach (KeyValuePair<string, object> value in values)
                 {
-                    if (!Equals(value.Key.GetValue(Target, null), value.Value))
-                        WriteThrough(Target, value.Key, value.Value);
+                    object owner;
+                    PropertyInfo property = GameObjectManager.PropertyAt(Target, value.Key, out owner);
+                    if (property != null)
+                        property.SetValue(owner, value.Value, null);
                 }
+                if (game != null && game.AddressOf(Target) != null && App.Views.ContextProvider.Instance.Game != null)
+                    GameObjectManager.WriteObject(Target);
+            }
+
+            /// <summary>
+            /// The names of the object's settable properties, once each; a name declared again with
+            /// 'new' is the most derived property (as the game's fields are read).
+            /// </summary>
+            private static IEnumerable<string> Settable(object target)
+            {
+                object owner;
+                return target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Select(p => p.Name).Distinct()
+                    .Select(name => GameObjectManager.PropertyAt(target, name, out owner))
+                    .Where(p => p != null && p.GetGetMethod() != null && p.GetSetMethod() != null)
+                    .Select(p => p.Name);
+            }
+
+            private static Type PropertyType(object target, string name)
+            {
+                object owner;
+                return GameObjectManager.PropertyAt(target, name, out owner).PropertyType;
+            }
+
+            private static object ValueAt(object target, string name)
+            {
+                object owner;
+                return GameObjectManager.PropertyAt(target, name, out owner).GetValue(owner, null);
             }
 
             private static bool IsPlainValue(Type type)
@@ -269,12 +321,11 @@ namespace Norvatec.Framework.Freezer
                 Type t = Nullable.GetUnderlyingType(type) ?? type;
                 return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime);
             }
-        }
 
-        /// <summary>The one write to the game: the object's property and the field at its address.</summary>
-        private static void WriteThrough(object target, PropertyInfo property, object value)
-        {
-            Norvatec.Framework.Managers.GameWriter.Write(target, property.Name, value);
+            private static bool IsPart(Type type)
+            {
+                return type.IsClass && type != typeof(string) && type != typeof(App.Views.LoadContext) && !typeof(System.Collections.IEnumerable).IsAssignableFrom(type);
+            }
         }
     }
 }

@@ -16,23 +16,27 @@ namespace Norvatec.Windows.Wpf.Windows
     internal sealed partial class wndFreezer
     {
         /// <summary>
-        /// Fills the team filter: the "all teams" entry first, then the team of each frozen person,
-        /// once each.
+        /// Fills the team filter: the "all teams" entry first, then the team of each listed person,
+        /// once each, shown by name (the entry's key is the team's address).
         /// </summary>
         private void setupCombos()
         {
             teamFilterComboBox.Items.Clear();
-            teamFilterComboBox.Items.Add(LoadContext.LookForNameAndTeam);
+            teamFilterComboBox.DisplayMemberPath = "Value";
+            teamFilterComboBox.SelectedValuePath = "Key";
+            teamFilterComboBox.Items.Add(new KeyValuePair<LoadContext, string>(LoadContext.LookForNameAndTeam, ResourceText.GetText("All teams")));
             List<LoadContext> teams = new List<LoadContext>();
             IEnumerable<Person> people = freezer.getPlayerList().Cast<Person>().Concat(freezer.getStaffList().Cast<Person>());
             foreach (Person person in people)
             {
                 BaseObject team = person.getTeam() as BaseObject;
                 if (team != null && team.Context != null && !teams.Contains(team.Context))
+                {
                     teams.Add(team.Context);
+                    Team asTeam = team as Team;
+                    teamFilterComboBox.Items.Add(new KeyValuePair<LoadContext, string>(team.Context, asTeam != null ? asTeam.Name : team.ToString()));
+                }
             }
-            foreach (LoadContext team in teams)
-                teamFilterComboBox.Items.Add(team);
             teamFilterComboBox.SelectedIndex = 0;
         }
 
@@ -92,17 +96,12 @@ namespace Norvatec.Windows.Wpf.Windows
         }
 
         /// <summary>
-        /// Takes the selected people off the freezer without writing their frozen values back.
+        /// Takes the selected people off the freezer's list without writing their frozen values back.
         /// </summary>
         private void btnRemove_Click(object sender, RoutedEventArgs e)
         {
-            foreach (object item in peopleList.SelectedItems.Cast<object>().ToList())
-            {
-                if (item is Player)
-                    freezer.unfreezePlayer((Player)item, false);
-                else if (item is Staff)
-                    freezer.unfreezeStaff((Staff)item, false);
-            }
+            foreach (Person person in peopleList.SelectedItems.OfType<Person>().ToList())
+                freezer.Remove(person);
             freezeList();
         }
 

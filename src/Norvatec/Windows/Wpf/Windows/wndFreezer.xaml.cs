@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using App.Views;
 using Norvatec.Framework.ActionsCenter;
@@ -49,11 +50,14 @@ namespace Norvatec.Windows.Wpf.Windows
 			if (typeComboBox.SelectedIndex == 0)
 			{
 				playerList = freezer.getPlayerList();
+				teamColumn.DisplayMemberBinding = new Binding("CurrentTeam.Name");
 				peopleList.ItemsSource = filterList(playerList);
 			}
 			else
 			{
+				// A staff member's team is his employer (getTeam), as the team filter has it.
 				staffList = freezer.getStaffList();
+				teamColumn.DisplayMemberBinding = new Binding("Employer.Name");
 				peopleList.ItemsSource = filterList(staffList);
 			}
 		}
@@ -62,10 +66,10 @@ namespace Norvatec.Windows.Wpf.Windows
 			where T : Person
 		{
 			// With no team chosen, the full list is shown unfiltered.
-			if (teamFilterComboBox.SelectedItem == null)
+			LoadContext filter = teamFilterComboBox.SelectedValue as LoadContext;
+			if (filter == null)
 				return list;
 
-			LoadContext filter = (LoadContext)teamFilterComboBox.SelectedItem;
 			// This entry stands for "all teams" and also leaves the list unfiltered.
 			if (filter == LoadContext.LookForNameAndTeam)
 				return list;
