@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using Norvatec.Framework.GameObjects;
 
@@ -16,9 +17,85 @@ namespace App.Views
         private bool showAllTransfers;
         private bool showUnimportantOnly;
 
+        // The transfers, dates and players changed since the last Save, which writes them into the game.
+        private readonly List<object> edited = new List<object>();
+
+        /// <summary>The tab's record is only its number: the page lists the loaded game's transfers.</summary>
+        public override void Load(LoadContext record)
+        {
+            RefreshQueryAppliedParameters();
+            Refilter();
+        }
+
         /// <summary>
-        /// Shows the selected transfer's player, buyer and fee in the detail panel; empty when none
-        /// is selected.
+        /// Takes the boxes of the selected transfer into it and its player's new contract, writes
+        /// every changed object into the game, and lists the transfers again.
+        /// </summary>
+        public override string Save()
+        {
+            TransferInfo info = CurrentInfo();
+            if (info != null)
+                TakeBoxes(info);
+            foreach (object item in edited)
+                GameObjectManager.WriteObject(item);
+            edited.Clear();
+            Refilter();
+            return string.Empty;
+        }
+
+        private void TakeBoxes(TransferInfo info)
+        {
+            int value;
+            if (int.TryParse(priceBox.Text, out value) && value != info.TransferFee)
+            {
+                info.TransferFee = value;
+                Edited(info);
+            }
+            FutureContract contract = info.Player.FutureContract;
+            if (contract == null)
+                return;
+            if (int.TryParse(contractWageBox.Text, out value))
+                contract.Wage = value;
+            if (int.TryParse(clauseFeeBox.Text, out value))
+                contract.ClauseAmount = value;
+            if (int.TryParse(contractYearsBox.Text, out value) && value != ContractYears(contract))
+                contract.EndDate = contract.EndDate.AddYears(value - ContractYears(contract));
+            Edited(info.Player);
+        }
+
+        private static int ContractYears(FutureContract contract)
+        {
+            return contract.EndDate.Year - contract.StartDate.Year;
+        }
+
+        private void Edited(object item)
+        {
+            if (!edited.Contains(item))
+                edited.Add(item);
+        }
+
+        private void BuildColumns()
+        {
+            transfersGridView.Columns.Clear();
+            AddColumn("Player", "DisplayedName", null);
+            AddColumn("From", "SellerTeam", null);
+            AddColumn("To", "BuyerTeam", null);
+            AddColumn("Fee", "Value", "N0");
+            AddColumn("Date", "Date", "d");
+            AddColumn("Type", "TransferType", null);
+        }
+
+        private void AddColumn(string header, string path, string format)
+        {
+            GridViewColumn column = new GridViewColumn();
+            column.Header = ResourceText.Translate(header);
+            column.DisplayMemberBinding = new Binding(path) { StringFormat = format };
+            transfersGridView.Columns.Add(column);
+        }
+
+        /// <summary>
+        /// Shows the selected transfer's player, buyer and fee, and the new contract's clause,
+        /// wage and years, in the detail panel; empty when none is selected.
         /// </summary>
         private void RefreshBuyers()
         {
@@ -29,6 +106,10 @@ namespace App.Views
             priceBox.Text = current == null ? string.Empty : current.Value.ToString();
             changeBuyerButton.IsEnabled = current != null;
             changePlayerButton.IsEnabled = current != null;
+            FutureContract contract = current == null ? null : current.Player.FutureContract;
+            clauseFeeBox.Text = contract == null ? string.Empty : contract.ClauseAmount.ToString();
+            contractWageBox.Text = contract == null ? string.Empty : contract.Wage.ToString();
+            contractYearsBox.Text = contract == null ? string.Empty : ContractYears(contract).ToString();
         }
 
         /// <summary>
@@ -127,8 +208,11 @@ namespace App.Views
             Club club = ObjectLinks.Pick<Club>(SearchDialog.SearchScope2.Clubs, this);
             if (club == null)
                 return;
+            // The buyer is the club and the team the player moves to (its first team).
             info.Club = club;
-            _currentTransferInfo.BuyerTeam = club.ToString();
+            info.ToTeam = club.Teams.FirstOrDefault() ?? info.ToTeam;
+            Edited(info);
+            _currentTransferInfo.BindFields();
             RefreshBuyers();
         }
 
@@ -141,10 +225,23 @@ namespace App.Views
             if (info == null)
                 return;
             Player player = ObjectLinks.Pick<Player>(SearchDialog.SearchScope2.Players, this);
-            if (player == null)
+            if (player == null || player == info.Player)
                 return;
+            // The transfer moves from the old player's transfer part to the new one's.
+            Player old = info.Player;
+            old.Transfer.Info = null;
+            player.Transfer.Info = info;
             info.Player = player;
+            Edited(info);
+            Edited(old);
+            Edited(player);
+            if (info.TransferDate != null)
+            {
+                info.TransferDate.PlayerId = player.Id;
+                Edited(info.TransferDate);
+            }
             _currentTransferInfo.Player = player;
+            _currentTransferInfo.Transfer = player.Transfer;
             _currentTransferInfo.BindFields();
             RefreshBuyers();
         }

@@ -16,14 +16,13 @@ namespace App.Views
     {
         /// <summary>
         /// ShowingPlayers is set before InitializeComponent, so it already holds false when
-        /// handlers wired in XAML first run. Clearing the columns afterwards leaves the grid view
-        /// with none.
+        /// handlers wired in XAML first run. The list's columns are built afterwards.
         /// </summary>
         public TransfersWindow()
         {
             ShowingPlayers = false;
             InitializeComponent();
-            transfersGridView.Columns.Clear();
+            BuildColumns();
         }
 
         /// <summary>
@@ -154,8 +153,10 @@ namespace App.Views
             if (ShowingPlayers == false) cmbBuyers_SelectionChanged(this, new SelectionChangedEventArgs(Selector.SelectionChangedEvent, new object[0], new object[0]));
         }
 
+        /// <summary>The number boxes take digits only.</summary>
         private void NumberTextBox_PreviewTextInput(object sender, TextCompositionEventArgs e)
         {
+            e.Handled = !e.Text.All(char.IsDigit);
         }
 
         private void btnNewClausule_Click(object sender, RoutedEventArgs e)

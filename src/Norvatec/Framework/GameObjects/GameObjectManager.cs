@@ -196,10 +196,10 @@ namespace Norvatec.Framework.GameObjects
                         yield return property.Name;
                     else
                     {
-                        // A nested part (not an object of the game): its own settable values.
+                        // A nested part (not an object of the game): its own settable values and references.
                         foreach (PropertyInfo inner in property.PropertyType.GetProperties(PublicInstance))
                         {
-                            if (inner.CanRead && inner.CanWrite && inner.GetIndexParameters().Length == 0 && IsValue(inner.PropertyType))
+                            if (inner.CanRead && inner.CanWrite && inner.GetIndexParameters().Length == 0 && (IsValue(inner.PropertyType) || IsObject(inner.PropertyType)))
                                 yield return property.Name + "." + inner.Name;
                         }
                     }
