@@ -164,6 +164,7 @@ namespace App.Views
                 if (SharedWindow == null)
                 {
                     SharedWindow = new PlayerFilterWindow();
+                    SharedWindow.Closing += SharedWindow_Closing;
                     // The flag is applied only on first creation, and only when contentLoaded
                     // matches the stored value.
                     if ((contentLoaded ? 1 : 0) == ResourceBinaryReader.ReadInt32(7136))
@@ -212,6 +213,7 @@ namespace App.Views
                 if (screenManager == null)
                 {
                     screenManager = new PlayerFilterWindow2();
+                    screenManager.Closed += ScreenManager_Closed;
                     if ((contentLoaded ? 1 : 0) == ResourceBinaryReader.ReadInt32(7160))
                         HolderType015.Set(screenManager, ResourceBinaryReader.ReadInt32(7164) != 0);
                 }

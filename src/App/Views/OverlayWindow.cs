@@ -87,7 +87,7 @@ namespace App.Views
             this.Show();
         }
 
-        protected void HideWindow()
+        protected internal void HideWindow()
         {
             // Remove the overlay first so the main screen is not left dimmed while this window is
             // hidden.

@@ -59,7 +59,8 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Builds the save button's menu in this order: clear, separator, load, save.
+        /// Builds the save button's menu in this order: clear, separator, load, save, separator, the
+        /// scouting report and the summary report exports.
         /// </summary>
         public void InitializeMenu()
         {
@@ -82,6 +83,17 @@ namespace App.Views
             menuItem = new MenuItem();
             menuItem.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(MenuBtnFilterSave_Click));
             menuItem.Header = ResourceText.GetString(ResourceStringReader.ReadString(37058));
+            SaveButton.ContextMenu.Items.Add(menuItem);
+            SaveButton.ContextMenu.Items.Add(new Separator());
+
+            menuItem = new MenuItem();
+            menuItem.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(MenuBtnScoutingReport_Click));
+            menuItem.Header = ResourceText.GetString("Export scouting report");
+            SaveButton.ContextMenu.Items.Add(menuItem);
+
+            menuItem = new MenuItem();
+            menuItem.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(MenuBtnSummaryReport_Click));
+            menuItem.Header = ResourceText.GetString("Export summary report");
             SaveButton.ContextMenu.Items.Add(menuItem);
         }
 
