@@ -168,6 +168,7 @@ namespace App.Views
             // Runs after InitializeComponent because the named controls are null until the XAML
             // has loaded.
             ApplyFilterFlags();
+            ShowWindow();
         }
     }
 }

@@ -10,15 +10,18 @@ namespace App.Views
     internal sealed partial class PlayerFilterWindow2 : OverlayWindow, System.Windows.Markup.IComponentConnector
     {
         /// <summary>
-        /// Saves the filters to a file the user picks: the club panel on the club tab, the search,
-        /// result, sort and staff panels on the others.
+        /// Saves the filters of the tab shown to a file the user picks: the query (the player
+        /// panels and their order) on the player tab, the search, result, sort and staff panels on
+        /// the staff tab, the club panel on the club tab.
         /// </summary>
         private void btnSaveFilter_Click(object sender, RoutedEventArgs e)
         {
             string file = FilterSettingsXml.PickFile(this, true);
             if (file == null)
                 return;
-            if (MainTabs.SelectedItem == ClubGridView)
+            if (MainTabs.SelectedItem == PlayerGrid)
+                ExportSettings(file);
+            else if (MainTabs.SelectedItem == ClubGridView)
                 SaveLoadFilter(file);
             else
                 SaveFilterToFile(file);

@@ -54,25 +54,27 @@ namespace App.Views
         // second (StaffGrid) OnClubSelectDetails, the club tab OnPlayerDetails; each applies that
         // tab's settings to the objects the filter window picked for it (btnApplyTo_Click).
 
-        /// <summary>Applies the player tab's settings to the picked players.</summary>
+        /// <summary>Applies the player tab's settings to the picked players and writes them into the game.</summary>
         private void OnClubsSearch()
         {
             if (players == null)
                 return;
             BindPlayerActions(ref players);
+            players.ForEach(player => GameObjectManager.WriteObject(player));
         }
 
-        /// <summary>Applies the staff tab's settings to the picked staff.</summary>
+        /// <summary>Applies the staff tab's settings to the picked staff and writes them into the game.</summary>
         private void OnClubSelectDetails()
         {
             if (staff == null)
                 return;
             BindStaffActions(ref staff);
+            staff.ForEach(member => GameObjectManager.WriteObject(member));
         }
 
         /// <summary>
-        /// Applies the club tab's values to the picked clubs; a box left at zero changes nothing, as
-        /// with the player and staff passes.
+        /// Applies the club tab's values to the picked clubs and writes them into the game; a box
+        /// left at zero changes nothing, as with the player and staff passes.
         /// </summary>
         private void OnPlayerDetails()
         {
@@ -87,6 +89,7 @@ namespace App.Views
             ApplyClubValue(ClubStat8, SetSlider07);
             ApplyClubValue(ClubStat9, SetSlider08);
             ApplyClubValue(ClubStat10, SetSlider09);
+            clubs.ForEach(club => GameObjectManager.WriteObject(club));
         }
 
         private void ApplyClubValue(NumericSpinner box, System.Action<Club> setter)
@@ -96,12 +99,24 @@ namespace App.Views
         }
 
         /// <summary>
-        /// The filter window hides itself instead of closing once its content is loaded (it cancels
-        /// the close). A close that goes through ends it, and a closed window cannot be shown again,
-        /// so the next "apply to" builds a new one. Either way this window comes back to the front.
+        /// The filter window closes after a search: the players, staff or clubs it found become the
+        /// ones the next apply changes. It hides itself instead of closing once its content is
+        /// loaded (it cancels the close). A close that goes through ends it, and a closed window
+        /// cannot be shown again, so the next "apply to" builds a new one. Either way this window
+        /// comes back to the front.
         /// </summary>
         private void wndFilter_Closing(object sender, CancelEventArgs e)
         {
+            PlayerFilterWindow filter = (PlayerFilterWindow)sender;
+            if (filter.FoundPlayers != null)
+                players = filter.FoundPlayers;
+            if (filter.FoundStaff != null)
+                staff = filter.FoundStaff;
+            if (filter.FoundClubs != null)
+                clubs = filter.FoundClubs;
+            filter.FoundPlayers = null;
+            filter.FoundStaff = null;
+            filter.FoundClubs = null;
             if (!e.Cancel)
                 filterHost = null;
             Activate();
