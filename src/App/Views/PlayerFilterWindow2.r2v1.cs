@@ -54,7 +54,9 @@ namespace App.Views
         // second (StaffGrid) OnClubSelectDetails, the club tab OnPlayerDetails; each applies that
         // tab's settings to the objects the filter window picked for it (btnApplyTo_Click).
 
-        /// <summary>Applies the player tab's settings to the picked players and writes them into the game.</summary>
+        /// <summary>
+        /// Applies the player tab's settings to the picked players and writes them into the game.
+        /// </summary>
         private void OnClubsSearch()
         {
             if (players == null)
@@ -63,7 +65,9 @@ namespace App.Views
             players.ForEach(player => GameObjectManager.WriteObject(player));
         }
 
-        /// <summary>Applies the staff tab's settings to the picked staff and writes them into the game.</summary>
+        /// <summary>
+        /// Applies the staff tab's settings to the picked staff and writes them into the game.
+        /// </summary>
         private void OnClubSelectDetails()
         {
             if (staff == null)
