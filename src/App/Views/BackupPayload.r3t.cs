@@ -2,7 +2,7 @@ using Norvatec.Framework.GameObjects;
 
 namespace App.Views
 {
-    /// <summary>A change of a player's team, made in the game before the backup records it.</summary>
+    /// <summary>A change of a player's team in the game (the team pages back the save game up beside it).</summary>
     internal sealed class BackupPayload
     {
         private readonly Player player;
@@ -19,6 +19,11 @@ namespace App.Views
         {
             player.ToTeam(team);
             GameObjectManager.WriteObject(player);
+            // The player may be a copy of the loaded one; the loaded one (the tab's record, written
+            // after the page saves) reads the move too, so that write keeps the new team.
+            object loaded = GameObjectManager.FindObjectByMemoryLocation(player.Pointer, null);
+            if (loaded != null && loaded != player)
+                GameObjectManager.ReadObject(loaded);
         }
     }
 }

@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using GameHost;
 using Norvatec.Framework;
 using Norvatec.Framework.GameObjects;
+using Norvatec.Framework.Managers;
 using Norvatec.Windows.Wpf.MiniNorvatec;
 
 namespace App.Views
@@ -54,6 +56,10 @@ namespace App.Views
                 }
                 ContextProvider.Instance.Attach(game);
                 IsUnavailable = false;
+                // The save game being edited is the attached game's file; a backup copies it.
+                GeneralManager general = GeneralManager.GetInstance();
+                general.CurrentSaveDirectory = Path.GetDirectoryName(game.FilePath);
+                general.CurrentSaveName = Path.GetFileName(game.FilePath);
                 context = new GameContext2(GameTypeOf(game), game.GameDate);
                 if (options.LoadObjects)
                 {

@@ -123,16 +123,16 @@ namespace App.Views
                 if (selectTeam == null)
                     return result;
 
-                BackupPayload cp = new BackupPayload(player, selectTeam);
-                cp.CreateChangeTeam();
-
                 BackupManager bm = BackupManager.GetInstance();
 
                 // Queued before SaveBackup so the written backup includes this change.
                 bm.AddTasksChange(typeof(PlayerStaff), player.UID, teamNameLabel.Content, statusLabel.Content);
 
-                // Spustenie backupu
+                // The save game is backed up before the new team is written.
                 bm.SaveBackup(GeneralManager.GetInstance().CurrentSaveDirectory, GeneralManager.GetInstance().CurrentSaveName);
+
+                BackupPayload cp = new BackupPayload(player, selectTeam);
+                cp.CreateChangeTeam();
 
                 RefreshView();
                 
