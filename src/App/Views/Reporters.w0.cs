@@ -17,12 +17,13 @@ namespace App.Views
     }
 
     /// <summary>
-    /// Same test as BaseObjectEquality: true when the two objects are not the same object (with
-    /// StateSlot100.Owner, which stays null, it is the test "is set").
+    /// Equality of two game objects: true when they are the same object (with StateSlot100.Owner,
+    /// which stays null, it is the test "not found"; every caller takes that branch for a missing
+    /// object and the other for a found one).
     /// </summary>
     internal sealed class BaseObjectEqualityChecker
     {
-        internal static bool AreEqual(object first, object second) { return first != second; }
+        internal static bool AreEqual(object first, object second) { return first == second; }
     }
 
     internal sealed class ClubTypeHandleProvider

@@ -6,16 +6,12 @@ namespace App.Views
     internal sealed partial class StaffEditPage
     {
         /// <summary>
-        /// The element that holds this page's container: the host window's content the staff list
-        /// is read from.
+        /// The window that hosts the page's tabs (the main window), whose staff list the member is
+        /// read from.
         /// </summary>
         private object ParentOfParent
         {
-            get
-            {
-                FrameworkElement parent = this.Parent as FrameworkElement;
-                return parent == null ? null : parent.Parent;
-            }
+            get { return Window.GetWindow(this); }
         }
 
         /// <summary>

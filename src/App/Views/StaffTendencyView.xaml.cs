@@ -100,6 +100,24 @@ namespace App.Views {
             }
         }
         
+        /// <summary>
+        /// Writes the four chosen levels back to the staff member; a list with nothing chosen
+        /// leaves its value as it is.
+        /// </summary>
+        public override string Save() {
+            if (currentStaff == null)
+                return string.Empty;
+            if (firstCombo.SelectedValue != null)
+                currentStaff.Arrivals = (byte)firstCombo.SelectedValue;
+            if (secondCombo.SelectedValue != null)
+                currentStaff.Consistency = (byte)secondCombo.SelectedValue;
+            if (thirdCombo.SelectedValue != null)
+                currentStaff.HitsTheBall = (byte)thirdCombo.SelectedValue;
+            if (fourthCombo.SelectedValue != null)
+                currentStaff.Determination = (byte)fourthCombo.SelectedValue;
+            return StaffResources.Story_Done;
+        }
+        
         private void InitDropDowns() {
             firstCombo.Items.Clear();
             secondCombo.Items.Clear();
@@ -132,7 +150,7 @@ namespace App.Views {
                 return;
             }
             isContentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/Moo;component/forms/detailsdialogfiles/practicedlg.xaml", System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri("/NORVATEC;component/forms/detailsdialogfiles/practicedlg.xaml", System.UriKind.Relative);
             
             System.Windows.Application.LoadComponent(this, resourceLocater);
         }
