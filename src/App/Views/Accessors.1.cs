@@ -34,11 +34,6 @@ namespace App.Views
             return a0.DataContext;
         }
 
-        internal static object GetDataContext(FrameworkElement a0)
-        {
-            return a0.DataContext;
-        }
-
         internal static object GetValue(FrameworkElement a0)
         {
             return a0.DataContext;

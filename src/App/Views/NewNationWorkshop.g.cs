@@ -8,7 +8,7 @@ namespace App.Views {
             SingletonHolder882.SetItemsSource(NationComboBox, SequenceHolder.Sequence);
             CanvasHolder.Refresh(SharedInstanceHolder80.GetItems(NationComboBox));
             System.Windows.Controls.ComboBox comboBox = NationComboBox;
-            System.Collections.Generic.List<Norvatec.Framework.GameObjects.Nation> nations = ((GameContext2) ObjectAccessor.GetDataContext(this)).Nations;
+            System.Collections.Generic.List<Norvatec.Framework.GameObjects.Nation> nations = ((HostView)System.Windows.Window.GetWindow(this)).Nations;
             System.Func<Norvatec.Framework.GameObjects.Nation,string> nameSelector = NationNameCache.NationNameSelector;
             if ((object) nameSelector == null)
             {

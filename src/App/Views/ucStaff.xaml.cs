@@ -12,12 +12,36 @@ namespace App.Views
     internal sealed partial class FormBindings : EditorControlBase, System.Windows.Markup.IComponentConnector
     {
         /// <summary>
+        /// Shows the staff member at the record: the pickers are filled, the boxes bound to him and
+        /// the groups opened or closed as last kept.
+        /// </summary>
+        public override void Load(LoadContext ptr)
+        {
+            try
+            {
+                CurrentStaff = GameObjectManager.FindObjectByMemoryLocation(ptr, typeof(Staff)) as Staff;
+                FillPersonSex();
+                FillCoachingQualification();
+                PopulateNations();
+                ConnectBindings();
+                ApplyGroupStates();
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.Log(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// Writes the edited fields back to CurrentStaff and returns a translated status text. The
         /// freezer is handled at the start and the end so that all field writes happen between
         /// those two steps.
         /// </summary>
         public override string Save()
         {
+            // The bound boxes write into the staff member when they lose focus; the one being
+            // edited has not yet.
+            ApplyChanges(CurrentStaff);
             // This flag decides whether Unfreeze runs after the writes. It is read here and can be
             // replaced only in the frozen branch below.
             var flagFreezersIsFreeze = ResourceBinaryReader.ReadInt32(37388) != 0;
