@@ -2,8 +2,32 @@ namespace App.Views
 {
     internal sealed partial class BindingsConnector : EditorControlBase, System.Windows.Markup.IComponentConnector
     {
+        /// <summary>
+        /// Shows the staff member at the record: the nation list is filled, the boxes bound to him
+        /// and the groups opened or closed as last kept.
+        /// </summary>
+        public override void Load(LoadContext ptr)
+        {
+            try
+            {
+                CurrentStaff = ptr.GetObject<Norvatec.Framework.GameObjects.Staff>(GameContext);
+                ComboBoxLegend.ItemsSource = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OrderBy(Host.Nations, nation => nation.Name));
+                ComboBoxLegend.DisplayMemberPath = "Name";
+                ComboBoxLegend.SelectedValuePath = "Id";
+                SetupTextBoxBindings();
+                ApplyGroupStates();
+            }
+            catch (System.Exception ex)
+            {
+                ErrorLogger.Log(ex.Message);
+            }
+        }
+
         public override string Save()
         {
+            // The bound boxes write into the staff member when they lose focus; the one being
+            // edited has not yet.
+            ApplyChanges(CurrentStaff);
             ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32036), FirstNameGroup);
             ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32040), AddressGroup);
             ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32044), CommonNameGroup);

@@ -39,9 +39,9 @@ namespace App.Views
                 context = ptr;
                 
                 Player p = PlayerFactory.Create(ptr, InstanceHolder1214.Get(SingletonHolder028.Get(this)));
-                // Use the player record when it is valid; otherwise load the same entry as a plain
-                // person.
-                if (p.isValid())
+                // Use the player record when there is a valid one; otherwise (a staff member, say)
+                // load the same entry as a plain person.
+                if (p != null && p.isValid())
                 {
                     observedPerson = p;
                     availableLanguages = p.languagesSpoken;

@@ -468,6 +468,44 @@ namespace App.Views
 
         internal override int TrackId => 950;
 
+        /// <summary>
+        /// Shows the staff member at the record (for a player who is also staff, his staff record).
+        /// </summary>
+        public override void Load(LoadContext ptr)
+        {
+            try
+            {
+                object found = GameObjectManager.FindObjectByMemoryLocation(ptr, null);
+                PlayerStaff playerStaff = found as PlayerStaff;
+                this.CurrentStaff = (playerStaff != null ? playerStaff.Staff : found) as Gamer;
+                this.LoadNations();
+                this.QuickLoadingPage();
+            }
+            catch (Exception ex)
+            {
+                ErrorLogger.Log(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Writes the page into the staff member (the bound boxes, the nation and the three flags) and
+        /// him into the game, as he need not be the tab's own record.
+        /// </summary>
+        public override string Save()
+        {
+            if (this.CurrentStaff == null)
+                return string.Empty;
+            this.ApplyChanges(this.CurrentStaff);
+            Nation nation = this.NationComboBox.SelectedItem as Nation;
+            if (nation != null)
+                this.CurrentStaff.Nation = nation;
+            this.CurrentStaff.GoingToRetire = this.FlagCheckBox1.IsChecked == true;
+            this.CurrentStaff.MembershipInYouthTeam = this.FlagCheckBox3.IsChecked == true;
+            this.CurrentStaff.Captain = this.FlagCheckBox2.IsChecked == true;
+            GameObjectManager.WriteObject(this.CurrentStaff);
+            return StaffResources.Story_Done;
+        }
+
         private void QuickLoadingPage()
         {
             // An exception at any step ends loading silently. Boxes after the failing step keep
