@@ -212,12 +212,12 @@ namespace App.Views
         }
     }
 
-    /// <summary>The stadium whose details tab follows the stadium's own: the nearby stadium.</summary>
+    /// <summary>The stadium's stands: only a stadium that has them gets the stands tab, tagged with their context.</summary>
     internal sealed class InstanceHolder1143
     {
-        internal static Stadium Get(Stadium a0)
+        internal static StadiumDetails Get(Stadium a0)
         {
-            return a0.NearbyStadium;
+            return a0.Details;
         }
     }
 }

@@ -3,10 +3,10 @@ using Norvatec.Framework.GameObjects;
 
 namespace App.Views
 {
-    /// <summary>The stadium's owner: only a stadium whose owner is set gets the upgrade tab, tagged with the owner's context.</summary>
+    /// <summary>The stadium's upgrade schedule: only a stadium that has one gets the upgrade tab, tagged with its context.</summary>
     internal sealed class SlotHolder50
     {
-        internal static Club Get(Stadium stadium) { return stadium.Owner; }
+        internal static StadiumUpgradeSchedule Get(Stadium stadium) { return stadium.UpgradeSchedule; }
     }
 
     internal sealed class SlotHolder56

@@ -45,7 +45,7 @@ namespace App.Views
 
     internal sealed class StaticHolder1062
     {
-        internal static IndexedCollection<KitAndColours> Invoke(Club club) { return club.Kits; }
+        internal static IndexedCollection<KitAndColours> Invoke(AbstractClub club) { return club.Kits; }
     }
 
     internal sealed class StaticHolder117

@@ -14,6 +14,9 @@ namespace Norvatec.Framework.GameObjects
 
         public ObservableList<Team> Teams { get; set; } = new ObservableList<Team>();
 
+        /// <summary>The side's kits and their colours.</summary>
+        public IndexedCollection<KitAndColours> Kits { get; set; } = new IndexedCollection<KitAndColours>();
+
         /// <summary>
         /// The stored value of an option as a boxed int: 1 when set, 0 when cleared or never set.
         /// </summary>

@@ -9,5 +9,14 @@ namespace Norvatec.Framework.GameObjects
         public Nation Nation { get; set; }
 
         public Nation Target { get; set; }
+
+        /// <summary>The share of the nation's moving players that go to the target.</summary>
+        public int Share { get; set; }
+
+        public int Send { get; set; }
+
+        public int Receive { get; set; }
+
+        public int Keep { get; set; }
     }
 }

@@ -15,6 +15,12 @@ namespace Norvatec.Framework.GameObjects
 
         public Stadium NearbyStadium { get; set; }
 
+        /// <summary>The stadium's stands, as the stands page edits them.</summary>
+        public StadiumDetails Details { get; set; }
+
+        /// <summary>The stadium's planned enlargement, when one is planned.</summary>
+        public StadiumUpgradeSchedule UpgradeSchedule { get; set; }
+
         public int Capacity { get; set; }
 
         public int CapacityLimit { get; set; }
