@@ -6,6 +6,14 @@ namespace App.Views
 {
     internal sealed partial class AffiliationPage
     {
+        /// <summary>Writes the club's affiliations into the game; they are objects of their own.</summary>
+        public override string Save()
+        {
+            foreach (Affiliation affiliation in currentClub.Affiliations)
+                GameObjectManager.WriteObject(affiliation);
+            return string.Empty;
+        }
+
         /// <summary>
         /// The list's menu: add an affiliation, remove the selected one.
         /// </summary>

@@ -1,11 +1,43 @@
 using System.Collections.Generic;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
 using Norvatec.Framework.GameObjects;
+using Norvatec.Framework.Managers;
 
 namespace App.Views
 {
     internal sealed partial class ClubPage
     {
+        /// <summary>
+        /// Shows the club at the address: its name, stadium and manager for editing, its nation, its
+        /// status choices, its teams (the first one selected) and whether it is a favourite.
+        /// </summary>
+        public override void Load(LoadContext ptr)
+        {
+            club = ptr.GetObject<Club>(GameContext);
+            LoadStatuses();
+            LoadTeams();
+            Bind(NameTextBox, "Name");
+            Bind(StadiumTextBox, "Stadium");
+            Bind(ManagerTextBox, "Manager");
+            CountryTextBox.Text = club.Nation == null ? string.Empty : club.Nation.Name;
+            FavoriteToggle.IsChecked = ManagerFactory.GetFavoritesManager().SaveGame.Favorites.Exists(item => item.ListType == FavoriteType.Club && item.Id == club.ID);
+        }
+
+        private void Bind(TextBox box, string path)
+        {
+            box.DataContext = club;
+            box.SetBinding(TextBox.TextProperty, new Binding(path));
+        }
+
+        /// <summary>The boxes' texts go into the club, which the main window then writes into the game.</summary>
+        public override string Save()
+        {
+            ApplyChanges(club);
+            return string.Empty;
+        }
+
         /// <summary>
         /// The team picked in the list becomes the page's team; its stadium shows on the stadium
         /// link.

@@ -20,6 +20,11 @@ namespace App.Views {
         public ContinentTransferView() {
             this.InitializeComponent();
         }
+
+        /// <summary>The preference the view shows.</summary>
+        internal ContinentTransferPreference Preference {
+            get { return this.displayedTransferPreferences; }
+        }
         
         /// <summary>
         /// edits a transfer preference object

@@ -16,7 +16,7 @@ namespace App.Views
         /// Current style and the colours the user picks; every redraw applies them to freshly
         /// loaded images.
         /// </summary>
-        private Club club;
+        private AbstractClub club;
         private KitTypes kitType;
         private byte style;
         private Color backgroundColour;
@@ -46,7 +46,8 @@ namespace App.Views
         {
             try
             {
-                club = TextureCache.Invoke(context, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this)));
+                // The page shows the kits of the nation's national side.
+                club = NationLookup.Invoke(context, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this))).NationalSide;
                 LoadComboBox();
 
                 bool hasKits;

@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using System.Windows.Media;
 using Norvatec.Framework.GameObjects;
 
 namespace App.Views
@@ -6,8 +7,8 @@ namespace App.Views
     internal sealed partial class KitColourWindow
     {
         /// <summary>
-        /// Makes the kit at that place of the list the one shown and edited; nothing is selected for
-        /// a place outside the list.
+        /// Makes the kit at that place of the list the one shown and edited, with its colours; nothing
+        /// is selected for a place outside the list.
         /// </summary>
         private void SelectKit(int index)
         {
@@ -17,6 +18,16 @@ namespace App.Views
                 return;
             }
             selectedKit = kits[index];
+            backgroundColour = selectedKit.Background.ToColor();
+            foregroundColour = selectedKit.Foreground.ToColor();
+            outlineColour = selectedKit.Trim.ToColor();
+            numberColour = selectedKit.Colour1.ToColor();
+            numberOutlineColour = selectedKit.Colour2.ToColor();
+            backgroundButton.Background = new SolidColorBrush(backgroundColour);
+            foregroundButton.Background = new SolidColorBrush(foregroundColour);
+            outlineButton.Background = new SolidColorBrush(outlineColour);
+            numberButton.Background = new SolidColorBrush(numberColour);
+            numberOutlineButton.Background = new SolidColorBrush(numberOutlineColour);
             if (itemTypeComboBox.SelectedIndex < 0 && itemTypeComboBox.Items.Count > 0)
                 itemTypeComboBox.SelectedIndex = 0;
             RedrawItems();
@@ -31,6 +42,23 @@ namespace App.Views
                 return;
             kitType = (KitTypes)itemTypeComboBox.SelectedValue;
             RedrawItems();
+        }
+
+        /// <summary>
+        /// Puts the picked colours into the selected kit and writes the kit into the game (the tab's
+        /// record is the nation, not the kit).
+        /// </summary>
+        public override string Save()
+        {
+            if (selectedKit == null)
+                return string.Empty;
+            selectedKit.Background = backgroundColour.ToHsv();
+            selectedKit.Foreground = foregroundColour.ToHsv();
+            selectedKit.Trim = outlineColour.ToHsv();
+            selectedKit.Colour1 = numberColour.ToHsv();
+            selectedKit.Colour2 = numberOutlineColour.ToHsv();
+            GameObjectManager.WriteObject(selectedKit);
+            return string.Empty;
         }
     }
 }

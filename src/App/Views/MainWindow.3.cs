@@ -107,6 +107,19 @@ namespace App.Views
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
 
+            // Beside the tax rules, the prize money of the nation's league; its page reads the league.
+            League league = ((GameContext2)GameContext).Leagues.Find(item => item.Nation == nation);
+            if (league != null)
+            {
+                PrizeMoneyPage prizeMoney = new PrizeMoneyPage();
+                Slot03.SetMenuItemTag(prizeMoney, league.Context);
+                tab = Slot104.CreateTabItem();
+                TunnelCache.SetHeader(tab, ResourceText.Get("PrizeMoney", "Prize money"));
+                SharedHolder130.SetContent(tab, prizeMoney);
+                Slot03.SetMenuItemTag(tab, league.Context);
+                SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            }
+
             NationTransferPage transfers = new NationTransferPage();
             Slot03.SetMenuItemTag(transfers, context);
             tab = Slot104.CreateTabItem();
@@ -139,6 +152,47 @@ namespace App.Views
             Holder03.SetIcon(nationTab, IconTabItem.IconCountry);
             Slot03.SetMenuItemTag(nationTab, nation);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), nationTab);
+        }
+
+        /// <summary>
+        /// Builds one top-level tab for a club, with a nested strip of its editor pages; every page
+        /// and tab carries the club's context, the outer tab the club itself.
+        /// </summary>
+        private void AddClubTabs(object state)
+        {
+            Club club = (Club)state;
+            LoadContext context = club.Context;
+
+            TabControl tabs = TabControlFactory.Create();
+            StyleSetter.SetStyle(tabs, tabStyle);
+            AddClubPage(tabs, new ClubPage(), ResourceText.Get("ClubDetails", "Details"), context);
+            AddClubPage(tabs, new ClubFinanceEditor(), ResourceText.Get("ClubFinances", "Finances"), context);
+            AddClubPage(tabs, new AffiliationPage(), ResourceText.Get("ClubAffiliations", "Affiliations"), context);
+            AddClubPage(tabs, new AffiliatedClubTransfersView(), ResourceText.Get("ClubAffiliatedTransfers", "Affiliated club transfers"), context);
+            AddClubPage(tabs, new FamiliarityWindow(), ResourceText.Get("ClubFamiliarity", "Tactic familiarity"), context);
+            AddClubPage(tabs, new AppearancesWindow(), ResourceText.Get("ClubAppearances", "Appearances"), context);
+            AddClubPage(tabs, new WageContributionPage(), ResourceText.Get("ClubWageContributions", "Wage contributions"), context);
+            AddClubPage(tabs, new SupportersProfilePage(), ResourceText.Get("ClubSupporters", "Supporters"), context);
+            // The work-permit rules are the nation's: that page gets the club's nation.
+            if (club.Nation != null)
+                AddClubPage(tabs, new WorkPermitRulesPage(), ResourceText.Get("ClubWorkPermitRules", "Work permit rules"), club.Nation.Context);
+
+            IconTabItem clubTab = new IconTabItem();
+            TunnelCache.SetHeader(clubTab, club.Name);
+            SharedHolder130.SetContent(clubTab, tabs);
+            Holder03.SetIcon(clubTab, IconTabItem.IconClub);
+            Slot03.SetMenuItemTag(clubTab, club);
+            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), clubTab);
+        }
+
+        private void AddClubPage(TabControl tabs, EditorControlBase page, string header, LoadContext context)
+        {
+            Slot03.SetMenuItemTag(page, context);
+            TabItem tab = Slot104.CreateTabItem();
+            TunnelCache.SetHeader(tab, header);
+            SharedHolder130.SetContent(tab, page);
+            Slot03.SetMenuItemTag(tab, context);
+            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
         }
 
         /// <summary>

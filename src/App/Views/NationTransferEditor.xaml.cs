@@ -20,6 +20,11 @@ namespace App.Views {
         public NationTransferView2() {
             this.InitializeComponent();
         }
+
+        /// <summary>The preference the view shows.</summary>
+        internal NationTransferPreference Preference {
+            get { return this.displayedTransferPreferences; }
+        }
         
         public void SetTransferPreference(NationTransferPreference preferences) {
             this.displayedTransferPreferences = preferences;

@@ -35,6 +35,11 @@ namespace App.Views {
             {
                 container.BindSelectedPreference();
             }
+            foreach (NationTransferView2 container in SourcePanel.Children)
+            {
+                container.BindSelectedPreference();
+            }
+            WritePreferences();
             return "";
         }
     }

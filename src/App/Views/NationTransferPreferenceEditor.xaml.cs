@@ -18,6 +18,12 @@ namespace App.Views
             InitializeComponent();
         }
 
+        /// <summary>The preference the view shows.</summary>
+        internal NationTransferPreference Preference
+        {
+            get { return GameObject; }
+        }
+
         /// <summary>
         /// Shows the specified nation transfer preference.
         /// </summary>

@@ -17,8 +17,9 @@ namespace App.Views
     internal sealed partial class StaffWindow
     {
         /// <summary>
-        /// The staff of the club the page was opened for; all staff of the game when the page is not
-        /// in its default mode or no club is at that address.
+        /// The staff of the club the page was opened for, or of the national teams of the nation it
+        /// was opened for; all staff of the game when the page is not in its default mode or neither
+        /// is at that address.
         /// </summary>
         private void LoadStaff()
         {
@@ -27,9 +28,12 @@ namespace App.Views
             if (game == null)
                 return;
             Club club = this.currentContext == null ? null : this.currentContext.GetObject<Club>(game);
+            Nation nation = this.currentContext == null ? null : this.currentContext.GetObject<Nation>(game);
             foreach (Staff staff in game.Staff)
             {
-                if (!this.isDefaultMode || club == null || staff.Club == club)
+                if (!this.isDefaultMode || (club == null && nation == null))
+                    this.staffList.Add(staff);
+                else if (club != null ? staff.Club == club : staff.NationalTeam != null && nation.Teams.Contains(staff.NationalTeam))
                     this.staffList.Add(staff);
             }
         }
@@ -190,14 +194,17 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Applies the change to the contract of each selected staff member who has one.
+        /// Applies the change to the contract of each selected staff member who has one, and writes
+        /// the staff member into the game.
         /// </summary>
         private void ChangeContracts(Action<Contract> change)
         {
             foreach (Staff staff in SelectedStaff())
             {
-                if (staff.Contract != null)
-                    change(staff.Contract);
+                if (staff.Contract == null)
+                    continue;
+                change(staff.Contract);
+                GameObjectManager.WriteObject(staff);
             }
             this.staffListView.Items.Refresh();
         }

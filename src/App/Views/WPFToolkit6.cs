@@ -173,6 +173,10 @@ namespace App.Views {
 
         public override string Save() {
             ReflectionHelpers.SaveState(ResourceBinaryReader.ReadInt32(19320), this);
+            // The grid edits the rules themselves, which the game keeps apart from the nation.
+            foreach (TaxRule rule in taxRules) {
+                GameObjectManager.WriteObject(rule);
+            }
             return ResourceText.GetString(ResourceStringReader.ReadString(74021));
         }
 

@@ -5,6 +5,15 @@ namespace App.Views
 {
     internal sealed partial class WorkPermitRulesPage
     {
+        /// <summary>Shows the work-permit rules of the nation at the address, the first one selected.</summary>
+        public override void Load(LoadContext ptr)
+        {
+            populateDecisionsAvailables();
+            SendDataToWindow(ptr);
+            if (listWorkPermits.Items.Count > 0)
+                listWorkPermits.SelectedIndex = 0;
+        }
+
         /// <summary>
         /// Shows the work-permit rules of the nation at the address: the nation already on the page
         /// when it is that one (so rules added or removed in memory stay), else the one read there.
