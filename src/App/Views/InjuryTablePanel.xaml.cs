@@ -25,7 +25,7 @@ namespace App.Views
             // ComboBox would show nothing.
             ComboBoxTypeInit();
             // Season and Club are plain assignments made once per Load, unlike the bound boxes
-            // below. Nothing in this class writes them back to Injury.
+            // below; Save reads them back.
             SeasonTextBox.Text = Convert.ToString((object)Injury.Season);
             ClubTextBox.Text = Injury.Club;
             // Each bound box keeps its own path and update trigger, so when an edit reaches Injury

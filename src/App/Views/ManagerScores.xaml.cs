@@ -83,11 +83,52 @@ namespace App.Views
         {
             this.OnSourceChanged(ptr, DataSource);
         }
+
+        /// <summary>
+        /// Shows the values of the weather's season whose number the page was given: the
+        /// temperatures and the chances of each weather.
+        /// </summary>
+        public override void OnSourceChanged(LoadContext context, object value)
+        {
+            originalSelectedWeather = context.GetObject<Weather>(GameContext.Instance);
+            originalSelectedSeason = originalSelectedWeather.Seasons.Find(season => season.Number == (int)value);
+            if (originalSelectedSeason == null)
+                return;
+            SeasonTextBox1.Text = originalSelectedSeason.MinTemperature.ToString();
+            SeasonTextBox2.Text = originalSelectedSeason.AverageTemperature.ToString();
+            SeasonTextBox3.Text = originalSelectedSeason.MaxTemperature.ToString();
+            WeatherTextBox1.Text = originalSelectedSeason.SunChance.ToString();
+            WeatherTextBox2.Text = originalSelectedSeason.CloudChance.ToString();
+            WeatherTextBox3.Text = originalSelectedSeason.RainChance.ToString();
+            WeatherTextBox4.Text = originalSelectedSeason.SnowChance.ToString();
+            WeatherTextBox5.Text = originalSelectedSeason.FogChance.ToString();
+        }
+
+        /// <summary>
+        /// Reads the boxes back into the season and writes it into the game (the tab's record is the
+        /// weather); a box that holds no number leaves its value as it was.
+        /// </summary>
+        private void SaveSeason()
+        {
+            if (originalSelectedSeason == null)
+                return;
+            int number;
+            if (int.TryParse(SeasonTextBox1.Text, out number)) originalSelectedSeason.MinTemperature = number;
+            if (int.TryParse(SeasonTextBox2.Text, out number)) originalSelectedSeason.AverageTemperature = number;
+            if (int.TryParse(SeasonTextBox3.Text, out number)) originalSelectedSeason.MaxTemperature = number;
+            if (int.TryParse(WeatherTextBox1.Text, out number)) originalSelectedSeason.SunChance = number;
+            if (int.TryParse(WeatherTextBox2.Text, out number)) originalSelectedSeason.CloudChance = number;
+            if (int.TryParse(WeatherTextBox3.Text, out number)) originalSelectedSeason.RainChance = number;
+            if (int.TryParse(WeatherTextBox4.Text, out number)) originalSelectedSeason.SnowChance = number;
+            if (int.TryParse(WeatherTextBox5.Text, out number)) originalSelectedSeason.FogChance = number;
+            GameObjectManager.WriteObject(originalSelectedSeason);
+        }
         public override string Save()
         {
             try
             {
                 ReflectionHelpers.Apply(ResourceBinaryReader.ReadInt32(30468), this);
+                SaveSeason();
                 return ResourceText.Translate(ResourceStringReader.ReadString(112386));
             } catch (Exception ex){
                 ErrorInfo log = ErrorLogger.GetLogger(ResourceStringReader.ReadString(6004));

@@ -226,7 +226,7 @@ namespace App.Views
                 return;
             }
             isContentLoaded = true;
-            var k = new Uri("/A;component/PlayerPrediction.xaml", UriKind.Relative);
+            var k = new Uri("/NORVATEC;component/playerprediction.xaml", UriKind.Relative);
             Application.LoadComponent(this, k);
         }
 

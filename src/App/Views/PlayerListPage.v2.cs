@@ -9,6 +9,24 @@ namespace App.Views
 {
     internal sealed partial class PlayerListPage
     {
+        /// <summary>
+        /// Shows the agent at the address: his names, nations, birth date, and the players he
+        /// represents.
+        /// </summary>
+        public override void Load(LoadContext ptr)
+        {
+            loadContext = ptr;
+            agent = ptr.GetObject<Norvatec.Framework.GameObjects.Agent>(GameContext.Instance);
+            LoadNations();
+            firstNameBox.Text = agent.FirstName;
+            lastNameBox.Text = agent.LastName;
+            commonNameBox.Text = agent.CommonName;
+            birthDateBox.Text = agent.DateOfBirth.ToShortDateString();
+            nationComboBox.SelectedItem = agent.Nation;
+            secondNationComboBox.SelectedItem = agent.SecondNation;
+            listPlayers.ItemsSource = agent.Players;
+        }
+
         private void btnChangeFirstName_Click(object sender, RoutedEventArgs e)
         {
             agent.FirstName = firstNameBox.Text;

@@ -5,6 +5,19 @@ namespace App.Views
 {
     internal sealed partial class RegionSettingsPage
     {
+        /// <summary>
+        /// The bound name box and the chosen nation go into the region, which the main window then
+        /// writes into the game.
+        /// </summary>
+        public override string Save()
+        {
+            ApplyChanges(this.region);
+            Nation nation = this.NationComboBox.SelectedItem as Nation;
+            if (nation != null)
+                this.region.Nation = nation;
+            return string.Empty;
+        }
+
         private void clkLbl_Language_Click(object sender, RoutedEventArgs e)
         {
             ObjectLinks.OpenTag(sender);
