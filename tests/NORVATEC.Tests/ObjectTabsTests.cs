@@ -1,0 +1,41 @@
+using System.Linq;
+using App.Views;
+using Norvatec.Framework.GameObjects;
+using Norvatec.Windows.Wpf.MiniNorvatec;
+using Xunit;
+
+namespace NORVATEC.Tests
+{
+    public class ObjectTabsTests
+    {
+        [Fact]
+        public void ANationsKitColourIsWrittenAsANumberAndReadAgain()
+        {
+            Nation nation = TestGame.Load().Nations.Single(n => n.Id == 1);
+            KitAndColours kit = nation.NationalSide.Kits[0];
+            Assert.Equal(255, kit.Background.SeatColourR);
+
+            kit.Background = HsvColor.FromComponents(200, 16, 46);
+            Assert.Equal(1, GameObjectManager.WriteObject(kit));
+
+            Nation again = ((GameContext2)new GameDataStore().Load(new LoadOptions())).Nations.Single(n => n.Id == 1);
+            HsvColor read = again.NationalSide.Kits[0].Background;
+            Assert.Equal(new byte[] { 200, 16, 46 }, new[] { read.SeatColourR, read.SeatColourG, read.SeatColourB });
+        }
+
+        [Fact]
+        public void AStadiumsStandsAndUpgradeTabsOpenOnItsOwnParts()
+        {
+            GameContext2 game = TestGame.Load();
+            Stadium withParts = game.Stadiums.Single(s => s.Id == 1);
+            Stadium without = game.Stadiums.Single(s => s.Id == 2);
+
+            Assert.Equal(2, InstanceHolder1143.Get(withParts).Stands.Count);
+            Assert.Equal(30000, SlotHolder50.Get(withParts).NewCapacity);
+            Assert.Same(withParts, SlotHolder50.Get(withParts).Stadium);
+            // The builder adds those tabs only for a stadium that has the parts.
+            Assert.False(BaseObjectEquality.AreEqual(InstanceHolder1143.Get(without), StateSlot100.Owner));
+            Assert.False(BaseObjectEquality.AreEqual(SlotHolder50.Get(without), StateSlot100.Owner));
+        }
+    }
+}
