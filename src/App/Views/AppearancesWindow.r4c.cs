@@ -6,6 +6,27 @@ namespace App.Views
     internal sealed partial class AppearancesWindow
     {
         /// <summary>
+        /// Reads the appearance kind and numbers back into the selected clause and writes it into the
+        /// game (the tab's record is the club).
+        /// </summary>
+        public override string Save()
+        {
+            int index = AffiliatedClubsList.SelectedIndex;
+            if (clauses == null || index < 0 || index >= clauses.Count)
+                return string.Empty;
+            PlayerClause clause = clauses[index];
+            if (AppTypeComboBox.SelectedValue is AppearenceType)
+                clause.AppearanceType = (AppearenceType)AppTypeComboBox.SelectedValue;
+            int number;
+            if (int.TryParse(AppearancesTextBox.Text, out number))
+                clause.Appearances = number;
+            if (int.TryParse(AppearanceCountTextBox.Text, out number))
+                clause.AppearanceCount = number;
+            GameObjectManager.WriteObject(clause);
+            return string.Empty;
+        }
+
+        /// <summary>
         /// Shows the clause at the index in the detail boxes: its club, competition and season (each
         /// group visible only when the clause names one), the appearance kind and the numbers.
         /// </summary>

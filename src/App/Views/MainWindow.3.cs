@@ -172,7 +172,9 @@ namespace App.Views
             AddClubPage(tabs, new FamiliarityWindow(), ResourceText.Get("ClubFamiliarity", "Tactic familiarity"), context);
             AddClubPage(tabs, new AppearancesWindow(), ResourceText.Get("ClubAppearances", "Appearances"), context);
             AddClubPage(tabs, new WageContributionPage(), ResourceText.Get("ClubWageContributions", "Wage contributions"), context);
-            AddClubPage(tabs, new SupportersProfilePage(), ResourceText.Get("ClubSupporters", "Supporters"), context);
+            // The supporters page edits the club's supporters profile, an object of its own.
+            if (club.SupportersProfile != null)
+                AddClubPage(tabs, new SupportersProfilePage(), ResourceText.Get("ClubSupporters", "Supporters"), club.SupportersProfile.Context);
             // The work-permit rules are the nation's: that page gets the club's nation.
             if (club.Nation != null)
                 AddClubPage(tabs, new WorkPermitRulesPage(), ResourceText.Get("ClubWorkPermitRules", "Work permit rules"), club.Nation.Context);

@@ -57,6 +57,8 @@ namespace App.Views {
             // The method to run is chosen by an id read from resources and is called with this
             // page as its argument.
             ReflectionHelpers.Invoke(ResourceBinaryReader.ReadInt32(23176), this);
+            // The boxes update the profile only on request; the main window then writes it.
+            ApplyChanges(this.dummyDataSource);
             return "";
         }
     }
