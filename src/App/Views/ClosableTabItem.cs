@@ -46,6 +46,17 @@ namespace App.Views
             get { return DesignerProperties.GetIsInDesignMode(this); }
         }
 
+        /// <summary>
+        /// The tab's template (its style in App2.xaml) holds the close button, named closeButton.
+        /// </summary>
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            Button closeButton = GetTemplateChild("closeButton") as Button;
+            if (closeButton != null)
+                closeButton.Click += closeButton_Click;
+        }
+
         private void closeButton_Click(object sender, RoutedEventArgs e)
         {
             // The tab is passed as the source so that handlers can tell which tab to close.

@@ -41,7 +41,7 @@ namespace App.Views
         /// </summary>
         internal string IconStyleName { get; set; }
 
-        /// <summary>The tab's icon, as a pack URI; the theme's template shows it.</summary>
+        /// <summary>The tab's icon, as a pack URI; the tab's template (App2.xaml) shows it.</summary>
         public static readonly DependencyProperty IconSrcProperty = DependencyProperty.Register("IconSrc", typeof(string), typeof(IconTabItem));
 
         internal string IconSrc

@@ -59,7 +59,7 @@ namespace App.Views
 
     internal sealed class Holder03
     {
-        internal static void SetIcon(IconTabItem tab, string icon) { tab.IconStyleName = icon; }
+        internal static void SetIcon(IconTabItem tab, string icon) { tab.Icon = icon; }
     }
 
     internal sealed class Holder1223
