@@ -20,8 +20,11 @@ namespace App.Views
 
         private void OnPanelMouseMove(object d, MouseEventArgs e)
         {
-            // Any mouse movement over the panel closes the popup.
-            FilterPopup.IsOpen = false;
+            // The panel holds the mouse capture while the popup is open, so it sees every move: a
+            // move off the panel closes the popup.
+            Point position = e.GetPosition(OptionsPanel);
+            if (position.X < 0 || position.Y < 0 || position.X > OptionsPanel.ActualWidth || position.Y > OptionsPanel.ActualHeight)
+                FilterPopup.IsOpen = false;
         }
     }
 }

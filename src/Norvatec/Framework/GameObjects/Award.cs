@@ -15,5 +15,10 @@ namespace Norvatec.Framework.GameObjects
         public Continent Continent { get; set; }
 
         public Competition Competition { get; set; }
+
+        public override string ToString()
+        {
+            return Name ?? string.Empty;
+        }
     }
 }

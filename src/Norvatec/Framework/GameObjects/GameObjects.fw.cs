@@ -37,6 +37,11 @@ namespace Norvatec.Framework.GameObjects
     public partial class Injury
     {
         public string Name { get; set; }
+
+        public override string ToString()
+        {
+            return Name ?? string.Empty;
+        }
     }
 
     public partial class League

@@ -22,6 +22,11 @@ namespace Norvatec.Framework.GameObjects
         public List<MediaScope> Scopes { get; set; } = new List<MediaScope>();
 
         public List<MediaStyle> Styles { get; set; } = new List<MediaStyle>();
+
+        public override string ToString()
+        {
+            return Name ?? string.Empty;
+        }
     }
 
     public enum MediaStyle

@@ -64,5 +64,11 @@ namespace Norvatec.Framework.GameObjects
         {
             return this.Id;
         }
+
+        /// <summary>The name shown, so lists and the status line name the person.</summary>
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }
