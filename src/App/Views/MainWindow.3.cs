@@ -172,6 +172,7 @@ namespace App.Views
             AddClubPage(tabs, new FamiliarityWindow(), ResourceText.Get("ClubFamiliarity", "Tactic familiarity"), context);
             AddClubPage(tabs, new AppearancesWindow(), ResourceText.Get("ClubAppearances", "Appearances"), context);
             AddClubPage(tabs, new WageContributionPage(), ResourceText.Get("ClubWageContributions", "Wage contributions"), context);
+            AddClubPlayersTab(tabs, club);
             // The supporters page edits the club's supporters profile, an object of its own.
             if (club.SupportersProfile != null)
                 AddClubPage(tabs, new SupportersProfilePage(), ResourceText.Get("ClubSupporters", "Supporters"), club.SupportersProfile.Context);
