@@ -9,9 +9,10 @@ namespace App.Views
             return a0.DataContext;
         }
 
+        /// <summary>The window that hosts the page (the main window, a HostView).</summary>
         internal static object GetHost(FrameworkElement a0)
         {
-            return a0.DataContext;
+            return Window.GetWindow(a0);
         }
 
         internal static object Invoke(FrameworkElement a0)

@@ -80,9 +80,17 @@ namespace App.Views
                 managingClub.ToTeam(dirsOldTeam);
 
                 if (BaseObjectEquality.AreEqual(coachesOldTeam, StateSlot100.Owner))
+                {
                     coachesOldTeam.ReplaceStaff(managingClub, coachToPromote);
+                    GameObjectManager.WriteObject(coachesOldTeam);
+                }
                 if (BaseObjectEquality.AreEqual(dirsOldTeam, StateSlot100.Owner))
+                {
                     dirsOldTeam.ReplaceStaff(coachToPromote, managingClub);
+                    GameObjectManager.WriteObject(dirsOldTeam);
+                }
+                // The loaded player (the tab's record) is written by the main window; the other one here.
+                GameObjectManager.WriteObject(coachToPromote);
 
                 hasChanged = true;
                 this.NameTextBox.Text = ResourceStringReader.ReadString(74245);
@@ -112,7 +120,7 @@ namespace App.Views
                 return;
             }
             isContentLoaded = true;
-            Uri resourceLocater = new Uri("/EditTool;component/Library/Basic/changecoaches.xaml", UriKind.Relative);
+            Uri resourceLocater = new Uri("/NORVATEC;component/library/basic/changecoaches.xaml", UriKind.Relative);
             Application.LoadComponent(this, resourceLocater);
         }
 

@@ -55,8 +55,6 @@ namespace App.Views
         /// </summary>
         private double MaxWidthAxisX;
 
-        public object Tag;
-
         private SolidColorBrush selectedBrush;
 
         /// <summary>

@@ -17,12 +17,12 @@ namespace App.Views
     }
 
     /// <summary>
-    /// Same test as BaseObjectEquality: true when the two objects are not the same object (with
-    /// StateSlot100.Owner, which stays null, it is the test "is set").
+    /// True when the two objects are the same object (with StateSlot100.Owner, which stays null,
+    /// it is the test "is not set"; BaseObjectEquality is the opposite test).
     /// </summary>
     internal sealed class BaseObjectEqualityChecker
     {
-        internal static bool AreEqual(object first, object second) { return first != second; }
+        internal static bool AreEqual(object first, object second) { return first == second; }
     }
 
     internal sealed class ClubTypeHandleProvider

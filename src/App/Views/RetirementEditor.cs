@@ -99,6 +99,8 @@ namespace App.Views
                 SharedInstanceHolder124.Invoke(retire,
                                                ResourceBinaryReader.ReadInt32(32492));
             }
+            // The retirement is an object of its own (the tab's record is the person).
+            Norvatec.Framework.GameObjects.GameObjectManager.WriteObject(retire);
 
             return
               ResourceText.Translate(ResourceStringReader.ReadString(115878));

@@ -51,7 +51,7 @@ namespace App.Views
 
     /// <summary>
     /// Shown when the player's Transfer is valid; its header key (6796) heads the transfers tab.
-    /// BonusClausePage edits one Transfer (status list, clauses, payments).
+    /// BonusClausePage edits the player's transfer and contract (status list, clauses, payments).
     /// </summary>
     internal sealed class TypeHandleHelper04
     {
@@ -67,10 +67,14 @@ namespace App.Views
         internal static RuntimeTypeHandle GetTypeHandle() { return typeof(PlayerTeamPanel).TypeHandle; }
     }
 
-    /// <summary>Shown when a future transfer of this player exists: the future-transfer editor.</summary>
+    /// <summary>
+    /// Shown when a future transfer of this player exists: the page of this player's transfer
+    /// (BonusClausePage, as the transfers tab). TransfersWindow, the list of every future transfer,
+    /// opens only from the main window behind its licence check.
+    /// </summary>
     internal sealed class C3455TypeHandleProvider
     {
-        internal static RuntimeTypeHandle GetC3455TypeHandle() { return typeof(TransfersWindow).TypeHandle; }
+        internal static RuntimeTypeHandle GetC3455TypeHandle() { return typeof(BonusClausePage).TypeHandle; }
     }
 
     /// <summary>Unconditional player-only tab: the remaining player-only page (see Cd8fc3TypeHandleProvider).</summary>

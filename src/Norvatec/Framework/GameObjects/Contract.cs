@@ -35,6 +35,9 @@ namespace Norvatec.Framework.GameObjects
         /// <summary>The contract's bonuses and clauses.</summary>
         public List<BonusAndClause> BonusesAndClauses { get; set; } = new List<BonusAndClause>();
 
+        /// <summary>The bonuses the contract pays for stages reached in competitions.</summary>
+        public List<ContractCompetitionBonus> CompetitionBonuses { get; set; } = new List<ContractCompetitionBonus>();
+
         /// <summary>The new contract being negotiated to renew this one; null when none is.</summary>
         public FutureContract RenewalNegotiation { get; set; }
 

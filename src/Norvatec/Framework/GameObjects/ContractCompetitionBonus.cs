@@ -10,6 +10,15 @@ namespace Norvatec.Framework.GameObjects
         public Stage Stage2 { get; set; }
 
         public CompetitionBonusType Type { get; set; }
+
+        /// <summary>What the bonus pays.</summary>
+        public CompetitionBonus CompetitionBonus { get; set; } = new CompetitionBonus();
+    }
+
+    /// <summary>The payment of a competition bonus.</summary>
+    public partial class CompetitionBonus
+    {
+        public int Money { get; set; }
     }
 
     /// <summary>Kinds of competition bonus.</summary>

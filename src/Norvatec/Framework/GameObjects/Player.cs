@@ -199,21 +199,23 @@ namespace Norvatec.Framework.GameObjects
             this.CurrentTeam = team;
         }
 
-        /// <summary>Marks the player as trained at his club (home grown).</summary>
+        /// <summary>Marks the player as trained at his club (home grown) and writes him into the game.</summary>
         public void MakeHomeGrown()
         {
             this.HomeGrownStatus = HomeGrownStatus.TrainedAtClub;
+            GameObjectManager.WriteObject(this);
         }
 
-        /// <summary>Marks the player as trained in his nation only.</summary>
+        /// <summary>Marks the player as trained in his nation only and writes him into the game.</summary>
         public void MakeCountryGrownOnly()
         {
             this.HomeGrownStatus = HomeGrownStatus.TrainedInNation;
+            GameObjectManager.WriteObject(this);
         }
 
         /// <summary>
-        /// Makes the player meet the UEFA home-grown requirement (trained in the nation at least);
-        /// returns whether anything changed.
+        /// Makes the player meet the UEFA home-grown requirement (trained in the nation at least)
+        /// and writes him into the game; returns whether anything changed.
         /// </summary>
         public bool MakeReqUEFA()
         {
@@ -222,13 +224,15 @@ namespace Norvatec.Framework.GameObjects
                 return false;
             }
             this.HomeGrownStatus = HomeGrownStatus.TrainedInNation;
+            GameObjectManager.WriteObject(this);
             return true;
         }
 
-        /// <summary>Takes back the player's retirement from international football.</summary>
+        /// <summary>Takes back the player's retirement from international football and writes him into the game.</summary>
         public void RemoveInternationalWithdrawal()
         {
             this.IsRetiredFromInternationalFootball = false;
+            GameObjectManager.WriteObject(this);
         }
 
         /// <summary>Goals scored over the career in games of the given kind.</summary>
