@@ -26,7 +26,8 @@ namespace App.Views
         private static SolidColorBrush RoleDutyKeyBorderColor = Application.Current.FindResource("RoleDutyKeyBorderColor") as SolidColorBrush;
         private static SolidColorBrush RoleDutyNormalBorderColor = Application.Current.FindResource("RoleDutyNormalBorderColor") as SolidColorBrush;
 
-        public Norvatec.Framework.GameObjects.Player CurrentPlayer;
+        /// <summary>The player the page shows; the page's bindings read and write him.</summary>
+        public Norvatec.Framework.GameObjects.Player CurrentPlayer { get; set; }
 
         Norvatec.Framework.GameObjects.City CurrentCity = null;
 
