@@ -1,0 +1,64 @@
+using System.Linq;
+using App.Views;
+using Norvatec.Framework.GameObjects;
+using Norvatec.Windows.Wpf.MiniNorvatec;
+using Xunit;
+
+namespace NORVATEC.Tests
+{
+    public class PlayerTabTests
+    {
+        private static Player Reread(int id)
+        {
+            return new GameDataStore().Load(new LoadOptions()).Players.Single(p => p.Id == id);
+        }
+
+        [Fact]
+        public void AContractsBonusesAndClausesAreEditedAndReadBack()
+        {
+            Player moving = TestGame.Load().Players.Single(p => p.Id == 8);
+            Contract contract = moving.Contract;
+            Assert.Equal(new[] { BonusAndClauseType.GoalBonus, BonusAndClauseType.MinimumFeeReleaseClause, BonusAndClauseType.OneYearExtensionAfterLeagueGames },
+                contract.BonusesAndClauses.Select(c => c.Type).ToArray());
+            ContractCompetitionBonus bonus = Assert.Single(contract.CompetitionBonuses);
+            Assert.Equal("Valdorian First Division", bonus.Competition.Name);
+
+            // As the contract page saves: the contract with its player, each clause and bonus on its own.
+            contract.TeamStatus = TeamStatus.Negotiate;
+            contract.PlayerWages.CurrencyWage = 12000m;
+            contract.BonusesAndClauses[1].Value = 5000000;
+            bonus.CompetitionBonus.Money = 30000;
+            GameObjectManager.WriteObject(contract.BonusesAndClauses[1]);
+            GameObjectManager.WriteObject(bonus);
+            GameObjectManager.WriteObject(moving);
+
+            Contract again = Reread(8).Contract;
+            Assert.Equal(TeamStatus.Negotiate, again.TeamStatus);
+            Assert.Equal(12000m, again.PlayerWages.CurrencyWage);
+            Assert.Equal(5000000, again.BonusesAndClauses[1].Value);
+            Assert.Equal(30000, again.CompetitionBonuses[0].CompetitionBonus.Money);
+        }
+
+        [Fact]
+        public void TheHomeGrownButtonsWriteThePlayerIntoTheGame()
+        {
+            Player player = TestGame.Load().Players.Single(p => p.Id == 2);
+
+            Assert.True(player.MakeReqUEFA());
+            Assert.Equal(HomeGrownStatus.TrainedInNation, Reread(2).HomeGrownStatus);
+            player.MakeHomeGrown();
+            Assert.False(player.MakeReqUEFA());
+            Assert.Equal(HomeGrownStatus.TrainedAtClub, Reread(2).HomeGrownStatus);
+        }
+
+        [Fact]
+        public void TheEqualityCheckAnswersWhetherBothAreTheSame()
+        {
+            object player = new object();
+
+            Assert.True(BaseObjectEqualityChecker.AreEqual(null, StateSlot100.Owner));
+            Assert.True(BaseObjectEqualityChecker.AreEqual(player, player));
+            Assert.False(BaseObjectEqualityChecker.AreEqual(player, StateSlot100.Owner));
+        }
+    }
+}
