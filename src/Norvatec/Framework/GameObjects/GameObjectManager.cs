@@ -78,6 +78,11 @@ namespace Norvatec.Framework.GameObjects
                     written++;
                 }
             }
+            // A copy's edits are the game's now: the loaded object at its address takes them too,
+            // so that writing the loaded object later does not put the old values back.
+            object loaded = context == null ? null : context.Find(address);
+            if (written > 0 && loaded != null && !ReferenceEquals(loaded, value))
+                Apply(game.Read(address.Address), loaded, context);
             return written;
         }
 
