@@ -19,11 +19,6 @@ namespace App.Views
         {
             player.ToTeam(team);
             GameObjectManager.WriteObject(player);
-            // The player may be a copy of the loaded one; the loaded one (the tab's record, written
-            // after the page saves) reads the move too, so that write keeps the new team.
-            object loaded = GameObjectManager.FindObjectByMemoryLocation(player.Pointer, null);
-            if (loaded != null && loaded != player)
-                GameObjectManager.ReadObject(loaded);
         }
     }
 }
