@@ -23,9 +23,13 @@ namespace App.Views
         internal static List<Club> Items;
     }
 
+    /// <summary>The new currency the currency editor starts on, until one is picked.</summary>
     internal sealed class CurrencyHolder
     {
-        internal static Norvatec.Framework.Managers.Currency Currency;
+        internal static Norvatec.Framework.Managers.Currency Currency
+        {
+            get { return new Norvatec.Framework.Managers.Currency(); }
+        }
     }
 
     internal sealed class DeltaHolder

@@ -46,8 +46,8 @@ namespace App.Views {
             this.DistanceUnitBox.Items.Clear();
             this.DistanceUnitBox.Items.Add(new System.Collections.Generic.KeyValuePair<Norvatec.Framework.Settings.EnumDistance, string>(Norvatec.Framework.Settings.EnumDistance.DayDistance, ResourceText.Localize("UI_Milliage_Day")));
             this.DistanceUnitBox.Items.Add(new System.Collections.Generic.KeyValuePair<Norvatec.Framework.Settings.EnumDistance, string>(Norvatec.Framework.Settings.EnumDistance.WeekDistance, ResourceText.Localize("UI_Milliage_Week")));
-            this.DistanceUnitBox.DisplayMemberPath = "Key";
-            this.DistanceUnitBox.SelectedValuePath = "Value";
+            this.DistanceUnitBox.DisplayMemberPath = "Value";
+            this.DistanceUnitBox.SelectedValuePath = "Key";
             // A value is selected only when the stored distance matches one of the two compared
             // values. Otherwise the box stays empty after the Clear above.
             if ((int)Assets.SeasonStart.Distance == ResourceBinaryReader.ReadInt32(41636))
@@ -62,8 +62,8 @@ namespace App.Views {
             this.WagesBox.Items.Add(new System.Collections.Generic.KeyValuePair<Norvatec.Framework.Settings.EnumWages, string>(Norvatec.Framework.Settings.EnumWages.Each, ResourceText.Localize("UI_Wages_Each", ResourceStringReader.ReadString(135654))));
             this.WagesBox.Items.Add(new System.Collections.Generic.KeyValuePair<Norvatec.Framework.Settings.EnumWages, string>(Norvatec.Framework.Settings.EnumWages.Hourly, ResourceText.Localize("UI_Wages_Hourly", ResourceStringReader.ReadString(135764))));
             this.WagesBox.Items.Add(new System.Collections.Generic.KeyValuePair<Norvatec.Framework.Settings.EnumWages, string>(Norvatec.Framework.Settings.EnumWages.Day, ResourceText.Localize("UI_Wages_Day", ResourceStringReader.ReadString(135874))));
-            this.WagesBox.DisplayMemberPath = "Key";
-            this.WagesBox.SelectedValuePath = "Value";
+            this.WagesBox.DisplayMemberPath = "Value";
+            this.WagesBox.SelectedValuePath = "Key";
             // Selects by the stored setting; if no item matches, nothing is selected.
             this.WagesBox.SelectedValue = Assets.SeasonStart.Wages;
         }
@@ -393,6 +393,13 @@ namespace App.Views {
 
         public void SetStatus(string status)
         {
+            // Reached from the update check's worker: the update display is rebuilt on the UI
+            // thread, which enables the check button again, and the check's result is shown in it.
+            this.Dispatcher.BeginInvoke(new System.Action(() =>
+            {
+                this.RefreshUpdateStatus();
+                this.StatusBox.Text = status;
+            }));
         }
 
         private void DoCheckForUpdates(object sender, System.ComponentModel.DoWorkEventArgs e)

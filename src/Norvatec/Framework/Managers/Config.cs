@@ -65,6 +65,13 @@ namespace Norvatec.Framework.Managers
         public EnumDistance Distance { get; set; }
         public EnumWages Wages { get; set; }
 
+        // Display and working choices of the settings window.
+        public bool ShowHints { get; set; }
+        public bool ShowTips { get; set; }
+        public bool ShowGrid { get; set; }
+        public bool AutoSave { get; set; }
+        public bool UseCache { get; set; }
+
         /// <summary>The attached game's version; not stored.</summary>
         [XmlIgnore]
         public int GameVersion
