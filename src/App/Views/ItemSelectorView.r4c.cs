@@ -51,6 +51,15 @@ namespace App.Views
             }
         }
 
+        /// <summary>The chosen columns, in the list's order, become the player lists' columns.</summary>
+        public override string Save()
+        {
+            Assets.SeasonStart.PlayerColumns = SelectedList.Items.OfType<ListBoxItem>()
+                .Select(item => item.Tag as string).Where(name => name != null).ToList();
+            Assets.SeasonStart.Save();
+            return "";
+        }
+
         /// <summary>
         /// Takes the selected entry off the list and offers it again in the tree (the reverse of AddItem).
         /// </summary>

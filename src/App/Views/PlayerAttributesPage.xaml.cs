@@ -270,7 +270,7 @@ namespace App.Views
 		public override string Save()
 		{
 			// The start and success status values come from NewScouting. Save always returns
-			// success once the write and the dirty flag are done; an exception propagates instead
+			// success once the write, the dirty flag and the file are done; an exception propagates instead
 			// of producing a status.
 			Util.Debug(NewScouting.STATUS_SAVE_START, this);
 
@@ -297,6 +297,8 @@ namespace App.Views
 			{
 				if (lockTaken) Monitor.Exit(listCopy);
 			}
+			// The templates are kept in the user folder, where the scout reads them at the next start.
+			Scout.SaveGeneralPositions();
 			return NewScouting.STATUS_SAVE_SUCCESS;
 		}
 	}

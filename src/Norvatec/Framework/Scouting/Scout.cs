@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml.Serialization;
 using Norvatec.Framework.GameObjects;
+using Norvatec.Framework.Managers;
 
 namespace Norvatec.Framework.Scouting
 {
@@ -36,6 +39,7 @@ namespace Norvatec.Framework.Scouting
     {
         private const double MaxAbility = 200.0;
         private const double MaxFamiliarity = 20.0;
+        private const string TemplatesFile = "PositionTemplates.xml";
 
         /// <summary>Which positions (as in Positions) each position name stands for.</summary>
         private static readonly Dictionary<string, Func<Positions, int>[]> positionsByName = BuildPositionTable();
@@ -45,20 +49,48 @@ namespace Norvatec.Framework.Scouting
         /// <summary>One entry per general position, in the enum's order; null until loaded.</summary>
         public static List<GeneralPosition> GeneralPositions { get; set; }
 
+        /// <summary>
+        /// Reads the templates the user saved (the templates file in the user folder), one per
+        /// general position in the enum's order; a position the file has no template for gets an
+        /// empty one.
+        /// </summary>
         public static void LoadGeneralPositions()
         {
             lock (basePositions)
             {
+                List<GeneralPosition> saved = ReadTemplates();
                 basePositions.Clear();
                 List<GeneralPosition> positions = new List<GeneralPosition>();
                 foreach (EnumPlayerGeneralPositions value in Enum.GetValues(typeof(EnumPlayerGeneralPositions)))
                 {
-                    GeneralPosition position = new GeneralPosition();
+                    GeneralPosition position = positions.Count < saved.Count && saved[positions.Count] != null ? saved[positions.Count] : new GeneralPosition();
                     basePositions.Add(position, value);
                     positions.Add(position);
                 }
                 GeneralPositions = positions;
             }
+        }
+
+        /// <summary>Writes the templates into the templates file in the user folder.</summary>
+        public static void SaveGeneralPositions()
+        {
+            List<GeneralPosition> positions = GeneralPositions;
+            if (positions == null)
+                return;
+            XmlSerializer serializer = new XmlSerializer(typeof(List<GeneralPosition>));
+            lock (positions)
+                using (StreamWriter writer = new StreamWriter(UserFolder.GetFile(TemplatesFile)))
+                    serializer.Serialize(writer, positions);
+        }
+
+        private static List<GeneralPosition> ReadTemplates()
+        {
+            string path = UserFolder.GetFile(TemplatesFile);
+            if (!File.Exists(path))
+                return new List<GeneralPosition>();
+            XmlSerializer serializer = new XmlSerializer(typeof(List<GeneralPosition>));
+            using (StreamReader reader = new StreamReader(path))
+                return (List<GeneralPosition>)serializer.Deserialize(reader);
         }
 
         public static void initPositions()
