@@ -173,10 +173,11 @@ namespace App.Views
             FolderBrowserDialog FolderBrowserDialog = new FolderBrowserDialog();
             DialogResult result = FolderBrowserDialog.ShowDialog();
 
-            // Cancel or closing the dialog changes nothing.
+            // Cancel or closing the dialog changes nothing; the folder is stored when the page is saved.
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                this.OnPropertyChanged(FolderBrowserDialog.SelectedPath);
+                BackupManager.Instance.Config.CustomSaveGamesPath = FolderBrowserDialog.SelectedPath;
+                this.OnPropertyChanged("CustomSaveGamePath");
             }
         }
     }

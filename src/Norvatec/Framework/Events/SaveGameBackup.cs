@@ -10,5 +10,11 @@ namespace Norvatec.Framework.Events
         public string SourcePath { get; set; }
         public string FilePath { get; set; }
         public string Changes { get; set; }
+
+        /// <summary>The backup's file name (the save's name and when the backup was made); not stored.</summary>
+        public string Name
+        {
+            get { return System.IO.Path.GetFileName(FilePath); }
+        }
     }
 }
