@@ -37,6 +37,12 @@ namespace App.Views
             ShowCurrentPage();
         }
 
+        /// <summary>A check's result goes to the status box, as an activation error does.</summary>
+        public void SetStatus(string status)
+        {
+            ShowError(status);
+        }
+
         /// <summary>
         /// Lets the user choose the licence file for the offline activation.
         /// </summary>

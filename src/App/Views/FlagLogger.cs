@@ -7,7 +7,8 @@ namespace App.Views
 
     /// <summary>
     /// Checks the update server for a newer version of the program, records the check in the
-    /// settings and, when asked to report, tells the user the result.
+    /// settings and, when asked to report, tells the result: a window that asked (IStatusHost) gets
+    /// it in every case, the start-up check (IStatusReporter) only when a newer version is out.
     /// </summary>
     internal static class FlagLogger
     {
@@ -32,13 +33,19 @@ namespace App.Views
                 Assets.SeasonStart.LastTimeChecked = DateTime.Now;
                 Assets.SeasonStart.LastCheckedVersion = latest;
                 Assets.SeasonStart.Save();
-                if (report && reporter != null)
-                {
-                    Version published;
-                    ErrorLogger.Show(latest == null || !Version.TryParse(latest, out published)
-                        ? "The update server gave no version."
-                        : published > current ? "Version " + published + " is available." : "This is the latest version.");
-                }
+                if (!report)
+                    return;
+                Version published = null;
+                bool known = latest != null && Version.TryParse(latest, out published);
+                bool newer = known && published > current;
+                string result = !known ? "The update server gave no version."
+                    : newer ? "Version " + published + " is available." : "This is the latest version.";
+                IStatusHost host = reporter as IStatusHost;
+                if (host != null)
+                    host.SetStatus(result);
+                IStatusReporter startup = reporter as IStatusReporter;
+                if (startup != null && newer)
+                    startup.ReportNewVersion(result);
             }
             finally
             {

@@ -178,6 +178,8 @@ namespace App.Views
                 StateSlot038.Initialize(LanguageSettings.Config); //get the shared app settings
                 configuration = ContextProvider.GetInstance();
                 activationDialog = new ActivationWindow(); //create a new activation dialog
+                // Shown once the window is up, while the licence is not active.
+                Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.ApplicationIdle, new Action(PromptActivation));
                 #endregion //end of app initialization
 
                 #region Wire bindings to UI elements

@@ -98,6 +98,7 @@ namespace App.Views {
 
         public void SetStatus(string text)
         {
+            this.Dispatcher.Invoke(new System.Action(() => this.StatusLabel.Content = text));
         }
         
         /// <summary>

@@ -30,11 +30,6 @@ namespace App.Views
         internal static Norvatec.Services.ServicePlayerStats Current;
     }
 
-    internal sealed class SlotHolder30
-    {
-        internal static IStatusReporter Current;
-    }
-
     internal sealed class SlotHolder39
     {
         internal static System.Collections.ObjectModel.ObservableCollection<EntryType> Current;
