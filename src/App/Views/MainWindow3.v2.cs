@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Norvatec.Framework.GameObjects;
 
 namespace App.Views
 {
@@ -12,6 +13,16 @@ namespace App.Views
             if (_applicationThread != null && _applicationThread.IsAlive)
                 _applicationThread.Interrupt();
             _applicationThread = null;
+        }
+
+        /// <summary>
+        /// Opens the card for the player and shows him (Player_Edit).
+        /// </summary>
+        internal void ShowCard(Player player)
+        {
+            selectedObj = player;
+            Player_Edit();
+            Show();
         }
     }
 }

@@ -268,8 +268,13 @@ namespace App.Views
             typeComboBox.SelectedIndex = ResourceBinaryReader.ReadInt32(14064);
         }
 
+        /// <summary>
+        /// Opens the mini player card for the current object when it is a player.
+        /// </summary>
         private void Button_Click(object sender, System.Windows.RoutedEventArgs e) {
-            
+            Norvatec.Framework.GameObjects.Player player = currentObject as Norvatec.Framework.GameObjects.Player;
+            if (player != null)
+                new MainWindow3().ShowCard(player);
         }
 
         /// <summary>
@@ -498,26 +503,11 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Writes the list as XML with XmlSerializer, which needs ItemPosition to be public with a
-        /// public parameterless constructor.
+        /// Writes the kind's layout file (LayoutFile.Write); a failure is shown and logged.
         /// </summary>
         private void SaveLayoutFile(string fileName, System.Collections.Generic.List<Norvatec.Windows.Wpf.MiniNorvatec.ItemPosition> positions) {
             try {
-                // The folder is created first because StreamWriter throws
-                // DirectoryNotFoundException when it is missing. CreateDirectory does nothing if
-                // it already exists.
-                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(InstanceHolder672.Invoke(SingletonHolder1352.Invoke()), ResourceStringReader.ReadString(42155)));
-
-                string path = System.IO.Path.Combine(InstanceHolder672.Invoke(SingletonHolder1352.Invoke()), ResourceStringReader.ReadString(42178));
-
-                System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(System.Collections.Generic.List<Norvatec.Windows.Wpf.MiniNorvatec.ItemPosition>));
-
-                // The final file name is formatted from the base path and fileName. An existing
-                // file is overwritten.
-                using (System.IO.TextWriter tw = new System.IO.StreamWriter(StaticHolder0802.FormatString(path, ResourceStringReader.ReadString(42199), fileName))) {
-                    serializer.Serialize(tw, positions);
-                    tw.Close();
-                }
+                Norvatec.Windows.Wpf.MiniNorvatec.LayoutFile.Write(fileName, positions);
             }
             catch (System.Exception ex) {
                 System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(SingletonHolder922.Invoke(ex));

@@ -1,9 +1,8 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Xml.Serialization;
+using Norvatec.Framework.GameObjects;
 using Norvatec.Windows.Wpf.MiniNorvatec;
 
 namespace App.Views
@@ -18,26 +17,6 @@ namespace App.Views
         {
             LoadLanguageFile();
             LocalizeButtons();
-        }
-
-        /// <summary>The file SaveLayoutFile writes the layout of a kind to.</summary>
-        private static string LayoutFilePath(string fileName)
-        {
-            string path = Path.Combine(InstanceHolder672.Invoke(SingletonHolder1352.Invoke()), ResourceStringReader.ReadString(42178));
-            return StaticHolder0802.FormatString(path, ResourceStringReader.ReadString(42199), fileName);
-        }
-
-        private static string LayoutFileName(AttributeObjectType objectType)
-        {
-            switch (objectType)
-            {
-                case AttributeObjectType.Player:
-                    return Players_FILENAME;
-                case AttributeObjectType.Club:
-                    return Clubs_FILENAME;
-                default:
-                    return Staff_FILENAME;
-            }
         }
 
         private Grid LayoutGrid(AttributeObjectType objectType)
@@ -71,19 +50,9 @@ namespace App.Views
         /// </summary>
         private void LoadLayout(AttributeObjectType objectType)
         {
-            string file = LayoutFilePath(LayoutFileName(objectType));
             List<ItemPosition> positions = LayoutPositions(objectType);
             positions.Clear();
-            if (File.Exists(file))
-            {
-                XmlSerializer serializer = new XmlSerializer(typeof(List<ItemPosition>));
-                using (TextReader reader = new StreamReader(file))
-                {
-                    List<ItemPosition> saved = serializer.Deserialize(reader) as List<ItemPosition>;
-                    if (saved != null)
-                        positions.AddRange(saved);
-                }
-            }
+            positions.AddRange(LayoutFile.Read(LayoutFile.FileName(objectType)));
             PlaceItems(objectType);
         }
 
@@ -103,7 +72,7 @@ namespace App.Views
                     AttributeInfo = item.Item
                 });
             }
-            SaveLayoutFile(LayoutFileName(objectType), positions);
+            SaveLayoutFile(LayoutFile.FileName(objectType), positions);
         }
 
         /// <summary>
@@ -120,12 +89,32 @@ namespace App.Views
         }
 
         /// <summary>
-        /// The game data is loaded (on the loader's thread): the status goes away on the window's
-        /// thread.
+        /// The game data is loaded (on the loader's thread): the object the game shows now becomes
+        /// the current one, and on the window's thread the status goes away and the grids show its
+        /// values.
         /// </summary>
         private void OnDataLoaded()
         {
+            BaseObject shown = dataStore.GetCurrentScreenObject() as BaseObject;
+            if (shown != null)
+                currentObject = shown;
             Dispatcher.BeginInvoke(new System.Windows.Threading.DispatcherOperationCallback(RestoreStatusVisibility), ObjectHolder01.Value);
+            Dispatcher.BeginInvoke(new VoidHandler(ShowValues));
+        }
+
+        /// <summary>
+        /// Each item of the grid of the current object's kind shows the object's value of its
+        /// attribute: a player's in the player grid, a staff member's in the coach grid, a club's
+        /// in the club grid.
+        /// </summary>
+        private void ShowValues()
+        {
+            BaseObject shown = currentObject;
+            Grid grid = shown is Player ? playerGrid : shown is Staff ? coachGrid : shown is Club ? clubGrid : null;
+            if (grid == null)
+                return;
+            foreach (userAttributeItem item in grid.Children.OfType<userAttributeItem>())
+                item.ShowValue(shown);
         }
 
         private void Button_Click_1(object sender, RoutedEventArgs e)

@@ -1,5 +1,8 @@
 using System;
+using System.Globalization;
+using System.Reflection;
 using App.Views;
+using Norvatec.Framework.GameObjects;
 
 namespace Norvatec.Windows.Wpf.MiniNorvatec
 {
@@ -67,6 +70,19 @@ namespace Norvatec.Windows.Wpf.MiniNorvatec
             {
                 this.destinationType = value;
             }
+        }
+
+        /// <summary>
+        /// The object's value of this attribute as text; a dotted name reaches into a nested part
+        /// (Attributes.Finishing). Empty when the object has no such attribute or no value.
+        /// </summary>
+        public string ValueOf(object source)
+        {
+            object owner = null;
+            PropertyInfo property = source == null ? null : GameObjectManager.PropertyAt(source, this.attributeName, out owner);
+            if (property == null || !property.CanRead)
+                return string.Empty;
+            return Convert.ToString(property.GetValue(owner), CultureInfo.CurrentCulture);
         }
 
         /// <summary>

@@ -16,5 +16,14 @@ namespace Norvatec.Windows.Wpf.MiniNorvatec
             this.valueTextBox.IsEnabled = picked;
             this.nameLabel.Content = picked ? this.typeCombo.SelectedItem.ToString() : string.Empty;
         }
+
+        /// <summary>
+        /// Shows the object's value of the item's attribute in the value box; empty while no
+        /// attribute is picked.
+        /// </summary>
+        internal void ShowValue(object source)
+        {
+            this.valueTextBox.Text = this.lvl_item_ == null ? string.Empty : this.lvl_item_.ValueOf(source);
+        }
     }
 }
