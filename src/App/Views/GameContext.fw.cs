@@ -59,6 +59,16 @@ namespace App.Views
             get { return ListOf<MediaSource>(); }
         }
 
+        public List<Language> Languages
+        {
+            get { return ListOf<Language>(); }
+        }
+
+        public List<LocalRegion> LocalRegions
+        {
+            get { return ListOf<LocalRegion>(); }
+        }
+
         /// <summary>The same list as <see cref="GameContext.Staff"/>.</summary>
         public List<Staff> StaffMembers
         {

@@ -271,6 +271,7 @@ namespace App.Views {
 			SearchBox = new global::System.Windows.Controls.TextBox();
 			SearchBox.PreviewLostKeyboardFocus += new global::System.Windows.Input.KeyboardFocusChangedEventHandler(txtSearch_PreviewLostKeyboardFocus);
 			SearchBox.PreviewGotKeyboardFocus += new global::System.Windows.Input.KeyboardFocusChangedEventHandler(txtSearch_PreviewGotKeyboardFocus);
+			SearchBox.TextChanged += new global::System.Windows.Controls.TextChangedEventHandler(txtSearch_TextChanged);
 			SearchPlaceholderLabel = new global::System.Windows.Controls.Label();
 			SearchPlaceholderLabel.IsHitTestVisible = false;
 			var searchField = new global::System.Windows.Controls.Grid();

@@ -5,7 +5,7 @@ using System.Windows;
 namespace App.Views
 {
     /// <summary>
-    /// The text search and the confirming button of the search window.
+    /// The text search, the Search button's state and the confirming button of the search window.
     /// </summary>
     internal sealed partial class SearchWindow
     {
@@ -24,6 +24,14 @@ namespace App.Views
                 this.ResultsList.Items.Add(entry.Value);
             }
             return results.Count;
+        }
+
+        /// <summary>
+        /// The Search button is usable once there is text to search for.
+        /// </summary>
+        private void txtSearch_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
+        {
+            this.SearchButton.IsEnabled = !string.IsNullOrEmpty(this.SearchBox.Text);
         }
 
         /// <summary>

@@ -38,6 +38,24 @@ namespace App.Views
                 case SearchScope2.Nations:
                     candidates = game.Nations;
                     break;
+                case SearchScope2.Cities:
+                    candidates = game.Cities;
+                    break;
+                case SearchScope2.Leagues:
+                    candidates = game.Leagues;
+                    break;
+                case SearchScope2.Weather:
+                    candidates = game.Weathers;
+                    break;
+                case SearchScope2.Stadiums:
+                    candidates = game.Stadiums;
+                    break;
+                case SearchScope2.Languages:
+                    candidates = game.Languages;
+                    break;
+                case SearchScope2.LocalRegions:
+                    candidates = game.LocalRegions;
+                    break;
                 default:
                     candidates = new BaseObject[0];
                     break;

@@ -8,5 +8,10 @@ namespace Norvatec.Framework.GameObjects
         public string Name { get; set; }
 
         public List<Season> Seasons { get; set; } = new List<Season>();
+
+        public override string ToString()
+        {
+            return Name ?? string.Empty;
+        }
     }
 }
