@@ -44,13 +44,11 @@ namespace App.Views
             // propagating to the caller.
             try {
                 var host = (GameContext2)ObjectAccessor.GetHost(this);
-                // A new Staff is created, and its knowledge list taken, only when no host staff
-                // already has this address; Init runs either way.
-                if (host.Staffs.Find(s => s.Address == _context) == null)
-                {
-                    _staff = Slot52.CreateStaff(_context, InstanceHolder1214.GetSource(SingletonHolder028.GetOwner(this)));
-                    _knowledges = _staff.Knowledges;
-                }
+                // The host's staff at this address, else the staff read at the address; its
+                // knowledge list is the one shown.
+                _staff = host.Staffs.Find(s => s.Address == _context)
+                         ?? Slot52.CreateStaff(_context, InstanceHolder1214.GetSource(SingletonHolder028.GetOwner(this)));
+                _knowledges = _staff.Knowledges;
                 this.Init();
             } catch (Exception ex) {
                 MessageBoxResult result = MessageBox.Show(ex.StackTrace);
@@ -58,7 +56,7 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Apply the changes of every editor in the grid
+        /// Apply the changes of every editor in the grid, and write each knowledge entry into the game
         /// </summary>
         public override string Save()
         {
@@ -66,6 +64,7 @@ namespace App.Views
             foreach (ObjectEditorView editor in AttributesGrid.Children)
             {
                 editor.ApplyChanges();
+                _knowledges.Save(editor.TargetObject);
             }
             return ResourceText.Localize(ResourceStringReader.ReadString(84975));
         }
@@ -82,6 +81,16 @@ namespace App.Views
             }
             LoadContext address = _knowledges.GetAddress(knowledge);
             InstanceHolder1062.Bind(this, _context);
+
+            // One editor per knowledge entry, in the list's order.
+            AttributesGrid.Children.Clear();
+            foreach (Knowledge entry in _knowledges)
+            {
+                ObjectEditorView editor = new ObjectEditorView();
+                editor.TargetObject = entry;
+                editor.LoadData();
+                AttributesGrid.Children.Add(editor);
+            }
         }
 
         public ICommand IncreaseAttributesCommand
