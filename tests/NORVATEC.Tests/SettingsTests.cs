@@ -43,6 +43,7 @@ namespace NORVATEC.Tests
             Scout.LoadGeneralPositions();
             Keeper().Goalkeeping.Handling = 18;
             Keeper().Physical.Strength = 12;
+            Keeper().Goalkeeping.AerialReach = 15;
 
             Scout.SaveGeneralPositions();
             Scout.GeneralPositions = null;
@@ -50,6 +51,7 @@ namespace NORVATEC.Tests
 
             Assert.Equal(18, Keeper().Goalkeeping.Handling);
             Assert.Equal(12, Keeper().Physical.Strength);
+            Assert.Equal(15, Keeper().Goalkeeping.AerialReach);
         }
 
         private static GeneralPosition Keeper()

@@ -15,12 +15,22 @@ namespace Norvatec.Framework.GameObjects
 
         public int Adaptability { get; set; }
 
+        public int Ambition { get; set; }
+
+        public int Consistency { get; set; }
+
         public int Controversy { get; set; }
 
         public int Determination { get; set; }
 
+        public int Dirtiness { get; set; }
+
         public int ImportantMatches { get; set; }
 
+        public int InjuryProneness { get; set; }
+
         public int Level { get; set; }
+
+        public int Versatility { get; set; }
     }
 }

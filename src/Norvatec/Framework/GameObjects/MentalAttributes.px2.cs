@@ -13,5 +13,19 @@ namespace Norvatec.Framework.GameObjects
         public int Concentration { get; set; }
 
         public int Decisions { get; set; }
+
+        public int Flair { get; set; }
+
+        public int Leadership { get; set; }
+
+        public int OffTheBall { get; set; }
+
+        public int Positioning { get; set; }
+
+        public int Teamwork { get; set; }
+
+        public int Vision { get; set; }
+
+        public int WorkRate { get; set; }
     }
 }

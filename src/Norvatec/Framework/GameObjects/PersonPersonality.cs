@@ -15,7 +15,11 @@ namespace Norvatec.Framework.GameObjects
 
         public int Professional { get; set; }
 
+        public int Professionalism { get; set; }
+
         public int Sportmanship { get; set; }
+
+        public int Sportsmanship { get; set; }
 
         public int Temperament { get; set; }
     }
