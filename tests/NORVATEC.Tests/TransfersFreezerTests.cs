@@ -33,14 +33,17 @@ namespace NORVATEC.Tests
             Player old = info.Player;
             Player next = game.Players.Single(p => p.Id == 9);
 
-            // As the transfers page changes fee, buyer, the new contract and the player.
+            // As the transfers page changes fee, buyer, the new contract and its bonuses, and the player.
             info.TransferFee = 900000;
             info.ToTeam = game.Teams.Single(t => t.Id == 1);
             old.FutureContract.Wage = 12000;
+            old.FutureContract.SignOnFee = 70000;
+            BonusAndClause goals = old.FutureContract.BonusesAndClauses.Single(c => c.Type == BonusAndClauseType.GoalBonus);
+            goals.Value = 4000;
             old.Transfer.Info = null;
             next.Transfer.Info = info;
             info.Player = next;
-            foreach (object changed in new object[] { info, old, next })
+            foreach (object changed in new object[] { info, goals, old, next })
                 GameObjectManager.WriteObject(changed);
 
             GameContext2 again = (GameContext2)new GameDataStore().Load(new LoadOptions());
@@ -52,6 +55,8 @@ namespace NORVATEC.Tests
             Player oldAgain = again.Players.Single(p => p.Id == 8);
             Assert.Null(oldAgain.Transfer.Info);
             Assert.Equal(12000, oldAgain.FutureContract.Wage);
+            Assert.Equal(70000, oldAgain.FutureContract.SignOnFee);
+            Assert.Equal(4000, oldAgain.FutureContract.BonusesAndClauses.Single(c => c.Type == BonusAndClauseType.GoalBonus).Value);
         }
 
         [Fact]

@@ -28,8 +28,8 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Takes the boxes of the selected transfer into it and its player's new contract, writes
-        /// every changed object into the game, and lists the transfers again.
+        /// Takes the boxes of the selected transfer into it, its clauses and its player's new
+        /// contract, writes every changed object into the game, and lists the transfers again.
         /// </summary>
         public override string Save()
         {
@@ -51,6 +51,7 @@ namespace App.Views
                 info.TransferFee = value;
                 Edited(info);
             }
+            TakeClauses(TransferClauseBoxes(), info.Clauses);
             FutureContract contract = info.Player.FutureContract;
             if (contract == null)
                 return;
@@ -60,7 +61,65 @@ namespace App.Views
                 contract.ClauseAmount = value;
             if (int.TryParse(contractYearsBox.Text, out value) && value != ContractYears(contract))
                 contract.EndDate = contract.EndDate.AddYears(value - ContractYears(contract));
+            if (int.TryParse(contractSignOnBox.Text, out value))
+                contract.SignOnFee = value;
+            if (int.TryParse(contractLoyaltyBox.Text, out value))
+                contract.LoyaltyBonus = value;
+            TakeClauses(ContractClauseBoxes(), contract.BonusesAndClauses);
             Edited(info.Player);
+        }
+
+        /// <summary>The boxes of the transfer's clauses, each with the type of clause it shows.</summary>
+        private KeyValuePair<TextBox, BonusAndClauseType>[] TransferClauseBoxes()
+        {
+            return new[]
+            {
+                new KeyValuePair<TextBox, BonusAndClauseType>(clauseSellOnBox, BonusAndClauseType.SellOnFee),
+                new KeyValuePair<TextBox, BonusAndClauseType>(clauseBonusBox, BonusAndClauseType.AppearanceFee)
+            };
+        }
+
+        /// <summary>The boxes of the new contract's bonuses and clauses, each with the type it shows.</summary>
+        private KeyValuePair<TextBox, BonusAndClauseType>[] ContractClauseBoxes()
+        {
+            return new[]
+            {
+                new KeyValuePair<TextBox, BonusAndClauseType>(contractAppearanceBox, BonusAndClauseType.AppearanceFee),
+                new KeyValuePair<TextBox, BonusAndClauseType>(contractGoalBox, BonusAndClauseType.GoalBonus),
+                new KeyValuePair<TextBox, BonusAndClauseType>(contractBonusBox, BonusAndClauseType.CleanSheetBonus),
+                new KeyValuePair<TextBox, BonusAndClauseType>(contractReleaseBox, BonusAndClauseType.MinimumFeeReleaseClause),
+                new KeyValuePair<TextBox, BonusAndClauseType>(contractMinimumBox, BonusAndClauseType.RelegationWageDrop),
+                new KeyValuePair<TextBox, BonusAndClauseType>(contractMaximumBox, BonusAndClauseType.PromotionWageRise)
+            };
+        }
+
+        /// <summary>
+        /// Shows the amount of each box's bonus or clause. A box whose bonus or clause the game does
+        /// not hold stays empty and closed: no object of the game can be added from here.
+        /// </summary>
+        private static void ShowClauses(KeyValuePair<TextBox, BonusAndClauseType>[] boxes, List<BonusAndClause> items)
+        {
+            foreach (KeyValuePair<TextBox, BonusAndClauseType> box in boxes)
+            {
+                BonusAndClause item = items == null ? null : items.FirstOrDefault(b => b.Type == box.Value);
+                box.Key.Text = item == null ? string.Empty : item.Value.ToString();
+                box.Key.IsEnabled = item != null;
+            }
+        }
+
+        /// <summary>Takes each box's amount into its bonus or clause, which is written on Save.</summary>
+        private void TakeClauses(KeyValuePair<TextBox, BonusAndClauseType>[] boxes, List<BonusAndClause> items)
+        {
+            foreach (KeyValuePair<TextBox, BonusAndClauseType> box in boxes)
+            {
+                BonusAndClause item = items.FirstOrDefault(b => b.Type == box.Value);
+                int value;
+                if (item != null && int.TryParse(box.Key.Text, out value) && value != item.Value)
+                {
+                    item.Value = value;
+                    Edited(item);
+                }
+            }
         }
 
         private static int ContractYears(FutureContract contract)
@@ -94,8 +153,9 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Shows the selected transfer's player, buyer and fee, and the new contract's clause,
-        /// wage and years, in the detail panel; empty when none is selected.
+        /// Shows the selected transfer's player, buyer, fee and clauses, and the new contract's
+        /// clause, wage, years, fees, bonuses and clauses, in the detail panel; empty when none is
+        /// selected.
         /// </summary>
         private void RefreshBuyers()
         {
@@ -110,6 +170,11 @@ namespace App.Views
             clauseFeeBox.Text = contract == null ? string.Empty : contract.ClauseAmount.ToString();
             contractWageBox.Text = contract == null ? string.Empty : contract.Wage.ToString();
             contractYearsBox.Text = contract == null ? string.Empty : ContractYears(contract).ToString();
+            contractSignOnBox.Text = contract == null ? string.Empty : contract.SignOnFee.ToString();
+            contractLoyaltyBox.Text = contract == null ? string.Empty : contract.LoyaltyBonus.ToString();
+            TransferInfo info = CurrentInfo();
+            ShowClauses(TransferClauseBoxes(), info == null ? null : info.Clauses);
+            ShowClauses(ContractClauseBoxes(), contract == null ? null : contract.BonusesAndClauses);
         }
 
         /// <summary>

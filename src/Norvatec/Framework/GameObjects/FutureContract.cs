@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Norvatec.Framework.GameObjects
 {
@@ -18,5 +19,12 @@ namespace Norvatec.Framework.GameObjects
         public int ClubTeam { get; set; }
 
         public int Period { get; set; }
+
+        public int SignOnFee { get; set; }
+
+        public int LoyaltyBonus { get; set; }
+
+        /// <summary>The new contract's bonuses and clauses.</summary>
+        public List<BonusAndClause> BonusesAndClauses { get; set; } = new List<BonusAndClause>();
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Norvatec.Framework.GameObjects
 {
@@ -37,6 +38,9 @@ namespace Norvatec.Framework.GameObjects
         public int Type { get; set; }
 
         public bool IsApprovedByRealClub { get; set; }
+
+        /// <summary>The transfer's clauses (a sell-on fee, a fee paid after appearances).</summary>
+        public List<BonusAndClause> Clauses { get; set; } = new List<BonusAndClause>();
     }
 
     /// <summary>The date on which a player's transfer takes place.</summary>
