@@ -74,8 +74,7 @@ namespace App.Views
         {
             return new[]
             {
-                new KeyValuePair<TextBox, BonusAndClauseType>(clauseSellOnBox, BonusAndClauseType.SellOnFee),
-                new KeyValuePair<TextBox, BonusAndClauseType>(clauseBonusBox, BonusAndClauseType.AppearanceFee)
+                new KeyValuePair<TextBox, BonusAndClauseType>(clauseSellOnBox, BonusAndClauseType.SellOnFee)
             };
         }
 
@@ -86,10 +85,7 @@ namespace App.Views
             {
                 new KeyValuePair<TextBox, BonusAndClauseType>(contractAppearanceBox, BonusAndClauseType.AppearanceFee),
                 new KeyValuePair<TextBox, BonusAndClauseType>(contractGoalBox, BonusAndClauseType.GoalBonus),
-                new KeyValuePair<TextBox, BonusAndClauseType>(contractBonusBox, BonusAndClauseType.CleanSheetBonus),
-                new KeyValuePair<TextBox, BonusAndClauseType>(contractReleaseBox, BonusAndClauseType.MinimumFeeReleaseClause),
-                new KeyValuePair<TextBox, BonusAndClauseType>(contractMinimumBox, BonusAndClauseType.RelegationWageDrop),
-                new KeyValuePair<TextBox, BonusAndClauseType>(contractMaximumBox, BonusAndClauseType.PromotionWageRise)
+                new KeyValuePair<TextBox, BonusAndClauseType>(contractReleaseBox, BonusAndClauseType.MinimumFeeReleaseClause)
             };
         }
 
