@@ -67,9 +67,27 @@ namespace App.Views
 
         #endregion Properties
 
-        #region Methods (2)
+        #region Methods (3)
 
-        // Public Methods (1) 
+        // Public Methods (2) 
+
+        /// <summary>
+        /// Shows the relations of the person at the address, one RelationEditorControl each.
+        /// </summary>
+        public override void Load(LoadContext ptr)
+        {
+            _context = ptr;
+            _relations = ptr.GetObject<Person>(GameContext.Instance).Relations;
+            AttributesGrid.Children.Clear();
+            foreach (Relation relation in _relations)
+            {
+                RelationEditorControl editor = new RelationEditorControl();
+                editor.Relation = relation;
+                AttributesGrid.Children.Add(editor);
+                editor.Refresh();
+            }
+            ApplyOwnerContext();
+        }
 
         public override string Save()
         {

@@ -31,6 +31,9 @@ namespace Norvatec.Framework.GameObjects
         /// <summary>The languages the person speaks.</summary>
         public ObservableList<LanguageSpoken> languagesSpoken { get; set; } = new ObservableList<LanguageSpoken>();
 
+        /// <summary>The person's relations with other people, which the relations page edits.</summary>
+        public ItemCollection2<Relation> Relations { get; set; } = new ItemCollection2<Relation>();
+
         /// <summary>The retirement the loaded game plans for this person; null when none.</summary>
         public Retire Retire
         {
