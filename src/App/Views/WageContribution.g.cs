@@ -32,6 +32,7 @@ namespace App.Views {
         public override string Save() {
             foreach (ContributionEditor editor in ContributionGrid.Children) {
                 editor.ApplyChanges();
+                GameObjectManager.WriteObject(editor.Contribution);
             }
             RefreshContributions();
             return StringLocalizer.Translate(ResourceStringReader.ReadString(73447));
