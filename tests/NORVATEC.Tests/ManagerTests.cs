@@ -99,17 +99,5 @@ namespace NORVATEC.Tests
             Assert.Equal("false", ContextProvider.Instance.Game.Read(0x2003)["IsInjured"]);
             Assert.Equal(string.Empty, ActionManager.ExecutePreset("No such preset"));
         }
-
-        [Fact]
-        public void ActivationIsRefused()
-        {
-            LicenseService licence = ContextProvider.GetLicenseService();
-
-            ActivationResult result = licence.Activate("AAAAA-BBBBB-CCCCC-DDDDD");
-
-            Assert.Equal(ActivationStatus.Refused, result.Status);
-            Assert.Equal(ActivationState.NotActivated, licence.GetActivationState());
-            Assert.ThrowsAny<InvalidOperationException>(() => licence.Deactivate());
-        }
     }
 }

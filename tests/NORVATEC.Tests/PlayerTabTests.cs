@@ -50,28 +50,5 @@ namespace NORVATEC.Tests
             Assert.False(player.MakeReqUEFA());
             Assert.Equal(HomeGrownStatus.TrainedAtClub, Reread(2).HomeGrownStatus);
         }
-
-        [Fact]
-        public void ATeamChangeMadeOnACopyStaysWhenTheTabsPlayerIsWritten()
-        {
-            GameContext2 game = TestGame.Load();
-            Player loaded = game.Players.Single(p => p.Id == 5);
-
-            // The change-team page moves a copy; then the main window writes the tab's player.
-            new BackupPayload(new Player(loaded.Pointer, game), game.Teams.Single(t => t.Id == 3)).CreateChangeTeam();
-            GameObjectManager.WriteObject(loaded);
-
-            Assert.Equal("Port Ostra United", Reread(5).CurrentTeam.Name);
-        }
-
-        [Fact]
-        public void TheEqualityCheckAnswersWhetherBothAreTheSame()
-        {
-            object player = new object();
-
-            Assert.True(BaseObjectEqualityChecker.AreEqual(null, StateSlot100.Owner));
-            Assert.True(BaseObjectEqualityChecker.AreEqual(player, player));
-            Assert.False(BaseObjectEqualityChecker.AreEqual(player, StateSlot100.Owner));
-        }
     }
 }

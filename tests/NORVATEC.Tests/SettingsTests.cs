@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -145,6 +146,8 @@ namespace NORVATEC.Tests
             Assert.Equal(ActivationStatus.Refused, byFile.Status);
             Assert.StartsWith("The licence server refused the request", byFile.Message);
             Assert.Equal(byFile.Message, byKey.Message);
+            Assert.Equal(ActivationState.NotActivated, service.GetActivationState());
+            Assert.ThrowsAny<InvalidOperationException>(() => service.Deactivate());
             Assert.False(FallbackHolder.Evaluate(true, true, null));
         }
     }
