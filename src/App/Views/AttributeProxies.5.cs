@@ -2,7 +2,7 @@ using Norvatec.Framework.GameObjects;
 
 namespace App.Views
 {
-    /// <summary>Stat slot 18, ApplyFitnessRating's reader (Staff.FitnessRating, the c_r2c model part).</summary>
+    /// <summary>Stat slot 18, ApplyFitnessRating's reader (Staff.FitnessRating).</summary>
     internal sealed class Holder0962
     {
         internal static byte Get(Staff a0)

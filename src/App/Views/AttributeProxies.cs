@@ -2,9 +2,9 @@ using Norvatec.Framework.GameObjects;
 
 namespace App.Views
 {
-    // Attribute readers and writers of the filter and editor passes (px1 list). Where the calling code names
+    // Attribute readers and writers of the filter and editor passes. Where the calling code names
     // no field, each numbered pass is mapped onto the fields of its group's class in declaration order, as
-    // the px2 part does: PlayerFilterWindow2 and CoachColorfulAttributeView number their passes per group;
+    // in AttributeProxies.2.cs: PlayerFilterWindow2 and CoachColorfulAttributeView number their passes per group;
     // the player mental passes as PlayerFilterWindow.ConditionContext lists their readers
     // (ApplyMentalAttribute1-3 are 1-3, UpdateMentalAttribute01-11 are 4-14); the staff mental passes as
     // PlayerFilterWindow2 runs them (ApplyStaffMentalAttributesOne-Three are 1-3, ApplyMentalAttribute1-4

@@ -10,7 +10,7 @@ namespace App.Views
 {
     // The player filter's contract rules (PlayerFilterWindow.Handlers, TeamStatusFilter). The three
     // coded tests (unassigned, on leave, on contract) read the contract's type; it could also be the
-    // squad status. The placement tests read the contract's State (Contract.r4b.cs).
+    // squad status. The placement tests read the contract's State (Contract.3.cs).
     internal sealed class LeagueRuleHolder
     {
         internal static int Invoke(Contract a0)
@@ -71,7 +71,7 @@ namespace App.Views
         }
     }
 
-    // The WonderKidsFinder entry (Proxies.r4b.alerts.cs holds the alert's own two). The message goes
+    // The WonderKidsFinder entry (Proxies.9.cs holds the alert's own two). The message goes
     // under "Title", the name the list views read it by (InstanceHolder813); the link is the alert's
     // event id.
     internal sealed class MessageWriter

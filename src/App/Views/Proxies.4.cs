@@ -32,7 +32,7 @@ namespace App.Views
         internal static List<Person> Call() { return new List<Person>(); }
     }
 
-    /// <summary>The club's clauses (Club.Clauses, added in Club.r3p0.cs).</summary>
+    /// <summary>The club's clauses (Club.Clauses, added in Club.4.cs).</summary>
     internal sealed class ClauseListFactory
     {
         internal static List<PlayerClause> Invoke(Club club) { return club.Clauses; }
@@ -73,8 +73,8 @@ namespace App.Views
         internal static PixelFormat Invoke() { return PixelFormats.Bgra32; }
     }
 
-    // NumberFormatInfo symbols of IsAllowedText (slots in its order; see NumberFormatSymbols.r2b.cs,
-    // StateSlots.r2c.cs, SingletonHolders.r2c.cs, Holders.r2c.cs for 1, 2, 5-8, 13). ValidateTextChars
+    // NumberFormatInfo symbols of IsAllowedText (slots in its order; see NumberFormatSymbols.cs,
+    // StateSlots.3.cs, SingletonHolders.cs, Holders.9.cs for 1, 2, 5-8, 13). ValidateTextChars
     // consults the mode for slot 4 and the negative sign alone: slot 4 is the positive sign. The
     // remaining slots 3, 9, 10, 11, 12 take the remaining symbols in alphabetical order, leaving out
     // the two infinity symbols: CurrencyDecimalSeparator, CurrencyGroupSeparator (slot 9,
@@ -105,7 +105,7 @@ namespace App.Views
         internal static CultureInfo Call() { return CultureInfo.CurrentCulture; }
     }
 
-    /// <summary>The staff member's role in the national side (Staff.NationalTeamRole, Staff.r3p0.cs).</summary>
+    /// <summary>The staff member's role in the national side (Staff.NationalTeamRole, Staff.5.cs).</summary>
     internal sealed class Holder014
     {
         internal static string Invoke(Staff staff) { return staff.NationalTeamRole; }
@@ -114,7 +114,7 @@ namespace App.Views
     }
 
     // The club team a staff member (or the gamer) works for: the club branch shows its club's name
-    // and opens that club. Staff.CurrentTeam is added in Staff.r3p0.cs, named as Player's.
+    // and opens that club. Staff.CurrentTeam is added in Staff.5.cs, named as Player's.
     internal sealed class ClubHolder
     {
         internal static Team Invoke(Gamer gamer) { return gamer.CurrentTeam; }

@@ -3,7 +3,7 @@ using Norvatec.Framework.GameObjects;
 namespace App.Views
 {
     // Staff stat passes of PlayerFilterWindow2 (CurrentClubMainView RecordStat01-12), mapped as the
-    // partner proxies map them (StaffSlots.r2c.cs, AttributeProxies.r2a.cs): the unnamed passes take
+    // partner proxies map them (StaffSlots.cs, AttributeProxies.4.cs): the unnamed passes take
     // Staff's remaining numeric fields in declaration order, RecordStat05 Attributes, 08/09 Arrivals,
     // 10 Consistency, 12 HitsTheBall. SetTrainingScore (InstanceHolder162) sets the field it names.
     internal sealed class InstanceHolder222

@@ -3,7 +3,7 @@ using System.Windows.Media;
 namespace App.Views
 {
     // ProgressHistoryWindow palette: its sixteen slots take distinct named Colors in slot order, the
-    // same list as ColorHolders.r2a.cs: Red, Blue, Green, Orange, Purple, Brown, Magenta, Teal, Gold,
+    // same list as ColorHolders.cs: Red, Blue, Green, Orange, Purple, Brown, Magenta, Teal, Gold,
     // Navy, Olive, Maroon, DeepPink, SteelBlue, YellowGreen, Gray (slots 3, 7, 13 and 16 here).
     internal sealed class LedgerHolder
     {

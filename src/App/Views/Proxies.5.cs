@@ -16,7 +16,7 @@ namespace App.Views
     }
 
     // The nation setup page: the nation's generated-players settings and their eight lists, read
-    // from NationGeneratedPlayers.PlayerOne..PlayerEight (added in NationGeneratedPlayers.r3p2.cs in
+    // from NationGeneratedPlayers.PlayerOne..PlayerEight (added in NationGeneratedPlayers.2.cs in
     // the order of the page's boxes, PlayerOneComboBox..PlayerEightComboBox).
     internal sealed class Slot75
     {

@@ -3,8 +3,8 @@ using Norvatec.Framework.GameObjects;
 namespace App.Views
 {
     // Attribute readers and writers of the filter and editor passes. Where the calling code names no
-    // field, each numbered pass is mapped onto the fields of its group's class in declaration order
-    // (the px2 model parts append the fields a group lacked): PlayerFilterWindow2 and
+    // field, each numbered pass is mapped onto the fields of its group's class in declaration order:
+    // PlayerFilterWindow2 and
     // CoachColorfulAttributeView number their passes per group; the player mental passes are numbered
     // as PlayerFilterWindow.ConditionContext lists their readers (ApplyMentalAttribute1-3 are 1-3,
     // UpdateMentalAttribute01-11 are 4-14); the staff mental passes as PlayerFilterWindow2 runs them

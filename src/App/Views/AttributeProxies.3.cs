@@ -4,8 +4,7 @@ namespace App.Views
 {
     // Attribute and position readers and writers of the filter and editor passes. Where the calling code
     // names no field, each numbered pass is mapped onto the fields of its group's class in declaration
-    // order, the same mapping as AttributeProxies.px2.cs (model parts .px2 append the fields a group
-    // lacked): PlayerFilterWindow2 and CoachColorfulAttributeView number their passes per group; player
+    // order, the same mapping as AttributeProxies.2.cs: PlayerFilterWindow2 and CoachColorfulAttributeView number their passes per group; player
     // mental ApplyMentalAttribute1-3 are 1-3 and UpdateMentalAttribute01-11 are 4-14; staff mental
     // ApplyStaffMentalAttributesOne-Three are 1-3 and ApplyMentalAttribute1-4 are 4-7. Named passes
     // (ApplyPassing, ApplyStamina, ApplyDribbling) use the field they name; position passes use the

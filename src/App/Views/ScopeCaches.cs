@@ -4,7 +4,7 @@ namespace App.Views
 {
     /// <summary>
     /// Writer of stat slot 2 (SetTransferValue; RecordStat01 for staff): the field its partner reader
-    /// HolderType083 reads, Person.TransferValue (added in Person.r2a.cs).
+    /// HolderType083 reads, Person.TransferValue (added in Person.4.cs).
     /// </summary>
     internal sealed class ScopeCache
     {

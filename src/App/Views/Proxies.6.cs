@@ -2,8 +2,7 @@ using Norvatec.Framework.GameObjects;
 
 namespace App.Views
 {
-    // Needs Transfer.Info (added by helper r3p1 in Transfer.r3p1.cs): the only member of Transfer,
-    // whose TransferFee FeeSelectorChain reads.
+    // Transfer.Info holds the fee that FeeSelectorChain reads.
     /// <summary>The transfer's details, whose fee the view model shows.</summary>
     internal sealed class WeatherHolder2
     {

@@ -3,8 +3,7 @@ using Norvatec.Framework.GameObjects;
 namespace App.Views
 {
     // The nation setup page's lists three, six and seven: NationGeneratedPlayers.PlayerThree,
-    // PlayerSix, PlayerSeven, the fields helper r3p2 added (NationGeneratedPlayers.r3p2.cs) for the
-    // eight lists in their order.
+    // PlayerSix, PlayerSeven, NationGeneratedPlayers' fields for the eight lists in their order.
     internal sealed class PlayerValueReader3
     {
         internal static byte Invoke(NationGeneratedPlayers a0)

@@ -75,7 +75,7 @@ namespace App.Views
         }
     }
 
-    // Slots 9 and 11 of the format-symbol family (see FormatHolder21 in Proxies.r3p0.cs).
+    // Slots 9 and 11 of the format-symbol family (see FormatHolder21 in Proxies.4.cs).
     internal sealed class InstanceHolder110
     {
         internal static string Invoke(NumberFormatInfo a0)

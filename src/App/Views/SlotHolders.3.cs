@@ -20,7 +20,7 @@ namespace App.Views
         internal static Color Invoke() { return Colors.Brown; }
     }
 
-    // CurrentClubMainView RecordStat05 (short): see the mapping note in StaffSlots.r2c.cs.
+    // CurrentClubMainView RecordStat05 (short): see the mapping note in StaffSlots.cs.
     internal sealed class SlotHolder92
     {
         internal static void Invoke(Staff staff, short value) { staff.Attributes = value; }

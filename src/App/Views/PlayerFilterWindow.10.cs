@@ -307,7 +307,7 @@ namespace App.Views
             // Command, Supply and the single roles pass (5-11); the four non-tactical passes (12-15);
             // the fourteen coach tactical passes (16-29); the seven staff mental passes (30-36); the
             // first three coaching passes (37-39), each with the reader that pass uses (the readers
-            // map their group's fields as AttributeProxies.px1/px2/px3.cs do). MatchesFilter01-15
+            // map their group's fields as the AttributeProxies files do). MatchesFilter01-15
             // already continue the same order with coaching passes 4-10 and the personality passes.
             internal bool StaffFilterRule01(Staff staff)
             {

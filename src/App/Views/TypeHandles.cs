@@ -2,9 +2,9 @@ using System;
 
 namespace App.Views
 {
-    // Page types of the person tabs: typeof(page).TypeHandle, as DESIGN.md "Hidden data" says. The
-    // builders are PopulateInfoTabs (player), OnStaffSelected (player who is also staff),
-    // BuildStaffTabs and BuildStaffSummaryTabs (staff). The header keys are hidden, so a page is
+    // Page types of the person tabs: typeof(page).TypeHandle. The builders are PopulateInfoTabs
+    // (player), OnStaffSelected (player who is also staff), BuildStaffTabs and BuildStaffSummaryTabs
+    // (staff). The header keys are hidden, so a page is
     // chosen from what the tab's object and condition need, from the same header key used by a
     // page or tab elsewhere, and from the neighbours; ActivateTab then creates it through its
     // public parameterless constructor and loads it with the tab's tag.
@@ -41,8 +41,8 @@ namespace App.Views
 
     /// <summary>
     /// Player-only tab shown when a member of the player is present: the injury history page
-    /// (player-only loader); a choice against PlayerManagerWindow, which takes the unconditional
-    /// player-only slot (HandlerTypeHandleProvider).
+    /// (player-only loader); PlayerManagerWindow takes the unconditional player-only slot
+    /// (HandlerTypeHandleProvider).
     /// </summary>
     internal sealed class Cd8fc3TypeHandleProvider
     {
@@ -84,8 +84,8 @@ namespace App.Views
     }
 
     /// <summary>
-    /// Both player builders: the position values page (its Load takes player-staff first). Order
-    /// against PlayerStaffPage (C0d7TypeHandleProvider) is a choice.
+    /// Both player builders: the position values page (its Load takes player-staff first), before
+    /// PlayerStaffPage (C0d7TypeHandleProvider).
     /// </summary>
     internal sealed class ServiceTypeHandles
     {
