@@ -37,29 +37,12 @@ namespace App.Views
 
         private void TextBoxColoured_LostFocus(object sender, RoutedEventArgs e)
         {
-            ColourByValue((TextBox)sender);
+            global::App.Views.AttributeBoxes.Colour((TextBox)sender);
         }
 
         private void TextBoxColoured_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            ColourByValue((TextBox)sender);
-        }
-
-        /// <summary>
-        /// Colours an attribute box by its value on the 1 to 20 scale: red up to 5, orange up to 10,
-        /// the normal colour up to 15, green above.
-        /// </summary>
-        private static void ColourByValue(TextBox box)
-        {
-            int value;
-            if (!int.TryParse(box.Text, out value) || (value > 10 && value <= 15))
-                box.ClearValue(Control.ForegroundProperty);
-            else if (value <= 5)
-                box.Foreground = Brushes.Red;
-            else if (value <= 10)
-                box.Foreground = Brushes.DarkOrange;
-            else
-                box.Foreground = Brushes.Green;
+            global::App.Views.AttributeBoxes.Colour((TextBox)sender);
         }
 
         /// <summary>

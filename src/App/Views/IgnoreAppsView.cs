@@ -59,20 +59,6 @@ namespace App.Views
             return text.ToString();
         }
 
-        private static IEnumerable<TreeViewItem> Leaves(ItemsControl parent)
-        {
-            foreach (TreeViewItem item in parent.Items.OfType<TreeViewItem>())
-            {
-                if (item.HasItems)
-                {
-                    foreach (TreeViewItem leaf in Leaves(item))
-                        yield return leaf;
-                }
-                else
-                    yield return item;
-            }
-        }
-
         /// <summary>
         /// Lists the saved applications as ignored and hides them in the tree.
         /// </summary>
@@ -83,7 +69,7 @@ namespace App.Views
                 return;
             foreach (string app in apps)
             {
-                TreeViewItem inTree = Leaves(tree).FirstOrDefault(item => string.Equals(item.Tag as string, app, StringComparison.OrdinalIgnoreCase));
+                TreeViewItem inTree = ReflectionHelpers.Leaves(tree).FirstOrDefault(item => string.Equals(item.Tag as string, app, StringComparison.OrdinalIgnoreCase));
                 if (inTree != null)
                     inTree.Visibility = Visibility.Collapsed;
                 selectedList.Items.Add(new ListBoxItem { Content = inTree != null ? inTree.Name : app, Tag = app });
@@ -112,10 +98,7 @@ namespace App.Views
         /// </summary>
         private void moveBackToTree(TreeView tree, ListBox selectedList, ListBoxItem item)
         {
-            TreeViewItem inTree = Leaves(tree).FirstOrDefault(leaf => Equals(leaf.Tag, item.Tag));
-            if (inTree != null)
-                inTree.Visibility = Visibility.Visible;
-            selectedList.Items.Remove(item);
+            ReflectionHelpers.ReturnToTree(selectedList, tree, item);
         }
     }
 }

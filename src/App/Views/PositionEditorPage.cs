@@ -36,20 +36,6 @@ namespace App.Views
             return list.Items.OfType<ListBoxItem>().Select(item => item.Tag as string).Where(id => id != null).ToList();
         }
 
-        private static IEnumerable<TreeViewItem> Leaves(ItemsControl parent)
-        {
-            foreach (TreeViewItem item in parent.Items.OfType<TreeViewItem>())
-            {
-                if (item.HasItems)
-                {
-                    foreach (TreeViewItem leaf in Leaves(item))
-                        yield return leaf;
-                }
-                else
-                    yield return item;
-            }
-        }
-
         /// <summary>
         /// Puts the stored filters of the position into the two lists and hides them in the tree.
         /// </summary>
@@ -67,7 +53,7 @@ namespace App.Views
                 return;
             foreach (string id in ids)
             {
-                TreeViewItem leaf = Leaves(AvailableTree).FirstOrDefault(l => string.Equals(l.Tag as string, id, StringComparison.Ordinal));
+                TreeViewItem leaf = ReflectionHelpers.Leaves(AvailableTree).FirstOrDefault(l => string.Equals(l.Tag as string, id, StringComparison.Ordinal));
                 if (leaf != null)
                     leaf.Visibility = Visibility.Collapsed;
                 list.Items.Add(new ListBoxItem { Content = leaf != null ? leaf.Header : id, Tag = id });
@@ -80,12 +66,7 @@ namespace App.Views
         private void RemoveItem(ListBox list, TreeView tree)
         {
             foreach (ListBoxItem item in list.SelectedItems.OfType<ListBoxItem>().ToList())
-            {
-                TreeViewItem leaf = Leaves(tree).FirstOrDefault(l => Equals(l.Tag, item.Tag));
-                if (leaf != null)
-                    leaf.Visibility = Visibility.Visible;
-                list.Items.Remove(item);
-            }
+                ReflectionHelpers.ReturnToTree(list, tree, item);
         }
 
         /// <summary>

@@ -314,6 +314,29 @@ namespace App.Views {
 
         #endregion
 
+        #region Tree pickers
+
+        /// <summary>The items at the ends of the tree's branches, in tree order.</summary>
+        internal static IEnumerable<TreeViewItem> Leaves(ItemsControl parent) {
+            foreach (TreeViewItem item in parent.Items.OfType<TreeViewItem>()) {
+                if (item.HasItems) {
+                    foreach (TreeViewItem leaf in Leaves(item))
+                        yield return leaf;
+                } else
+                    yield return item;
+            }
+        }
+
+        /// <summary>Takes the entry off the list and shows its leaf (the one with its Tag) in the tree again.</summary>
+        internal static void ReturnToTree(ListBox list, TreeView tree, ListBoxItem item) {
+            TreeViewItem leaf = Leaves(tree).FirstOrDefault(l => Equals(l.Tag, item.Tag));
+            if (leaf != null)
+                leaf.Visibility = Visibility.Visible;
+            list.Items.Remove(item);
+        }
+
+        #endregion
+
         #region Save records
 
         /// <summary>Writes to the log that page saves, with the key of its save.</summary>

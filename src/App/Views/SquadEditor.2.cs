@@ -74,32 +74,13 @@ namespace App.Views
             list.Tag = type.Name;
         }
 
-        private static IEnumerable<TreeViewItem> Leaves(ItemsControl parent)
-        {
-            foreach (TreeViewItem item in parent.Items.OfType<TreeViewItem>())
-            {
-                if (item.HasItems)
-                {
-                    foreach (TreeViewItem leaf in Leaves(item))
-                        yield return leaf;
-                }
-                else
-                    yield return item;
-            }
-        }
-
         /// <summary>
         /// Takes the selected entries off the list and shows them in the tree again.
         /// </summary>
         private void RemoveSelected(ListBox listBox, TreeView tree)
         {
             foreach (ListBoxItem item in listBox.SelectedItems.OfType<ListBoxItem>().ToList())
-            {
-                TreeViewItem leaf = Leaves(tree).FirstOrDefault(l => Equals(l.Tag, item.Tag));
-                if (leaf != null)
-                    leaf.Visibility = Visibility.Visible;
-                listBox.Items.Remove(item);
-            }
+                ReflectionHelpers.ReturnToTree(listBox, tree, item);
             UpdateLabels();
         }
 
