@@ -37,5 +37,18 @@ namespace NORVATEC.Tests
             Assert.False(BaseObjectEquality.AreEqual(InstanceHolder1143.Get(without), StateSlot100.Owner));
             Assert.False(BaseObjectEquality.AreEqual(SlotHolder50.Get(without), StateSlot100.Owner));
         }
+
+        [Fact]
+        public void AClubTeamsLinksLeadToItsLeagueWhoseTabPageReadsThePrizeMoney()
+        {
+            GameContext2 game = TestGame.Load();
+            TeamCompetitionInfo info = SharedInstanceHolder104.GetCompetitionInfo(game.Clubs.Single(c => c.Id == 1).Teams[0]);
+            League league = Slot46.GetLeague(info);
+
+            Assert.Equal("Korvenstad Athletic", InstanceHolder742.GetOpponent(info).Club.Name);
+            // The league tab is tagged with the league; its page reads the league at the tag's address.
+            Assert.Same(league, SharedSlot36.Invoke(game.AddressOf(league), game));
+            Assert.Equal(new[] { 2000000, 1000000 }, StateSlot033.Apply(league).Select(item => item.Amount));
+        }
     }
 }

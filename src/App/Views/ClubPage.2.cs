@@ -31,10 +31,15 @@ namespace App.Views
             box.SetBinding(TextBox.TextProperty, new Binding(path));
         }
 
-        /// <summary>The boxes' texts go into the club, which the main window then writes into the game.</summary>
+        /// <summary>
+        /// The boxes' texts go into the club, which the main window then writes into the game; the
+        /// club's teams (their picked stadiums) are written with it.
+        /// </summary>
         public override string Save()
         {
             ApplyChanges(club);
+            foreach (Team clubTeam in club.Teams)
+                GameObjectManager.WriteObject(clubTeam);
             return string.Empty;
         }
 

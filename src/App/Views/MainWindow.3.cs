@@ -188,6 +188,22 @@ namespace App.Views
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), clubTab);
         }
 
+        /// <summary>
+        /// One top-level tab for a league, tagged with the league, holding the page that reads a
+        /// league: its prize money.
+        /// </summary>
+        private void AddLeagueTab(object state)
+        {
+            League league = LeagueCaster.CastToLeague(state);
+
+            IconTabItem leagueTab = new IconTabItem();
+            TunnelCache.SetHeader(leagueTab, league.Name);
+            SharedHolder130.SetContent(leagueTab, new PrizeMoneyPage());
+            Holder03.SetIcon(leagueTab, IconTabItem.IconLeague);
+            Slot03.SetMenuItemTag(leagueTab, league);
+            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), leagueTab);
+        }
+
         private void AddClubPage(TabControl tabs, EditorControlBase page, string header, LoadContext context)
         {
             Slot03.SetMenuItemTag(page, context);
