@@ -24,6 +24,15 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void ThePlayerCardsFieldsAreReadFromTheGame()
+        {
+            Player player = TestGame.Load().Players.Single(p => p.Id == 1);
+
+            Assert.Equal(new object[] { "Fair, close-cropped", "Slight build", "3E9", "Quick-thinking forward", "Fit", 3 },
+                new object[] { player.Look, player.Appearance, player.Hexid, player.Description, player.Status, player.Level });
+        }
+
+        [Fact]
         public void EachKindsLayoutIsSavedToItsOwnFileAndLoadedAgain()
         {
             foreach (AttributeObjectType kind in new[] { AttributeObjectType.Player, AttributeObjectType.Coach, AttributeObjectType.Club })

@@ -117,6 +117,14 @@ namespace App.Views
                 item.ShowValue(shown);
         }
 
+        /// <summary>
+        /// An attribute was picked on an item of a grid: the items show the current object's values.
+        /// </summary>
+        private void attributeItem_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ShowValues();
+        }
+
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
             Close();

@@ -188,6 +188,7 @@ namespace App.Views
                 LoadLayout((Norvatec.Windows.Wpf.MiniNorvatec.AttributeObjectType)ResourceBinaryReader.ReadInt32(14024));
 
                 ResetGridVisibility();
+                ShowValues();
             }
             catch (System.Exception ex) {
                 System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(StateSlot123.Invoke(ex));
