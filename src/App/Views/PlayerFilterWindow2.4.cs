@@ -62,6 +62,8 @@ namespace App.Views
             if (players == null)
                 return;
             BindPlayerActions(ref players);
+            sbyte status = 0;
+            CheckPlayers(ref status, ref players);
             players.ForEach(player => GameObjectManager.WriteObject(player));
         }
 
@@ -73,7 +75,50 @@ namespace App.Views
             if (staff == null)
                 return;
             BindStaffActions(ref staff);
+            CheckStaff(staff);
             staff.ForEach(member => GameObjectManager.WriteObject(member));
+        }
+
+        /// <summary>
+        /// The staff details tab: as with the attribute boxes, a box left at zero and an
+        /// indeterminate check box change nothing.
+        /// </summary>
+        private void CheckStaff(List<Staff> targets)
+        {
+            ActionContext context = new ActionContext();
+            context.Page = this;
+            System.Action<NumericSpinner, System.Action<Staff>> apply = (box, setter) => {
+                context.Level = DualHolder135.Invoke(box);
+                context.Filter = InstanceHolder953.Invoke(box);
+                if (context.Level != 0)
+                    Holder29.Invoke(targets, setter);
+            };
+            apply(StaffRating, context.ApplyFilter);
+            apply(StaffStat1, context.RecordStat01);
+            apply(StaffStat2, context.RecordStat02);
+            apply(StaffStat3, context.RecordStat03);
+            apply(StaffStat4, context.RecordStat04);
+            apply(StaffStat5, context.RecordStat05);
+            apply(StaffStat6, context.RecordStat06);
+            apply(StaffStat7, context.RecordStat07);
+            apply(StaffStat8, context.RecordStat08);
+            apply(StaffStat9, context.RecordStat09);
+            apply(StaffStat10, context.RecordStat10);
+            apply(StaffStat11, context.RecordStat11);
+            apply(StaffStat12, context.RecordStat12);
+            apply(StaffStat13, context.ApplyCoachingRating);
+            apply(StaffStat14, context.ApplyScoutingRating);
+            apply(StaffSkill1, context.ApplyMedicalRating);
+            apply(StaffSkill2, context.ApplyFitnessRating);
+
+            if (StaffActiveCheck.IsChecked == true)
+                Holder29.Invoke(targets, StaffPlayerActions.StaffAction ?? (StaffPlayerActions.StaffAction = StaffPlayerActions.Instance.SetStaffRole));
+            if (StaffContractCheck.IsChecked.HasValue)
+            {
+                PlayerSexContext sex = new PlayerSexContext();
+                sex.Sex = StaffContractCheck.IsChecked.Value ? PersonSex.Female : PersonSex.Male;
+                Holder29.Invoke(targets, sex.SetSex);
+            }
         }
 
         /// <summary>
@@ -93,6 +138,17 @@ namespace App.Views
             ApplyClubValue(ClubStat8, SetSlider07);
             ApplyClubValue(ClubStat9, SetSlider08);
             ApplyClubValue(ClubStat10, SetSlider09);
+            // The first status entry is the blank one: it changes nothing.
+            if (ClubLeagueCombo.SelectedIndex > 0)
+            {
+                ClubStatusContext status = new ClubStatusContext();
+                status.StatusEntry = (KeyValuePair<ClubStatus, string>)ClubLeagueCombo.SelectedItem;
+                clubs.ForEach(status.SetClubStatus);
+            }
+            ClubNationContext nation = new ClubNationContext();
+            nation.Text = ClubKitCombo.SelectedItem as string;
+            if (!string.IsNullOrEmpty(nation.Text))
+                clubs.ForEach(nation.CheckClubName);
             clubs.ForEach(club => GameObjectManager.WriteObject(club));
         }
 
@@ -100,6 +156,17 @@ namespace App.Views
         {
             if (DualHolder135.Invoke(box) != 0)
                 clubs.ForEach(setter);
+        }
+
+        /// <summary>
+        /// The order list shows the clubs the club tab works on, each ticked. A box's text is
+        /// the club's name as an XML name, the element the query export writes for it.
+        /// </summary>
+        private void ListClubs()
+        {
+            ClubList.Items.Clear();
+            if (clubs != null)
+                clubs.ForEach(club => ClubList.Items.Add(new CheckBox { Content = XmlConvert.EncodeLocalName(club.ToString()), IsChecked = true }));
         }
 
         /// <summary>
@@ -117,7 +184,10 @@ namespace App.Views
             if (filter.FoundStaff != null)
                 staff = filter.FoundStaff;
             if (filter.FoundClubs != null)
+            {
                 clubs = filter.FoundClubs;
+                ListClubs();
+            }
             filter.FoundPlayers = null;
             filter.FoundStaff = null;
             filter.FoundClubs = null;

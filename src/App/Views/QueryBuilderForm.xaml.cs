@@ -80,6 +80,75 @@ namespace App.Views {
         }
         private void CheckPlayers(ref SByte status, ref List<Player> playerList)
         {
+            // The details tab: as with the attribute boxes, a box left at zero, an empty choice
+            // and an indeterminate check box change nothing.
+            List<Player> targets = playerList;
+            PlayerContractContext contract = new PlayerContractContext();
+            contract.Page = this;
+            Action<NumericSpinner, Action<Player>> apply = (box, setter) => {
+                contract.Skill = DualHolder135.Invoke(box);
+                contract.Mode = InstanceHolder953.Invoke(box);
+                if (contract.Skill != 0)
+                    PlayerDispatcher.Invoke(targets, setter);
+            };
+            apply(OverallStat, contract.SetTrainingScore);
+            apply(PaceStat, contract.SetTransferValue);
+            apply(ShootingStat, contract.SetAgeRating);
+            apply(PhysicalStat, contract.SetBonus);
+            apply(StaminaStat, contract.SetPotential);
+            apply(StrengthStat, contract.SetFormRating);
+            apply(MoraleStat, contract.SetMoraleRating);
+            apply(FitnessStat, contract.SetFitness);
+
+            // The number box: a player under contract takes it as the contract's squad number,
+            // any other player as his own number.
+            int number;
+            if (Int32.TryParse(NotesBox.Text, out number))
+            {
+                contract.Number = number;
+                Predicate<Player> hasContract = StaffPlayerActions.PlayerFilter ?? (StaffPlayerActions.PlayerFilter = StaffPlayerActions.Instance.IsPlayerEligible);
+                PlayerDispatcher.Invoke(targets.FindAll(hasContract), contract.SetNumberFromClub);
+                PlayerDispatcher.Invoke(targets.FindAll(player => !hasContract(player)), contract.SetNumber);
+            }
+
+            // The nation named in the nation list.
+            contract.Text = PositionCombo.SelectedItem as string;
+            if (!String.IsNullOrEmpty(contract.Text))
+            {
+                NationContext nation = new NationContext();
+                nation.Nation = ((GameContext2)DataContext).Nations.Find(contract.HasNationName);
+                PlayerDispatcher.Invoke(targets, nation.SetNation);
+            }
+
+            if (CaptainCheck.IsChecked == true)
+                PlayerDispatcher.Invoke(targets, StaffPlayerActions.PlayerAction ?? (StaffPlayerActions.PlayerAction = StaffPlayerActions.Instance.SetPlayerRole));
+            if (InjuredCheck.IsChecked.HasValue)
+            {
+                PlayerToggleContext toggle = new PlayerToggleContext();
+                toggle.Toggle = InjuredCheck;
+                PlayerDispatcher.Invoke(targets, toggle.ApplyToggleState);
+            }
+
+            // The position counts of the formation panel.
+            Action<sbyte, Action<Player>> position = (count, setter) => {
+                if (count != 0)
+                    PlayerDispatcher.Invoke(targets, setter);
+            };
+            position(Commands.FcCount, ApplyCommand01);
+            position(Commands.AmCount, ApplyCommand02);
+            position(Commands.AmlCount, ApplyCommand03);
+            position(Commands.AmrCount, ApplyCommand04);
+            position(Commands.McCount, ApplyCommand05);
+            position(Commands.MlCount, ApplyCommand06);
+            position(Commands.MrCount, ApplyCommand07);
+            position(Commands.DmcCount, ApplyCommand08);
+            position(Commands.WblCount, ApplyCommand09);
+            position(Commands.WbrCount, ApplyCommand10);
+            position(Commands.DcCount, ApplyCommand11);
+            position(Commands.DlCount, ApplyCommand12);
+            position(Commands.DrCount, ApplyCommand13);
+            position(Commands.SwCount, ApplyCommand14);
+            position(Commands.GkCount, ApplyCommand15);
         }
         private void button1_Click(object sender, RoutedEventArgs e)
         {
