@@ -64,7 +64,7 @@ namespace App.Views {
                 return;
             }
             isContentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/NorvatecReborn;component/relationshipsplayerfilter.xaml", System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri("/NORVATEC;component/relationshipsplayerfilter.xaml", System.UriKind.Relative);
             
             System.Windows.Application.LoadComponent(this, resourceLocater);
         }
