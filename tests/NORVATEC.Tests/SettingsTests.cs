@@ -38,6 +38,14 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void SettingsPutBackToTheirDefaultsCheckForANewerVersionAtStart()
+        {
+            Config settings = new Config { Check4NewerVersionOnStartup = false };
+            settings.Reset();
+            Assert.True(settings.Check4NewerVersionOnStartup);
+        }
+
+        [Fact]
         public void APositionTemplateSavedIsThereAfterARestart()
         {
             Assert.True(Directory.Exists(TestGame.Folder));

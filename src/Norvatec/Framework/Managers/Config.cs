@@ -88,7 +88,7 @@ namespace Norvatec.Framework.Managers
         public List<string> NationColumnOrder { get; set; } = new List<string>();
 
         // Update checks.
-        public bool Check4NewerVersionOnStartup { get; set; }
+        public bool Check4NewerVersionOnStartup { get; set; } = true;
         public DateTime LastTimeChecked { get; set; }
         public string LastCheckedVersion { get; set; }
 
