@@ -53,6 +53,7 @@ namespace NORVATEC.Tests
             Keeper().Goalkeeping.Handling = 18;
             Keeper().Physical.Strength = 12;
             Keeper().Goalkeeping.AerialReach = 15;
+            Forward().Technical.Finishing = 17;
 
             Scout.SaveGeneralPositions();
             Scout.GeneralPositions = null;
@@ -61,11 +62,17 @@ namespace NORVATEC.Tests
             Assert.Equal(18, Keeper().Goalkeeping.Handling);
             Assert.Equal(12, Keeper().Physical.Strength);
             Assert.Equal(15, Keeper().Goalkeeping.AerialReach);
+            Assert.Equal(17, Forward().Technical.Finishing);
         }
 
         private static GeneralPosition Keeper()
         {
             return Scout.GeneralPositions.Single(p => Scout.GetBasePositionFromGeneralPosition(p) == EnumPlayerGeneralPositions.Goalkeeper);
+        }
+
+        private static GeneralPosition Forward()
+        {
+            return Scout.GeneralPositions.Single(p => Scout.GetBasePositionFromGeneralPosition(p) == EnumPlayerGeneralPositions.Forward);
         }
 
         [Fact]

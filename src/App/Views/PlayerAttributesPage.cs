@@ -9,14 +9,13 @@ namespace App.Views
     internal sealed partial class PlayerAttributesPage
     {
         /// <summary>
-        /// Readies the page for the position being scouted: the goalkeeping groups show only for a
-        /// goalkeeper.
+        /// Readies the page for the position being scouted: the goalkeeping attributes
+        /// (GoalkeeperDetailsGroup) show only for a goalkeeper; GoalkeeperGroup holds the technical
+        /// attributes, which every position edits.
         /// </summary>
         private void InitPageScouting()
         {
-            Visibility goalkeeping = PlayerPosition == EnumPlayerGeneralPositions.Goalkeeper ? Visibility.Visible : Visibility.Collapsed;
-            GoalkeeperGroup.Visibility = goalkeeping;
-            GoalkeeperDetailsGroup.Visibility = goalkeeping;
+            GoalkeeperDetailsGroup.Visibility = PlayerPosition == EnumPlayerGeneralPositions.Goalkeeper ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void btnExport_Click(object sender, RoutedEventArgs e)
