@@ -50,6 +50,6 @@ namespace App.Views
 
     internal sealed class HolderType133
     {
-        internal static void Call(string fileName) { System.Diagnostics.Process.Start(fileName); }
+        internal static void Call(string text) { Clipboard.SetText(text); }
     }
 }
