@@ -9,8 +9,8 @@ using Norvatec.Windows.Wpf.MiniNorvatec;
 namespace App.Views
 {
     // The player filter's contract rules (PlayerFilterWindow.Handlers, TeamStatusFilter). The three
-    // coded tests (unassigned, on leave, on contract) read the contract's type; it could also be the
-    // squad status. The placement tests read the contract's State (Contract.3.cs).
+    // coded tests (unassigned, on leave, on contract) compare the contract's type with their codes.
+    // The placement tests read the contract's State (Contract.3.cs).
     internal sealed class LeagueRuleHolder
     {
         internal static int Invoke(Contract a0)
@@ -56,8 +56,8 @@ namespace App.Views
         }
     }
 
-    // Whether the person is at a club (the staff and player filters' test beside the contract flag);
-    // it could also be the free-agent test read the other way.
+    // Whether the person is at a club (the staff and player filters' test beside the contract flag):
+    // a staff member with a job at a club, a player with a club.
     internal sealed class StaffChecks
     {
         internal static bool Invoke(Staff a0)
@@ -219,8 +219,8 @@ namespace App.Views
     }
 
     /// <summary>
-    /// Lays out an item of the grid just shown (it was measured while hidden); it could also be
-    /// InvalidateVisual.
+    /// Lays out an item of the grid just shown: a collapsed grid's items are not measured, so their
+    /// size and place are brought up to date when the grid is made visible.
     /// </summary>
     internal sealed class SingletonHolder036
     {
@@ -240,8 +240,8 @@ namespace App.Views
     }
 
     // The update run (RunPrimaryAction): the message names the newest version the last check found,
-    // the open page is saved before the updater starts (it could also be Hide), and the window closes
-    // once it has started.
+    // the open page is saved to the game before the updater starts, and the window closes once it
+    // has started.
     internal sealed class SharedHolder16
     {
         internal static string Call()
@@ -266,8 +266,8 @@ namespace App.Views
         }
     }
 
-    // The data-update worker's first check: the window's game, as the full game context, and its
-    // database status (both casts; the status could also be the data store's).
+    // The data-update worker's first check: the window's game, as the full game context, and the
+    // database status of that game.
     internal sealed class SingletonHolder05
     {
         internal static GameContext2 Invoke(GameContext a0)
@@ -293,8 +293,8 @@ namespace App.Views
         }
     }
 
-    // The backup path (MainWindow.UpdateTitle): the window's game, its year (it could also be the
-    // attached game's version), and the culture's name as the folder.
+    // The backup path (MainWindow.UpdateTitle): the window's game, the year of its current date, and
+    // the culture's name as the folder.
     internal sealed class StateSlot093
     {
         internal static GameContext Call(MainWindow a0)
@@ -339,8 +339,8 @@ namespace App.Views
 
     /// <summary>
     /// The gate before a page's freeze action: false unless the host has a game ready; else the
-    /// host saves the open page to the game first. The nation and club update flags are taken as the
-    /// callers pass them; no code names a use for them (it could also be a licence gate).
+    /// host saves the open page to the game first. The nation and club update flags the callers pass
+    /// are not read.
     /// </summary>
     internal sealed class TradeHolder
     {
@@ -354,7 +354,7 @@ namespace App.Views
         }
     }
 
-    /// <summary>Whether a property type is generic (lists, nullables); it could also be IsArray or IsInterface.</summary>
+    /// <summary>Whether a property type is generic (lists, nullables); CollectProperties sorts properties by it when it filters types.</summary>
     internal sealed class TypeFlagCheck
     {
         internal static bool Invoke(Type a0)

@@ -20,8 +20,8 @@ namespace App.Views
         }
     }
 
-    // The agreement signed/pending/active tests compare one int of the agreement with stored codes:
-    // its id (Agreement has no other int; it could be a status code the model lacks).
+    // The agreement signed/pending/active tests compare the agreement's id with stored codes, so each
+    // test picks out one agreement.
     internal sealed class Holder79
     {
         internal static int Invoke(Agreement a0)
@@ -101,8 +101,8 @@ namespace App.Views
         }
     }
 
-    // The command-line flag applied to the main window and the shared tool windows on creation:
-    // Topmost (it could also be ShowInTaskbar).
+    // The command-line flag applied to the main window and to each tool window made from it: Topmost,
+    // so a topmost editor's tool windows open above it.
     internal sealed class HolderType015
     {
         internal static void Set(Window a0, bool a1)
@@ -116,8 +116,7 @@ namespace App.Views
         }
     }
 
-    // Set after the dialog has shown: FullOpen (the other bool options AllowFullOpen, AnyColor,
-    // ShowHelp fit as well).
+    // FullOpen of the colour dialog, set after the dialog has shown.
     internal sealed class InstanceHolder783
     {
         internal static void Invoke(System.Windows.Forms.ColorDialog a0, bool a1)
@@ -126,8 +125,8 @@ namespace App.Views
         }
     }
 
-    // The grid's attribute items: IsTabStop, so that Tab reaches the boxes inside the item, not the
-    // item itself (it could also be UseLayoutRounding or OverridesDefaultStyle).
+    // The grid's attribute items: IsTabStop, whether Tab stops on the item itself or only on the
+    // attribute combo and value box inside it.
     internal sealed class InstanceHolder1293
     {
         internal static void Invoke(userAttributeItem a0, bool a1)
@@ -136,7 +135,7 @@ namespace App.Views
         }
     }
 
-    /// <summary>The notification's date as short date text (it could be the long form).</summary>
+    /// <summary>The notification's date as short date text.</summary>
     internal sealed class InstanceHolder872
     {
         internal static string Invoke(ref DateTime a0)
@@ -173,7 +172,7 @@ namespace App.Views
     }
 
     // The owner's index among the children of its panel, the index BorderMatchFilter.MatchesBorder
-    // compares (it could be Grid.GetRow).
+    // compares.
     internal sealed class IndexHolder
     {
         internal static int Invoke(FrameworkElement a0)
@@ -293,8 +292,7 @@ namespace App.Views
 {
     // The licence gate in front of the editor's features: true only while the licence is active.
     // The two flags and the host are the activation prompt's choices and the window that asks, as
-    // CategoryType carries them; the check itself reads only the licence state (it could instead
-    // raise that prompt when the licence is not active).
+    // CategoryType carries them; the check itself reads only the licence state.
     internal sealed class FallbackHolder
     {
         internal static bool Evaluate(bool primary, bool secondary, IStatusHost host)

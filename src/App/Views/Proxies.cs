@@ -36,7 +36,7 @@ namespace App.Views
     }
 
     // A column's name is given only while the column is shown; CreateColumn then falls back to the
-    // property name (it could also be the text joined with the state).
+    // property name.
     internal sealed class Holder93
     {
         internal static string Invoke(string name, Visibility visibility) { return visibility == Visibility.Visible ? name : string.Empty; }
