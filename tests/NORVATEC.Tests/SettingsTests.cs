@@ -38,6 +38,14 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void SettingsPutBackToTheirDefaultsCheckForANewerVersionAtStart()
+        {
+            Config settings = new Config { Check4NewerVersionOnStartup = false };
+            settings.Reset();
+            Assert.True(settings.Check4NewerVersionOnStartup);
+        }
+
+        [Fact]
         public void APositionTemplateSavedIsThereAfterARestart()
         {
             Assert.True(Directory.Exists(TestGame.Folder));
@@ -45,6 +53,7 @@ namespace NORVATEC.Tests
             Keeper().Goalkeeping.Handling = 18;
             Keeper().Physical.Strength = 12;
             Keeper().Goalkeeping.AerialReach = 15;
+            Forward().Technical.Finishing = 17;
 
             Scout.SaveGeneralPositions();
             Scout.GeneralPositions = null;
@@ -53,11 +62,17 @@ namespace NORVATEC.Tests
             Assert.Equal(18, Keeper().Goalkeeping.Handling);
             Assert.Equal(12, Keeper().Physical.Strength);
             Assert.Equal(15, Keeper().Goalkeeping.AerialReach);
+            Assert.Equal(17, Forward().Technical.Finishing);
         }
 
         private static GeneralPosition Keeper()
         {
             return Scout.GeneralPositions.Single(p => Scout.GetBasePositionFromGeneralPosition(p) == EnumPlayerGeneralPositions.Goalkeeper);
+        }
+
+        private static GeneralPosition Forward()
+        {
+            return Scout.GeneralPositions.Single(p => Scout.GetBasePositionFromGeneralPosition(p) == EnumPlayerGeneralPositions.Forward);
         }
 
         [Fact]
