@@ -5,6 +5,7 @@ namespace App.Views
     using System.Windows.Controls;
     using System.Windows.Input;
     using System.Windows;
+    using Norvatec.Framework.ActionsCenter;
     using Norvatec.Framework.GameObjects;
 
     /// <summary>
@@ -22,6 +23,29 @@ namespace App.Views
         {
             PlayersList.ContextMenu = new ContextMenu();
             PlayersList.ContextMenu.Style = (Style)FindResource("ContextMenuStyle");
+
+            // The player actions by category; a click performs the action on the selected players.
+            Dictionary<string, List<string>> availableActions = ActionManager.GetShortlist(DestinationType.Player);
+            if (availableActions.Count > 0)
+            {
+                MenuItem actionsMenu = new MenuItem();
+                actionsMenu.Header = ResourceText.Get("Actions");
+                foreach (KeyValuePair<string, List<string>> group in availableActions)
+                {
+                    MenuItem groupMenu = new MenuItem();
+                    groupMenu.Header = group.Key;
+                    foreach (string actionName in group.Value)
+                    {
+                        MenuItem actionItem = new MenuItem();
+                        actionItem.Header = actionName;
+                        actionItem.Tag = actionName;
+                        actionItem.Click += MenuPlayerApplyCommand;
+                        groupMenu.Items.Add(actionItem);
+                    }
+                    actionsMenu.Items.Add(groupMenu);
+                }
+                PlayersList.ContextMenu.Items.Add(actionsMenu);
+            }
             ReflectionHelpers.AddShortlistMenu(PlayersList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
         }
 
