@@ -15,10 +15,13 @@ namespace App.Views
             get { return FMVersion.VersionNumber; }
         }
 
-        /// <summary>The in-game date the alert checks measure from (as <see cref="CurrentDate"/>).</summary>
+        /// <summary>
+        /// The date the alert checks measure from: the in-game date when the game was loaded (as
+        /// <see cref="LoadedDate"/>), so the checks go on for as long as that game stays loaded.
+        /// </summary>
         public DateTime ReservationMonth
         {
-            get { return CurrentDate; }
+            get { return LoadedDate; }
         }
 
         /// <summary>The folder of the save game being edited (as GeneralManager.CurrentSaveDirectory).</summary>

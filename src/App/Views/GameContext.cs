@@ -21,6 +21,7 @@ namespace App.Views
         {
             ActiveGameType = gameType;
             CurrentDate = currentDate;
+            LoadedDate = currentDate;
             Status = DatabaseStatus.NotLoaded;
         }
 
@@ -42,6 +43,9 @@ namespace App.Views
 
         /// <summary>The in-game date.</summary>
         public DateTime CurrentDate { get; internal set; }
+
+        /// <summary>The in-game date when the game was loaded; it stays while the game plays on.</summary>
+        public DateTime LoadedDate { get; }
 
         /// <summary>The in-game date (as <see cref="CurrentDate"/>).</summary>
         public DateTime GameDate
