@@ -105,5 +105,21 @@ namespace NORVATEC.Tests
             Assert.Equal(new DateTime(2017, 8, 21), game.CurrentDate);
             Assert.True(ClockSource.GetCurrent().ReservationMonth.Subtract(from).Days < 1);
         }
+
+        [Fact]
+        public void ANoticeNamesTheObjectTheValueAndTheConditionThatFired()
+        {
+            Player player = TestGame.Load().Players.Single(p => p.Id == 1);
+            var subscription = new ConditionSet(SubscrivedEventType.Player);
+            subscription.Watch(player, "Morale", ValueChangeType.Equal, AttributeTriggerKind.And, "9");
+            player.Morale = 9;
+
+            EntryType notice = subscription.NextOccurrence();
+            NotificationManager2.GetInstance().Notifications.Add(notice);
+            NotificationManager2.GetInstance().RequestSave();
+
+            Assert.Equal("Tomas Eklund: Morale 9 (Equal 9)", notice.Text);
+            Assert.Contains(notice.Text, File.ReadAllLines(Norvatec.Framework.Managers.UserFolder.GetFile("Notifications.txt")));
+        }
     }
 }

@@ -26,13 +26,15 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Offers the numeric properties of a player to watch, in a menu under the button; the
-        /// picked one becomes the condition's property.
+        /// Offers the numeric properties of the event's kind of object (the kind picked on the
+        /// subscriptions page) to watch, in a menu under the button; the picked one becomes the
+        /// condition's property.
         /// </summary>
         private void btnObjectProperties_Click(object sender, RoutedEventArgs e)
         {
+            SubscribedEventsPage page = Norvatec.Windows.Wpf.CustomControls.UserControlHelper.FindParent<SubscribedEventsPage>(this);
             ContextMenu menu = new ContextMenu();
-            foreach (PropertyInfo property in typeof(Norvatec.Framework.GameObjects.Player).GetProperties(BindingFlags.Public | BindingFlags.Instance)
+            foreach (PropertyInfo property in WatchedKind(page == null ? NotificationManager.SubscrivedEventType.None : page.GetSelectedEventType()).GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && (p.PropertyType.IsPrimitive || p.PropertyType.IsEnum) && p.PropertyType != typeof(bool))
                 .OrderBy(p => p.Name, StringComparer.Ordinal))
             {
@@ -46,6 +48,22 @@ namespace App.Views
             }
             menu.PlacementTarget = this.propertiesButton;
             menu.IsOpen = true;
+        }
+
+        /// <summary>The kind of object an event watches: its staff, clubs or persons; players otherwise.</summary>
+        private static Type WatchedKind(NotificationManager.SubscrivedEventType eventType)
+        {
+            switch (eventType)
+            {
+                case NotificationManager.SubscrivedEventType.Staff:
+                    return typeof(Norvatec.Framework.GameObjects.Staff);
+                case NotificationManager.SubscrivedEventType.Club:
+                    return typeof(Norvatec.Framework.GameObjects.Club);
+                case NotificationManager.SubscrivedEventType.Person:
+                    return typeof(Norvatec.Framework.GameObjects.Person);
+                default:
+                    return typeof(Norvatec.Framework.GameObjects.Player);
+            }
         }
     }
 }

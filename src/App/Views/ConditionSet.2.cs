@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using Norvatec.Framework.GameObjects;
@@ -38,11 +39,18 @@ namespace App.Views
             if (property == null)
                 return false;
             ValueTrigger trigger = new ValueTrigger(propertyPath, owner, property, target.Id, target.GetType(), changeType, triggerKind);
+            trigger.ObjectName = ValueTrigger.NameOf(target);
             trigger.DesiredValue = string.IsNullOrEmpty(desiredValue) ? null : desiredValue;
             lock (conds)
                 conds.Add(trigger);
             isInitpersisted = false;
             return true;
+        }
+
+        /// <summary>The text of a notice: each condition that fired, as <see cref="ValueTrigger.Describe"/> reads it.</summary>
+        private string FiredText()
+        {
+            return string.Join("; ", conds.Where(c => c.FiredOnce).Select(c => c.Describe()));
         }
     }
 }

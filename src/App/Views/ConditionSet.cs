@@ -156,6 +156,7 @@ namespace App.Views
 
                 EntryType entry = CondCreationSupport((int)EventType);
                 entry.Set("positive", true);
+                entry.Set("Title", FiredText());
                 FiredOnce = true;
                 if (IsRecurrent)
                     conds.ForEach(c => c.ResetState());

@@ -1,5 +1,6 @@
 namespace App.Views
 {
+    using System;
     using System.Collections.Generic;
 
     /// <summary>
@@ -22,6 +23,18 @@ namespace App.Views
         {
             object value;
             return values.TryGetValue(name, out value) ? value : null;
+        }
+
+        /// <summary>What happened, as the notification that posted the entry wrote it (its "Title").</summary>
+        public string Text
+        {
+            get { return Convert.ToString(Get("Title")); }
+        }
+
+        /// <summary>The entry as the notifications list and the notifications file show it.</summary>
+        public override string ToString()
+        {
+            return Text;
         }
     }
 }

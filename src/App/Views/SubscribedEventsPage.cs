@@ -14,7 +14,7 @@ namespace App.Views
         /// <summary>
         /// The event type picked in the type list; None when nothing is picked.
         /// </summary>
-        private SubscrivedEventType GetSelectedEventType()
+        internal SubscrivedEventType GetSelectedEventType()
         {
             object value = eventTypeComboBox.SelectedValue;
             return value is SubscrivedEventType ? (SubscrivedEventType)value : SubscrivedEventType.None;

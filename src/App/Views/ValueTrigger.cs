@@ -23,6 +23,23 @@ namespace App.Views {
         }
 
         /// <summary>
+        /// The condition as a notice reads it: the watched object, the property with its value now,
+        /// and the change it watches for (with its value, when it has one).
+        /// </summary>
+        internal string Describe() {
+            string condition = ChangeType.ToString().Friendly();
+            if (DesiredValue != null)
+                condition += " " + DesiredValue;
+            return ObjectName + ": " + PropertyFullPath + " " + PropertyValue + " (" + condition + ")";
+        }
+
+        /// <summary>The name of a watched object: a club's name, a person's as the person shows it.</summary>
+        internal static string NameOf(object watched) {
+            Norvatec.Framework.GameObjects.AbstractClub club = watched as Norvatec.Framework.GameObjects.AbstractClub;
+            return club != null ? club.Name : System.Convert.ToString(watched);
+        }
+
+        /// <summary>
         /// Checks the condition against the property's current value and records it as fired once
         /// it is met. Values that are not whole numbers never meet it.
         /// </summary>

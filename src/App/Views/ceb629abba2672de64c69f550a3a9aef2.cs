@@ -238,6 +238,7 @@ namespace App.Views {
             if ((property == null)) return ResourceBinaryReader.ReadInt32(43000) != 0;
             _target = owner;
             _propertyInfo = property;
+            ObjectName = NameOf(source);
             ObjectType = InstanceHolder823.cefe06c18297b69e4778931c3a18900a9(source);
             PropertyIntName = ReflectionHelpers.c0890f4f96e493e8db77b79f1d414c562(PropertyFullPath, "");
             return ResourceBinaryReader.ReadInt32(43004) != 0;
