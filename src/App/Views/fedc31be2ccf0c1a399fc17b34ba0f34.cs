@@ -4,6 +4,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using System.Windows.Input;
 using Norvatec.Framework.ActionsCenter;
 using Norvatec.Framework.ActionsCenter.XML;
@@ -75,6 +77,10 @@ namespace App.Views
         internal HotKeyEditor rootPage;
         internal Button addButton;
         internal Button removeButton;
+        internal ListBox hotKeysList;
+        internal ComboBox keyBox;
+        internal ComboBox modifiersBox;
+        internal ComboBox presetBox;
         private bool isContentLoaded;
 
         public HotKeyEditor()
@@ -98,9 +104,32 @@ namespace App.Views
             removeButton = new Button();
             removeButton.Click += btnRmvHotKey_Click;
 
+            hotKeysList = new ListBox();
+            hotKeysList.DisplayMemberPath = "KeyName";
+            hotKeysList.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("HotKeys"));
+            hotKeysList.SetBinding(Selector.SelectedItemProperty, new Binding("SelectedHotKey") { Mode = BindingMode.TwoWay });
+
+            keyBox = new ComboBox();
+            keyBox.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("Keys"));
+            keyBox.SetBinding(Selector.SelectedItemProperty, new Binding("SelectedHotKey.Key") { Mode = BindingMode.TwoWay });
+
+            modifiersBox = new ComboBox();
+            modifiersBox.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("KeyModifiers"));
+            modifiersBox.SetBinding(Selector.SelectedItemProperty, new Binding("SelectedHotKey.KeyModifiers") { Mode = BindingMode.TwoWay });
+
+            presetBox = new ComboBox();
+            presetBox.DisplayMemberPath = "Key";
+            presetBox.SelectedValuePath = "Key";
+            presetBox.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("AvailablePresets"));
+            presetBox.SetBinding(Selector.SelectedValueProperty, new Binding("SelectedHotKey.PresetCommand") { Mode = BindingMode.TwoWay });
+
             var panel = new StackPanel();
             panel.Children.Add(addButton);
             panel.Children.Add(removeButton);
+            panel.Children.Add(hotKeysList);
+            panel.Children.Add(keyBox);
+            panel.Children.Add(modifiersBox);
+            panel.Children.Add(presetBox);
             Content = panel;
         }
 
@@ -115,7 +144,7 @@ namespace App.Views
         public new HotKey SelectedHotKey
         {
             get { return _SelectedHotKey; }
-            set { _SelectedHotKey = value; RaisePropertyChanged(nameof(HotKeys)); }
+            set { _SelectedHotKey = value; RaisePropertyChanged(nameof(SelectedHotKey)); }
         }
         private IEnumerable<Key> _Keys;
         public new IEnumerable<Key> Keys
