@@ -65,13 +65,13 @@ namespace App.Views
         }
 
         /// <summary>
-        /// The shortlist menu of the list: one entry per opened shortlist (the one shown is
-        /// checked), then the entry that clears the list.
+        /// The shortlist menu of the list: one entry per shortlist the manager keeps (the one shown
+        /// is checked), then the entry that clears the list.
         /// </summary>
         private void RefreshShortlistMenu()
         {
             ContextMenu menu = new ContextMenu();
-            foreach (Shortlist opened in shortlistManager.GetShortlists())
+            foreach (Shortlist opened in shortlistManager.GetOpened())
             {
                 MenuItem item = new MenuItem();
                 item.Header = opened.Name;

@@ -103,6 +103,13 @@ namespace App.Views
             return name;
         }
 
+        /// <summary>The shortlists read and kept, until Clear forgets them.</summary>
+        public List<Shortlist> GetOpened()
+        {
+            lock (shortlists)
+                return new List<Shortlist>(shortlists);
+        }
+
         /// <summary>Forgets the shortlists read, so that the next listing reads their files again.</summary>
         public void Clear()
         {
