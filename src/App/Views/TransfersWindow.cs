@@ -176,7 +176,9 @@ namespace App.Views
         /// <summary>
         /// Fills the list again with the game's transfers that pass the filters: the buyer filter
         /// matches the name box against the teams or the player (or both for All), unless all
-        /// transfers are shown; the unimportant filter keeps only free transfers.
+        /// transfers are shown; the unimportant filter keeps only free transfers; a picked status
+        /// keeps the transfers of players with that status, and each ticked range (age, rating,
+        /// potential, fee) those whose value lies in it.
         /// </summary>
         private void cmbBuyers_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
@@ -188,11 +190,19 @@ namespace App.Views
             if (buyerComboBox.SelectedValue is byte)
                 kind = (TransferQueryAppliedObjectType)(byte)buyerComboBox.SelectedValue;
             string text = filterNameBox.Text ?? string.Empty;
+            object status = playerComboBox.SelectedValue;
             foreach (TransferInfo info in game.TransferInfos)
             {
                 if (info.Player == null)
                     continue;
                 if (showUnimportantOnly && info.TransferFee != 0)
+                    continue;
+                if (status is TeamStatus && (info.Player.HasContract ? info.Player.Contract.TeamStatus : TeamStatus.NoStatus) != (TeamStatus)status)
+                    continue;
+                if (!InRange(ageCheckBox, minAgeFilter.Value, maxAgeFilter.Value, info.Player.Age)
+                    || !InRange(ratingCheckBox, minRatingFilter.Value, maxRatingFilter.Value, info.Player.CurrentAbility)
+                    || !InRange(potentialCheckBox, Number(minPotentialBox, int.MinValue), Number(maxPotentialBox, int.MaxValue), info.Player.PotentialAbility)
+                    || !InRange(showFreeCheckBox, minFeeFilter.Value, maxFeeFilter.Value, info.TransferFee))
                     continue;
                 TransferViewModel row = new TransferViewModel(info.Player);
                 if (!showAllTransfers && text.Length > 0 && !Matches(row, kind, text))
@@ -200,6 +210,19 @@ namespace App.Views
                 GameCollection.Add(row);
             }
             transfersList.ItemsSource = GameCollection;
+        }
+
+        /// <summary>Whether the value lies in the range from min to max when the range is ticked; any value does when it is not.</summary>
+        private static bool InRange(CheckBox tick, int min, int max, int value)
+        {
+            return tick.IsChecked != true || (value >= min && value <= max);
+        }
+
+        /// <summary>The number in the box; none when the box holds no number.</summary>
+        private static int Number(TextBox box, int none)
+        {
+            int value;
+            return int.TryParse(box.Text, out value) ? value : none;
         }
 
         private static bool Matches(TransferViewModel row, TransferQueryAppliedObjectType kind, string text)
