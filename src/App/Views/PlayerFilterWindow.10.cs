@@ -7,7 +7,12 @@ namespace App.Views
 {
     internal sealed partial class PlayerFilterWindow
     {
-        /// <summary>The staff name pattern that isStaffName matches.</summary>
+        /// <summary>
+        /// The staff name pattern that isStaffName matches: the Staff tab's first grid holds it and
+        /// the 18 StaffRange pairs; the Defending and Passing grids hold the pairs of rules 1-35 and
+        /// the Shooting grid those of rules 47-54 (rule 47's max is ClauseApplyCardTwentyThree), then
+        /// 36-46.
+        /// </summary>
         internal System.Windows.Controls.TextBox StaffNameBox;
 
         internal NumericSpinner StaffRange01Min;
@@ -268,8 +273,6 @@ namespace App.Views
         internal NumericSpinner RuleMaxInput46;
 
         internal NumericSpinner RuleMinInput47;
-
-        internal NumericSpinner RuleMaxInput47;
 
         internal NumericSpinner RuleMinInput48;
 

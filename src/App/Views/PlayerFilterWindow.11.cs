@@ -66,8 +66,66 @@ namespace App.Views
                 return;
             List<Staff> staff = new List<Staff>(game.Staff);
             FilterStaff(ref staff);
+            if (StaffNameBox.Text.Length != 0)
+                staff = ListFilter.Apply(staff, isStaffName);
+            if (IsPairSet(StaffRange01Min, StaffRange01Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange1);
+            if (IsPairSet(StaffRange02Min, StaffRange02Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange2);
+            if (IsPairSet(StaffRange03Min, StaffRange03Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange3);
+            if (IsPairSet(StaffRange04Min, StaffRange04Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange4);
+            if (IsPairSet(StaffRange05Min, StaffRange05Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange5);
+            if (IsPairSet(StaffRange06Min, StaffRange06Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange6);
+            if (IsPairSet(StaffRange07Min, StaffRange07Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange7);
+            if (IsPairSet(StaffRange08Min, StaffRange08Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange8);
+            if (IsPairSet(StaffRange09Min, StaffRange09Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange9);
+            if (IsPairSet(StaffRange10Min, StaffRange10Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange10);
+            if (IsPairSet(StaffRange11Min, StaffRange11Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange11);
+            if (IsPairSet(StaffRange12Min, StaffRange12Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange12);
+            if (IsPairSet(StaffRange13Min, StaffRange13Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange13);
+            if (IsPairSet(StaffRange14Min, StaffRange14Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange14);
+            if (IsPairSet(StaffRange15Min, StaffRange15Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange15);
+            if (IsPairSet(StaffRange16Min, StaffRange16Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange16);
+            if (IsPairSet(StaffRange17Min, StaffRange17Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange17);
+            if (IsPairSet(StaffRange18Min, StaffRange18Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange18);
+            // The nation, job and sex inputs test nothing while blank (index 0, the sex box null);
+            // the age test needs both of its boxes.
+            if (TertiarySortBox.SelectedIndex > 0)
+                staff = ListFilter.Apply(staff, new NationFilter2 { Nation = (Nation)TertiarySortBox.SelectedItem }.MatchesNation);
+            if (promotionCheckBox.IsChecked.HasValue)
+                staff = ListFilter.Apply(staff, new SexFilter { Sex = promotionCheckBox.IsChecked.Value ? PersonSex.Female : PersonSex.Male }.MatchesSex);
+            if (JobTypeComboBox.SelectedIndex > 0)
+                staff = ListFilter.Apply(staff, new JobFilter { JobEntry = (KeyValuePair<JobType, string>)JobTypeComboBox.SelectedItem }.MatchesJob);
+            int minAge, maxAge;
+            if (int.TryParse(JobTextBoxOne.Text, out minAge) && int.TryParse(JobTextBoxTwo.Text, out maxAge))
+                staff = ListFilter.Apply(staff, new AgeRangeFilter { MinAge = minAge, MaxAge = maxAge }.IsWithinAgeRange);
             FoundStaff = staff;
             Close();
+        }
+
+        /// <summary>
+        /// Whether a range's pair of spinners is set: a pair left untouched (min 0, max level) sets
+        /// no bound.
+        /// </summary>
+        private static bool IsPairSet(NumericSpinner min, NumericSpinner max, int level)
+        {
+            return DualHolder135.GetValue(min) != 0 || DualHolder135.GetValue(max) != level;
         }
 
         private void ApplyAdvancedFilter()
