@@ -36,5 +36,26 @@ namespace NORVATEC.Tests
             Assert.Equal(4, game.Staff.Single(s => s.Id == 3).CoachingAttributes.BestFormation);
             Assert.Equal(200, game.Clubs.Single(c => c.Id == 1).Reputation);
         }
+        [Fact]
+        public void ThePlayerPassKeepsThePlayersInARulesRange()
+        {
+            GameContext2 game = TestGame.Load();
+            game.Players.ForEach(p => p.TechnicalAttributes.Heading = p.Id);
+
+            // Rule 01 (the technical group's heading) as CollectMatchingPlayers applies it, bounds 3 to 5.
+            List<Player> kept = ListFilter.Apply(game.Players, p => StaticHolder0092.GetValue(InstanceHolder131.GetValue(p)) >= 3
+                                                                  && StaticHolder0092.GetValue(InstanceHolder131.GetValue(p)) <= 5);
+            Assert.Equal(new[] { 3, 4, 5 }, kept.Select(p => p.Id));
+        }
+
+        [Fact]
+        public void TheStaffPassKeepsTheStaffInAnAgeRange()
+        {
+            GameContext2 game = TestGame.Load();
+
+            // isStaffInRange1 (age) as ApplyPositionFilter applies it, bounds 45 to 53.
+            List<Staff> kept = ListFilter.Apply(game.Staff, s => SingletonHolder672.Get(s) >= 45 && SingletonHolder672.Get(s) <= 53);
+            Assert.Equal(new[] { 2, 3, 4 }, kept.Select(s => s.Id));
+        }
     }
 }

@@ -28,9 +28,11 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Fills the player tab's check-box list, one unticked box per playing position, named after
-        /// the position (the name ExportScoutingReport writes); the other candidate is the player
+        /// Fills the player tab's check-box list, one box per playing position, named after the
+        /// position (the name ExportScoutingReport writes); the other candidate is the player
         /// kinds of the sibling window's club-type list, which PopulateNationCombo already offers here.
+        /// Each box holds the position's bit of the player's flags, which CheckBoxFilter tests, and
+        /// starts null (no test), the state the Clear button leaves.
         /// </summary>
         private void PopulateFilterOptions()
         {
@@ -42,7 +44,8 @@ namespace App.Views
                 {
                     Name = name,
                     Content = ResourceText.Translate(name, name),
-                    IsChecked = false
+                    Tag = 1 << (int)position,
+                    IsChecked = null
                 });
             }
         }

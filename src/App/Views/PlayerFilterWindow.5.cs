@@ -95,8 +95,142 @@ namespace App.Views
             }
         }
         
+        /// <summary>
+        /// The player pass: the attribute rules, each with its own pair of the player tab's
+        /// spinners, then the player tab's other checks. level is the max an untouched spinner pair
+        /// holds; a pair at min 0 and max level sets no bound, and so does a blank name, a blank
+        /// (index 0) drop-down entry, an unticked check box and a null PlayerList box.
+        /// </summary>
         private void CollectMatchingPlayers(ref sbyte level, ref System.Collections.Generic.List<Norvatec.Framework.GameObjects.Player> players)
         {
+            // One context serves every rule, as in FilterStaff; each rule is applied right after
+            // its bounds are set.
+            ConditionContext context = new ConditionContext();
+            context.Owner = this;
+            // The technical group (rules 01-07, then the scouted A-G): ClauseApplySpinner01-28.
+            ApplyPlayerRule(context, ClauseApplySpinner01, ClauseApplySpinner02, level, context.MatchesPlayerRule01, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner03, ClauseApplySpinner04, level, context.MatchesPlayerRule02, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner05, ClauseApplySpinner06, level, context.MatchesPlayerRule03, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner07, ClauseApplySpinner08, level, context.MatchesPlayerRule04, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner09, ClauseApplySpinner10, level, context.MatchesPlayerRule05, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner11, ClauseApplySpinner12, level, context.MatchesPlayerRule06, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner13, ClauseApplySpinner14, level, context.MatchesPlayerRule07, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner15, ClauseApplySpinner16, level, context.MatchesScoutAttributeA, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner17, ClauseApplySpinner18, level, context.MatchesScoutAttributeB, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner19, ClauseApplySpinner20, level, context.MatchesScoutAttributeC, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner21, ClauseApplySpinner22, level, context.MatchesScoutAttributeD, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner23, ClauseApplySpinner24, level, context.MatchesScoutAttributeE, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner25, ClauseApplySpinner26, level, context.MatchesScoutAttributeF, ref players);
+            ApplyPlayerRule(context, ClauseApplySpinner27, ClauseApplySpinner28, level, context.MatchesScoutAttributeG, ref players);
+            // The goalkeeping group: ClauseApplyCardOne-TwentyTwo.
+            ApplyPlayerRule(context, ClauseApplyCardOne, ClauseApplyCardTwo, level, context.MatchesPlayerRule08, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardThree, ClauseApplyCardFour, level, context.MatchesPlayerRule09, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardFive, ClauseApplyCardSix, level, context.MatchesPlayerRule10, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardSeven, ClauseApplyCardEight, level, context.MatchesPlayerRule11, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardNine, ClauseApplyCardTen, level, context.MatchesPlayerRule12, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardEleven, ClauseApplyCardTwelve, level, context.MatchesPlayerRule13, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardThirteen, ClauseApplyCardFourteen, level, context.MatchesPlayerRule14, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardFifteen, ClauseApplyCardSixteen, level, context.MatchesPlayerRule15, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardSeventeen, ClauseApplyCardEighteen, level, context.MatchesPlayerRule16, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardNineteen, ClauseApplyCardTwenty, level, context.MatchesPlayerRule17, ref players);
+            ApplyPlayerRule(context, ClauseApplyCardTwentyOne, ClauseApplyCardTwentyTwo, level, context.MatchesPlayerRule18, ref players);
+            // The mental (19-32), then the personality group (33-40): GridTwoSpinner01-44.
+            ApplyPlayerRule(context, GridTwoSpinner01, GridTwoSpinner02, level, context.MatchesPlayerRule19, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner03, GridTwoSpinner04, level, context.MatchesPlayerRule20, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner05, GridTwoSpinner06, level, context.MatchesPlayerRule21, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner07, GridTwoSpinner08, level, context.MatchesPlayerRule22, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner09, GridTwoSpinner10, level, context.MatchesPlayerRule23, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner11, GridTwoSpinner12, level, context.MatchesPlayerRule24, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner13, GridTwoSpinner14, level, context.MatchesPlayerRule25, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner15, GridTwoSpinner16, level, context.MatchesPlayerRule26, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner17, GridTwoSpinner18, level, context.MatchesPlayerRule27, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner19, GridTwoSpinner20, level, context.MatchesPlayerRule28, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner21, GridTwoSpinner22, level, context.MatchesPlayerRule29, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner23, GridTwoSpinner24, level, context.MatchesPlayerRule30, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner25, GridTwoSpinner26, level, context.MatchesPlayerRule31, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner27, GridTwoSpinner28, level, context.MatchesPlayerRule32, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner29, GridTwoSpinner30, level, context.MatchesPlayerRule33, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner31, GridTwoSpinner32, level, context.MatchesPlayerRule34, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner33, GridTwoSpinner34, level, context.MatchesPlayerRule35, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner35, GridTwoSpinner36, level, context.MatchesPlayerRule36, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner37, GridTwoSpinner38, level, context.MatchesPlayerRule37, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner39, GridTwoSpinner40, level, context.MatchesPlayerRule38, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner41, GridTwoSpinner42, level, context.MatchesPlayerRule39, ref players);
+            ApplyPlayerRule(context, GridTwoSpinner43, GridTwoSpinner44, level, context.MatchesPlayerRule40, ref players);
+            // The physical group: GridThreeSpinner01-14.
+            ApplyPlayerRule(context, GridThreeSpinner01, GridThreeSpinner02, level, context.MatchesPlayerRule41, ref players);
+            ApplyPlayerRule(context, GridThreeSpinner03, GridThreeSpinner04, level, context.MatchesPlayerRule42, ref players);
+            ApplyPlayerRule(context, GridThreeSpinner05, GridThreeSpinner06, level, context.MatchesPlayerRule43, ref players);
+            ApplyPlayerRule(context, GridThreeSpinner07, GridThreeSpinner08, level, context.MatchesPlayerRule44, ref players);
+            ApplyPlayerRule(context, GridThreeSpinner09, GridThreeSpinner10, level, context.MatchesPlayerRule45, ref players);
+            ApplyPlayerRule(context, GridThreeSpinner11, GridThreeSpinner12, level, context.MatchesPlayerRule46, ref players);
+            ApplyPlayerRule(context, GridThreeSpinner13, GridThreeSpinner14, level, context.MatchesPlayerRule47, ref players);
+            if (NameBox.Text.Length != 0)
+                players = ListFilter.Apply(players, isPlayerName);
+            if (IsPairSet(HomeSlotCard, AwaySlotCard, level))
+                players = ListFilter.Apply(players, isPlayerInRange1);
+            if (IsPairSet(GoalkeeperCard, DefenderCard, level))
+                players = ListFilter.Apply(players, isPlayerInRange2);
+            if (IsPairSet(MidfielderCard, ForwardCard, level))
+                players = ListFilter.Apply(players, isPlayerInRange3);
+            if (IsPairSet(StarterCard, SubstituteCard, level))
+                players = ListFilter.Apply(players, isPlayerInRange4);
+            if (IsPairSet(ReserveCard, YouthCard, level))
+                players = ListFilter.Apply(players, isPlayerInRange5);
+            if (IsPairSet(LoanCard, InjuredCard, level))
+                players = ListFilter.Apply(players, isPlayerInRange6);
+            if (IsPairSet(MinStrength, MaxStrength, level))
+                players = players.FindAll(player => !IsStrengthOutsideBounds(player));
+            if (IsPairSet(MinStamina, MaxStamina, level))
+                players = players.FindAll(player => !IsStaminaOutsideBounds(player));
+            if (IsPairSet(MinSpeed, MaxSpeed, level))
+                players = players.FindAll(player => !IsSpeedGapExceeded(player));
+            // The fitness pair bounds the scouted rating of the position picked in FirstPositionBox,
+            // or the player's own rating when none is picked; the morale pair bounds that rating too.
+            if (IsPairSet(MinFitness, MaxFitness, level))
+                players = ListFilter.Apply(players, FirstPositionBox.SelectedIndex > 0
+                    ? new PositionFilter { PositionEntry = (KeyValuePair<EnumPlayerPositions, string>)FirstPositionBox.SelectedItem, bonusFilter = new BonusClauseFilter { Owner = this } }.MatchesScoutPosition
+                    : new Predicate<Player>(IsFitnessInRange));
+            if (IsPairSet(MinMorale, MaxMorale, level))
+                players = ListFilter.Apply(players, IsMoraleInRange);
+            foreach (CheckBox box in PlayerList.Items)
+            {
+                if (box.IsChecked.HasValue)
+                    players = ListFilter.Apply(players, new CheckBoxFilter { bonusCheckBox = box }.IsPlayerCheckedBonus);
+            }
+            if (CitySelect.SelectedIndex > 0)
+                players = ListFilter.Apply(players, new NationListFilter { Nation = (Nation)CitySelect.SelectedItem }.HasNation);
+            if (RosterPositionSelect.SelectedIndex > 0)
+                players = ListFilter.Apply(players, new NationListFilter { Nation = (Nation)RosterPositionSelect.SelectedItem }.HasNationMember);
+            // The check boxes beside the nation pick the contract, nationality and club tests.
+            if (ActiveCheck.IsChecked == true)
+                players = ListFilter.Apply(players, Handlers.Instance.IsPlayerEligible);
+            if (YouthCheck.IsChecked == true)
+                players = ListFilter.Apply(players, Handlers.Instance.HasAnyAgreedNation);
+            if (RelegationCheck.IsChecked == true)
+                players = ListFilter.Apply(players, Handlers.Instance.IsPlayerQualified);
+            // The contract drop-downs: each entry after the blank one picks its test, in order.
+            Predicate<Player>[] contractTests = { Handlers.Instance.IsPlayerFlagged, Handlers.Instance.IsPlayerInDateRange, Handlers.Instance.IsPlayerWithinWindow, Handlers.Instance.IsPlayerRecent };
+            if (ClauseTypeSelect.SelectedIndex > 0)
+                players = ListFilter.Apply(players, contractTests[ClauseTypeSelect.SelectedIndex - 1]);
+            Predicate<Player>[] stateTests = { Handlers.Instance.IsPlayerUnassigned, Handlers.Instance.IsPlayerOnLeave, Handlers.Instance.IsPlayerOnContract };
+            if (ClauseScopeSelect.SelectedIndex > 0)
+                players = ListFilter.Apply(players, stateTests[ClauseScopeSelect.SelectedIndex - 1]);
+            Predicate<Player>[] teamTests = { Handlers.Instance.IsPlayerInDivision, Handlers.Instance.IsPlayerInTeam };
+            if (ClauseApplySelectOne.SelectedIndex > 0)
+                players = ListFilter.Apply(players, teamTests[ClauseApplySelectOne.SelectedIndex - 1]);
+        }
+
+        /// <summary>
+        /// Sets the context's bounds from a rule's pair of spinners and, when the pair is set,
+        /// keeps the players the rule passes.
+        /// </summary>
+        private void ApplyPlayerRule(ConditionContext context, NumericSpinner min, NumericSpinner max, sbyte level, Predicate<Player> rule, ref List<Player> players)
+        {
+            context.LowerBound = DualHolder135.GetValue(min);
+            context.MaxLevel = DualHolder135.GetValue(max);
+            if (IsPairSet(min, max, level))
+                players = ListFilter.Apply(players, rule);
         }
         
         private void button1_Click(object sender, System.Windows.RoutedEventArgs e)
