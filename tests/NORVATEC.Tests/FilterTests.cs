@@ -36,6 +36,7 @@ namespace NORVATEC.Tests
             Assert.Equal(4, game.Staff.Single(s => s.Id == 3).CoachingAttributes.BestFormation);
             Assert.Equal(200, game.Clubs.Single(c => c.Id == 1).Reputation);
         }
+
         [Fact]
         public void ThePlayerPassKeepsThePlayersInARulesRange()
         {
@@ -56,6 +57,20 @@ namespace NORVATEC.Tests
             // isStaffInRange1 (age) as ApplyPositionFilter applies it, bounds 45 to 53.
             List<Staff> kept = ListFilter.Apply(game.Staff, s => SingletonHolder672.Get(s) >= 45 && SingletonHolder672.Get(s) <= 53);
             Assert.Equal(new[] { 2, 3, 4 }, kept.Select(s => s.Id));
+        }
+
+        [Fact]
+        public void TheClubPassBoundsTheCapacityOfEachClubsStadium()
+        {
+            GameContext2 game = TestGame.Load();
+
+            // The capacity rule's stadium is the one StadiumFilter finds for the club's team.
+            List<Club> kept = game.Clubs.FindAll(club =>
+            {
+                Stadium stadium = game.Stadiums.Find(s => ObjectIdentityChecker.AreIdentical(s.Handle, InstanceHolder924.Get(ClubLookup.Invoke(club)[0]).Handle));
+                return stadium != null && StadiumCapacity.Invoke(stadium) >= 12000 && StadiumCapacity.Invoke(stadium) <= 20000;
+            });
+            Assert.Equal(new[] { 2 }, kept.Select(c => c.Id));
         }
     }
 }

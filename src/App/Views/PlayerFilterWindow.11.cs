@@ -146,6 +146,24 @@ namespace App.Views
                                                         && !IsBelowLowerAssistsBound(club)
                                                         && !IsBelowLowerCapacityBound(club)
                                                         && !IsNationNotMatching(club)).ToList();
+            if (ClauseApplyBoxTwo.Text.Length != 0)
+                clubs = ListFilter.Apply(clubs, ClubNameMatches);
+            if (DualHolder135.GetValue(BudgetCap) != 0)
+                clubs = clubs.FindAll(club => !IsBudgetOutsideCap(club));
+            if (IsPairSet(ClauseApplyCardTwentySix, ClauseApplyCardTwentySeven, 0))
+                clubs = ListFilter.Apply(clubs, IsRatingInRange);
+            if (IsPairSet(ClauseApplyCardTwentyEight, ClauseApplyCardTwentyNine, 0))
+                clubs = ListFilter.Apply(clubs, HasActiveRegistration);
+            if (ClauseApplySelectFour.SelectedIndex > 0)
+                clubs = ListFilter.Apply(clubs, new ClubStatusFilter { StatusEntry = (KeyValuePair<ClubStatus, string>)ClauseApplySelectFour.SelectedItem }.IsClubStatusMatch);
+            // The capacity pair bounds the stadium of the club's team (StadiumFilter); a club
+            // whose stadium is not in the game has no capacity to bound.
+            if (IsPairSet(ClauseApplyCardFortySeven, ClauseApplyCardFortyEight, 0))
+                clubs = clubs.FindAll(club =>
+                {
+                    Stadium stadium = game.Stadiums.Find(new StadiumFilter { club = club }.IsStadiumOfClub);
+                    return stadium != null && !IsCapacityOutOfRange(stadium);
+                });
             FoundClubs = clubs;
             Close();
         }
