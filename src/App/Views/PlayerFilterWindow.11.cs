@@ -68,7 +68,8 @@ namespace App.Views
             if (game == null)
                 return;
             List<Staff> staff = new List<Staff>(game.Staff);
-            FilterStaff(ref staff);
+            // The name and ranges of the Staff tab's first grid run before the rules whose pairs
+            // fill its other grids (FilterStaff).
             if (StaffNameBox.Text.Length != 0)
                 staff = ListFilter.Apply(staff, isStaffName);
             if (IsPairSet(StaffRange01Min, StaffRange01Max, 0))
@@ -107,6 +108,7 @@ namespace App.Views
                 staff = ListFilter.Apply(staff, isStaffInRange17);
             if (IsPairSet(StaffRange18Min, StaffRange18Max, 0))
                 staff = ListFilter.Apply(staff, isStaffInRange18);
+            FilterStaff(ref staff);
             // The nation, job and sex inputs test nothing while blank (index 0, the sex box null);
             // the age test needs both of its boxes.
             if (TertiarySortBox.SelectedIndex > 0)
