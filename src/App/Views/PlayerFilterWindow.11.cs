@@ -28,9 +28,11 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Fills the player tab's check-box list, one unticked box per playing position, named after
-        /// the position (the name ExportScoutingReport writes); the other candidate is the player
+        /// Fills the player tab's check-box list, one box per playing position, named after the
+        /// position (the name ExportScoutingReport writes); the other candidate is the player
         /// kinds of the sibling window's club-type list, which PopulateNationCombo already offers here.
+        /// Each box holds the position's bit of the player's flags, which CheckBoxFilter tests, and
+        /// starts null (no test), the state the Clear button leaves.
         /// </summary>
         private void PopulateFilterOptions()
         {
@@ -42,7 +44,8 @@ namespace App.Views
                 {
                     Name = name,
                     Content = ResourceText.Translate(name, name),
-                    IsChecked = false
+                    Tag = 1 << (int)position,
+                    IsChecked = null
                 });
             }
         }
@@ -65,9 +68,69 @@ namespace App.Views
             if (game == null)
                 return;
             List<Staff> staff = new List<Staff>(game.Staff);
+            // The name and ranges of the Staff tab's first grid run before the rules whose pairs
+            // fill its other grids (FilterStaff).
+            if (StaffNameBox.Text.Length != 0)
+                staff = ListFilter.Apply(staff, isStaffName);
+            if (IsPairSet(StaffRange01Min, StaffRange01Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange1);
+            if (IsPairSet(StaffRange02Min, StaffRange02Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange2);
+            if (IsPairSet(StaffRange03Min, StaffRange03Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange3);
+            if (IsPairSet(StaffRange04Min, StaffRange04Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange4);
+            if (IsPairSet(StaffRange05Min, StaffRange05Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange5);
+            if (IsPairSet(StaffRange06Min, StaffRange06Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange6);
+            if (IsPairSet(StaffRange07Min, StaffRange07Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange7);
+            if (IsPairSet(StaffRange08Min, StaffRange08Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange8);
+            if (IsPairSet(StaffRange09Min, StaffRange09Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange9);
+            if (IsPairSet(StaffRange10Min, StaffRange10Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange10);
+            if (IsPairSet(StaffRange11Min, StaffRange11Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange11);
+            if (IsPairSet(StaffRange12Min, StaffRange12Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange12);
+            if (IsPairSet(StaffRange13Min, StaffRange13Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange13);
+            if (IsPairSet(StaffRange14Min, StaffRange14Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange14);
+            if (IsPairSet(StaffRange15Min, StaffRange15Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange15);
+            if (IsPairSet(StaffRange16Min, StaffRange16Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange16);
+            if (IsPairSet(StaffRange17Min, StaffRange17Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange17);
+            if (IsPairSet(StaffRange18Min, StaffRange18Max, 0))
+                staff = ListFilter.Apply(staff, isStaffInRange18);
             FilterStaff(ref staff);
+            // The nation, job and sex inputs test nothing while blank (index 0, the sex box null);
+            // the age test needs both of its boxes.
+            if (TertiarySortBox.SelectedIndex > 0)
+                staff = ListFilter.Apply(staff, new NationFilter2 { Nation = (Nation)TertiarySortBox.SelectedItem }.MatchesNation);
+            if (promotionCheckBox.IsChecked.HasValue)
+                staff = ListFilter.Apply(staff, new SexFilter { Sex = promotionCheckBox.IsChecked.Value ? PersonSex.Female : PersonSex.Male }.MatchesSex);
+            if (JobTypeComboBox.SelectedIndex > 0)
+                staff = ListFilter.Apply(staff, new JobFilter { JobEntry = (KeyValuePair<JobType, string>)JobTypeComboBox.SelectedItem }.MatchesJob);
+            int minAge, maxAge;
+            if (int.TryParse(JobTextBoxOne.Text, out minAge) && int.TryParse(JobTextBoxTwo.Text, out maxAge))
+                staff = ListFilter.Apply(staff, new AgeRangeFilter { MinAge = minAge, MaxAge = maxAge }.IsWithinAgeRange);
             FoundStaff = staff;
             Close();
+        }
+
+        /// <summary>
+        /// Whether a range's pair of spinners is set: a pair left untouched (min 0, max level) sets
+        /// no bound.
+        /// </summary>
+        private static bool IsPairSet(NumericSpinner min, NumericSpinner max, int level)
+        {
+            return DualHolder135.GetValue(min) != 0 || DualHolder135.GetValue(max) != level;
         }
 
         private void ApplyAdvancedFilter()
@@ -85,6 +148,24 @@ namespace App.Views
                                                         && !IsBelowLowerAssistsBound(club)
                                                         && !IsBelowLowerCapacityBound(club)
                                                         && !IsNationNotMatching(club)).ToList();
+            if (ClauseApplyBoxTwo.Text.Length != 0)
+                clubs = ListFilter.Apply(clubs, ClubNameMatches);
+            if (DualHolder135.GetValue(BudgetCap) != 0)
+                clubs = clubs.FindAll(club => !IsBudgetOutsideCap(club));
+            if (IsPairSet(ClauseApplyCardTwentySix, ClauseApplyCardTwentySeven, 0))
+                clubs = ListFilter.Apply(clubs, IsRatingInRange);
+            if (IsPairSet(ClauseApplyCardTwentyEight, ClauseApplyCardTwentyNine, 0))
+                clubs = ListFilter.Apply(clubs, HasActiveRegistration);
+            if (ClauseApplySelectFour.SelectedIndex > 0)
+                clubs = ListFilter.Apply(clubs, new ClubStatusFilter { StatusEntry = (KeyValuePair<ClubStatus, string>)ClauseApplySelectFour.SelectedItem }.IsClubStatusMatch);
+            // The capacity pair bounds the stadium of the club's team (StadiumFilter); a club
+            // whose stadium is not in the game has no capacity to bound.
+            if (IsPairSet(ClauseApplyCardFortySeven, ClauseApplyCardFortyEight, 0))
+                clubs = clubs.FindAll(club =>
+                {
+                    Stadium stadium = game.Stadiums.Find(new StadiumFilter { club = club }.IsStadiumOfClub);
+                    return stadium != null && !IsCapacityOutOfRange(stadium);
+                });
             FoundClubs = clubs;
             Close();
         }
