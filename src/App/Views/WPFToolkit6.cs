@@ -116,7 +116,7 @@ namespace App.Views {
         [EditorBrowsable(EditorBrowsableState.Never), DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
         void IComponentConnector.Connect(int connectionId, object target) {
             int num = connectionId;
-            switch (num - 9) {
+            switch (num - 1) {
                 case 0:
                     hostPage = (PrizeMoneyPage) target;
                     break;
@@ -198,10 +198,10 @@ namespace App.Views {
         void IComponentConnector.Connect(int connectionId, object target) {
             int num = connectionId;
             switch (num) {
-                case 4:
+                case 1:
                     hostPage = (TaxRulePage) target;
                     break;
-                case 5:
+                case 2:
                     taxGrid = (DataGrid) target;
                     break;
                 default:
