@@ -24,6 +24,19 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void AnEditedWorkPermitRuleIsInTheGameAfterARefresh()
+        {
+            WorkPermitRule rule = TestGame.Load().Nations.Single(n => n.Id == 1).WorkPermitConfiguration.WorkPermitRules.Single();
+            Assert.Equal(3, rule.Minimal);
+
+            rule.Minimal = 7;
+            GameObjectManager.WriteObject(rule);
+
+            Nation again = ((GameContext2)new GameDataStore().Load(new LoadOptions())).Nations.Single(n => n.Id == 1);
+            Assert.Equal(7, again.WorkPermitConfiguration.WorkPermitRules.Single().Minimal);
+        }
+
+        [Fact]
         public void AStadiumsStandsAndUpgradeTabsOpenOnItsOwnParts()
         {
             GameContext2 game = TestGame.Load();

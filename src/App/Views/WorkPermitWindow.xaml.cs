@@ -85,6 +85,8 @@ namespace App.Views
             // Spinner values are narrowed to short.
             _workPermitSelected.Minimal = (short)firstAttributeBox.Value;
             _workPermitSelected.Maximal = (short)secondAttributeBox.Value;
+            // The rule is an object of its own in the game, which the nation's record only lists.
+            GameObjectManager.WriteObject(_workPermitSelected);
 
             return ResourceText.GetText(ResourceStringReader.ReadString(68721));
         }
