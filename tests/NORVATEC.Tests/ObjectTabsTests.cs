@@ -37,6 +37,25 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void ACitysNewRegionAndWeatherAreInTheGameAfterARefresh()
+        {
+            GameContext2 game = TestGame.Load();
+            City city = game.Cities.Single(c => c.Id == 2);
+            LoadContext region = game.Cities.Single(c => c.Id == 1).LocalRegion.Pointer;
+            // Save sets the region and weather only from an address a change has set.
+            Assert.False(ElementEquality.IsSameElement(LoadContext.Empty, (LoadContext)0));
+            Assert.True(ElementEquality.IsSameElement(region, (LoadContext)0));
+
+            StaticHolder039.Call(city, DefaultHolder120.Invoke(region, game));
+            SharedInstanceHolder127.Call(city, game.Weathers.Single());
+            GameObjectManager.WriteObject(city);
+
+            City again = ((GameContext2)new GameDataStore().Load(new LoadOptions())).Cities.Single(c => c.Id == 2);
+            Assert.Equal("Brennmark", again.LocalRegion.Name);
+            Assert.Equal("Temperate Coastal", again.Weather.Name);
+        }
+
+        [Fact]
         public void AStadiumsStandsAndUpgradeTabsOpenOnItsOwnParts()
         {
             GameContext2 game = TestGame.Load();

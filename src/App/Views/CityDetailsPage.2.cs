@@ -4,7 +4,8 @@ using Norvatec.Framework.GameObjects;
 namespace App.Views
 {
     /// <summary>
-    /// The link and change buttons of the city's local region and weather.
+    /// The link and change buttons of the city's local region and weather. A change keeps the
+    /// picked object's address, which Save sets on the city.
     /// </summary>
     internal sealed partial class CityDetailsPage
     {
@@ -23,7 +24,7 @@ namespace App.Views
             LocalRegion region = ObjectLinks.Pick<LocalRegion>(SearchDialog.SearchScope2.LocalRegions, this);
             if (region == null || this.city == null)
                 return;
-            this.city.LocalRegion = region;
+            this.secondaryContext = region.Pointer;
             ObjectLinks.Show(this.localRegionLinkButton, region);
         }
 
@@ -32,7 +33,7 @@ namespace App.Views
             Weather weather = ObjectLinks.Pick<Weather>(SearchDialog.SearchScope2.Weather, this);
             if (weather == null || this.city == null)
                 return;
-            this.city.Weather = weather;
+            this.primaryContext = weather.Pointer;
             ObjectLinks.Show(this.weatherLinkButton, weather);
         }
     }

@@ -234,9 +234,10 @@ namespace App.Views
         internal static void Invoke(List<Staff> staff, System.Action<Staff> action) { staff.ForEach(action); }
     }
 
+    /// <summary>Whether an address is set: true when it is not the given empty address.</summary>
     internal sealed class ElementEquality
     {
-        internal static bool IsSameElement(LoadContext context, object other) { return context.Equals(other); }
+        internal static bool IsSameElement(LoadContext context, object other) { return !context.Equals(other); }
     }
 
     /// <summary>Translations are not in the repository: the default text given, else the key.</summary>
