@@ -113,6 +113,21 @@ namespace GameHost
             }
         }
 
+        /// <summary>
+        /// Puts a new object of the given kind with the given fields into memory, at the address after
+        /// the highest in use, and returns that address.
+        /// </summary>
+        public int Add(string kind, IDictionary<string, string> fields)
+        {
+            lock (sync)
+            {
+                int address = order.Max() + 1;
+                memory.Add(address, new GameRecord(address, kind, new Dictionary<string, string>(fields)));
+                order.Add(address);
+                return address;
+            }
+        }
+
         /// <summary>Parses an address as written in the data file: "0x" and hex digits, or decimal.</summary>
         public static int ParseAddress(string text)
         {

@@ -56,6 +56,21 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void AnAddedAffiliationIsANewRecordOfTheGame()
+        {
+            Affiliation template = TestGame.Load().Affiliations.Single();
+            var affiliations = new ObservableList<Affiliation>();
+
+            LoadContext address = affiliations.Add(template);
+
+            Assert.NotEqual(template.Pointer, address);
+            Assert.Equal("Affiliation", ContextProvider.Instance.Game.Read(address.Address).Kind);
+            var added = (Affiliation)GameObjectManager.FindObjectByMemoryLocation(address, typeof(Affiliation));
+            Assert.Same(added, affiliations.Single());
+            Assert.Same(template.AffClub, added.AffClub);
+        }
+
+        [Fact]
         public void AStadiumsStandsAndUpgradeTabsOpenOnItsOwnParts()
         {
             GameContext2 game = TestGame.Load();
