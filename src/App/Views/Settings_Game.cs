@@ -4,7 +4,7 @@ using Norvatec.Framework.GameObjects;
 namespace App.Views
 {
     /// <summary>The edition of a saved game.</summary>
-    internal enum Edition
+    public enum Edition
     {
         FM,
         CM
