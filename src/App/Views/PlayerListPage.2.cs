@@ -25,6 +25,23 @@ namespace App.Views
             nationComboBox.SelectedItem = agent.Nation;
             secondNationComboBox.SelectedItem = agent.SecondNation;
             listPlayers.ItemsSource = agent.Players;
+            ShowColumns();
+        }
+
+        /// <summary>
+        /// Shows one column per stored player column name (Config.PlayerColumns), in order, as the
+        /// player lists do: the header is the name's text, the cell the player's value of that name.
+        /// </summary>
+        private void ShowColumns()
+        {
+            playerGridView.Columns.Clear();
+            foreach (string name in Assets.SeasonStart.PlayerColumns)
+            {
+                GridViewColumn column = new GridViewColumn();
+                column.Header = ResourceText.Translate(name, name);
+                column.DisplayMemberBinding = new Binding(name);
+                playerGridView.Columns.Add(column);
+            }
         }
 
         private void btnChangeFirstName_Click(object sender, RoutedEventArgs e)
