@@ -180,7 +180,11 @@ namespace Norvatec.Windows.Wpf.Windows
 
 		private void MenuSwapClubJob_Click(object sender, RoutedEventArgs e)
 		{
-
+			Staff staff = peopleList.SelectedItem as Staff;
+			if (staff == null)
+				return;
+			staff.SwapClubJob();
+			freezeList();
 		}
 
 		/// <summary>The menu is built as it opens, so its action entries are current.</summary>
@@ -202,6 +206,8 @@ namespace Norvatec.Windows.Wpf.Windows
 			typeComboBox.SelectedIndex = 0;
 			if (peopleList.Items != null && peopleList.Items.Count > 0)
 				peopleList.SelectedIndex = 0;
+			// Built here too, so the first right-click finds the menu in place.
+			setupContextMenu();
 		}
 
 		private void btnCancel_Click(object sender, RoutedEventArgs e)
