@@ -47,7 +47,7 @@ namespace NORVATEC.Tests
             Assert.True(ElementEquality.IsSameElement(region, (LoadContext)0));
 
             StaticHolder039.Call(city, DefaultHolder120.Invoke(region, game));
-            SharedInstanceHolder127.Call(city, game.Weathers.Single());
+            SharedInstanceHolder127.Call(city, game.Weathers.Single(w => w.Id == 1));
             GameObjectManager.WriteObject(city);
 
             City again = ((GameContext2)new GameDataStore().Load(new LoadOptions())).Cities.Single(c => c.Id == 2);
@@ -58,7 +58,7 @@ namespace NORVATEC.Tests
         [Fact]
         public void AnAddedAffiliationIsANewRecordOfTheGame()
         {
-            Affiliation template = TestGame.Load().Affiliations.Single();
+            Affiliation template = TestGame.Load().Affiliations.Single(a => a.Id == 1);
             var affiliations = new ObservableList<Affiliation>();
 
             LoadContext address = affiliations.Add(template);
