@@ -24,6 +24,53 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void AnEditedWorkPermitRuleIsInTheGameAfterARefresh()
+        {
+            WorkPermitRule rule = TestGame.Load().Nations.Single(n => n.Id == 1).WorkPermitConfiguration.WorkPermitRules.Single();
+            Assert.Equal(3, rule.Minimal);
+
+            rule.Minimal = 7;
+            GameObjectManager.WriteObject(rule);
+
+            Nation again = ((GameContext2)new GameDataStore().Load(new LoadOptions())).Nations.Single(n => n.Id == 1);
+            Assert.Equal(7, again.WorkPermitConfiguration.WorkPermitRules.Single().Minimal);
+        }
+
+        [Fact]
+        public void ACitysNewRegionAndWeatherAreInTheGameAfterARefresh()
+        {
+            GameContext2 game = TestGame.Load();
+            City city = game.Cities.Single(c => c.Id == 2);
+            LoadContext region = game.Cities.Single(c => c.Id == 1).LocalRegion.Pointer;
+            // Save sets the region and weather only from an address a change has set.
+            Assert.False(ElementEquality.IsSameElement(LoadContext.Empty, (LoadContext)0));
+            Assert.True(ElementEquality.IsSameElement(region, (LoadContext)0));
+
+            StaticHolder039.Call(city, DefaultHolder120.Invoke(region, game));
+            SharedInstanceHolder127.Call(city, game.Weathers.Single(w => w.Id == 1));
+            GameObjectManager.WriteObject(city);
+
+            City again = ((GameContext2)new GameDataStore().Load(new LoadOptions())).Cities.Single(c => c.Id == 2);
+            Assert.Equal("Brennmark", again.LocalRegion.Name);
+            Assert.Equal("Temperate Coastal", again.Weather.Name);
+        }
+
+        [Fact]
+        public void AnAddedAffiliationIsANewRecordOfTheGame()
+        {
+            Affiliation template = TestGame.Load().Affiliations.Single(a => a.Id == 1);
+            var affiliations = new ObservableList<Affiliation>();
+
+            LoadContext address = affiliations.Add(template);
+
+            Assert.NotEqual(template.Pointer, address);
+            Assert.Equal("Affiliation", ContextProvider.Instance.Game.Read(address.Address).Kind);
+            var added = (Affiliation)GameObjectManager.FindObjectByMemoryLocation(address, typeof(Affiliation));
+            Assert.Same(added, affiliations.Single());
+            Assert.Same(template.AffClub, added.AffClub);
+        }
+
+        [Fact]
         public void AStadiumsStandsAndUpgradeTabsOpenOnItsOwnParts()
         {
             GameContext2 game = TestGame.Load();
