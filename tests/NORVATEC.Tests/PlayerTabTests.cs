@@ -40,6 +40,16 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void AWageTheGamesRecordDoesNotHoldIsWrittenAndReadBack()
+        {
+            Player player = TestGame.Load().Players.Single(p => p.Id == 1);
+            player.Contract.PlayerWages.CurrencyWage = 4200m;
+
+            Assert.Equal(1, GameObjectManager.WriteObject(player));
+            Assert.Equal(4200m, Reread(1).Contract.PlayerWages.CurrencyWage);
+        }
+
+        [Fact]
         public void TheHomeGrownButtonsWriteThePlayerIntoTheGame()
         {
             Player player = TestGame.Load().Players.Single(p => p.Id == 2);

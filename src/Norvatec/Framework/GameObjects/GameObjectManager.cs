@@ -187,8 +187,8 @@ namespace Norvatec.Framework.GameObjects
             return null;
         }
 
-        /// <summary>The fields an object of this type can hold: settable values and references, and those of its nested parts.</summary>
-        private static IEnumerable<string> FieldNames(Type type, object value, GameContext context)
+        /// <summary>The fields an object of this type can hold: settable values, references and lists, and those of its nested parts at any depth.</summary>
+        private static IEnumerable<string> FieldNames(Type type, object value, GameContext context, string prefix = "")
         {
             foreach (PropertyInfo property in type.GetProperties(PublicInstance))
             {
@@ -197,20 +197,17 @@ namespace Norvatec.Framework.GameObjects
                 if (property.CanWrite && (IsValue(property.PropertyType) || IsObject(property.PropertyType)))
                 {
                     object current = property.GetValue(value);
-                    if (!IsObject(property.PropertyType) || current == null || context.AddressOf(current) != null)
-                        yield return property.Name;
+                    if (!IsObject(property.PropertyType) || current == null || context.AddressOf(current) != null || (current as BaseObject)?.Pointer != null)
+                        yield return prefix + property.Name;
                     else
                     {
-                        // A nested part (not an object of the game): its own settable values and references.
-                        foreach (PropertyInfo inner in property.PropertyType.GetProperties(PublicInstance))
-                        {
-                            if (inner.CanRead && inner.CanWrite && inner.GetIndexParameters().Length == 0 && (IsValue(inner.PropertyType) || IsObject(inner.PropertyType)))
-                                yield return property.Name + "." + inner.Name;
-                        }
+                        // A nested part (not an object of the game): its own fields, and those of its parts.
+                        foreach (string inner in FieldNames(property.PropertyType, current, context, prefix + property.Name + "."))
+                            yield return inner;
                     }
                 }
                 else if (IsObjectList(property.PropertyType))
-                    yield return property.Name;
+                    yield return prefix + property.Name;
             }
         }
 
