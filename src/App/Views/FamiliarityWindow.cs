@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Norvatec.Framework.GameObjects;
@@ -13,6 +15,39 @@ namespace App.Views
         private bool IsPlayerIncluded(Player player)
         {
             return player != null && player.IsActive();
+        }
+
+        /// <summary>
+        /// Writes the bars into the tactical familiarity of each counted player of the team (a bar
+        /// shows a fifth of the game's value), each role duty and each player into the game.
+        /// </summary>
+        public override string Save()
+        {
+            if (this._team == null)
+                return "";
+            foreach (Player player in this._team.GetPlayers().Where(this.IsPlayerIncluded))
+            {
+                PlayerTacticalFamiliarity tactic = player.GetTacticalFamiliarity();
+                foreach (PlayerTacticalFamiliarityPositionRoleDuty duty in tactic.PositionRoleDuties)
+                {
+                    duty.Familiarity = GameValue(this.FamiliarityBar1);
+                    GameObjectManager.WriteObject(duty);
+                }
+                tactic.WeightFamiliarity = GameValue(this.FamiliarityBar2);
+                tactic.PostionFamiliarity = GameValue(this.FamiliarityBar3);
+                tactic.DutyFamiliarity = GameValue(this.FamiliarityBar4);
+                tactic.InstructionFamiliarity = GameValue(this.FamiliarityBar5);
+                tactic.AttributeFamiliarity = GameValue(this.FamiliarityBar6);
+                tactic.CharacteristicFamiliarity = GameValue(this.FamiliarityBar7);
+                tactic.RatingFamiliarity = GameValue(this.FamiliarityBar8);
+                GameObjectManager.WriteObject(player);
+            }
+            return "";
+        }
+
+        private static int GameValue(ProgressBar bar)
+        {
+            return (int)Math.Round(bar.Value * 5);
         }
 
         /// <summary>

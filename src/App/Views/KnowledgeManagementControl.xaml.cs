@@ -43,7 +43,7 @@ namespace App.Views
             // Any failure in lookup, creation or Init is shown as a stack trace instead of
             // propagating to the caller.
             try {
-                var host = (GameContext2)ObjectAccessor.GetContext(this);
+                var host = (GameContext2)ObjectAccessor.GetHost(this);
                 // The host's staff at this address, else the staff read at the address; its
                 // knowledge list is the one shown.
                 _staff = host.Staffs.Find(s => s.Address == _context)
@@ -76,7 +76,7 @@ namespace App.Views
             // knowledge count exceeds the read value is used instead.
             if (knowledge == null)
             {
-                knowledge = ((GameContext2)ObjectAccessor.GetContext(this)).Staffs.FirstOrDefault(
+                knowledge = ((GameContext2)ObjectAccessor.GetHost(this)).Staffs.FirstOrDefault(
                                         s => ((EntityHandle<Knowledge>)s.Knowledges).Count > ResourceBinaryReader.ReadInt32(47512)).Knowledges.FirstOrDefault();
             }
             LoadContext address = _knowledges.GetAddress(knowledge);
