@@ -199,6 +199,17 @@ namespace App.Views
 
             items.Add(tabItem);
 
+            // The staff attributes page works on the human manager, whose own tabs these are.
+            items = staffTab.Items;
+
+            tabItem = new TabItem();
+            tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(8700));
+
+            tabItem.Content = Type.GetTypeFromHandle(PageSettingsHandles.GetTypeHandle());
+            tabItem.Tag = context;
+
+            items.Add(tabItem);
+
             // Unlike the full panel, no job type decides this page.
             if (selectedStaff.FreeAgent)
             {

@@ -129,7 +129,8 @@ namespace App.Views
     }
 
     /// <summary>
-    /// Player-staff only, after the player editor: the staff attributes page, which freezes and
+    /// After the player editor on the player-staff tabs and after the summary editor on the human
+    /// manager's (the Gamer the page works on): the staff attributes page, which freezes and
     /// favourites its person as a player.
     /// </summary>
     internal sealed class PageSettingsHandles
