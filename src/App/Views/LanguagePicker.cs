@@ -13,7 +13,8 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Takes the language picked in the list and the code typed in the box.
+        /// Takes the language picked in the list and the code typed in the box, and writes them into
+        /// the person's language entry in the game.
         /// </summary>
         public void Save()
         {
@@ -23,6 +24,10 @@ namespace App.Views
             byte code;
             if (byte.TryParse(CodeBox.Text, out code))
                 LanguageId = code;
+            Norvatec.Framework.GameObjects.LanguageSpoken spoken = Host.GetObject<Norvatec.Framework.GameObjects.LanguageSpoken>(null);
+            spoken.Language = SelectedLanguage;
+            spoken.LanguageId = LanguageId;
+            Norvatec.Framework.GameObjects.GameObjectManager.WriteObject(spoken);
         }
     }
 }
