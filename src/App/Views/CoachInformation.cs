@@ -6,14 +6,16 @@ namespace App.Views
     internal sealed partial class NameEditorPage
     {
         /// <summary>
-        /// Renames the player to the typed first name; Save checks and records the change.
+        /// Renames the player to the typed first name, keeping at the first rename a copy with the
+        /// names as loaded; Save checks and records the change against it.
         /// </summary>
         private void btnChangeFirstName_Click(object sender, RoutedEventArgs e)
         {
             if (player == null || string.IsNullOrEmpty(firstNameTextBox.Text))
                 return;
+            if (!isUpdated)
+                updatedPlayer = new Norvatec.Framework.GameObjects.Player(player.Pointer, GameContext);
             player.FirstName = firstNameTextBox.Text;
-            updatedPlayer = player;
             isUpdated = true;
             messageLabel.Content = player.Name;
         }
