@@ -32,7 +32,7 @@ namespace Norvatec.Framework.GameObjects
         }
 
         /// <summary>True once the object has been loaded from the game (it carries an id).</summary>
-        public bool IsActive()
+        public virtual bool IsActive()
         {
             return this.Id >= 0;
         }
