@@ -50,6 +50,21 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
+        public void ANewHistoryPointRecordsTheCurrentValuesAtTheGamesDate()
+        {
+            GameContext2 game = TestGame.Load();
+            Player player = game.Players.Single(p => p.Id == 1);
+            player.Attributes.Finishing = 14;
+
+            HistoryIO.SetHistoryStart(player);
+
+            var points = player.Progress.Where(p => p.Date == game.CurrentDate).ToDictionary(p => p.Name, p => p.Value);
+            Assert.Equal(14, points["Finishing"]);
+            Assert.Equal(16, points["Passing"]);
+            Assert.Equal(115, points["CurrentAbility"]);
+        }
+
+        [Fact]
         public void TheHomeGrownButtonsWriteThePlayerIntoTheGame()
         {
             Player player = TestGame.Load().Players.Single(p => p.Id == 2);

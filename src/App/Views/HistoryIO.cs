@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Norvatec.Framework.GameObjects;
 
 namespace App.Views
@@ -41,7 +43,10 @@ namespace App.Views
             return game != null && Load().ContainsKey(Key(save, playerId));
         }
 
-        /// <summary>Starts the player's history at the game's date.</summary>
+        /// <summary>
+        /// Starts the player's history at the game's date: the start is kept, and each series of his
+        /// progress gets a point with his current value at that date, which the history chart draws.
+        /// </summary>
         internal static void SetHistoryStart(Player player)
         {
             GameContext game = player.GameContext;
@@ -54,6 +59,16 @@ namespace App.Views
                 lines.Add(start.Key + "|" + start.Value);
             Directory.CreateDirectory(LanguageSettings.RoamingDir);
             File.WriteAllLines(FilePath, lines);
+            foreach (PlayerProgress series in player.Progress.GroupBy(p => new { p.Key, p.Name }).Select(g => g.First()).ToList())
+                player.Progress.Add(new PlayerProgress { Key = series.Key, Name = series.Name, Date = game.CurrentDate, Value = CurrentValue(player, series.Name) });
+        }
+
+        /// <summary>The player's current value of a series: his own property of that name, else his attribute's.</summary>
+        private static int CurrentValue(Player player, string name)
+        {
+            object owner;
+            PropertyInfo property = GameObjectManager.PropertyAt(player, name, out owner) ?? GameObjectManager.PropertyAt(player.Attributes, name, out owner);
+            return Convert.ToInt32(property.GetValue(owner), CultureInfo.InvariantCulture);
         }
     }
 }
