@@ -14,13 +14,14 @@ namespace App.Views
         /// <summary>Set once InitializeComponent has loaded the markup.</summary>
         private bool contentLoaded;
 
-        // Preset levels on the 1 to 20 attribute scale for the quick-level buttons below the two
-        // that read theirs from the hidden table.
-        private const sbyte InternationalLevel = 16;
-        private const sbyte ProLevel = 13;
-        private const sbyte AverageLevel = 10;
-        private const sbyte PoorLevel = 7;
-        private const sbyte VeryPoorLevel = 4;
+        /// <summary>
+        /// A quick level as the staff page's button of the same name sets its attribute groups
+        /// (StaffAttributesPage): one higher in the game version that button's check names.
+        /// </summary>
+        private static sbyte StaffPageLevel(int versionOffset, sbyte level)
+        {
+            return (sbyte)(Assets.SeasonStart.GameVersion == ResourceBinaryReader.GetInt(versionOffset) ? level + 1 : level);
+        }
 
         /// <summary>
         /// Changes every attribute box of the group by <paramref name="step"/>, keeping the result
@@ -59,27 +60,27 @@ namespace App.Views
 
         private void btnPlayerInternational_Click(object sender, RoutedEventArgs e)
         {
-            SetPresetLevel(InternationalLevel);
+            SetPresetLevel(StaffPageLevel(19744, 14));
         }
 
         private void btnPlayerPro_Click(object sender, RoutedEventArgs e)
         {
-            SetPresetLevel(ProLevel);
+            SetPresetLevel(StaffPageLevel(19776, 12));
         }
 
         private void btnPlayerAverage_Click(object sender, RoutedEventArgs e)
         {
-            SetPresetLevel(AverageLevel);
+            SetPresetLevel(StaffPageLevel(19808, 10));
         }
 
         private void btnPlayerPoor_Click(object sender, RoutedEventArgs e)
         {
-            SetPresetLevel(PoorLevel);
+            SetPresetLevel(StaffPageLevel(19840, 5));
         }
 
         private void btnPlayerVeryPoor_Click(object sender, RoutedEventArgs e)
         {
-            SetPresetLevel(VeryPoorLevel);
+            SetPresetLevel(StaffPageLevel(19872, 1));
         }
 
         private void btnChangeFirstName_Click(object sender, RoutedEventArgs e)
