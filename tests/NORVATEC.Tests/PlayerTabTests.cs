@@ -58,7 +58,7 @@ namespace NORVATEC.Tests
 
             HistoryIO.SetHistoryStart(player);
 
-            var points = player.Progress.Where(p => p.Date == game.CurrentDate).ToDictionary(p => p.Name, p => p.Value);
+            var points = Reread(1).Progress.Where(p => p.Date == game.CurrentDate).ToDictionary(p => p.Name, p => p.Value);
             Assert.Equal(14, points["Finishing"]);
             Assert.Equal(16, points["Passing"]);
             Assert.Equal(115, points["CurrentAbility"]);

@@ -45,7 +45,8 @@ namespace App.Views
 
         /// <summary>
         /// Starts the player's history at the game's date: the start is kept, and each series of his
-        /// progress gets a point with his current value at that date, which the history chart draws.
+        /// progress gets a new point in the game with his current value at that date, which the
+        /// history chart draws.
         /// </summary>
         internal static void SetHistoryStart(Player player)
         {
@@ -60,7 +61,14 @@ namespace App.Views
             Directory.CreateDirectory(LanguageSettings.RoamingDir);
             File.WriteAllLines(FilePath, lines);
             foreach (PlayerProgress series in player.Progress.GroupBy(p => new { p.Key, p.Name }).Select(g => g.First()).ToList())
-                player.Progress.Add(new PlayerProgress { Key = series.Key, Name = series.Name, Date = game.CurrentDate, Value = CurrentValue(player, series.Name) });
+            {
+                PlayerProgress point = (PlayerProgress)GameObjectManager.CreateObject(series);
+                point.Date = game.CurrentDate;
+                point.Value = CurrentValue(player, series.Name);
+                GameObjectManager.WriteObject(point);
+                player.Progress.Add(point);
+            }
+            GameObjectManager.WriteObject(player);
         }
 
         /// <summary>The player's current value of a series: his own property of that name, else his attribute's.</summary>
