@@ -24,16 +24,23 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
-        public void AnEditedWorkPermitRuleIsInTheGameAfterARefresh()
+        public void AnEditedAndAnAddedWorkPermitRuleAreInTheGameAfterARefresh()
         {
-            WorkPermitRule rule = TestGame.Load().Nations.Single(n => n.Id == 1).WorkPermitConfiguration.WorkPermitRules.Single();
+            Nation nation = TestGame.Load().Nations.Single(n => n.Id == 1);
+            WorkPermitRule rule = nation.WorkPermitConfiguration.WorkPermitRules.Single();
             Assert.Equal(3, rule.Minimal);
 
+            // An edited rule, and a rule added by copying it ("+"), saved with the nation.
             rule.Minimal = 7;
             GameObjectManager.WriteObject(rule);
+            WorkPermitRule added = nation.WorkPermitConfiguration.WorkPermitRules.CopyObject(rule);
+            added.Maximal = 9;
+            GameObjectManager.WriteObject(added);
+            GameObjectManager.WriteObject(nation);
 
             Nation again = ((GameContext2)new GameDataStore().Load(new LoadOptions())).Nations.Single(n => n.Id == 1);
-            Assert.Equal(7, again.WorkPermitConfiguration.WorkPermitRules.Single().Minimal);
+            Assert.Equal(new[] { 7, 7 }, again.WorkPermitConfiguration.WorkPermitRules.Select(r => (int)r.Minimal));
+            Assert.Equal(9, again.WorkPermitConfiguration.WorkPermitRules[1].Maximal);
         }
 
         [Fact]

@@ -67,12 +67,15 @@ namespace Norvatec.Framework.GameObjects
     /// <summary>The list of a nation's work-permit rules.</summary>
     public partial class WorkPermitRuleList : ObservableList<WorkPermitRule>
     {
-        /// <summary>Adds a copy of the rule at the end of the list and returns the copy.</summary>
+        /// <summary>
+        /// Adds a copy of the rule at the end of the list and returns the copy; a rule of the game is
+        /// copied into a new rule of the game (Add makes its record).
+        /// </summary>
         public WorkPermitRule CopyObject(WorkPermitRule rule)
         {
-            WorkPermitRule copy = rule.Copy();
-            Add(copy);
-            return copy;
+            GameContext game = Context.CurrentGame;
+            Add(game != null && game.AddressOf(rule) != null ? rule : rule.Copy());
+            return this[Count - 1];
         }
 
         /// <summary>Removes the rule from the list; true when it was in the list.</summary>
