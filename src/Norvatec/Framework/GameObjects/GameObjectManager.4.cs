@@ -1,4 +1,3 @@
-using System;
 using App.Views;
 using GameHost;
 
@@ -12,14 +11,9 @@ namespace Norvatec.Framework.GameObjects
         /// </summary>
         public static object CreateObject(object template)
         {
-            if (template == null)
-                throw new ArgumentNullException(nameof(template));
-            GameContext context = Context.CurrentGame;
+            GameContext context;
+            GameRecord record = LoadedRecord(template, out context);
             GameProcess game = ContextProvider.Instance.Game;
-            LoadContext source = context == null ? null : context.AddressOf(template);
-            GameRecord record = source == null || game == null ? null : game.Read(source.Address);
-            if (record == null)
-                throw new InvalidOperationException("The object was not loaded from the attached game.");
             var address = new LoadContext(game.Add(record.Kind, record.Fields));
             object created = Create(template.GetType());
             context.Add(address, created);
