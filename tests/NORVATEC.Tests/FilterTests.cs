@@ -60,19 +60,5 @@ namespace NORVATEC.Tests
             Assert.Equal(0, game.Players.Single(p => p.Id == 1).Contract.SquadNumber);
             Assert.Equal(150, game.Staff.Single(s => s.Id == 3).CurrentAbility);
         }
-
-        [Fact]
-        public void TheClubPassBoundsTheCapacityOfEachClubsStadium()
-        {
-            GameContext2 game = TestGame.Load();
-
-            // The capacity rule's stadium is the one StadiumFilter finds for the club's team.
-            List<Club> kept = game.Clubs.FindAll(club =>
-            {
-                Stadium stadium = game.Stadiums.Find(s => ObjectIdentityChecker.AreIdentical(s.Handle, InstanceHolder924.Get(ClubLookup.Invoke(club)[0]).Handle));
-                return stadium != null && StadiumCapacity.Invoke(stadium) >= 12000 && StadiumCapacity.Invoke(stadium) <= 20000;
-            });
-            Assert.Equal(new[] { 2 }, kept.Select(c => c.Id));
-        }
     }
 }

@@ -75,6 +75,7 @@ namespace NORVATEC.Tests
             var added = (Affiliation)GameObjectManager.FindObjectByMemoryLocation(address, typeof(Affiliation));
             Assert.Same(added, affiliations.Single());
             Assert.Same(template.AffClub, added.AffClub);
+            Assert.Equal(2, added.Id);
         }
 
         [Fact]

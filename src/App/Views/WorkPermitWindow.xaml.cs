@@ -174,6 +174,7 @@ namespace App.Views
                 // The copy takes a type no rule uses yet, so no two rules of this nation share a
                 // type.
                 workPermitRuleCopy.RuleType = ((WorkPermitRuleType)workPermitRuleType);
+                GameObjectManager.WriteObject(workPermitRuleCopy);
 
                 this.SendDataToWindow(this._gameObject.Identification);
 
