@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Windows.Wpf.MiniNorvatec;
 
@@ -115,6 +116,13 @@ namespace App.Views
                 return;
             foreach (userAttributeItem item in grid.Children.OfType<userAttributeItem>())
                 item.ShowValue(shown);
+        }
+
+        /// <summary>A pick on an item of any grid shows the values again.</summary>
+        private void ShowValuesOnEachPick()
+        {
+            foreach (Grid grid in new[] { playerGrid, clubGrid, coachGrid })
+                grid.AddHandler(Selector.SelectionChangedEvent, new SelectionChangedEventHandler(attributeItem_SelectionChanged));
         }
 
         /// <summary>

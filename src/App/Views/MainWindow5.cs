@@ -188,6 +188,7 @@ namespace App.Views
                 LoadLayout((Norvatec.Windows.Wpf.MiniNorvatec.AttributeObjectType)ResourceBinaryReader.ReadInt32(14024));
 
                 ResetGridVisibility();
+                ShowValuesOnEachPick();
                 ShowValues();
             }
             catch (System.Exception ex) {
