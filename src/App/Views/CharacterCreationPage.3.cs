@@ -16,8 +16,7 @@ namespace App.Views
     {
         /// <summary>
         /// The element of the page whose Text binding names the duty's attribute (the same path
-        /// IsRoleBindingValid matches; the other candidate would be the element's Name or Tag); null
-        /// when no element shows it.
+        /// IsRoleBindingValid matches); null when no element shows it.
         /// </summary>
         private static FrameworkElement FindModelElementGivenRoleKey(DependencyObject root, object key)
         {

@@ -41,8 +41,7 @@ namespace App.Views
         }
 
         /// <summary>
-        /// The sponsors the page lists and edits: the active ones (the other candidate would be every
-        /// sponsor of the club).
+        /// The sponsors the page lists and edits: the active ones.
         /// </summary>
         private bool IsListedSponsor(Sponsor sponsor)
         {

@@ -29,9 +29,7 @@ namespace App.Views
 
         /// <summary>
         /// Fills the player tab's check-box list, one box per playing position, named after the
-        /// position (the name ExportScoutingReport writes); the other candidate is the player
-        /// kinds of the sibling window's club-type list, which PopulateNationCombo already offers here.
-        /// Each box holds the position's bit of the player's flags, which CheckBoxFilter tests, and
+        /// position (the name ExportScoutingReport writes). Each box holds the position's bit of the player's flags, which CheckBoxFilter tests, and
         /// starts null (no test), the state the Clear button leaves.
         /// </summary>
         private void PopulateFilterOptions()

@@ -146,8 +146,7 @@ namespace App.Views
     }
 
     /// <summary>
-    /// The language provider's load mode: IsAsynchronous (the other candidate, IsInitialLoadEnabled,
-    /// would stop the load that the Source set next starts).
+    /// The language provider's load mode: IsAsynchronous.
     /// </summary>
     internal sealed class InstanceHolder011
     {
