@@ -6,9 +6,6 @@ namespace App.Views
     /// <summary>The main window hosts the editor pages in its tabs; it gives them the loaded game's lists.</summary>
     internal sealed partial class MainWindow : HostView
     {
-        private ObservableList<Affiliation> affiliations;
-        private GameContext2 affiliationsGame;
-
         private GameContext2 LoadedGame
         {
             get { return GameContext as GameContext2; }
@@ -52,32 +49,12 @@ namespace App.Views
         /// <summary>The loaded game's affiliations, one list per loaded game, so additions and removals stay in it.</summary>
         public ObservableList<Affiliation> Affiliations
         {
-            get
-            {
-                GameContext2 game = LoadedGame;
-                if (game == null)
-                    return null;
-                if (affiliationsGame != game)
-                {
-                    affiliations = new ObservableList<Affiliation>();
-                    affiliations.AddRange(game.Affiliations);
-                    affiliationsGame = game;
-                }
-                return affiliations;
-            }
+            get { return LoadedGame == null ? null : ((HostView)LoadedGame).Affiliations; }
         }
 
         public IndexedCollection<WageContribution> wageContributions
         {
-            get
-            {
-                GameContext2 game = LoadedGame;
-                if (game == null)
-                    return null;
-                var contributions = new EntityHandle<WageContribution>();
-                contributions.AddRange(game.WageContributions);
-                return contributions;
-            }
+            get { return LoadedGame == null ? null : ((HostView)LoadedGame).wageContributions; }
         }
     }
 }
