@@ -68,6 +68,7 @@ namespace App.Views
         public PlayerListPage()
         {
             InitializeComponent();
+            ReflectionHelpers.AddCopyIdMenu(listPlayers, MenuCopyID_Click);
             ReflectionHelpers.AddShortlistMenu(listPlayers, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             nationComboBox.Items.Clear();
             playerGridView.Columns.CollectionChanged += PlayerColumns_CollectionChanged;

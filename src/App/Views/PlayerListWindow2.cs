@@ -31,6 +31,7 @@ namespace App.Views
             shortlistManager = ShortlistManager.GetMenuEntries(ClockSource.Current());
             this.shortlist = shortlist;
             RefreshShortlistMenu();
+            ReflectionHelpers.AddCopyIdMenu(listPlayers, MenuCopyID_Click);
             ReflectionHelpers.AddShortlistMenu(listPlayers, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             // Loading starts from the constructor only when the context status equals the stored
             // value; otherwise nothing is loaded here.

@@ -29,6 +29,7 @@ namespace App.Views {
             // The sorter is installed in the constructor, so it is already in place before Load or
             // ResetPlayers fills the list.
             DefaultHolder71.SetSorter(PlayersList, new PlayerColumnComparer());
+            ReflectionHelpers.AddCopyIdMenu(PlayersList, MenuCopyID_Click);
             ReflectionHelpers.AddShortlistMenu(PlayersList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             // This hook keeps the saved column order in step with the grid whenever its columns
             // collection changes.

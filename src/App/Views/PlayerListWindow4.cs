@@ -22,6 +22,7 @@ namespace App.Views
         public PlayerListWindow4() {
             InitHolder.Call(this);
             InstanceHolder73.Invoke(InstanceHolder472.Invoke(playerGrid));
+            ReflectionHelpers.AddCopyIdMenu(playerList, MenuCopyID_Click);
             ReflectionHelpers.AddShortlistMenu(playerList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
         }
 

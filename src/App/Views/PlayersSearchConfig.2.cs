@@ -24,6 +24,11 @@ namespace App.Views
             PlayersList.ContextMenu = new ContextMenu();
             PlayersList.ContextMenu.Style = (Style)FindResource("ContextMenuStyle");
 
+            MenuItem copyId = new MenuItem();
+            copyId.Click += MenuCopyID_Click;
+            copyId.Header = ResourceText.Get("Copy ID");
+            PlayersList.ContextMenu.Items.Add(copyId);
+
             // The player actions by category; a click performs the action on the selected players.
             Dictionary<string, List<string>> availableActions = ActionManager.GetShortlist(DestinationType.Player);
             if (availableActions.Count > 0)

@@ -196,6 +196,19 @@ namespace App.Views {
         }
 
         /// <summary>
+        /// Adds a Copy ID entry to the list's context menu, making the menu when the list has none;
+        /// a click runs the list's own handler, which copies the selected rows' ids.
+        /// </summary>
+        internal static void AddCopyIdMenu(ListView listView, RoutedEventHandler copyId) {
+            if (listView.ContextMenu == null)
+                listView.ContextMenu = new ContextMenu();
+            MenuItem copy = new MenuItem();
+            copy.Header = ResourceText.Get("Copy ID");
+            copy.Click += copyId;
+            listView.ContextMenu.Items.Add(copy);
+        }
+
+        /// <summary>
         /// Adds the shortlist entries to the list's context menu: the selection goes to a new
         /// shortlist, to the shortlist in use, or to a saved shortlist picked by name. The list's
         /// own handlers do the adding; the saved names are read as the menu opens.

@@ -22,6 +22,7 @@ namespace App.Views
         {
             ShowingPlayers = false;
             InitializeComponent();
+            ReflectionHelpers.AddCopyIdMenu(transfersList, MenuCopyID_Click);
             ReflectionHelpers.AddShortlistMenu(transfersList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             BuildColumns();
         }

@@ -137,6 +137,11 @@ namespace Norvatec.Windows.Wpf.Windows
 			copyNameMenu.Click += MenuCopyName_Click;
 			copyNameMenu.Header = ResourceText.GetText("Copy Name");
 			peopleList.ContextMenu.Items.Add(copyNameMenu);
+
+			var copyIdMenu = new MenuItem();
+			copyIdMenu.Click += MenuCopyID_Click;
+			copyIdMenu.Header = ResourceText.GetText("Copy ID");
+			peopleList.ContextMenu.Items.Add(copyIdMenu);
 			peopleList.ContextMenu.Items.Add(new Separator());
 
 			nationalJobMenu = new MenuItem();
