@@ -20,7 +20,6 @@ namespace App.Views
             // Double-clicking the list runs listItem_Click.
             ClickBinder.AddClickHandler(PlayerList, System.Windows.Controls.Control.MouseDoubleClickEvent, new System.Windows.RoutedEventHandler(listItem_Click));
             ReflectionHelpers.AddCopyIdMenu(PlayerList, MenuCopyID_Click);
-            ReflectionHelpers.AddShortlistMenu(PlayerList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
         }
 
         internal void LoadShortlist(EntryType shortlist)
