@@ -9,6 +9,11 @@ namespace App.Views
 {
     internal sealed partial class FamiliarityWindow
     {
+        /// <summary>The bars the user has set since the team's values were shown; Save writes only these.</summary>
+        private readonly HashSet<ProgressBar> _changedBars = new HashSet<ProgressBar>();
+
+        private bool _syncingBoxes;
+
         /// <summary>
         /// The team's familiarities count only the players who are active in the game.
         /// </summary>
@@ -18,8 +23,9 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Writes the bars into the tactical familiarity of each counted player of the team (a bar
-        /// shows a fifth of the game's value), each role duty and each player into the game.
+        /// Writes the bars the user has set into the tactical familiarity of each counted player of
+        /// the team (a bar shows a fifth of the game's value), each role duty and each player into
+        /// the game; the other values of the players stay as they are.
         /// </summary>
         public override string Save()
         {
@@ -30,24 +36,25 @@ namespace App.Views
                 PlayerTacticalFamiliarity tactic = player.GetTacticalFamiliarity();
                 foreach (PlayerTacticalFamiliarityPositionRoleDuty duty in tactic.PositionRoleDuties)
                 {
-                    duty.Familiarity = GameValue(this.FamiliarityBar1);
+                    duty.Familiarity = BarValue(this.FamiliarityBar1, duty.Familiarity);
                     GameObjectManager.WriteObject(duty);
                 }
-                tactic.WeightFamiliarity = GameValue(this.FamiliarityBar2);
-                tactic.PostionFamiliarity = GameValue(this.FamiliarityBar3);
-                tactic.DutyFamiliarity = GameValue(this.FamiliarityBar4);
-                tactic.InstructionFamiliarity = GameValue(this.FamiliarityBar5);
-                tactic.AttributeFamiliarity = GameValue(this.FamiliarityBar6);
-                tactic.CharacteristicFamiliarity = GameValue(this.FamiliarityBar7);
-                tactic.RatingFamiliarity = GameValue(this.FamiliarityBar8);
+                tactic.WeightFamiliarity = BarValue(this.FamiliarityBar2, tactic.WeightFamiliarity);
+                tactic.PostionFamiliarity = BarValue(this.FamiliarityBar3, tactic.PostionFamiliarity);
+                tactic.DutyFamiliarity = BarValue(this.FamiliarityBar4, tactic.DutyFamiliarity);
+                tactic.InstructionFamiliarity = BarValue(this.FamiliarityBar5, tactic.InstructionFamiliarity);
+                tactic.AttributeFamiliarity = BarValue(this.FamiliarityBar6, tactic.AttributeFamiliarity);
+                tactic.CharacteristicFamiliarity = BarValue(this.FamiliarityBar7, tactic.CharacteristicFamiliarity);
+                tactic.RatingFamiliarity = BarValue(this.FamiliarityBar8, tactic.RatingFamiliarity);
                 GameObjectManager.WriteObject(player);
             }
             return "";
         }
 
-        private static int GameValue(ProgressBar bar)
+        /// <summary>The game's value of a bar the user has set, else the value as it is.</summary>
+        private int BarValue(ProgressBar bar, int current)
         {
-            return (int)Math.Round(bar.Value * 5);
+            return this._changedBars.Contains(bar) ? (int)Math.Round(bar.Value * 5) : current;
         }
 
         /// <summary>
@@ -59,6 +66,18 @@ namespace App.Views
                 return;
             this._team = ((KeyValuePair<Team, string>)this.TeamComboBox.SelectedItem).Key;
             CalculatePorgressBarValues();
+            this._changedBars.Clear();
+        }
+
+        /// <summary>
+        /// A value box follows its bar and sets it when typed in: a change of its text, other than the
+        /// showing of the team's values and the raw copy after a drag, marks its bar as set by the user.
+        /// </summary>
+        private void valueBox_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            ProgressBar bar = (e.OriginalSource as TextBox)?.DataContext as ProgressBar;
+            if (bar != null && !this._syncingBoxes)
+                this._changedBars.Add(bar);
         }
 
         /// <summary>
@@ -72,7 +91,10 @@ namespace App.Views
             double fraction = e.GetPosition(bar).X / bar.ActualWidth;
             fraction = System.Math.Max(0.0, System.Math.Min(1.0, fraction));
             bar.Value = bar.Minimum + fraction * (bar.Maximum - bar.Minimum);
+            this._changedBars.Add(bar);
+            this._syncingBoxes = true;
             SyncValueBoxes();
+            this._syncingBoxes = false;
         }
     }
 }

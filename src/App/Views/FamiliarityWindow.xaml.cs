@@ -30,6 +30,7 @@ namespace App.Views
         public FamiliarityWindow()
         {
             InitializeComponent();
+            this.MainGrid.AddHandler(TextBox.TextChangedEvent, new TextChangedEventHandler(this.valueBox_TextChanged));
 
             this.DataContext = this;
         }
