@@ -8,10 +8,10 @@ namespace App.Views
         private readonly Player original;
         private readonly Player updated;
 
-        internal NameChangeValidator(Player original, Player updated)
+        internal NameChangeValidator(Player updated, Player original)
         {
-            this.original = original;
             this.updated = updated;
+            this.original = original;
         }
 
         /// <summary>True when the updated names differ from the loaded ones and the first and last names are not blank.</summary>
