@@ -50,18 +50,32 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
-        public void ANewHistoryPointRecordsTheCurrentValuesAtTheGamesDate()
+        public void AHistoryStartGivesAPlayerWithoutHistoryAPointPerSeriesWhichASecondStartReplaces()
         {
             GameContext2 game = TestGame.Load();
-            Player player = game.Players.Single(p => p.Id == 1);
+            Player player = game.Players.Single(p => p.Id == 6);
+            HistoryIO.SetHistoryStart(player);
             player.Attributes.Finishing = 14;
 
             HistoryIO.SetHistoryStart(player);
 
-            var points = Reread(1).Progress.Where(p => p.Date == game.CurrentDate).ToDictionary(p => p.Name, p => p.Value);
+            var points = Reread(6).Progress.Where(p => p.Date == game.CurrentDate).ToDictionary(p => p.Name, p => p.Value);
+            Assert.Equal(3, points.Count);
             Assert.Equal(14, points["Finishing"]);
-            Assert.Equal(16, points["Passing"]);
-            Assert.Equal(115, points["CurrentAbility"]);
+            Assert.Equal(9, points["Passing"]);
+            Assert.Equal(98, points["CurrentAbility"]);
+        }
+
+        [Fact]
+        public void TheNamePageRefusesABlankFirstName()
+        {
+            Player player = TestGame.Load().Players.Single(p => p.Id == 2);
+            // As the name page renames: a copy keeps the names as loaded, the player takes the new name.
+            Player loaded = new Player(player.Pointer, player.GameContext);
+            player.FirstName = "   ";
+            Assert.False(new NameChangeValidator(player, loaded).c42f337506a1c2fec14b6fce682cd6883());
+            player.FirstName = "Arne";
+            Assert.True(new NameChangeValidator(player, loaded).c42f337506a1c2fec14b6fce682cd6883());
         }
 
         [Fact]

@@ -44,9 +44,9 @@ namespace App.Views
         }
 
         /// <summary>
-        /// Starts the player's history at the game's date: the start is kept, and each series of his
-        /// progress gets a new point in the game with his current value at that date, which the
-        /// history chart draws.
+        /// Starts the player's history at the game's date: the start is kept, and he gets a point in
+        /// each series of progress the game keeps for players, with his current value at that date,
+        /// which the history chart draws. A point he already has at that date takes the new value.
         /// </summary>
         internal static void SetHistoryStart(Player player)
         {
@@ -60,13 +60,18 @@ namespace App.Views
                 lines.Add(start.Key + "|" + start.Value);
             Directory.CreateDirectory(LanguageSettings.RoamingDir);
             File.WriteAllLines(FilePath, lines);
-            foreach (PlayerProgress series in player.Progress.GroupBy(p => new { p.Key, p.Name }).Select(g => g.First()).ToList())
+            // The series are those the game keeps for its players; a point of each is the pattern of his new one.
+            foreach (PlayerProgress series in game.Players.SelectMany(p => p.Progress).GroupBy(p => new { p.Key, p.Name }).Select(g => g.First()).ToList())
             {
-                PlayerProgress point = (PlayerProgress)GameObjectManager.CreateObject(series);
-                point.Date = game.CurrentDate;
+                PlayerProgress point = player.Progress.FirstOrDefault(p => p.Key == series.Key && p.Name == series.Name && p.Date.Date == game.CurrentDate.Date);
+                if (point == null)
+                {
+                    point = (PlayerProgress)GameObjectManager.CreateObject(series);
+                    point.Date = game.CurrentDate;
+                    player.Progress.Add(point);
+                }
                 point.Value = CurrentValue(player, series.Name);
                 GameObjectManager.WriteObject(point);
-                player.Progress.Add(point);
             }
             GameObjectManager.WriteObject(player);
         }
