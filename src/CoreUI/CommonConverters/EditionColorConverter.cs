@@ -1,22 +1,18 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using System.Windows.Media;
 using App.Views;
 
 namespace CoreUI.CommonConverters
 {
     /// <summary>
-    /// Colours an edition: black when it is the saved game's edition (the parameter is true when the
-    /// saved game is the CM edition), grey otherwise.
+    /// The text of an edition cell: the edition's short name (FM, CM); empty for a value that is no edition.
     /// </summary>
     internal sealed class EditionColorConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            bool saveIsCM = parameter is bool && (bool)parameter;
-            bool sameEdition = value is Edition && ((Edition)value == Edition.CM) == saveIsCM;
-            return sameEdition ? Brushes.Black : Brushes.Gray;
+            return value is Edition ? value.ToString() : string.Empty;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
