@@ -169,7 +169,7 @@ namespace Norvatec.Framework.Managers
         public List<FavoriteItem> Favorites { get; set; } = new List<FavoriteItem>();
     }
 
-    /// <summary>One favourite: the object's id, its type name ("Player", "Staff", "Club", ...) and its name.</summary>
+    /// <summary>One favourite: the object's id, its type name ("Player", "Staff", "Club", "Nation", ...) and its name.</summary>
     public sealed partial class FavoriteItem
     {
         [XmlAttribute]
@@ -203,7 +203,8 @@ namespace Norvatec.Framework.Managers
     {
         Player,
         Staff,
-        Club
+        Club,
+        Nation
     }
 
     /// <summary>Told when a favourite is added (added true) or removed.</summary>
