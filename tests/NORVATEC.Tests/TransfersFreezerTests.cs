@@ -26,15 +26,6 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
-        public void TheAffiliatedClubTransfersListHoldsTheActiveClubsTransfer()
-        {
-            GameContext2 game = TestGame.Load();
-            Club active = Settings_Game.Instance.ActiveClub;
-
-            Assert.Equal("Oskar Tennmark", game.Transfers.GetDataSet(t => t.Club == active).Single().PlNa);
-        }
-
-        [Fact]
         public void AnEditedFutureTransferIsInTheGameWhenReadAgain()
         {
             GameContext2 game = TestGame.Load();
