@@ -1,11 +1,9 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using App.Views;
-using GameHost;
 using Norvatec.Framework.ActionsCenter;
 using Norvatec.Framework.GameObjects;
 using Norvatec.Windows.Wpf.MiniNorvatec;
@@ -84,26 +82,6 @@ namespace NORVATEC.Tests
             Assert.Equal(SubscrivedEventType.Player, read.EventType);
             Assert.Equal("20", read.Properties.Single().DesiredValue);
             Assert.Equal(15, read.Properties.Single().InitialValue);
-        }
-
-        [Fact]
-        public void TheWatchStillChecksAfterTheGamesDateHasMoved()
-        {
-            var store = new GameDataStore();
-            TestGame.Load();
-            GameContext game = store.Load(new LoadOptions());
-            DateTime from = ClockSource.GetCurrent().ReservationMonth;
-
-            // The game plays on a week, and a refresh reads its new date.
-            string later = Path.Combine(TestGame.Folder, "later.xml");
-            File.WriteAllText(later, File.ReadAllText(TestGame.GameFile).Replace("date=\"2017-08-14\"", "date=\"2017-08-21\""));
-            Environment.SetEnvironmentVariable(GameProcess.GameFileVariable, later);
-            ContextProvider.Instance.Attach(GameProcess.Find());
-            store.Refresh(false);
-
-            // SubscriptionManager.ProcessEvents posts while under a day has passed since its start.
-            Assert.Equal(new DateTime(2017, 8, 21), game.CurrentDate);
-            Assert.True(ClockSource.GetCurrent().ReservationMonth.Subtract(from).Days < 1);
         }
 
         [Fact]

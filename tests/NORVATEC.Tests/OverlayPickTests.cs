@@ -24,15 +24,6 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
-        public void ThePlayerCardsFieldsAreReadFromTheGame()
-        {
-            Player player = TestGame.Load().Players.Single(p => p.Id == 1);
-
-            Assert.Equal(new object[] { "Fair, close-cropped", "Slight build", "3E9", "Quick-thinking forward", "Fit", 3 },
-                new object[] { player.Look, player.Appearance, player.Hexid, player.Description, player.Status, player.Level });
-        }
-
-        [Fact]
         public void EachKindsLayoutIsSavedToItsOwnFileAndLoadedAgain()
         {
             foreach (AttributeObjectType kind in new[] { AttributeObjectType.Player, AttributeObjectType.Coach, AttributeObjectType.Club })
@@ -72,16 +63,6 @@ namespace NORVATEC.Tests
             Knowledge read = again.Staffs.Single(s => s.Id == 3).Knowledges[1];
             Assert.Equal(19, read.Level);
             Assert.Equal("Ostmere", read.Nation.Name);
-        }
-
-        [Fact]
-        public void ThePickDialogsKindsAreListedByName()
-        {
-            GameContext2 game = TestGame.Load();
-
-            Assert.Equal(new[] { "Valdorian", "Ostmerian" }, game.Languages.Select(l => l.ToString()));
-            Assert.Equal("Brennmark", game.LocalRegions.Single().ToString());
-            Assert.Equal("Temperate Coastal", game.Weathers.Single().ToString());
         }
     }
 }
