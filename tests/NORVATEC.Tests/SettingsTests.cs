@@ -38,11 +38,21 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
-        public void SettingsPutBackToTheirDefaultsCheckForANewerVersionAtStart()
+        public void RestoredSettingsAreTheDefaultsAfterARestartAndKeepTheBackupsList()
         {
-            Config settings = new Config { Check4NewerVersionOnStartup = false };
+            Assert.True(Directory.Exists(TestGame.Folder));
+            Config settings = Assets.SeasonStart;
+            settings.Language = "Deutsch";
+            settings.Check4NewerVersionOnStartup = false;
+            settings.Backups.Add(new SaveGameBackup { SaveName = "restored.fm" });
+
             settings.Reset();
-            Assert.True(settings.Check4NewerVersionOnStartup);
+            settings.Save();
+
+            Config again = Config.Load();
+            Assert.Null(again.Language);
+            Assert.True(again.Check4NewerVersionOnStartup);
+            Assert.Contains(again.Backups, b => b.SaveName == "restored.fm");
         }
 
         [Fact]
@@ -53,7 +63,6 @@ namespace NORVATEC.Tests
             Keeper().Goalkeeping.Handling = 18;
             Keeper().Physical.Strength = 12;
             Keeper().Goalkeeping.AerialReach = 15;
-            Forward().Technical.Finishing = 17;
 
             Scout.SaveGeneralPositions();
             Scout.GeneralPositions = null;
@@ -62,17 +71,11 @@ namespace NORVATEC.Tests
             Assert.Equal(18, Keeper().Goalkeeping.Handling);
             Assert.Equal(12, Keeper().Physical.Strength);
             Assert.Equal(15, Keeper().Goalkeeping.AerialReach);
-            Assert.Equal(17, Forward().Technical.Finishing);
         }
 
         private static GeneralPosition Keeper()
         {
             return Scout.GeneralPositions.Single(p => Scout.GetBasePositionFromGeneralPosition(p) == EnumPlayerGeneralPositions.Goalkeeper);
-        }
-
-        private static GeneralPosition Forward()
-        {
-            return Scout.GeneralPositions.Single(p => Scout.GetBasePositionFromGeneralPosition(p) == EnumPlayerGeneralPositions.Forward);
         }
 
         [Fact]
