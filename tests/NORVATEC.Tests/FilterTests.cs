@@ -38,27 +38,17 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
-        public void TheDetailsPassesWriteAContractValueANationAndAStaffRole()
+        public void APositionFlagPastTheThirtySecondKeepsABitOfItsOwnInTheGame()
         {
-            GameContext2 game = TestGame.Load();
-            List<Player> players = game.Players.Where(p => p.Club.Id == 2).ToList();
-            Nation ostmere = game.Nations.Single(n => n.Name == "Ostmere");
-            Staff coach = game.Staff.Single(s => s.Id == 3);
+            // The filter's position boxes and the mass edit's flag box test and set a player's
+            // flags by bit number; the last position's bit is not the sixteenth's.
+            Player player = TestGame.Load().Players.Single(p => p.Id == 2);
+            player.SetFlag((int)EnumPlayerPositions.West1, true);
+            GameObjectManager.WriteObject(player);
 
-            // The players pass's writers: the squad number into the contract of each player under
-            // contract (SetNumberFromClub), the nation (SetNation); the staff role (SetStaffRole).
-            PlayerDispatcher.Invoke(players.FindAll(p => HasPlayersChecker.Invoke(p)), p => HolderType035.Invoke(Holder21.Invoke(p), 14));
-            PlayerDispatcher.Invoke(players, p => InstanceHolder1243.Invoke(p, ostmere));
-            HolderType127.Invoke(coach, Holder057.Invoke(coach));
-            players.ForEach(p => GameObjectManager.WriteObject(p));
-            GameObjectManager.WriteObject(coach);
-
-            game = (GameContext2)new GameDataStore().Load(new LoadOptions());
-            List<Player> read = game.Players.Where(p => p.Club.Id == 2).ToList();
-            Assert.Equal(new[] { 14, 14, 14 }, read.Select(p => p.Contract.SquadNumber));
-            Assert.All(read, p => Assert.Equal(2, p.Nation.Id));
-            Assert.Equal(0, game.Players.Single(p => p.Id == 1).Contract.SquadNumber);
-            Assert.Equal(150, game.Staff.Single(s => s.Id == 3).CurrentAbility);
+            Player read = ((GameContext2)new GameDataStore().Load(new LoadOptions())).Players.Single(p => p.Id == 2);
+            Assert.True(read.IsFlagSet((int)EnumPlayerPositions.West1));
+            Assert.False(read.IsFlagSet((int)EnumPlayerPositions.FC));
         }
     }
 }

@@ -8,8 +8,8 @@ namespace App.Views
     /// The search of each tab of the filter window: the first tab (players) runs the player pass,
     /// the second the staff rules (FilterStaff), the third the club bounds; the result is kept for
     /// the window that opened the filter and the window closes (it hides, see Window_Closing). The
-    /// tab-to-kind order follows the mode panels (HeaderPicker, rowStatusPanel, noticeBlock) and the
-    /// query builder's tabs; the other reading would run all three passes over the mode's kind.
+    /// tabs stand in the order of the mode panels (HeaderPicker, rowStatusPanel, noticeBlock) and
+    /// of the query builder's tabs.
     /// </summary>
     internal sealed partial class PlayerFilterWindow
     {
@@ -29,8 +29,10 @@ namespace App.Views
 
         /// <summary>
         /// Fills the player tab's check-box list, one box per playing position, named after the
-        /// position (the name ExportScoutingReport writes). Each box holds the position's bit of the player's flags, which CheckBoxFilter tests, and
-        /// starts null (no test), the state the Clear button leaves.
+        /// position (the name ExportScoutingReport writes). Each box holds the number of the
+        /// position's bit in the player's flags (the position's own value, so no two boxes share a
+        /// bit), which CheckBoxFilter tests, and starts null (no test), the state the Clear button
+        /// leaves.
         /// </summary>
         private void PopulateFilterOptions()
         {
@@ -42,7 +44,7 @@ namespace App.Views
                 {
                     Name = name,
                     Content = ResourceText.Translate(name, name),
-                    Tag = 1 << (int)position,
+                    Tag = (int)position,
                     IsChecked = null
                 });
             }

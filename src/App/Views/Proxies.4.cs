@@ -162,6 +162,6 @@ namespace App.Views
 
     internal sealed class Holder0912
     {
-        internal static void Call(Player player, long mask) { player.Flags = (int)mask; }
+        internal static void Call(Player player, long mask) { player.Flags = mask; }
     }
 }

@@ -107,8 +107,11 @@ namespace Norvatec.Framework.GameObjects
 
         public HomeGrownStatus HomeGrownStatus { get; set; }
 
-        /// <summary>Bit flags of the player's record; see <see cref="IsFlagSet"/>.</summary>
-        public int Flags { get; set; }
+        /// <summary>
+        /// Bit flags of the player's record, 64 of them (the player page edits them as one mask);
+        /// see <see cref="IsFlagSet"/>.
+        /// </summary>
+        public long Flags { get; set; }
 
         /// <summary>Season-by-season career entries, oldest first.</summary>
         public List<PlayerHistoryEntry> History { get; } = new List<PlayerHistoryEntry>();
@@ -183,14 +186,16 @@ namespace Norvatec.Framework.GameObjects
             return nation != null && (this.Nation == nation || this.SecondNation == nation);
         }
 
+        /// <summary>Whether the flag whose bit number is given is set.</summary>
         public bool IsFlagSet(int flag)
         {
-            return (this.Flags & flag) != 0;
+            return (this.Flags & (1L << flag)) != 0;
         }
 
+        /// <summary>Sets or clears the flag whose bit number is given.</summary>
         public void SetFlag(int flag, bool value)
         {
-            this.Flags = value ? (this.Flags | flag) : (this.Flags & ~flag);
+            this.Flags = value ? (this.Flags | (1L << flag)) : (this.Flags & ~(1L << flag));
         }
 
         /// <summary>Moves the player to the given team.</summary>
