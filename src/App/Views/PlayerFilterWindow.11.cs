@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Norvatec.Framework.GameObjects;
@@ -120,6 +121,11 @@ namespace App.Views
             int minAge, maxAge;
             if (int.TryParse(JobTextBoxOne.Text, out minAge) && int.TryParse(JobTextBoxTwo.Text, out maxAge))
                 staff = ListFilter.Apply(staff, new AgeRangeFilter { MinAge = minAge, MaxAge = maxAge }.IsWithinAgeRange);
+            // The contract drop-down: each entry after the blank one picks its test, in order, as
+            // the player tab's ClauseTypeSelect does.
+            Predicate<Staff>[] contractTests = { Handlers.Instance.IsStaffFlagged, Handlers.Instance.HasBirthdayPassed, Handlers.Instance.HasAgeBeyondLimit, Handlers.Instance.IsWithinStaffWindow };
+            if (SessionComboBox.SelectedIndex > 0)
+                staff = ListFilter.Apply(staff, contractTests[SessionComboBox.SelectedIndex - 1]);
             FoundStaff = staff;
             Close();
         }
@@ -131,6 +137,20 @@ namespace App.Views
         private static bool IsPairSet(NumericSpinner min, NumericSpinner max, int level)
         {
             return DualHolder135.GetValue(min) != 0 || DualHolder135.GetValue(max) != level;
+        }
+
+        /// <summary>
+        /// Sets the club range filter's bounds from a pair of boxes; false when either box holds
+        /// no whole number.
+        /// </summary>
+        private static bool SetClubRange(ClubRangeFilter ranges, System.Windows.Controls.TextBox min, System.Windows.Controls.TextBox max)
+        {
+            int low, high;
+            if (!int.TryParse(min.Text, out low) || !int.TryParse(max.Text, out high))
+                return false;
+            ranges.minCount = low;
+            ranges.maxCount = high;
+            return true;
         }
 
         private void ApplyAdvancedFilter()
@@ -158,14 +178,32 @@ namespace App.Views
                 clubs = ListFilter.Apply(clubs, HasActiveRegistration);
             if (ClauseApplySelectFour.SelectedIndex > 0)
                 clubs = ListFilter.Apply(clubs, new ClubStatusFilter { StatusEntry = (KeyValuePair<ClubStatus, string>)ClauseApplySelectFour.SelectedItem }.IsClubStatusMatch);
-            // The capacity pair bounds the stadium of the club's team (StadiumFilter); a club
-            // whose stadium is not in the game has no capacity to bound.
+            if (ClauseApplySelectThree.SelectedIndex > 0)
+                clubs = ListFilter.Apply(clubs, new NationFilter { nation = (Nation)ClauseApplySelectThree.SelectedItem }.IsClubNationMatch);
+            // The four pairs of boxes below the capacity spinners bound the club's ranges, each
+            // when both of its boxes hold a whole number.
+            ClubRangeFilter ranges = new ClubRangeFilter();
+            if (SetClubRange(ranges, ClauseApplyBoxFour, ClauseApplyBoxFive))
+                clubs = ListFilter.Apply(clubs, ranges.IsClubRangeOne);
+            if (SetClubRange(ranges, ClauseApplyBoxSix, ClauseApplyBoxSeven))
+                clubs = ListFilter.Apply(clubs, ranges.IsClubRangeTwo);
+            if (SetClubRange(ranges, ClauseApplyBoxEight, ClauseApplyBoxNine))
+                clubs = ListFilter.Apply(clubs, ranges.IsClubRangeThree);
+            if (SetClubRange(ranges, ClauseApplyBoxTen, ClauseApplyBoxEleven))
+                clubs = ListFilter.Apply(clubs, ranges.IsClubRangeFour);
+            // The capacity pair bounds the stadium of the club's first team, as the game lists it
+            // (StadiumFilter) and as the team holds it (IsCrowdAllowed); a club whose stadium is
+            // not in the game has no capacity to bound.
             if (IsPairSet(ClauseApplyCardFortySeven, ClauseApplyCardFortyEight, 0))
+            {
+                int minCapacity = DualHolder135.GetValue(ClauseApplyCardFortySeven);
+                int maxCapacity = DualHolder135.GetValue(ClauseApplyCardFortyEight);
                 clubs = clubs.FindAll(club =>
                 {
                     Stadium stadium = game.Stadiums.Find(new StadiumFilter { club = club }.IsStadiumOfClub);
-                    return stadium != null && !IsCapacityOutOfRange(stadium);
+                    return stadium != null && !IsCapacityOutOfRange(stadium) && IsCrowdAllowed(ClubLookup.Get(club)[0], minCapacity, maxCapacity);
                 });
+            }
             FoundClubs = clubs;
             Close();
         }

@@ -99,7 +99,8 @@ namespace App.Views
         /// The player pass: the attribute rules, each with its own pair of the player tab's
         /// spinners, then the player tab's other checks. level is the max an untouched spinner pair
         /// holds; a pair at min 0 and max level sets no bound, and so does a blank name, a blank
-        /// (index 0) drop-down entry, an unticked check box and a null PlayerList box.
+        /// (index 0) drop-down entry, an unticked check box, a null PlayerList box, a formation
+        /// count of 0 and a clause box that holds no whole number.
         /// </summary>
         private void CollectMatchingPlayers(ref sbyte level, ref System.Collections.Generic.List<Norvatec.Framework.GameObjects.Player> players)
         {
@@ -107,6 +108,8 @@ namespace App.Views
             // its bounds are set.
             ConditionContext context = new ConditionContext();
             context.Owner = this;
+            // One clause filter likewise serves the position and clause rules.
+            BonusClauseFilter clauses = new BonusClauseFilter { Owner = this };
             // The technical group (rules 01-07, then the scouted A-G): ClauseApplySpinner01-28.
             ApplyPlayerRule(context, ClauseApplySpinner01, ClauseApplySpinner02, level, context.MatchesPlayerRule01, ref players);
             ApplyPlayerRule(context, ClauseApplySpinner03, ClauseApplySpinner04, level, context.MatchesPlayerRule02, ref players);
@@ -186,13 +189,34 @@ namespace App.Views
             if (IsPairSet(MinSpeed, MaxSpeed, level))
                 players = players.FindAll(player => !IsSpeedGapExceeded(player));
             // The fitness pair bounds the scouted rating of the position picked in FirstPositionBox,
-            // or the player's own rating when none is picked; the morale pair bounds that rating too.
+            // or the player's own rating when none is picked; the morale pair likewise with the
+            // position picked in RosterFilterSelect.
             if (IsPairSet(MinFitness, MaxFitness, level))
                 players = ListFilter.Apply(players, FirstPositionBox.SelectedIndex > 0
-                    ? new PositionFilter { PositionEntry = (KeyValuePair<EnumPlayerPositions, string>)FirstPositionBox.SelectedItem, bonusFilter = new BonusClauseFilter { Owner = this } }.MatchesScoutPosition
+                    ? new PositionFilter { PositionEntry = (KeyValuePair<EnumPlayerPositions, string>)FirstPositionBox.SelectedItem, bonusFilter = clauses }.MatchesScoutPosition
                     : new Predicate<Player>(IsFitnessInRange));
             if (IsPairSet(MinMorale, MaxMorale, level))
-                players = ListFilter.Apply(players, IsMoraleInRange);
+                players = ListFilter.Apply(players, RosterFilterSelect.SelectedIndex > 0
+                    ? new PositionRangeFilter { RangePositionEntry = (KeyValuePair<EnumPlayerPositions, string>)RosterFilterSelect.SelectedItem, bonusFilter = clauses }.MatchesScoutRangePosition
+                    : new Predicate<Player>(IsMoraleInRange));
+            // The formation panel's counts: a position whose count is not 0 keeps the players
+            // whose rating there equals the count when RoleCheck is ticked, else those its Below
+            // rule keeps.
+            ApplyRoleRule(Role.FcCount, IsGoalkeeper, IsBelowGoalkeeper, ref players);
+            ApplyRoleRule(Role.AmCount, IsDefender, IsBelowDefender, ref players);
+            ApplyRoleRule(Role.AmlCount, IsMidfielder, IsBelowMidfielder, ref players);
+            ApplyRoleRule(Role.AmrCount, IsWinger, IsBelowWinger, ref players);
+            ApplyRoleRule(Role.McCount, IsStriker, IsBelowStriker, ref players);
+            ApplyRoleRule(Role.MlCount, IsSweeper, IsBelowSweeper, ref players);
+            ApplyRoleRule(Role.MrCount, IsCaptain, IsBelowCaptain, ref players);
+            ApplyRoleRule(Role.DmcCount, IsSubstitute, IsBelowSubstitute, ref players);
+            ApplyRoleRule(Role.WblCount, IsCoach, IsBelowCoach, ref players);
+            ApplyRoleRule(Role.WbrCount, IsScout, IsBelowScout, ref players);
+            ApplyRoleRule(Role.DcCount, IsInjured, IsBelowInjured, ref players);
+            ApplyRoleRule(Role.DlCount, IsSuspended, IsBelowSuspended, ref players);
+            ApplyRoleRule(Role.DrCount, IsLoanee, IsBelowLoanee, ref players);
+            ApplyRoleRule(Role.SwCount, IsYouth, IsBelowYouth, ref players);
+            ApplyRoleRule(Role.GkCount, IsVeteran, IsBelowVeteran, ref players);
             foreach (CheckBox box in PlayerList.Items)
             {
                 if (box.IsChecked.HasValue)
@@ -219,6 +243,65 @@ namespace App.Views
             Predicate<Player>[] teamTests = { Handlers.Instance.IsPlayerInDivision, Handlers.Instance.IsPlayerInTeam };
             if (ClauseApplySelectOne.SelectedIndex > 0)
                 players = ListFilter.Apply(players, teamTests[ClauseApplySelectOne.SelectedIndex - 1]);
+            if (ClauseApplySelectTwo.SelectedIndex > 0)
+                players = ListFilter.Apply(players, new TeamStatusFilter { StatusEntry = (KeyValuePair<TeamStatus, string>)ClauseApplySelectTwo.SelectedItem }.IsTeamStatusMatch);
+            // The Roster tab's clause boxes: three count ranges, each a pair of boxes; then each
+            // ticked check box runs its bonus rule, the first three over the pair of boxes beside
+            // it, the last three over the one box beside it.
+            ApplyClauseRange(clauses, ClauseApplyBox, ClauseApplyNoteBox, clauses.IsInClauseRange, ref players);
+            ApplyClauseRange(clauses, ClauseApplyValueBox, ClauseApplyDateBox, clauses.IsInOtherClauseRange, ref players);
+            ApplyClauseRange(clauses, ClauseApplyEndBox, ClauseApplyStartBox, clauses.MatchesPlayer, ref players);
+            if (TransferAcceptCheck.IsChecked == true)
+                ApplyClauseRange(clauses, TransferFeeBox, TransferWageBox, clauses.HasFirstClause, ref players);
+            if (TransferUrgentCheck.IsChecked == true)
+                ApplyClauseRange(clauses, TransferTermsBox, TransferBonusBox, clauses.HasSecondClause, ref players);
+            if (ClauseCheck.IsChecked == true)
+                ApplyClauseRange(clauses, ClauseBox, ClauseNoteBox, clauses.HasThirdClause, ref players);
+            if (ClauseDurationCheck.IsChecked == true)
+                ApplyClauseLimit(clauses, ClauseDurationBox, clauses.HasFourthClause, ref players);
+            if (ClauseOptionCheck.IsChecked == true)
+                ApplyClauseLimit(clauses, ClauseOptionBox, clauses.HasFifthClause, ref players);
+            if (ClauseSetCheck.IsChecked == true)
+                ApplyClauseLimit(clauses, ClauseSetBox, clauses.HasSixthClause, ref players);
+        }
+
+        /// <summary>
+        /// A formation count that is not 0 keeps the players the exact rule passes when RoleCheck
+        /// is ticked, else those the Below rule passes.
+        /// </summary>
+        private void ApplyRoleRule(sbyte count, Predicate<Player> exact, Predicate<Player> below, ref List<Player> players)
+        {
+            if (count != 0)
+                players = ListFilter.Apply(players, RoleCheck.IsChecked == true ? exact : below);
+        }
+
+        /// <summary>
+        /// Sets the clause filter's count bounds from a pair of boxes and, when both hold a whole
+        /// number, keeps the players the rule passes.
+        /// </summary>
+        private static void ApplyClauseRange(BonusClauseFilter clauses, TextBox min, TextBox max, Predicate<Player> rule, ref List<Player> players)
+        {
+            int low, high;
+            if (int.TryParse(min.Text, out low) && int.TryParse(max.Text, out high))
+            {
+                clauses.MinCount = low;
+                clauses.MaxCount = high;
+                players = ListFilter.Apply(players, rule);
+            }
+        }
+
+        /// <summary>
+        /// Sets the clause filter's Limit from a box and, when it holds a whole number, keeps the
+        /// players the rule passes.
+        /// </summary>
+        private static void ApplyClauseLimit(BonusClauseFilter clauses, TextBox box, Predicate<Player> rule, ref List<Player> players)
+        {
+            int limit;
+            if (int.TryParse(box.Text, out limit))
+            {
+                clauses.Limit = limit;
+                players = ListFilter.Apply(players, rule);
+            }
         }
 
         /// <summary>
