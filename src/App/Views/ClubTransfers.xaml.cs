@@ -87,7 +87,6 @@ namespace App.Views
                 gridViewColumn.DisplayMemberBinding = new Binding("Edition")
                 {
                     Converter = new CoreUI.CommonConverters.EditionColorConverter(),
-                    ConverterParameter = Settings_Game.Instance.SaveFileEdition == Edition.CM,
                 };
                 this.TransferGrid.Columns.Add(gridViewColumn);
 			}

@@ -82,27 +82,19 @@ namespace Norvatec.Framework.Managers
         // Column orders of the lists, by column name.
         /// <summary>The player lists' columns, by name: at first those of the search list (ID, Name).</summary>
         [XmlIgnore]
-        public List<string> PlayerColumns { get; set; } = SearchListColumns();
+        public List<string> PlayerColumns { get; set; } = new List<string> { "ID", "Name" };
         public List<string> PlayerColumnOrder { get; set; } = new List<string>();
         public List<string> ClubColumnOrder { get; set; } = new List<string>();
         public List<string> StaffColumnOrder { get; set; } = new List<string>();
         public List<string> StaffColumnsOrder { get; set; } = new List<string>();
         public List<string> NationColumnOrder { get; set; } = new List<string>();
 
-        /// <summary>
-        /// <see cref="PlayerColumns"/> as stored: a stored list replaces the columns, and one stored empty
-        /// gives the search list's columns.
-        /// </summary>
+        /// <summary><see cref="PlayerColumns"/> as stored: a stored list replaces the columns.</summary>
         [XmlArray("PlayerColumns")]
         public string[] StoredPlayerColumns
         {
             get { return PlayerColumns.ToArray(); }
-            set { PlayerColumns = value != null && value.Length > 0 ? new List<string>(value) : SearchListColumns(); }
-        }
-
-        private static List<string> SearchListColumns()
-        {
-            return new List<string> { "ID", "Name" };
+            set { PlayerColumns = new List<string>(value); }
         }
 
         // Update checks.
