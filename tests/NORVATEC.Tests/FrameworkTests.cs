@@ -69,7 +69,7 @@ namespace NORVATEC.Tests
 
             Player moving = game.Players.Single(p => p.Id == 8);
             Assert.Same(game.TransferInfos.Single(), moving.Transfer.Info);
-            Assert.Equal("Korvenstad Athletic", moving.Transfer.Info.ToTeam.Name);
+            Assert.Equal("Hallvik Rovers", moving.Transfer.Info.ToTeam.Name);
             Assert.True(moving.Transfer.IsActive());
             Player staying = game.Players.Single(p => p.Id == 1);
             Assert.Null(staying.Transfer.Info);

@@ -20,7 +20,7 @@ namespace NORVATEC.Tests
 
             Assert.Equal("Oskar Tennmark", row.DisplayedName);
             Assert.Equal("Port Ostra United", row.SellerTeam);
-            Assert.Equal("Korvenstad Athletic", row.BuyerTeam);
+            Assert.Equal("Hallvik Rovers", row.BuyerTeam);
             Assert.Equal(1250000, row.Value);
             Assert.Equal(new DateTime(2018, 1, 2), row.Date);
         }
