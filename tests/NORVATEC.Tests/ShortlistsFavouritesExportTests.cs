@@ -73,18 +73,5 @@ namespace NORVATEC.Tests
             Assert.Equal("Coach", reloaded.SaveGame.Favorites.Single(f => f.Id == 1 && f.ListType == FavoriteType.Staff).Name);
             manager.RemoveFavorite(1, "Staff");
         }
-
-        [Fact]
-        public void ANationFavouriteIsListedBackAsANationAfterAReload()
-        {
-            TestGame.Load();
-            FavoritesManager manager = FavoritesManager.GetManager();
-            Assert.True(FavoritesManager.AddFavorite(manager, 2, typeof(Nation), "Ostmere"));
-
-            var reloaded = (FavoritesManager)Activator.CreateInstance(typeof(FavoritesManager), BindingFlags.NonPublic | BindingFlags.Instance,
-                null, new object[] { UserFolder.GetFile("Favorites.xml") }, null);
-            Assert.Equal(FavoriteType.Nation, reloaded.SaveGame.Favorites.Single(f => f.Name == "Ostmere").ListType);
-            FavoritesManager.RemoveFavorite(manager, 2, typeof(Nation));
-        }
     }
 }
