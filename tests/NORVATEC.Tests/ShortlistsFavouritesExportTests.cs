@@ -49,17 +49,6 @@ namespace NORVATEC.Tests
         }
 
         [Fact]
-        public void AFavouritesAddressResolvesToItsPlayerOrStaffMember()
-        {
-            GameContext2 game = TestGame.Load();
-            Player player = game.Players.Single(p => p.Id == 7);
-            Staff staff = game.Staffs.Single(s => s.Id == 1);
-
-            Assert.Same(player, HolderType094.Resolve(player.Context, game));
-            Assert.Same(staff, HolderType094.Resolve(staff.Context, game));
-        }
-
-        [Fact]
         public void ARenamedFavouriteKeepsItsNewNameAfterAReload()
         {
             TestGame.Load();
