@@ -191,9 +191,9 @@ namespace App.Views
                 clubs = ListFilter.Apply(clubs, ranges.IsClubRangeThree);
             if (SetClubRange(ranges, ClauseApplyBoxTen, ClauseApplyBoxEleven))
                 clubs = ListFilter.Apply(clubs, ranges.IsClubRangeFour);
-            // The capacity pair bounds the stadium of the club's first team, as the game lists it
-            // (StadiumFilter) and as the team holds it (IsCrowdAllowed); a club whose stadium is
-            // not in the game has no capacity to bound.
+            // The capacity pair bounds the stadium of the club's team that StadiumFilter takes, as
+            // the game lists it (IsCapacityOutOfRange) and as the team holds it (IsCrowdAllowed); a
+            // club whose stadium is not in the game has no capacity to bound.
             if (IsPairSet(ClauseApplyCardFortySeven, ClauseApplyCardFortyEight, 0))
             {
                 int minCapacity = DualHolder135.GetValue(ClauseApplyCardFortySeven);

@@ -24,10 +24,7 @@ namespace App.Views
             PlayersList.ContextMenu = new ContextMenu();
             PlayersList.ContextMenu.Style = (Style)FindResource("ContextMenuStyle");
 
-            MenuItem copyId = new MenuItem();
-            copyId.Click += MenuCopyID_Click;
-            copyId.Header = ResourceText.Get("Copy ID");
-            PlayersList.ContextMenu.Items.Add(copyId);
+            ReflectionHelpers.AddCopyIdMenu(PlayersList, MenuCopyID_Click);
 
             // The player actions by category; a click performs the action on the selected players.
             Dictionary<string, List<string>> availableActions = ActionManager.GetShortlist(DestinationType.Player);
