@@ -66,9 +66,13 @@ namespace App.Views
                     affClubsList.Items.Refresh();
                 }
 
-                // With no affiliations the method returns here, before ItemsSource is assigned and
-                // before any row is selected.
-                if (((IndexedCollection<Affiliation>)currentClub.Affiliations).Count <= 0) return;
+                // With no affiliations the list is cleared and the method returns here, before any
+                // row is selected.
+                if (((IndexedCollection<Affiliation>)currentClub.Affiliations).Count <= 0)
+                {
+                    affClubsList.ItemsSource = null;
+                    return;
+                }
 
                 // One row per affiliation, in collection order. RemoveAffiliation depends on this,
                 // because it uses the list index as the collection index.
@@ -81,7 +85,7 @@ namespace App.Views
                     {
                         ListAffTypes.Add(new TeamFlagPresenter(aff, Norvatec.Windows.Wpf.Pages.AffType.Coll, aff.AffClub));
                     }
-                    else if (((BaseObject)aff.ParentClub).Pointer == new LoadContext(0))
+                    else if (((BaseObject)aff.AffClub).Pointer == ((BaseObject)currentClub).Pointer)
                     {
                         ListAffTypes.Add(new TeamFlagPresenter(aff, Norvatec.Windows.Wpf.Pages.AffType.Feed, aff.ParentClub));
                     }
