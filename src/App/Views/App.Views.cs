@@ -88,7 +88,7 @@ namespace App.Views
         {
             // This stores the new data and redraws every slot at once. Image.Source must be set on
             // the thread that owns this control, so callers on other threads need the dispatcher.
-            CurrentPositions = active;
+            CurrentPositions = pos;
 
             ShowTableData();
         }
