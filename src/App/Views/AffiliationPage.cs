@@ -87,6 +87,7 @@ namespace App.Views
                     }
                     else if (((BaseObject)aff.AffClub).Pointer == ((BaseObject)currentClub).Pointer)
                     {
+                        // The club being edited is the affiliated club, so the row shows its parent.
                         ListAffTypes.Add(new TeamFlagPresenter(aff, Norvatec.Windows.Wpf.Pages.AffType.Feed, aff.ParentClub));
                     }
                     else

@@ -46,9 +46,9 @@ namespace App.Views
 
                     moneyBorrowed.SetBinding(TextBox.TextProperty, bMoneyBorrowed);
 
-                    LoanSourceComboBox.SelectedItem = TargetDebt.BorrowedFrom;
+                    LoanSourceComboBox.SelectedValue = TargetDebt.BorrowedFrom;
 
-                    LoanSourceLabel.Content = VisibilityConverter.Convert(ResourceBinaryReader.ReadInt32(16452) != 0);
+                    LoanSourceLabel.Visibility = VisibilityConverter.Convert(ResourceBinaryReader.ReadInt32(16452) != 0);
 
                     TextBox returnByDate = DateTextBox;
                     // This shows the date as a four-digit year, month, day and 24-hour time. It is
