@@ -112,8 +112,8 @@ if  ( ! StateSlot052 . Check  (  s2  =  ResourceText . Get  ( InstanceHolder322 
  string  > ( teamEntry , s1 )  )  ; 
  
  }  
- Holder0842 . SetDisplayMemberPath  ( TeamComboBox , "Display"  )  ; 
- ComboBoxDefaults . SetSelectedValuePath  ( TeamComboBox , "Value"  )  ; 
+ Holder0842 . SetDisplayMemberPath  ( TeamComboBox , "Value"  )  ; 
+ ComboBoxDefaults . SetSelectedValuePath  ( TeamComboBox , "Key"  )  ; 
  // Selecting an index after the list is filled raises SelectionChanged, which is wired in Connect,
  // so OnTeamSelected runs for the first entry without a user click.
  SlotHolder34 . SetSelectedIndex  ( TeamComboBox , ResourceBinaryReader . ReadInt32  ( 24168 )  )  ; }  } 
@@ -124,8 +124,8 @@ private  void  LoadStatuses  (  )  {CanvasHolder . Clear  ( SharedInstanceHolder
  int  addUnknown  =  SharedSlot41 . IndexOfItem  ( SharedInstanceHolder80 . GetItems  ( StatusComboBox )  , new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
  string  > ( ClubStatus . UnknownStatus  , ResourceText . GetText  ( "None"  )  )  )  , addStarting =  SharedSlot41 . IndexOfItem  ( SharedInstanceHolder80 . GetItems  ( StatusComboBox )  , new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
  string  > ( ClubStatus . StartingStatus  , ResourceText . GetText  ( "Starting"  )  )  )  , addDissolve =  SharedSlot41 . IndexOfItem  ( SharedInstanceHolder80 . GetItems  ( StatusComboBox )  , new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
- string  > ( ClubStatus . DissolvedStatus  , ResourceText . GetText  ( "Dissoluted"  )  )  )  ; Holder0842 . SetDisplayMemberPath  ( StatusComboBox , "Display"  )  ; 
- ComboBoxDefaults . SetSelectedValuePath  ( StatusComboBox , "Value"  )  ; } 
+ string  > ( ClubStatus . DissolvedStatus  , ResourceText . GetText  ( "Dissoluted"  )  )  )  ; Holder0842 . SetDisplayMemberPath  ( StatusComboBox , "Value"  )  ; 
+ ComboBoxDefaults . SetSelectedValuePath  ( StatusComboBox , "Key"  )  ; } 
 
  public  override  void  CommitChanges  (  )  { 
  // The club is reassigned from ClubCache before the base commit. After a commit, the team list and
