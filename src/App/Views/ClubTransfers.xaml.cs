@@ -43,7 +43,7 @@ namespace App.Views
 					this.AffiliatedClubsList.SelectedIndex = 0;
 				}
 			}
-			catch (Exception) { }
+			catch (Exception e) { ErrorLogger.Log(ErrorCategories.APP, e); }
 			
 		}
 
