@@ -9,7 +9,7 @@ namespace App.Views
         public static Boolean IsBeyondDragThreshold(FrameworkElement element, Point position, Boolean rightPosition)
         {
             if (rightPosition)
-                return position.Y < ((element.ActualWidth / 8) * 7);
+                return position.X < ((element.ActualWidth / 8) * 7);
             else
                 return position.X < ((element.ActualWidth / 8) * 1);
         }
