@@ -108,20 +108,20 @@ namespace App.Views
             var tactics = this.GetTacticalFamiliaritiesPerTacticalFormation();
 
             // Only entries with positive Familiarity count, each contributing the mean of its role
-            // duties' familiarity. Average throws on an empty sequence, so at least one such entry
-            // must exist.
+            // duties' familiarity. Average throws on an empty sequence, so an empty set counts as
+            // zero.
             var generalFamiliarity = tactics.Where(f => f.Familiarity > 0)
-                .Average(f => f.PositionRoleDuties.Average(d => d.Familiarity)) / 5;
+                .Select(f => f.PositionRoleDuties.Average(d => d.Familiarity)).DefaultIfEmpty().Average() / 5;
 
             // Int averages come back as double, so nothing is truncated: averages of 10 and 13
             // give 11.5, shown as 2.3.
-            var generalWeights = tactics.Average(f => (int)f.WeightFamiliarity) / 5;
-            var generalPosition = tactics.Average(f => (int)f.PostionFamiliarity) / 5;
-            var generalDuty = tactics.Average(f => (int)f.DutyFamiliarity) / 5;
-            var generalInstructions = tactics.Average(f => (int)f.InstructionFamiliarity) / 5;
-            var generalAttributes = tactics.Average(f => (int)f.AttributeFamiliarity) / 5;
-            var generalCharacteristics = tactics.Average(f => (int)f.CharacteristicFamiliarity) / 5;
-            var generalRating = tactics.Average(f => (int)f.RatingFamiliarity) / 5;
+            var generalWeights = tactics.Select(f => (int)f.WeightFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalPosition = tactics.Select(f => (int)f.PostionFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalDuty = tactics.Select(f => (int)f.DutyFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalInstructions = tactics.Select(f => (int)f.InstructionFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalAttributes = tactics.Select(f => (int)f.AttributeFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalCharacteristics = tactics.Select(f => (int)f.CharacteristicFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalRating = tactics.Select(f => (int)f.RatingFamiliarity).DefaultIfEmpty().Average() / 5;
 
             // Each box is bound to its bar before the value is set, so the box text follows the
             // bar.
