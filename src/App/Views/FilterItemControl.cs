@@ -212,6 +212,8 @@ namespace App.Views {
                 case FilterItemControl.FilterField.JoinDate:
                     System.Windows.Controls.DatePicker datePicker = this.ValueControl as System.Windows.Controls.DatePicker;
                     value = datePicker.SelectedDate;
+                    datePicker = this.SecondValueControl as System.Windows.Controls.DatePicker;
+                    secondValue = datePicker.SelectedDate;
                     break;
                 case FilterItemControl.FilterField.Team:
                     Norvatec.Framework.GameObjects.Club team = (Norvatec.Framework.GameObjects.Club)(this.ValueControl as System.Windows.Controls.ComboBox).SelectedItem;
