@@ -79,9 +79,13 @@ namespace App.Views
             // When the first entry matches this value, take the first language of the first player
             // who has more than the configured count.
             if (BaseObjectEqualityChecker.AreEqual(language, StateSlot100.Owner))
+            {
                 language = ((GameContext2)ObjectAccessor.Get(this)).Players
                     .FirstOrDefault(player => player.languagesSpoken.Count > ResourceBinaryReader.ReadInt32(47488))
-                    .languagesSpoken.FirstOrDefault();
+                    ?.languagesSpoken.FirstOrDefault();
+                if (language == null)
+                    return;
+            }
             availableLanguages.Add(language);
             // Reload so the new entry gets its own picker.
             Load(context);
