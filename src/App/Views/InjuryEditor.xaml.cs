@@ -68,7 +68,10 @@ namespace App.Views
             PlayerInjury _injury = injuries.FirstOrDefault();
 
             if (_injury == StateSlot100.Owner)
-                _injury = ((GameContext2)Game).Players.FirstOrDefault(player => ((EntityHandle<PlayerInjury>)player.InjuryHistory.Injuries).Count > ResourceBinaryReader.ReadInt32(47484)).InjuryHistory.Injuries.FirstOrDefault();
+                _injury = ((GameContext2)Game).Players.FirstOrDefault(player => ((EntityHandle<PlayerInjury>)player.InjuryHistory.Injuries).Count > ResourceBinaryReader.ReadInt32(47484))?.InjuryHistory.Injuries.FirstOrDefault();
+
+            if (_injury == null)
+                return;
 
             PlayerInjury newInjury = player.AddInjury(_injury);
             newInjury.SetItem(Game.Item);
