@@ -71,6 +71,12 @@ namespace App.Views
                     affiliatedClubsList.SelectedIndex = ResourceBinaryReader.ReadInt32(28892);
                     SelectKit(affiliatedClubsList.SelectedIndex);
                 }
+                else
+                {
+                    affiliatedClubsList.ItemsSource = null;
+                    kits = null;
+                    selectedKit = null;
+                }
 
                 // Runs whether or not the club has kits, so the custom-kits controls are always
                 // labelled.
