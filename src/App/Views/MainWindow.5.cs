@@ -63,9 +63,10 @@ namespace App.Views
         {
             try
             {
-                // CreateWorkers runs on every toggle and reassigns every worker field before the
-                // busy check, so the check tests whatever CreateWorkers just stored.
-                CreateWorkers();
+                // CreateWorkers runs here only before the first toggle, so the busy check tests the
+                // workers from the previous search.
+                if (ClubsWorker == null)
+                    CreateWorkers();
                 // The busy check tests twelve workers. NationsWorker is started and cancelled with
                 // the rest but is not part of this test.
                 if (!StateSlot129.Invoke(ClubsWorker) && !StateSlot129.Invoke(PlayersWorker) && !StateSlot129.Invoke(StaffWorker) && !StateSlot129.Invoke(CitiesWorker) && !StateSlot129.Invoke(CompetitionsWorker) && !StateSlot129.Invoke(InjuriesWorker) && !StateSlot129.Invoke(WeatherWorker) && !StateSlot129.Invoke(OfficialWorker) && !StateSlot129.Invoke(StadiumsWorker) && !StateSlot129.Invoke(AgentWorker) && !StateSlot129.Invoke(AwardsWorker) && !StateSlot129.Invoke(MediaSourcesWorker))
@@ -102,6 +103,7 @@ namespace App.Views
                     SlotHolder41.Invoke(AgentWorker);
                     SlotHolder41.Invoke(AwardsWorker);
                     SlotHolder41.Invoke(MediaSourcesWorker);
+                    CreateWorkers();
                     // Recursion stops only when the busy check passes or an exception is caught.
                     // Each pass calls CreateWorkers again and repeats the check, and no depth
                     // limit is shown.
