@@ -89,6 +89,12 @@ namespace App.Views
 
                 System.ComponentModel.BackgroundWorker workerLoadData = new System.ComponentModel.BackgroundWorker();
                 workerLoadData.DoWork += new System.ComponentModel.DoWorkEventHandler(workerLoadData_DoWork);
+                workerLoadData.RunWorkerCompleted += (s, args) => {
+                    if (args.Error != null) {
+                        System.Windows.MessageBox.Show(StateSlot123.Invoke(args.Error));
+                        Slot77.Report(ErrorCategories.General, args.Error);
+                    }
+                };
                 workerLoadData.RunWorkerAsync();
             }
             catch (System.Exception ex) {
