@@ -92,7 +92,7 @@ namespace App.Views
                 // The loaded player (the tab's record) is written by the main window; the other one here.
                 GameObjectManager.WriteObject(coachToPromote);
 
-                hasChanged = true;
+                hasChanged = false;
                 this.NameTextBox.Text = ResourceStringReader.ReadString(74245);
                 this.SecondPlayerGroup.Background = this.mWhiteBrush;
                 return ResourceText.Localize(ResourceStringReader.ReadString(74320));
