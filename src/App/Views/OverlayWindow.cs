@@ -67,6 +67,7 @@ namespace App.Views
         protected override void OnClosed(System.EventArgs e)
 		{
             HideOverlay();
+            base.OnClosed(e);
 		}
 
         protected void HideOverlay()
