@@ -159,7 +159,7 @@ namespace App.Views {
             int value = ResourceBinaryReader.ReadInt32(45932);
             bool negative = ResourceBinaryReader.ReadInt32(45936) != 0;
             // The sign is taken from the text before the loop below can remove characters from it.
-            if (SharedSlot44.Invoke(text, ResourceBinaryReader.ReadInt32(45940)) == ResourceBinaryReader.ReadInt32(45944)) {
+            if (ResourceBinaryReader.ReadInt32(45940) < KeyLengthProbe.Invoke(text) && SharedSlot44.Invoke(text, ResourceBinaryReader.ReadInt32(45940)) == ResourceBinaryReader.ReadInt32(45944)) {
                 negative = ResourceBinaryReader.ReadInt32(45948) != 0;
             }
             // The bound rereads the length on every pass because removals shrink text while the
@@ -167,6 +167,7 @@ namespace App.Views {
             for (int index = ResourceBinaryReader.ReadInt32(45952); index < KeyLengthProbe.Invoke(text); index += ResourceBinaryReader.ReadInt32(45964)) {
                 if ((SharedHolder20.Call(SharedSlot44.Invoke(text, index)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(45956)) {
                     text = StringRemover.Invoke(text, index, ResourceBinaryReader.ReadInt32(45960));
+                    index -= ResourceBinaryReader.ReadInt32(45964);
                 }
             }
             bool parsed = FurrowHolder.Call(text, ref value);
