@@ -36,8 +36,8 @@ namespace App.Views
             this.NationBox.ItemsSource = null;
             this.NationBox.Items.Clear();
             this.NationBox.ItemsSource = ((GameContext2)this.DataContext).Nations.OrderBy(n => n.Name).ToList();
-            this.NationBox.DisplayMemberPath = "Key";
-            this.NationBox.SelectedValuePath = "Value";
+            this.NationBox.DisplayMemberPath = "Name";
+            this.NationBox.SelectedValuePath = "Id";
 
             Array katary = Enum.GetValues(typeof(EuropeanCategoryType));
             this.CategoryBox.Items.Clear();
@@ -84,7 +84,7 @@ namespace App.Views
 
                 BirthPlaceBox.Text = Convert.ToString((object)CurrentOfficial.Id);
 
-                NationBox.SelectedValue = CurrentOfficial.Nation.Id;
+                NationBox.SelectedValue = CurrentOfficial.Nation != null ? (object)CurrentOfficial.Nation.Id : null;
 
                 if (CurrentOfficial.CityOfBirth != null)
                     CityOfBirthBox.Text = CurrentOfficial.CityOfBirth.Name;
