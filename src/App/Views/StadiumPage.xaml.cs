@@ -239,7 +239,7 @@ namespace App.Views
 
         /// <summary>
         /// Opens the Windows Forms colour dialog, preset to the stored seat colour. The pick is
-        /// kept in _seatColour and on the button only. This handler does not write it into _data.
+        /// kept in _seatColour, shown on the button and written into _data.SeatColour.
         /// </summary>
         private void btnSeatColour_Click(object sender, RoutedEventArgs e)
         {
@@ -255,6 +255,7 @@ namespace App.Views
 
             // Only R, G and B are copied, so the brush is always fully opaque.
             _seatColour = Color.FromRgb(dlg.Color.R, dlg.Color.G, dlg.Color.B);
+            _data.SeatColour = HsvColor.FromComponents(_seatColour.R, _seatColour.G, _seatColour.B);
 
             seatColourButton.Background = new System.Windows.Media.SolidColorBrush(_seatColour);
 
