@@ -35,7 +35,7 @@ namespace App.Views
             FillStandTypes();
 
             this.StandNameBox.DataContext = Stand;
-            Binding binding = new Binding("StadiumStand.Money");
+            Binding binding = new Binding("Name");
             binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
             this.StandNameBox.SetBinding(TextBox.TextProperty, binding);
 

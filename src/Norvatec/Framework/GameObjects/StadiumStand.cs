@@ -2,6 +2,8 @@ namespace Norvatec.Framework.GameObjects
 {
     public partial class StadiumStand : BaseObject
     {
+        public string Name { get; set; }
+
         public StadiumStandType Type { get; set; }
     }
 
