@@ -99,7 +99,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -133,7 +133,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -170,7 +170,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -202,7 +202,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -233,7 +233,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -264,7 +264,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -295,7 +295,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -326,7 +326,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -357,7 +357,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(ex.ToString());
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
             finally
             {
@@ -508,8 +508,8 @@ namespace App.Views
 
         private void QuickLoadingPage()
         {
-            // An exception at any step ends loading silently. Boxes after the failing step keep
-            // their previous text and bindings.
+            // An exception at any step ends loading and is logged. Boxes after the failing step
+            // keep their previous text and bindings.
             try
             {
                 this.FirstNameTextBox.Text = this.CurrentStaff.GetFirstName();
@@ -588,8 +588,9 @@ namespace App.Views
                 this.FlagCheckBox3.IsChecked = new bool?(this.CurrentStaff.MembershipInYouthTeam);
                 this.FlagCheckBox2.IsChecked = new bool?(this.CurrentStaff.Captain);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ErrorLogger.Log(ErrorCategories.Gui, ex);
             }
         }
 
