@@ -108,11 +108,14 @@ namespace App.Views
                 {
                     this.currentStaff.Contract.EndDate = temp1;
                 }
-            }
 
-            // SelectedValue must hold a boxed byte; unboxing throws when nothing is selected or
-            // the value has another type.
-            this.currentStaff.Contract.Role = (byte)this.roleComboBox.SelectedValue;
+                // The role is stored only when SelectedValue holds a boxed byte; otherwise it is
+                // left as it was.
+                if (this.roleComboBox.SelectedValue is byte role)
+                {
+                    this.currentStaff.Contract.Role = role;
+                }
+            }
             return StaffResources.Story_Done;
         }
 
