@@ -68,7 +68,7 @@ namespace App.Views {
                     fourthCombo.SelectedValue = currentStaff.Determination;
                     tendencyPanel.Children.Clear();
 
-                    if((currentStaff.Tendencies != null) && (currentStaff.Tendencies.Count > 4))
+                    if((currentStaff.Tendencies != null) && (currentStaff.Tendencies.Count > 0))
                     {
                         noTendenciesGroup.Visibility = Visibility.Visible;
                         // Load tendencies
