@@ -263,6 +263,8 @@ namespace App.Views {
             this.nationalJobMenuItem.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(this.MenuSwapNationalJob_Click));
             this.clubJobMenuItem = new MenuItem();
             this.clubJobMenuItem.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(this.MenuSwapClubJob_Click));
+            this.staffListView.ContextMenu.Items.Add(this.nationalJobMenuItem);
+            this.staffListView.ContextMenu.Items.Add(this.clubJobMenuItem);
             Dictionary<string, List<string>> presets = Norvatec.Framework.ActionsCenter.ActionManager.c014a597243feeefb68ac00d54fb3ae90(Norvatec.Framework.ActionsCenter.DestinationType.StaffPositionStaffsHash);
             if ((presets.Count > 0)) {
                 MenuItem mnuApplyStaffs = new MenuItem();
