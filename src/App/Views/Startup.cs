@@ -29,11 +29,11 @@ namespace App.Views
         // and that is ignored so start-up continues.
         try { if (Directory.Exists(pathUpdate)) { Directory.Delete(pathUpdate); } } catch { }
 
-        // Start-up stops only when both script folders are missing; either one is enough to go on.
+        // When both script folders are missing, start-up stops unless the update is accepted; either one is enough to go on.
         if (!Directory.Exists(pathsave) && !Directory.Exists(pathnew))
         {
           MessageBoxResult updateResult = MessageBox.Show("Aktuell wird noch die alte MiniNORVATEC_BETA verwendet.\nMöchten Sie ein Update auf die neue MiniNORVATEC durchführen?","Update",MessageBoxButton.YesNo, MessageBoxImage.Warning);
-          return;
+          if (updateResult != MessageBoxResult.Yes) return;
         }
         ErrorCategories.Initialize();
         bool update = true;
