@@ -144,7 +144,7 @@ namespace App.Views {
         public void SubscribeAll(IEnumerable<ScheduledNotification> events) {
             lock (this.subscribedEvents) {
                 foreach (ScheduledNotification subscribedEvent in events) {
-                    this.subscribedEvents.Remove(subscribedEvent);
+                    this.subscribedEvents.Add(subscribedEvent);
                 }
             }
             this.SaveEvents();
