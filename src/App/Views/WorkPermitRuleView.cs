@@ -23,7 +23,7 @@ namespace App.Views
 
         public WorkPermitRuleType RuleType
         {
-            get { return rule.WorkPermitRule; }
+            get { return rule.RuleType; }
         }
 
         public DecisionDate DecisionDate
