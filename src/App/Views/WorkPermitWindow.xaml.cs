@@ -164,7 +164,8 @@ namespace App.Views
             {
                 Nation nation = this._gameObject.ConfigurationGameFile.Nations.FirstOrDefault(currentNation => currentNation.WorkPermitConfiguration.WorkPermitRules.Any());
 
-                workPermitRule = nation.WorkPermitConfiguration.WorkPermitRules.FirstOrDefault();
+                if (nation != null)
+                    workPermitRule = nation.WorkPermitConfiguration.WorkPermitRules.FirstOrDefault();
             }
 
             if (!workPermitRule.IsNull)
