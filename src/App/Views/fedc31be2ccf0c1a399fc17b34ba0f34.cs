@@ -48,6 +48,10 @@ namespace App.Views
 
         public static void SaveHotKeys(List<HotKey> _hotKeys)
         {
+            foreach (var hotKey in HotKeys)
+            {
+                hotKey.Unregister();
+            }
             HotKeys = _hotKeys;
             RegisterHotKeys();
         }
