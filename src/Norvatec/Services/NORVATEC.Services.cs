@@ -73,12 +73,14 @@ namespace Norvatec.Services
         }
 
         /// <summary>
-        /// Copies all fifteen position ratings one for one. aPlayer.Positions must be non-null
-        /// here.
+        /// Copies all fifteen position ratings one for one. A missing position set gives
+        /// default ratings.
         /// </summary>
         private ServicePositions BuildServicePositions(Player aPlayer)
         {            
             ServicePositions cP = new ServicePositions();
+            if (aPlayer.Positions == null)
+                return cP;
             cP.GK = aPlayer.Positions.GK;
             cP.SK = aPlayer.Positions.SK;
             cP.DL = aPlayer.Positions.DL;
