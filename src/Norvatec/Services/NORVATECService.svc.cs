@@ -14,7 +14,7 @@ namespace Norvatec.Services
 			// Favourites are handled only for version 1704. Any other version gets HTTP 501 and
 			// false.
 			if (Norvatec.Framework.Utils.FMVersion.VersionNumber == 1704) {
-				if (Database.ActiveGameType == Norvatec.Framework.FMGameType.Click && Id != 0) {
+				if (Database != null && Database.ActiveGameType == Norvatec.Framework.FMGameType.Click && Id != 0) {
 					Framework.Managers.FavoritesManager manager = Framework.Managers.FavoritesManager.GetManager();
 				
 					if (Add) {
@@ -41,7 +41,7 @@ namespace Norvatec.Services
 			bool result = false;
 			
 			if (Norvatec.Framework.Utils.FMVersion.VersionNumber == 1704) {
-				if (Database.ActiveGameType == Norvatec.Framework.FMGameType.Click && Id != 0) {
+				if (Database != null && Database.ActiveGameType == Norvatec.Framework.FMGameType.Click && Id != 0) {
 					Framework.Managers.FavoritesManager manager = Framework.Managers.FavoritesManager.GetManager();
 				
 					if (Add) {
@@ -69,7 +69,7 @@ namespace Norvatec.Services
 		public ServicePlayerStats GetPlayerStats(int playerId) {
 			ServicePlayerStats result = null;
 			
-			if (Database.ActiveGameType == Norvatec.Framework.FMGameType.Click && playerId != 0) {
+			if (Database != null && Database.ActiveGameType == Norvatec.Framework.FMGameType.Click && playerId != 0) {
 				Player player = Database.Players.FirstOrDefault(p => p.Id == playerId);
 				
 				if (player != null) result = GetServicePlayerStats(player);
