@@ -15,7 +15,7 @@ namespace Norvatec.Services
             // An empty array, not null, is returned when no game is loaded or the page has no
             // rows.
             ServiceStaff[] result = new ServiceStaff[0];
-            if (Database.Status == DatabaseStatus.Loaded)
+            if (Database != null && Database.Status == DatabaseStatus.Loaded)
             {
                 var staffquery = ((GameContext2)Database).Staff.AsQueryable<Staff>();
 
