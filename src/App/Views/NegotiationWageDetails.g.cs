@@ -79,7 +79,7 @@ namespace App.Views {
                 }
                 int value = ContributionValueGetter.Get(Contribution);
                 DateTextBox.Text = value.ToString();
-                ContributionLabel.Content = VisibilityConverter.Convert(ResourceBinaryReader.ReadInt32(15108) != 0);
+                ContributionLabel.Visibility = VisibilityConverter.Convert(ResourceBinaryReader.ReadInt32(15108) != 0);
                 DateTime date = InstanceHolder372.Get(Contribution);
                 AmountTextBox.Text = date.ToString(ResourceStringReader.ReadString(53060), DefaultHolder33.Get(ResourceStringReader.ReadString(139)));
             }
