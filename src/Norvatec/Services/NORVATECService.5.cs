@@ -19,7 +19,7 @@ namespace Norvatec.Services
         public ServiceSimpleClub[] GetClubs(string name, string nation, int reputationSignal, int reputation, int page)
         {
             ServiceSimpleClub[] clubs = null;
-            if (Database.Status == DatabaseStatus.Loaded)
+            if (Database != null && Database.Status == DatabaseStatus.Loaded)
             {
                 IQueryable<Norvatec.Framework.GameObjects.Club> query = Database.Clubs.AsQueryable<Norvatec.Framework.GameObjects.Club>();
 

@@ -18,7 +18,7 @@ namespace Norvatec.Services
         {
             ServiceClub requestedClub = null;
 
-            if (Database.Status == DatabaseStatus.Loaded && id != 0)
+            if (Database != null && Database.Status == DatabaseStatus.Loaded && id != 0)
             {
                 var club = Database.Clubs.FirstOrDefault(c => c.Id == id);
                 if (club != null) requestedClub = MapClub(club);
@@ -30,7 +30,7 @@ namespace Norvatec.Services
         {
             ServicePlayer[] requestedPlayers = null;
 
-            if (Database.Status == DatabaseStatus.Loaded && teamId != 0)
+            if (Database != null && Database.Status == DatabaseStatus.Loaded && teamId != 0)
             {
                 var team = Database.Teams.FirstOrDefault(t => t.Id == teamId);
                 // A team with no players yields null, not an empty array, just as an unknown team
@@ -49,7 +49,7 @@ namespace Norvatec.Services
         {
             ServiceStaff[] requestedStaff = null;
 
-            if (Database.Status == DatabaseStatus.Loaded && clubId != 0)
+            if (Database != null && Database.Status == DatabaseStatus.Loaded && clubId != 0)
             {
                 var club = Database.Clubs.FirstOrDefault(c => c.Id == clubId);
                 if (club != null) requestedStaff = GetServiceStaff(club);

@@ -147,7 +147,7 @@ namespace Norvatec.Services
 
             // Unlike the player actions, this lookup has no game-date check and never sets an
             // error status. It returns null when nothing is found.
-            if (Database.Status == DatabaseStatus.Loaded && playerId != (int)PlayerIds.Default)
+            if (Database != null && Database.Status == DatabaseStatus.Loaded && playerId != (int)PlayerIds.Default)
             {
                 var retire = ((GameContext2)Database).Retires.FirstOrDefault(r => r.PlayerId == playerId);
                 if (retire != null)

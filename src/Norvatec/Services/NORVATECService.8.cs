@@ -19,7 +19,7 @@ namespace Norvatec.Services
             // Null means no game is loaded, the id is 0, or the player has no pending transfer.
             ServiceFutureTransfer respTransfer = null;
 
-            if (Database.CurrentGameLoadState == NORVATEC_Application.GameSaveState.Loaded && playerId != 0)
+            if (Database != null && Database.CurrentGameLoadState == NORVATEC_Application.GameSaveState.Loaded && playerId != 0)
             {
                 // The first transfer date of this player that has a matching transfer info wins,
                 // and any later ones are never looked at.
@@ -87,7 +87,7 @@ namespace Norvatec.Services
             // section is filled only when it has entries.
             ServiceFavorites favs = null;
 
-            if (Database.CurrentGameLoadState == NORVATEC_Application.GameSaveState.Loaded)
+            if (Database != null && Database.CurrentGameLoadState == NORVATEC_Application.GameSaveState.Loaded)
             {
                 var favsDB = FavoritesManager.Instance;
 
