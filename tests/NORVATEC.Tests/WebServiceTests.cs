@@ -129,6 +129,10 @@ namespace NORVATEC.Tests
             TestGame.Load(Path.Combine(TestGame.Folder, "missing.xml"));
             Assert.Equal(HttpStatusCode.NotFound, StatusOf("FreezePlayer?PlayerId=1"));
             Assert.Equal(HttpStatusCode.ExpectationFailed, StatusOf("ExecutePreset?PresetName=Heal%20Brekke"));
+            // No game loaded yet, as at the program's start: the calls answer with nothing.
+            Norvatec.Framework.GameObjects.Context.CurrentGame = null;
+            Assert.Equal(HttpStatusCode.OK, StatusOf("GetPlayerStats?playerId=1"));
+            Assert.Equal(HttpStatusCode.OK, StatusOf("GetClubs?page=0"));
         }
 
         private T Get<T>(string path)
