@@ -3,20 +3,10 @@ namespace Norvatec.Framework.GameObjects
     using System.Collections.Generic;
     using App.Views;
 
-    /// <summary>
-    /// The values of a work-permit rule. Kept apart from WorkPermitRule because callers read the
-    /// rule type through a member named WorkPermitRule, which the class of that name cannot
-    /// declare itself.
-    /// </summary>
-    public abstract partial class WorkPermitRuleData : BaseObject
+    /// <summary>One rule a nation applies when it decides on a work permit.</summary>
+    public partial class WorkPermitRule : BaseObject
     {
         public WorkPermitRuleType RuleType { get; set; }
-
-        /// <summary>The rule's type (same as RuleType).</summary>
-        public WorkPermitRuleType WorkPermitRule
-        {
-            get { return RuleType; }
-        }
 
         public DecisionDate DiscoveryDate { get; set; }
 
@@ -31,11 +21,7 @@ namespace Norvatec.Framework.GameObjects
         public short Minimal { get; set; }
 
         public short Maximal { get; set; }
-    }
 
-    /// <summary>One rule a nation applies when it decides on a work permit.</summary>
-    public partial class WorkPermitRule : WorkPermitRuleData
-    {
         /// <summary>Stands for "no rule"; its IsNull is true.</summary>
         public static readonly WorkPermitRule Null = new WorkPermitRule();
 
