@@ -73,9 +73,9 @@ namespace NORVATEC.Tests
             // As the name page renames: a copy keeps the names as loaded, the player takes the new name.
             Player loaded = new Player(player.Pointer, player.GameContext);
             player.FirstName = "   ";
-            Assert.False(new NameChangeValidator(player, loaded).c42f337506a1c2fec14b6fce682cd6883());
+            Assert.False(new NameChangeValidator(player, loaded).IsValidChange());
             player.FirstName = "Arne";
-            Assert.True(new NameChangeValidator(player, loaded).c42f337506a1c2fec14b6fce682cd6883());
+            Assert.True(new NameChangeValidator(player, loaded).IsValidChange());
         }
 
         [Fact]

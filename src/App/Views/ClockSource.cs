@@ -26,7 +26,7 @@ namespace App.Views
             return GetCurrent();
         }
 
-        public static GameContext c3501c393d6646a9c7654c833c9dd3641()
+        public static GameContext CurrentGame()
         {
             return GetCurrent();
         }

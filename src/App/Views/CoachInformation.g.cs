@@ -54,7 +54,7 @@ namespace App.Views {
         public override void Load(global::App.Views.LoadContext ptr) {
             NameEditorPage.LoadContext d = new NameEditorPage.LoadContext();
             d.Context = ptr;
-            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2) (ObjectAccessor.c7b3d4b8209eb30b9e9eaccddd3480ffd(this))).c31e188823d645208d5ef725bcd14cf15, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(d.MatchesPlayer)), StateSlot100.Owner)) {
+            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2) (ObjectAccessor.c7b3d4b8209eb30b9e9eaccddd3480ffd(this))).AllPlayerStaffs, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(d.MatchesPlayer)), StateSlot100.Owner)) {
                 player = PlayerFactory.c7b3d4b8209eb30b9e9eaccddd3480ffd(d.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
             }
             else {
@@ -63,11 +63,11 @@ namespace App.Views {
             isUpdated = ResourceBinaryReader.ReadInt32(36096) != 0;
             try {
                 if ((HasPlayersChecker.cefe06c18297b69e4778931c3a18900a9(player))) {
-                    TunnelCache.cefe06c18297b69e4778931c3a18900a9(nameGroupBox, ResourceText.cc2b6a93188b1b9e4627f5ce33f3d4491(ResourceStringReader.ReadString(6559)));
+                    TunnelCache.cefe06c18297b69e4778931c3a18900a9(nameGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6559)));
                     HolderType118.cefe06c18297b69e4778931c3a18900a9(nameGroupBox, ResourceBinaryReader.ReadInt32(36100) != 0);
                     SharedHolder130.SetContent(playerNameLabel, LeaseCache.cefe06c18297b69e4778931c3a18900a9(player));
                     SharedHolder130.SetContent(rankLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.cefe06c18297b69e4778931c3a18900a9(Holder21.cefe06c18297b69e4778931c3a18900a9(player))));
-                    SharedHolder130.SetContent(hintLabel, ResourceText.cc2b6a93188b1b9e4627f5ce33f3d4491(ResourceStringReader.ReadString(74401)));
+                    SharedHolder130.SetContent(hintLabel, ResourceText.TranslateKey(ResourceStringReader.ReadString(74401)));
                     SharedHolder130.SetContent(messageLabel, "");
                 }
                 else {
@@ -81,17 +81,17 @@ namespace App.Views {
         public override string Save() {
             if (((isUpdated ? 1 : 0) == ResourceBinaryReader.ReadInt32(36108))) {
                 NameChangeValidator e = new NameChangeValidator(player, updatedPlayer);
-                isUpdated = e.c42f337506a1c2fec14b6fce682cd6883();
+                isUpdated = e.IsValidChange();
                 if (isUpdated) {
                     // backup
-                    Norvatec.Framework.Managers.BackupManager r = Norvatec.Framework.Managers.BackupManager.c7424c89273a3d477d9ff4d17f41cbbc0();
-                    r.c0d20726659b6075d7e7581b751d851ac(SyncState.c7b3d4b8209eb30b9e9eaccddd3480ffd(ResourceStringReader.ReadString(40950), LeaseCache.cefe06c18297b69e4778931c3a18900a9(player), LeaseCache.cefe06c18297b69e4778931c3a18900a9(updatedPlayer)));
-                    r.cc392b4113adc4628e64c50e438303294(ClockSource.c3501c393d6646a9c7654c833c9dd3641().c4a55be466b7c9fd74878650aa9abc97d, ClockSource.c3501c393d6646a9c7654c833c9dd3641().c408c46c88e7720f299256059f8bc4c5a);
+                    Norvatec.Framework.Managers.BackupManager r = Norvatec.Framework.Managers.BackupManager.GetManager();
+                    r.QueueChange(SyncState.c7b3d4b8209eb30b9e9eaccddd3480ffd(ResourceStringReader.ReadString(40950), LeaseCache.cefe06c18297b69e4778931c3a18900a9(player), LeaseCache.cefe06c18297b69e4778931c3a18900a9(updatedPlayer)));
+                    r.BackUpSave(ClockSource.CurrentGame().SaveDirectory, ClockSource.CurrentGame().SaveName);
                 }
-                return ResourceText.cc2b6a93188b1b9e4627f5ce33f3d4491(ResourceStringReader.ReadString(127197));
+                return ResourceText.TranslateKey(ResourceStringReader.ReadString(127197));
             }
             else {
-                return ResourceText.cc2b6a93188b1b9e4627f5ce33f3d4491(ResourceStringReader.ReadString(127266));
+                return ResourceText.TranslateKey(ResourceStringReader.ReadString(127266));
             }
         }
         
@@ -179,7 +179,7 @@ namespace App.Views {
             }
             
             internal bool MatchesPlayer(Norvatec.Framework.GameObjects.PlayerStaff staff) {
-                return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject) (staff)).c48db5a7083b781b2026a905364de377b, Context);
+                return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject) (staff)).ObjectAddress, Context);
             }
         }
     }

@@ -35,7 +35,7 @@ namespace App.Views
             NotificationManager.AttributeTriggerKind triggerKind, string desiredValue)
         {
             object owner;
-            PropertyInfo property = target.ccdeb0297966ad5bfd43896bb7e57d914(propertyPath, out owner);
+            PropertyInfo property = target.PropertyAtPath(propertyPath, out owner);
             if (property == null)
                 return false;
             ValueTrigger trigger = new ValueTrigger(propertyPath, owner, property, target.Id, target.GetType(), changeType, triggerKind);

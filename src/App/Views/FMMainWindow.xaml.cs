@@ -30,7 +30,7 @@ namespace App.Views
 			/// Assign Context before filtering; each staff member is cast to BaseObject and
 			/// compared against Context with ObjectIdentityChecker.AreIdentical.
 			/// </summary>
-			internal bool IsStaffMatch(Staff staff) => ObjectIdentityChecker.AreIdentical(((BaseObject) staff).c48db5a7083b781b2026a905364de377b, Context);
+			internal bool IsStaffMatch(Staff staff) => ObjectIdentityChecker.AreIdentical(((BaseObject) staff).ObjectAddress, Context);
 		}
 
 		/// <summary>

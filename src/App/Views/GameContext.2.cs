@@ -105,25 +105,25 @@ namespace App.Views
         }
 
         /// <summary>The same list as <see cref="PlayerStaffs"/>.</summary>
-        public List<PlayerStaff> c31e188823d645208d5ef725bcd14cf15
+        public List<PlayerStaff> AllPlayerStaffs
         {
             get { return PlayerStaffs; }
         }
 
         /// <summary>The same list as <see cref="GameContext.Players"/>.</summary>
-        public List<Player> cec83db1eb480385e726ec1a0e7613d49
+        public List<Player> AllPlayers
         {
             get { return Players; }
         }
 
         /// <summary>The same list as <see cref="GameContext.Staff"/>.</summary>
-        public List<Staff> cfb22054868ccd7f0f98558cef07198ff
+        public List<Staff> AllStaff
         {
             get { return Staff; }
         }
 
         /// <summary>The same list as <see cref="GameContext.Clubs"/>.</summary>
-        public List<Club> c79bf8fc583eea7de6b2eea956951371d
+        public List<Club> AllClubs
         {
             get { return Clubs; }
         }

@@ -25,13 +25,13 @@ namespace App.Views
         }
 
         /// <summary>The folder of the save game being edited (as GeneralManager.CurrentSaveDirectory).</summary>
-        public string c4a55be466b7c9fd74878650aa9abc97d
+        public string SaveDirectory
         {
             get { return GeneralManager.GetInstance().CurrentSaveDirectory; }
         }
 
         /// <summary>The name of the save game being edited (as GeneralManager.CurrentSaveName).</summary>
-        public string c408c46c88e7720f299256059f8bc4c5a
+        public string SaveName
         {
             get { return GeneralManager.GetInstance().CurrentSaveName; }
         }

@@ -14,7 +14,7 @@ namespace App.Views {
                 // Read once and reused as the tag on almost every inner tab. The exceptions are
                 // the tab tagged with a different member of the player, and the outer tab, which
                 // is tagged with the player itself.
-                LoadContext context = ((Norvatec.Framework.GameObjects.BaseObject)state.Player).c48db5a7083b781b2026a905364de377b;
+                LoadContext context = ((Norvatec.Framework.GameObjects.BaseObject)state.Player).ObjectAddress;
                 System.Windows.Controls.TabControl infoTabs = TabControlFactory.Create();
                 StyleSetter.SetStyle(infoTabs, tabStyle);
                 // Only the top-level tab control takes this placement. The nested and history
@@ -67,7 +67,7 @@ namespace App.Views {
                 }
                 // The value is cast explicitly before the call. A wrong type or a null here
                 // throws, and the catch then drops the whole page, not just this tab.
-                if (((Norvatec.Framework.GameObjects.BaseObject)SharedInstanceHolder72.GetValue(state.Player)).cf0976b8b41ce28e162be05680d481a39()) {
+                if (((Norvatec.Framework.GameObjects.BaseObject)SharedInstanceHolder72.GetValue(state.Player)).IsLoaded()) {
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
                     TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6796)));
@@ -99,7 +99,7 @@ namespace App.Views {
                     SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(InternalTypeHandleE.GetTypeHandle()));
                     // Unlike its neighbours, this tab is tagged with a member of the player rather
                     // than the shared context.
-                    Slot03.SetMenuItemTag(tab, ((Norvatec.Framework.GameObjects.Person)state.Player).ce7e0fa1a0500a0406cda51b3b09b24e7);
+                    Slot03.SetMenuItemTag(tab, ((Norvatec.Framework.GameObjects.Person)state.Player).PersonAddress);
                     SharedSlot41.IndexOfItem(items, tab);
                 }
                 items = SharedInstanceHolder80.GetItems(infoTabs);
@@ -122,7 +122,7 @@ namespace App.Views {
                 SharedSlot41.IndexOfItem(items, tab);
                 // The comparison is strict, so a value equal to the threshold does not show the
                 // tab.
-                if (StateSlot092.GetValue(((Norvatec.Framework.GameObjects.Person)state.Player).cfeeb8aefa94cd85cf6732273230309f4) > ResourceBinaryReader.ReadInt32(3836)) {
+                if (StateSlot092.GetValue(((Norvatec.Framework.GameObjects.Person)state.Player).StateValue) > ResourceBinaryReader.ReadInt32(3836)) {
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
                     TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7379)));
@@ -136,7 +136,7 @@ namespace App.Views {
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(ItemTypeHandle.GetTypeHandle()));
                 // The tag is read from the player again here rather than taken from context,
                 // though both come from the same member.
-                Slot03.SetMenuItemTag(tab, ((Norvatec.Framework.GameObjects.BaseObject)state.Player).c48db5a7083b781b2026a905364de377b);
+                Slot03.SetMenuItemTag(tab, ((Norvatec.Framework.GameObjects.BaseObject)state.Player).ObjectAddress);
                 SharedSlot41.IndexOfItem(items, tab);
                 // The nested control is filled completely before the tab that wraps it is added.
                 System.Windows.Controls.TabControl nestedTabs = TabControlFactory.Create();

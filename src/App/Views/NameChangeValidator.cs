@@ -15,7 +15,7 @@ namespace App.Views
         }
 
         /// <summary>True when the updated names differ from the loaded ones and the first and last names are not blank.</summary>
-        internal bool c42f337506a1c2fec14b6fce682cd6883()
+        internal bool IsValidChange()
         {
             if (original == null || updated == null)
                 return false;

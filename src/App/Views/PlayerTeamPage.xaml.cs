@@ -42,7 +42,7 @@ namespace App.Views {
             PlayerTeamPage.PageContextScope scope = new PlayerTeamPage.PageContextScope();
             scope.Context = ptr;
 
-            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2)ObjectAccessor.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)).c31e188823d645208d5ef725bcd14cf15, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(scope.IsContextPlayerStaff)), StateSlot100.Owner)) {
+            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2)ObjectAccessor.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)).AllPlayerStaffs, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(scope.IsContextPlayerStaff)), StateSlot100.Owner)) {
                 player = PlayerFactory.c7b3d4b8209eb30b9e9eaccddd3480ffd(scope.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
             }
             else {
@@ -55,7 +55,7 @@ namespace App.Views {
         private void RefreshTeam() {
             selectedTeam = TeamHolder.Team;
             Norvatec.Framework.GameObjects.Team currentTeam = ObjectEqualityChecker.AreEqual(PlayerIdAccessor.cefe06c18297b69e4778931c3a18900a9(player), ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(18912))) ? TeamLookup.c7b3d4b8209eb30b9e9eaccddd3480ffd(PlayerIdAccessor.cefe06c18297b69e4778931c3a18900a9(player), ((Norvatec.Framework.GameObjects.BaseObject)player).GameContext) : TeamHolder.Team;
-            TunnelCache.cefe06c18297b69e4778931c3a18900a9(TeamGroupBox, ResourceText.cc2b6a93188b1b9e4627f5ce33f3d4491(ResourceStringReader.ReadString(6604)));
+            TunnelCache.cefe06c18297b69e4778931c3a18900a9(TeamGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6604)));
             HolderType118.cefe06c18297b69e4778931c3a18900a9(TeamGroupBox, ResourceBinaryReader.ReadInt32(18916) != 0);
             SharedHolder130.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel, BaseObjectEquality.AreEqual(currentTeam, StateSlot100.Owner) ? SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(InstanceHolder1111.cefe06c18297b69e4778931c3a18900a9(currentTeam)) : ResourceStringReader.ReadString(4707));
             SharedHolder130.cefe06c18297b69e4778931c3a18900a9(ErrorLabel, string.Empty);
@@ -69,11 +69,11 @@ namespace App.Views {
 
             BackupPayload changeTeamAction = new BackupPayload(player, selectedTeam);
             changeTeamAction.CreateChangeTeam();
-            Norvatec.Framework.Managers.BackupManager backupManager = Norvatec.Framework.Managers.BackupManager.c7424c89273a3d477d9ff4d17f41cbbc0();
-            backupManager.c0d20726659b6075d7e7581b751d851ac(string.Format(ResourceStringReader.ReadString(72340), LeaseCache.cefe06c18297b69e4778931c3a18900a9(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
-            backupManager.cc392b4113adc4628e64c50e438303294(ClockSource.c3501c393d6646a9c7654c833c9dd3641().c4a55be466b7c9fd74878650aa9abc97d, ClockSource.c3501c393d6646a9c7654c833c9dd3641().c408c46c88e7720f299256059f8bc4c5a);
+            Norvatec.Framework.Managers.BackupManager backupManager = Norvatec.Framework.Managers.BackupManager.GetManager();
+            backupManager.QueueChange(string.Format(ResourceStringReader.ReadString(72340), LeaseCache.cefe06c18297b69e4778931c3a18900a9(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
+            backupManager.BackUpSave(ClockSource.CurrentGame().SaveDirectory, ClockSource.CurrentGame().SaveName);
             RefreshTeam();
-            return ResourceText.cc2b6a93188b1b9e4627f5ce33f3d4491(ResourceStringReader.ReadString(71963));
+            return ResourceText.TranslateKey(ResourceStringReader.ReadString(71963));
         }
 
         private void FirstName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e) {
@@ -155,7 +155,7 @@ namespace App.Views {
             }
 
             internal bool IsContextPlayerStaff(Norvatec.Framework.GameObjects.PlayerStaff staff) {
-                return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject)(staff)).c48db5a7083b781b2026a905364de377b, this.Context);
+                return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject)(staff)).ObjectAddress, this.Context);
             }
         }
     }

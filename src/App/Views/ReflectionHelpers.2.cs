@@ -376,7 +376,7 @@ namespace App.Views {
         #endregion
 
         /// <summary>The name a property path is kept under: the path with its dots replaced by separator.</summary>
-        internal static string c0890f4f96e493e8db77b79f1d414c562(string path, string separator) {
+        internal static string PropertyNameFromPath(string path, string separator) {
             return (path ?? string.Empty).Replace(".", separator);
         }
 

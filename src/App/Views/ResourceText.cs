@@ -49,6 +49,6 @@ namespace App.Views
 
         internal static string Invoke(string key) { return Translate(key); }
 
-        internal static string cc2b6a93188b1b9e4627f5ce33f3d4491(string key) { return Translate(key); }
+        internal static string TranslateKey(string key) { return Translate(key); }
     }
 }

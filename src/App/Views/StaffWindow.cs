@@ -227,7 +227,7 @@ namespace App.Views {
         private void InitCustomPresetsMenu() {
             this.customPresetsButton.ContextMenu = new ContextMenu();
             this.customPresetsButton.ContextMenu.Style = ((Style)(this.FindResource(ResourceStringReader.ReadString(28306))));
-            Dictionary<string, List<string>> presets = Norvatec.Framework.ActionsCenter.ActionManager.c014a597243feeefb68ac00d54fb3ae90(Norvatec.Framework.ActionsCenter.DestinationType.StaffsHashStaffPosition);
+            Dictionary<string, List<string>> presets = Norvatec.Framework.ActionsCenter.ActionManager.GetPresetsForDestinationType(Norvatec.Framework.ActionsCenter.DestinationType.StaffsHashStaffPosition);
             if ((presets.Count > 0)) {
                 foreach (string category in presets.Keys) {
                     List<string> items = null;
@@ -265,7 +265,7 @@ namespace App.Views {
             this.clubJobMenuItem.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler(this.MenuSwapClubJob_Click));
             this.staffListView.ContextMenu.Items.Add(this.nationalJobMenuItem);
             this.staffListView.ContextMenu.Items.Add(this.clubJobMenuItem);
-            Dictionary<string, List<string>> presets = Norvatec.Framework.ActionsCenter.ActionManager.c014a597243feeefb68ac00d54fb3ae90(Norvatec.Framework.ActionsCenter.DestinationType.StaffPositionStaffsHash);
+            Dictionary<string, List<string>> presets = Norvatec.Framework.ActionsCenter.ActionManager.GetPresetsForDestinationType(Norvatec.Framework.ActionsCenter.DestinationType.StaffPositionStaffsHash);
             if ((presets.Count > 0)) {
                 MenuItem mnuApplyStaffs = new MenuItem();
                 mnuApplyStaffs.Header = ResourceText.GetString("Apply Quick Command");

@@ -39,7 +39,7 @@ namespace App.Views
         {
                 OnyxHolder.Invoke(this, LeaseCache.Invoke(player));
 
-            Holder1223.Invoke(this, ((BaseObject)player).c48db5a7083b781b2026a905364de377b);
+            Holder1223.Invoke(this, ((BaseObject)player).ObjectAddress);
 
             // This chain and the next differ only in the step applied right after
             // SharedInstanceHolder50; keep the rest of the two chains matched.

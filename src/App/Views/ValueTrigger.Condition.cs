@@ -83,14 +83,14 @@ namespace App.Views {
             InitialValue = PropertyValue;
             TriggerKind = triggerKind;
             // Uses the same derivation as TryHandleEvent, so both paths give the same name.
-            PropertyIntName = ReflectionHelpers.c0890f4f96e493e8db77b79f1d414c562(propertyFullPath, "");
+            PropertyIntName = ReflectionHelpers.PropertyNameFromPath(propertyFullPath, "");
         }
 
         /// <summary>
         /// The context is fetched on every access and is never cached in this class.
         /// </summary>
         private GameContext Database {
-            get { return ClockSource.c3501c393d6646a9c7654c833c9dd3641(); }
+            get { return ClockSource.CurrentGame(); }
         }
 
         public int ObjectID {
@@ -220,13 +220,13 @@ namespace App.Views {
             // other value leaves source null and takes the early return below.
             switch ((int)eventType - ResourceBinaryReader.ReadInt32(42992)) {
                 case 0:
-                    source = PlayerFinder.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).cec83db1eb480385e726ec1a0e7613d49, new Predicate<Norvatec.Framework.GameObjects.Player>(IsMatchingPlayer));
+                    source = PlayerFinder.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).AllPlayers, new Predicate<Norvatec.Framework.GameObjects.Player>(IsMatchingPlayer));
                     break;
                 case 1:
-                    source = InstanceHolder69.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).cfb22054868ccd7f0f98558cef07198ff, new Predicate<Norvatec.Framework.GameObjects.Staff>(IsMatchingStaff));
+                    source = InstanceHolder69.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).AllStaff, new Predicate<Norvatec.Framework.GameObjects.Staff>(IsMatchingStaff));
                     break;
                 case 2:
-                    source = SingletonHolder034.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).c79bf8fc583eea7de6b2eea956951371d, new Predicate<Norvatec.Framework.GameObjects.Club>(IsMatchingClub));
+                    source = SingletonHolder034.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).AllClubs, new Predicate<Norvatec.Framework.GameObjects.Club>(IsMatchingClub));
                     break;
             }
 
@@ -234,13 +234,13 @@ namespace App.Views {
             if (source == null) return ResourceBinaryReader.ReadInt32(42996) != 0;
             // owner is the object that actually holds the property named by the path. It is stored
             // as _target, so it may differ from source.
-            property = BaseObjectCaster2.CastToBaseObject(source).ccdeb0297966ad5bfd43896bb7e57d914(PropertyFullPath, out owner);
+            property = BaseObjectCaster2.CastToBaseObject(source).PropertyAtPath(PropertyFullPath, out owner);
             if ((property == null)) return ResourceBinaryReader.ReadInt32(43000) != 0;
             _target = owner;
             _propertyInfo = property;
             ObjectName = NameOf(source);
             ObjectType = InstanceHolder823.cefe06c18297b69e4778931c3a18900a9(source);
-            PropertyIntName = ReflectionHelpers.c0890f4f96e493e8db77b79f1d414c562(PropertyFullPath, "");
+            PropertyIntName = ReflectionHelpers.PropertyNameFromPath(PropertyFullPath, "");
             return ResourceBinaryReader.ReadInt32(43004) != 0;
         }
 

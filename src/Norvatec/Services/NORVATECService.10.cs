@@ -142,8 +142,8 @@ namespace Norvatec.Services
             serviceClub.Sponsors = GetClubSponsors(club);
             serviceClub.Loans = GetClubLoans(club);
             serviceClub.Teams = GetClubTeams(club);
-            serviceClub.Goals_Conceded = cdfadf10b280214c62de04c0af20a01dd(club);
-            serviceClub.Number_of_Players = c6ac9b716a84798e74aa01d58a72c258c(club);
+            serviceClub.Goals_Conceded = GetGoalsConceded(club);
+            serviceClub.Number_of_Players = CountClubPlayers(club);
             serviceClub.TacticFamiliarities = GetClubTacticFamiliarities(club);
             return serviceClub;
         }

@@ -355,7 +355,7 @@ namespace Norvatec.Services
         /// <summary>
         /// Goals the club has conceded.
         /// </summary>
-        private int cdfadf10b280214c62de04c0af20a01dd(Club club)
+        private int GetGoalsConceded(Club club)
         {
             return club.Conceded;
         }
@@ -363,7 +363,7 @@ namespace Norvatec.Services
         /// <summary>
         /// The number of players in the club's teams, each player counted once.
         /// </summary>
-        private int c6ac9b716a84798e74aa01d58a72c258c(Club club)
+        private int CountClubPlayers(Club club)
         {
             if (club.Teams == null)
                 return 0;

@@ -83,7 +83,7 @@ namespace Norvatec.Framework.ActionsCenter
             return groups;
         }
 
-        public static Dictionary<string, List<string>> c014a597243feeefb68ac00d54fb3ae90(DestinationType destination)
+        public static Dictionary<string, List<string>> GetPresetsForDestinationType(DestinationType destination)
         {
             return GetActionsForDestinationType(destination);
         }

@@ -23,7 +23,7 @@ namespace Norvatec.Framework.GameObjects
         }
 
         /// <summary>The object's address (the same as <see cref="Pointer"/>).</summary>
-        public App.Views.LoadContext c48db5a7083b781b2026a905364de377b
+        public App.Views.LoadContext ObjectAddress
         {
             get { return this.Pointer; }
         }
@@ -32,7 +32,7 @@ namespace Norvatec.Framework.GameObjects
         /// The property that a dotted path names from this object (e.g. <c>Attributes.Finishing</c>),
         /// with the object that holds it in <paramref name="owner"/>; null when the path names none.
         /// </summary>
-        public PropertyInfo ccdeb0297966ad5bfd43896bb7e57d914(string path, out object owner)
+        public PropertyInfo PropertyAtPath(string path, out object owner)
         {
             return GameObjectManager.PropertyAt(this, path, out owner);
         }

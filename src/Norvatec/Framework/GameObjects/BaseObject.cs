@@ -38,7 +38,7 @@ namespace Norvatec.Framework.GameObjects
         }
 
         /// <summary>Same check as <see cref="IsActive"/> (name kept for its callers).</summary>
-        public bool cf0976b8b41ce28e162be05680d481a39()
+        public bool IsLoaded()
         {
             return this.IsActive();
         }

@@ -23,7 +23,7 @@ namespace Norvatec.Framework.GameObjects
         }
 
         /// <summary>The person's address (as <see cref="Details"/>).</summary>
-        public LoadContext ce7e0fa1a0500a0406cda51b3b09b24e7
+        public LoadContext PersonAddress
         {
             get { return this.Pointer; }
         }

@@ -6,7 +6,7 @@ namespace Norvatec.Framework.GameObjects
         public int State { get; set; }
 
         /// <summary>Same value as <see cref="State"/>.</summary>
-        public int cfeeb8aefa94cd85cf6732273230309f4
+        public int StateValue
         {
             get { return State; }
         }

@@ -40,7 +40,7 @@ namespace Norvatec.Framework.Managers
             }
         }
 
-        public static BackupManager c7424c89273a3d477d9ff4d17f41cbbc0()
+        public static BackupManager GetManager()
         {
             return GetInstance();
         }
@@ -52,12 +52,12 @@ namespace Norvatec.Framework.Managers
         }
 
         /// <summary>Queues one change, already described, for the next backup.</summary>
-        public void c0d20726659b6075d7e7581b751d851ac(object change)
+        public void QueueChange(object change)
         {
             AddChange(Convert.ToString(change));
         }
 
-        public void cc392b4113adc4628e64c50e438303294(object saveDirectory, object saveName)
+        public void BackUpSave(object saveDirectory, object saveName)
         {
             SaveBackup(saveDirectory, saveName);
         }
