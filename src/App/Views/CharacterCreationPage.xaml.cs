@@ -107,7 +107,7 @@ namespace App.Views
 
         private void btnCopyID_Click(object sender, RoutedEventArgs e)
         {
-            ReflectionHelpers.RunWithLogging(CurrentPlayer.ID.ToString());
+            ReflectionHelpers.CopyToClipboard(CurrentPlayer.ID.ToString());
         }
 
         private void btnFreeze_Click(object sender, RoutedEventArgs e)

@@ -166,7 +166,7 @@ namespace App.Views
                 System.Collections.IList selected = listPlayers.SelectedItems;
                 IEnumerable<Person> people = selected.Cast<Person>();
                 string text = string.Join(ResourceStringReader.ReadString(39351), people.Select(p => p.ID.ToString()));
-                ReflectionHelpers.RunWithLogging(text);
+                ReflectionHelpers.CopyToClipboard(text);
             }
         }
 

@@ -229,7 +229,7 @@ namespace App.Views
                     int id = InstanceHolder0511.Invoke(person);
                     return IdFormatter.Call(ref id);
                 }));
-                ReflectionHelpers.RunWithLogging(ids);
+                ReflectionHelpers.CopyToClipboard(ids);
             }
         }
 

@@ -117,7 +117,7 @@ namespace App.Views {
                 var optionsAsPerson = people.Cast<Person>();
                 // IDs are joined in selection order, with the separator taken from resources.
                 var personIDValues = string.Join(ResourceStringReader.ReadString(39351), optionsAsPerson.Select(op => op.Id.ToString()));
-                ReflectionHelpers.RunWithLogging(personIDValues);
+                ReflectionHelpers.CopyToClipboard(personIDValues);
             }
         }
         private void SortPlayers(String tag, ListSortDirection sortDirection, Object mcolViews) {

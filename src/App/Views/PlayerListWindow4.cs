@@ -201,7 +201,7 @@ namespace App.Views
                                                                .Instance
                                                                .SelectName))));
 
-                ReflectionHelpers.RunWithLogging(ids);
+                ReflectionHelpers.CopyToClipboard(ids);
             }
         }
 

@@ -726,7 +726,7 @@ namespace App.Views
                 // and 56 give "12", "34" and "56" separated by Environment.NewLine. Every selected
                 // item must derive from Person.
                 string s = string.Join(Environment.NewLine, persons.Select(person => person.Uid.ToString()));
-                ReflectionHelpers.RunWithLogging(s);
+                ReflectionHelpers.CopyToClipboard(s);
             }
         }
 

@@ -46,7 +46,7 @@ namespace App.Views {
                 Holder0372.Invoke(list, toIndex, moved);
             }
         }
-        internal static void RunWithLogging(string target) {
+        internal static void CopyToClipboard(string target) {
             try {
                 HolderType133.Call(target);
             } catch (System.Exception ex) {

@@ -133,7 +133,7 @@ namespace App.Views
                 // One transfer ID per line, in SelectedItems order. Two selected transfers give
                 // two IDs joined by Environment.NewLine.
                 string infoToCopy = string.Join(Environment.NewLine, transferInfos.Select(x => x.Pointer.ToTransferID()));
-                ReflectionHelpers.RunWithLogging(infoToCopy);
+                ReflectionHelpers.CopyToClipboard(infoToCopy);
             }
         }
         private void button1_Click(object sender, RoutedEventArgs e)

@@ -112,7 +112,7 @@ namespace Norvatec.Windows.Wpf.Windows
 				var persons = objects.Cast<Person>();
 				// The separator goes only between IDs, so 12 and 34 give "12\rID:34".
 				string names = String.Join("\rID:", persons.Select(p => p.getId().ToString()));
-				ReflectionHelpers.RunWithLogging(names);
+				ReflectionHelpers.CopyToClipboard(names);
 			}
 		}
 
