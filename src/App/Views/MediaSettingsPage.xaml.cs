@@ -53,7 +53,7 @@ namespace App.Views
             // With no media loaded, nothing is written, but the saved message is still returned.
             if (this.media != null)
             {
-                ReflectionHelpers.AccessDenied(7, this);
+                ReflectionHelpers.RecordSave(7, this);
                 // With no selection, the media's current value is kept.
                 if (this.styleComboBox.SelectedIndex >= 0) this.media.Style = (MediaStyle)this.styleComboBox.SelectedValue;
                 if (this.scopeComboBox.SelectedIndex >= 0) this.media.Layer = (MediaScope)this.scopeComboBox.SelectedValue;

@@ -371,7 +371,7 @@ namespace App.Views {
 
         internal static void SaveState(int key, object page) { Record(key, page); }
 
-        internal static void AccessDenied(int key, object page) { Record(key, page); }
+        internal static void RecordSave(int key, object page) { Record(key, page); }
 
         #endregion
 
