@@ -29,11 +29,6 @@ namespace App.Views
             return Window.GetWindow(a0).DataContext;
         }
 
-        internal static object c7b3d4b8209eb30b9e9eaccddd3480ffd(FrameworkElement a0)
-        {
-            return Window.GetWindow(a0).DataContext;
-        }
-
         internal static object Get(FrameworkElement a0)
         {
             return Window.GetWindow(a0).DataContext;

@@ -12,6 +12,5 @@ namespace App.Views
     {
         internal static void Invoke(HeaderedContentControl control, object header) { control.Header = header; }
         internal static void SetHeader(HeaderedContentControl control, object header) { control.Header = header; }
-        internal static void cefe06c18297b69e4778931c3a18900a9(HeaderedContentControl control, object header) { control.Header = header; }
     }
 }

@@ -15,7 +15,6 @@ namespace App.Views
     {
         internal static void Attach(UIElement element, MouseEventHandler handler) { element.MouseLeave += handler; }
 
-        internal static void cefe06c18297b69e4778931c3a18900a9(UIElement element, MouseEventHandler handler) { element.MouseLeave += handler; }
     }
 
     internal sealed class HistoryCache

@@ -54,18 +54,18 @@ namespace App.Views {
         public override void Load(global::App.Views.LoadContext ptr) {
             NameEditorPage.LoadContext d = new NameEditorPage.LoadContext();
             d.Context = ptr;
-            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2) (ObjectAccessor.c7b3d4b8209eb30b9e9eaccddd3480ffd(this))).AllPlayerStaffs, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(d.MatchesPlayer)), StateSlot100.Owner)) {
-                player = PlayerFactory.c7b3d4b8209eb30b9e9eaccddd3480ffd(d.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
+            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2) (ObjectAccessor.GetHost(this))).AllPlayerStaffs, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(d.MatchesPlayer)), StateSlot100.Owner)) {
+                player = PlayerFactory.Invoke(d.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
             }
             else {
                 player = ContractHolder2.c7b3d4b8209eb30b9e9eaccddd3480ffd(d.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
             }
             isUpdated = ResourceBinaryReader.ReadInt32(36096) != 0;
             try {
-                if ((HasPlayersChecker.cefe06c18297b69e4778931c3a18900a9(player))) {
-                    TunnelCache.cefe06c18297b69e4778931c3a18900a9(nameGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6559)));
+                if ((HasPlayersChecker.Check(player))) {
+                    TunnelCache.SetHeader(nameGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6559)));
                     HolderType118.cefe06c18297b69e4778931c3a18900a9(nameGroupBox, ResourceBinaryReader.ReadInt32(36100) != 0);
-                    SharedHolder130.SetContent(playerNameLabel, LeaseCache.cefe06c18297b69e4778931c3a18900a9(player));
+                    SharedHolder130.SetContent(playerNameLabel, LeaseCache.Get(player));
                     SharedHolder130.SetContent(rankLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.cefe06c18297b69e4778931c3a18900a9(Holder21.cefe06c18297b69e4778931c3a18900a9(player))));
                     SharedHolder130.SetContent(hintLabel, ResourceText.TranslateKey(ResourceStringReader.ReadString(74401)));
                     SharedHolder130.SetContent(messageLabel, "");
@@ -85,7 +85,7 @@ namespace App.Views {
                 if (isUpdated) {
                     // backup
                     Norvatec.Framework.Managers.BackupManager r = Norvatec.Framework.Managers.BackupManager.GetManager();
-                    r.QueueChange(SyncState.c7b3d4b8209eb30b9e9eaccddd3480ffd(ResourceStringReader.ReadString(40950), LeaseCache.cefe06c18297b69e4778931c3a18900a9(player), LeaseCache.cefe06c18297b69e4778931c3a18900a9(updatedPlayer)));
+                    r.QueueChange(SyncState.Invoke(ResourceStringReader.ReadString(40950), LeaseCache.Get(player), LeaseCache.Get(updatedPlayer)));
                     r.BackUpSave(ClockSource.CurrentGame().SaveDirectory, ClockSource.CurrentGame().SaveName);
                 }
                 return ResourceText.TranslateKey(ResourceStringReader.ReadString(127197));
@@ -109,7 +109,7 @@ namespace App.Views {
             }
             isContentLoaded = ResourceBinaryReader.ReadInt32(36128) != 0;
             System.Uri resourceLocater = Slot40.c7b3d4b8209eb30b9e9eaccddd3480ffd(ResourceStringReader.ReadString(127469), ((System.UriKind) (ResourceBinaryReader.ReadInt32(36132))));
-            ComponentLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, resourceLocater);
+            ComponentLoader.LoadComponent(this, resourceLocater);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -156,7 +156,7 @@ namespace App.Views {
                 case 9:
                     this.changeFirstNameButton = ((System.Windows.Controls.Button) (ButtonCaster.CastToButton(target)));
                     Slot47.cefe06c18297b69e4778931c3a18900a9(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                    BudgetCache.cefe06c18297b69e4778931c3a18900a9(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
+                    BudgetCache.Attach(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
                     SharedSlot116.cefe06c18297b69e4778931c3a18900a9(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.RoutedEventHandler(this.btnChangeFirstName_Click));
                     return;
                 case 10:

@@ -17,7 +17,7 @@ namespace App.Views
     /// <summary>The first player that matches, or null.</summary>
     internal sealed class PlayerFinder
     {
-        internal static Player cefe06c18297b69e4778931c3a18900a9(IEnumerable<Player> players, Predicate<Player> match) { return players.FirstOrDefault(p => match(p)); }
+        internal static Player Find(IEnumerable<Player> players, Predicate<Player> match) { return players.FirstOrDefault(p => match(p)); }
     }
 
     /// <summary>The first currency that matches, or null.</summary>

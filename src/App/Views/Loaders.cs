@@ -11,6 +11,5 @@ namespace App.Views
 
         internal static void Invoke(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
 
-        internal static void c7b3d4b8209eb30b9e9eaccddd3480ffd(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
     }
 }

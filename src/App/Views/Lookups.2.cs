@@ -9,7 +9,6 @@ namespace App.Views
 
         internal static Player Invoke(LoadContext context, object source) { return context.GetObject<Player>(source); }
 
-        internal static Player c7b3d4b8209eb30b9e9eaccddd3480ffd(LoadContext context, object source) { return context.GetObject<Player>(source); }
     }
 
     /// <summary>The supporters profile at an address of the game.</summary>

@@ -42,8 +42,8 @@ namespace App.Views {
             PlayerTeamPage.PageContextScope scope = new PlayerTeamPage.PageContextScope();
             scope.Context = ptr;
 
-            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2)ObjectAccessor.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)).AllPlayerStaffs, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(scope.IsContextPlayerStaff)), StateSlot100.Owner)) {
-                player = PlayerFactory.c7b3d4b8209eb30b9e9eaccddd3480ffd(scope.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
+            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2)ObjectAccessor.GetHost(this)).AllPlayerStaffs, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(scope.IsContextPlayerStaff)), StateSlot100.Owner)) {
+                player = PlayerFactory.Invoke(scope.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
             }
             else {
                 player = ContractHolder2.c7b3d4b8209eb30b9e9eaccddd3480ffd(scope.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
@@ -54,12 +54,12 @@ namespace App.Views {
 
         private void RefreshTeam() {
             selectedTeam = TeamHolder.Team;
-            Norvatec.Framework.GameObjects.Team currentTeam = ObjectEqualityChecker.AreEqual(PlayerIdAccessor.cefe06c18297b69e4778931c3a18900a9(player), ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(18912))) ? TeamLookup.c7b3d4b8209eb30b9e9eaccddd3480ffd(PlayerIdAccessor.cefe06c18297b69e4778931c3a18900a9(player), ((Norvatec.Framework.GameObjects.BaseObject)player).GameContext) : TeamHolder.Team;
-            TunnelCache.cefe06c18297b69e4778931c3a18900a9(TeamGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6604)));
+            Norvatec.Framework.GameObjects.Team currentTeam = ObjectEqualityChecker.AreEqual(PlayerIdAccessor.Invoke(player), ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(18912))) ? TeamLookup.Get(PlayerIdAccessor.Invoke(player), ((Norvatec.Framework.GameObjects.BaseObject)player).GameContext) : TeamHolder.Team;
+            TunnelCache.SetHeader(TeamGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6604)));
             HolderType118.cefe06c18297b69e4778931c3a18900a9(TeamGroupBox, ResourceBinaryReader.ReadInt32(18916) != 0);
             SharedHolder130.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel, BaseObjectEquality.AreEqual(currentTeam, StateSlot100.Owner) ? SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(InstanceHolder1111.cefe06c18297b69e4778931c3a18900a9(currentTeam)) : ResourceStringReader.ReadString(4707));
             SharedHolder130.cefe06c18297b69e4778931c3a18900a9(ErrorLabel, string.Empty);
-            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(PlayerNameLabel, LeaseCache.cefe06c18297b69e4778931c3a18900a9(player));
+            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(PlayerNameLabel, LeaseCache.Get(player));
         }
 
         public override string Save() {
@@ -70,7 +70,7 @@ namespace App.Views {
             BackupPayload changeTeamAction = new BackupPayload(player, selectedTeam);
             changeTeamAction.CreateChangeTeam();
             Norvatec.Framework.Managers.BackupManager backupManager = Norvatec.Framework.Managers.BackupManager.GetManager();
-            backupManager.QueueChange(string.Format(ResourceStringReader.ReadString(72340), LeaseCache.cefe06c18297b69e4778931c3a18900a9(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
+            backupManager.QueueChange(string.Format(ResourceStringReader.ReadString(72340), LeaseCache.Get(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
             backupManager.BackUpSave(ClockSource.CurrentGame().SaveDirectory, ClockSource.CurrentGame().SaveName);
             RefreshTeam();
             return ResourceText.TranslateKey(ResourceStringReader.ReadString(71963));
@@ -93,7 +93,7 @@ namespace App.Views {
             this.isContentLoaded = ResourceBinaryReader.ReadInt32(18936) != 0;
 
             System.Uri resourceLocator = Slot40.c7b3d4b8209eb30b9e9eaccddd3480ffd(ResourceStringReader.ReadString(72389), ((System.UriKind)(ResourceBinaryReader.ReadInt32(18940))));
-            ComponentLoader.c7b3d4b8209eb30b9e9eaccddd3480ffd(this, resourceLocator);
+            ComponentLoader.LoadComponent(this, resourceLocator);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -134,7 +134,7 @@ namespace App.Views {
                 case 7:
                     this.ChangeTeamButton = ButtonCaster.CastToButton(target);
                     Slot47.cefe06c18297b69e4778931c3a18900a9(this.ChangeTeamButton, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                    BudgetCache.cefe06c18297b69e4778931c3a18900a9(this.ChangeTeamButton, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
+                    BudgetCache.Attach(this.ChangeTeamButton, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
                     SharedSlot116.cefe06c18297b69e4778931c3a18900a9(this.ChangeTeamButton, new System.Windows.RoutedEventHandler(this.btnChangeTeam_Click));
                     return;
                 case 8:

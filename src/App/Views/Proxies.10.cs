@@ -102,7 +102,7 @@ namespace App.Views
     /// <summary>The address of the team the player plays for.</summary>
     internal sealed class PlayerIdAccessor
     {
-        internal static LoadContext cefe06c18297b69e4778931c3a18900a9(Player a0)
+        internal static LoadContext Invoke(Player a0)
         {
             return a0.TeamPointer;
         }

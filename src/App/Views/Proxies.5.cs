@@ -162,7 +162,7 @@ namespace App.Views
     /// <summary>The team at an address, in the given game.</summary>
     internal sealed class TeamLookup
     {
-        internal static Team c7b3d4b8209eb30b9e9eaccddd3480ffd(LoadContext context, object source)
+        internal static Team Get(LoadContext context, object source)
         {
             return context.GetObject<Team>(source);
         }

@@ -49,7 +49,6 @@ namespace App.Views
 
         internal static bool Check(Staff staff) { return staff.HasContract; }
 
-        internal static bool cefe06c18297b69e4778931c3a18900a9(Player player) { return player.HasContract; }
     }
 
     /// <summary>Whether the player is out on loan (his loan club then comes before his contract club).</summary>

@@ -147,8 +147,6 @@ namespace App.Views
 
         internal static string Invoke(Person person) { return person.Name; }
 
-        internal static string cefe06c18297b69e4778931c3a18900a9(Person person) { return person.Name; }
-
         internal static string GetStaffId(Person person) { return person.Name; }
 
         internal static string GetText(Person person) { return person.Name; }

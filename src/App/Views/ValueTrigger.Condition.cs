@@ -220,7 +220,7 @@ namespace App.Views {
             // other value leaves source null and takes the early return below.
             switch ((int)eventType - ResourceBinaryReader.ReadInt32(42992)) {
                 case 0:
-                    source = PlayerFinder.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).AllPlayers, new Predicate<Norvatec.Framework.GameObjects.Player>(IsMatchingPlayer));
+                    source = PlayerFinder.Find(((GameContext2)Database).AllPlayers, new Predicate<Norvatec.Framework.GameObjects.Player>(IsMatchingPlayer));
                     break;
                 case 1:
                     source = InstanceHolder69.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).AllStaff, new Predicate<Norvatec.Framework.GameObjects.Staff>(IsMatchingStaff));
