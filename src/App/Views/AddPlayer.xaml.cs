@@ -10,7 +10,7 @@ namespace App.Views {
             // again rather than keeping one result.
             if (((IndexedCollection<Team>)ClubLookup.Invoke(club)).Count > ResourceBinaryReader.ReadInt32(11048)
                 && (object)ClubLookup.Invoke(club) != null
-                && BaseObjectEquality.AreEqual(((IndexedCollection<Team>)ClubLookup.Invoke(club))[ResourceBinaryReader.ReadInt32(11052)], StateSlot100.Owner)
+                && BaseObjectInequality.AreDifferent(((IndexedCollection<Team>)ClubLookup.Invoke(club))[ResourceBinaryReader.ReadInt32(11052)], StateSlot100.Owner)
                 && InstanceHolder1210.Invoke(((IndexedCollection<Team>)ClubLookup.Invoke(club))[ResourceBinaryReader.ReadInt32(11056)]) >= DualHolder135.Invoke(ClauseApplyCardTwentySix)) {
                 // Reached only when the team's value is at or above the lower spinner. The upper
                 // test is then matched against a stored int, so the result depends on that int as
@@ -26,9 +26,9 @@ namespace App.Views {
 
         private bool HasActiveRegistration(Club club) {
             int result;
-            // The club's object must equal the owner, be active and reach the lower spinner before
+            // The club's object must differ from the owner, be active and reach the lower spinner before
             // the upper spinner is read.
-            if (BaseObjectEquality.AreEqual(ClubToObject.Invoke(club), StateSlot100.Owner)
+            if (BaseObjectInequality.AreDifferent(ClubToObject.Invoke(club), StateSlot100.Owner)
                 && ((BaseObject)ClubToObject.Invoke(club)).IsActive()
                 && ClubRating.Invoke(ClubToObject.Invoke(club)) >= DualHolder135.Invoke(ClauseApplyCardTwentyEight)) {
                 bool aboveUpper = ClubRating.Invoke(ClubToObject.Invoke(club)) > DualHolder135.Invoke(ClauseApplyCardTwentyNine);
@@ -137,7 +137,7 @@ namespace App.Views {
         /// selection.
         /// </summary>
         private bool IsNationNotMatching(Club club) {
-            if (!BaseObjectEquality.AreEqual(ClubToObject.Invoke(club), StateSlot100.Owner))
+            if (!BaseObjectInequality.AreDifferent(ClubToObject.Invoke(club), StateSlot100.Owner))
                 return ResourceBinaryReader.ReadInt32(11168) != 0;
             // The selected value is cast to byte, so only its low 8 bits take part. For example,
             // 258 compares as 2.
@@ -202,16 +202,16 @@ namespace App.Views {
             }
 
             internal bool IsStaffFlagged(Staff staff) {
-                return (HasPlayersChecker.Invoke(staff) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46812);
+                return (HasContractChecker.Invoke(staff) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46812);
             }
 
             /// <summary>
-            /// Staff that fail HasPlayersChecker get the stored fallback without any date being
+            /// Staff that fail HasContractChecker get the stored fallback without any date being
             /// read.
             /// </summary>
             internal bool HasBirthdayPassed(Staff staff) {
                 int result;
-                if (HasPlayersChecker.Invoke(staff)) {
+                if (HasContractChecker.Invoke(staff)) {
                     DateTime date = StaticHolder022.Invoke(Holder21.Invoke(staff));
                     long ticks = SingletonHolder030.Call(ref date);
                     // date is reused for the current game date once its own ticks are taken, so
@@ -231,7 +231,7 @@ namespace App.Views {
             /// must exceed the first before it is rebuilt and tested against the second.
             /// </summary>
             internal bool HasAgeBeyondLimit(Staff staff) {
-                if (HasPlayersChecker.Invoke(staff)) {
+                if (HasContractChecker.Invoke(staff)) {
                     DateTime date = StaticHolder022.Invoke(Holder21.Invoke(staff));
                     TimeSpan span = MedicalHolder.Call(ref date, ClockSource.GetCurrent().CurrentDate);
                     // The span is measured again rather than reused, so the current date is read
@@ -243,7 +243,7 @@ namespace App.Views {
                         return (beyond ? 1 : 0) == ResourceBinaryReader.ReadInt32(46832);
                     }
                 }
-                // Staff failing HasPlayersChecker, and spans not above the first threshold, all
+                // Staff failing HasContractChecker, and spans not above the first threshold, all
                 // end here.
                 return ResourceBinaryReader.ReadInt32(46836) != 0;
             }

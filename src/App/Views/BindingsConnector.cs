@@ -38,7 +38,7 @@ namespace App.Views {
                 return;
             case 3:
                 Slot47.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                BudgetCache.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
+                MouseLeaveBinder.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
                 return;
             case 4:
                 this.InnerGrid1 = CastToGrid.AsGrid(target);
@@ -46,12 +46,12 @@ namespace App.Views {
             case 5:
                 this.FirstNameBox = TextBoxCasts.AsTextBox(target);
                 Slot47.Attach(this.FirstNameBox, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                BudgetCache.Attach(this.FirstNameBox, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
+                MouseLeaveBinder.Attach(this.FirstNameBox, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
                 return;
             case 6:
                 this.ButtonPlus1 = ButtonCaster.CastToButton(target);
                 Slot47.Attach(this.ButtonPlus1, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                BudgetCache.Attach(this.ButtonPlus1, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
+                MouseLeaveBinder.Attach(this.ButtonPlus1, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
                 SharedSlot116.Attach(this.ButtonPlus1, new System.Windows.RoutedEventHandler(this.btnChangeFirstName_Click));
                 return;
             case 7:
@@ -59,7 +59,7 @@ namespace App.Views {
                 return;
             case 8:
                 Slot47.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.LastName_MouseEnter));
-                BudgetCache.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.LastName_MouseLeave));
+                MouseLeaveBinder.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.LastName_MouseLeave));
                 return;
             case 9:
                 this.InnerGrid2 = CastToGrid.AsGrid(target);
@@ -67,20 +67,20 @@ namespace App.Views {
             case 10:
                 this.ButtonMinus1 = ButtonCaster.CastToButton(target);
                 Slot47.Attach(this.ButtonMinus1, new System.Windows.Input.MouseEventHandler(this.LastName_MouseEnter));
-                BudgetCache.Attach(this.ButtonMinus1, new System.Windows.Input.MouseEventHandler(this.LastName_MouseLeave));
+                MouseLeaveBinder.Attach(this.ButtonMinus1, new System.Windows.Input.MouseEventHandler(this.LastName_MouseLeave));
                 SharedSlot116.Attach(this.ButtonMinus1, new System.Windows.RoutedEventHandler(this.btnChangeLastName_Click));
                 return;
             case 11:
                 this.LastNameBox = TextBoxCasts.AsTextBox(target);
                 Slot47.Attach(this.LastNameBox, new System.Windows.Input.MouseEventHandler(this.LastName_MouseEnter));
-                BudgetCache.Attach(this.LastNameBox, new System.Windows.Input.MouseEventHandler(this.LastName_MouseLeave));
+                MouseLeaveBinder.Attach(this.LastNameBox, new System.Windows.Input.MouseEventHandler(this.LastName_MouseLeave));
                 return;
             case 12:
                 this.LabelValue2 = LabelCast.ToLabel(target);
                 return;
             case 13:
                 Slot47.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.CommonName_MouseEnter));
-                BudgetCache.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.CommonName_MouseLeave));
+                MouseLeaveBinder.Attach(RectangleCast2.ToRectangle(target), new System.Windows.Input.MouseEventHandler(this.CommonName_MouseLeave));
                 return;
             case 14:
                 this.InnerGrid3 = CastToGrid.AsGrid(target);
@@ -88,13 +88,13 @@ namespace App.Views {
             case 15:
                 this.ButtonPlus2 = ButtonCaster.CastToButton(target);
                 Slot47.Attach(this.ButtonPlus2, new System.Windows.Input.MouseEventHandler(this.CommonName_MouseEnter));
-                BudgetCache.Attach(this.ButtonPlus2, new System.Windows.Input.MouseEventHandler(this.CommonName_MouseLeave));
+                MouseLeaveBinder.Attach(this.ButtonPlus2, new System.Windows.Input.MouseEventHandler(this.CommonName_MouseLeave));
                 SharedSlot116.Attach(this.ButtonPlus2, new System.Windows.RoutedEventHandler(this.btnChangeCommonName_Click));
                 return;
             case 16:
                 this.CommonNameBox = TextBoxCasts.AsTextBox(target);
                 Slot47.Attach(this.CommonNameBox, new System.Windows.Input.MouseEventHandler(this.CommonName_MouseEnter));
-                BudgetCache.Attach(this.CommonNameBox, new System.Windows.Input.MouseEventHandler(this.CommonName_MouseLeave));
+                MouseLeaveBinder.Attach(this.CommonNameBox, new System.Windows.Input.MouseEventHandler(this.CommonName_MouseLeave));
                 return;
             case 17:
                 this.LabelValue3 = LabelCast.ToLabel(target);

@@ -11,13 +11,13 @@ namespace App.Views
         internal static SolidColorBrush Value;
     }
 
-    internal sealed class BudgetCache
+    internal sealed class MouseLeaveBinder
     {
         internal static void Attach(UIElement element, MouseEventHandler handler) { element.MouseLeave += handler; }
 
     }
 
-    internal sealed class HistoryCache
+    internal sealed class DispatcherCallbackInvoker
     {
         internal static void Invoke(Dispatcher dispatcher, DispatcherPriority priority, DispatcherOperationCallback callback, object arg) { dispatcher.Invoke(priority, callback, arg); }
     }

@@ -53,7 +53,7 @@ namespace App.Views
 			d.Result = new ErrorInfo();
 			// Result is created here and filled only inside OnDispatched. The caller gets the same
 			// instance back, so it holds the user's choice only once the callback has run.
-			HistoryCache.Invoke(SharedHolder101.Invoke(TokenHolder.Get()), (DispatcherPriority)ResourceBinaryReader.ReadInt32(45692), new DispatcherOperationCallback(d.OnDispatched), ObjectHolder01.Value);
+			DispatcherCallbackInvoker.Invoke(SharedHolder101.Invoke(TokenHolder.Get()), (DispatcherPriority)ResourceBinaryReader.ReadInt32(45692), new DispatcherOperationCallback(d.OnDispatched), ObjectHolder01.Value);
 			return d.Result;
 		}
 		public ErrorInfo Execute(string name, string target, string tag = null)

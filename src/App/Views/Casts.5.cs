@@ -42,28 +42,28 @@ namespace App.Views
         internal static BaseObject CastToBaseObject(object value) { return (BaseObject)value; }
     }
 
-    internal sealed class C3a6Cast
+    internal sealed class RoleAssignmentCast
     {
-        internal static RoleAssignment CastToC3a6(object value) { return (RoleAssignment)value; }
+        internal static RoleAssignment CastToRoleAssignment(object value) { return (RoleAssignment)value; }
     }
 
-    internal sealed class C6196Casts
+    internal sealed class NumericSpinnerCasts
     {
-        internal static NumericSpinner AsC6196Type(object target) { return (NumericSpinner)target; }
+        internal static NumericSpinner AsNumericSpinner(object target) { return (NumericSpinner)target; }
     }
 
-    internal sealed class C7e27Cast
+    internal sealed class KitImageControlCast
     {
-        internal static KitImageControl CastToC7e27(object target) { return (KitImageControl)target; }
+        internal static KitImageControl CastToKitImageControl(object target) { return (KitImageControl)target; }
     }
 
-    internal sealed class ElementCaster
+    internal sealed class IconTabItemCaster
     {
-        internal static IconTabItem CastToElement(object target) { return (IconTabItem)target; }
+        internal static IconTabItem CastToIconTabItem(object target) { return (IconTabItem)target; }
     }
 
-    internal sealed class EventCaster
+    internal sealed class FormBindingsCaster
     {
-        internal static FormBindings CastToEvent(object target) { return (FormBindings)target; }
+        internal static FormBindings CastToFormBindings(object target) { return (FormBindings)target; }
     }
 }

@@ -37,8 +37,8 @@ namespace App.Views
         internal static InternationalizedNameAttribute CastToInternationalizedNameAttribute(object value) { return (InternationalizedNameAttribute)value; }
     }
 
-    internal sealed class ReasonTryCaster
+    internal sealed class PageHostTryCaster
     {
-        internal static IPageHost TryAsReason(object value) { return value as IPageHost; }
+        internal static IPageHost TryAsPageHost(object value) { return value as IPageHost; }
     }
 }

@@ -22,19 +22,19 @@ namespace App.Views
         internal static ShowInGUI AsShowInGui(object value) { return (ShowInGUI)value; }
     }
 
-    internal sealed class UsedTypeSCast
+    internal sealed class KeypadViewCast
     {
-        internal static KeypadView ToUsedTypeS(object value) { return (KeypadView)value; }
+        internal static KeypadView ToKeypadView(object value) { return (KeypadView)value; }
     }
 
-    internal sealed class UsedTypeBCast
+    internal sealed class BidPanelCast
     {
-        internal static BidPanel ToUsedTypeB(object value) { return (BidPanel)value; }
+        internal static BidPanel ToBidPanel(object value) { return (BidPanel)value; }
     }
 
-    internal sealed class UsedTypeKCast
+    internal sealed class ShortlistCast
     {
-        internal static Shortlist ToUsedTypeK(object value) { return (Shortlist)value; }
+        internal static Shortlist ToShortlist(object value) { return (Shortlist)value; }
     }
 
     internal sealed class ViewCaster

@@ -18,7 +18,7 @@ namespace App.Views
             BayHolder.Invoke(this, sender, e);
 
             // Color borders based on role duties.
-            selectedRoleItem = C3a6Cast.CastToC3a6(Holder1033.Invoke(MenuItemCast.ToMenuItem(StaticHolder0412.Invoke(e))));
+            selectedRoleItem = RoleAssignmentCast.CastToRoleAssignment(Holder1033.Invoke(MenuItemCast.ToMenuItem(StaticHolder0412.Invoke(e))));
             var roleDuties = Holder59.Invoke(selectedRoleItem);
             foreach (var r in roleDuties)
             {

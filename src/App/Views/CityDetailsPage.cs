@@ -100,7 +100,7 @@ namespace App.Views {
         }
         
         public override string Save() {
-            if (BaseObjectEquality.AreEqual(this.city, StateSlot100.Owner)) {
+            if (BaseObjectInequality.AreDifferent(this.city, StateSlot100.Owner)) {
                 ReflectionHelpers.Record(ResourceBinaryReader.ReadInt32(27712), this);
                 NationAssigner.Call(this.city, NationCaster.CastToNation(SingletonHolder01.Call(this.nationComboBox)));
                 if ((SingletonHolder138.Call(this.regionComboBox) < ResourceBinaryReader.ReadInt32(27716) ? 1 : 0) == ResourceBinaryReader.ReadInt32(27720)) InstanceHolder101.Call(this.city, (sbyte)SingletonHolder138.Call(this.regionComboBox));

@@ -152,10 +152,10 @@ private  void  btnFavorites_Changed  (  object  sender  ,  System . Windows . Ro
  }  
  
  private  void  clkLbl_Opponent_Click  (  object  sender  ,  System . Windows . RoutedEventArgs  e  )  { 
- // The opponent editor opens only when both the page's team and the opponent match
+ // The opponent editor opens only when both the page's team and the opponent differ from
  // StateSlot100.Owner. In every other case the click does nothing.
- if  ( BaseObjectEquality . AreEqual  ( team  ,  StateSlot100 . Owner )  )  { 
- if  ( BaseObjectEquality . AreEqual  ( InstanceHolder742 . GetOpponent  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
+ if  ( BaseObjectInequality . AreDifferent  ( team  ,  StateSlot100 . Owner )  )  { 
+ if  ( BaseObjectInequality . AreDifferent  ( InstanceHolder742 . GetOpponent  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
  // The competition info is looked up again here rather than reused from the test above.
  SingletonHolder028 . GetWindow  ( this ) . OpenEditor  (InstanceHolder742 . GetOpponent  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,ResourceBinaryReader . ReadInt32  ( 24184 )  !=  0  ,""  )  ; 
  }  
@@ -163,10 +163,10 @@ private  void  btnFavorites_Changed  (  object  sender  ,  System . Windows . Ro
  }  
  
  private  void  clkLbl_League_Click  (  object  sender  ,  System . Windows . RoutedEventArgs  e  )  { 
- // Same rule as the opponent button: the team and the league must both match StateSlot100.Owner,
+ // Same rule as the opponent button: the team and the league must both differ from StateSlot100.Owner,
  // otherwise nothing opens.
- if  ( BaseObjectEquality . AreEqual  ( team  ,  StateSlot100 . Owner )  )  { 
- if  ( BaseObjectEquality . AreEqual  ( Slot46 . GetLeague  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
+ if  ( BaseObjectInequality . AreDifferent  ( team  ,  StateSlot100 . Owner )  )  { 
+ if  ( BaseObjectInequality . AreDifferent  ( Slot46 . GetLeague  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
  SingletonHolder028 . GetWindow  ( this ) . OpenEditor  (Slot46 . GetLeague  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,ResourceBinaryReader . ReadInt32  ( 24188 )  !=  0  ,""  )  ; 
  }  
  }

@@ -62,10 +62,10 @@ namespace App.Views {
             }
             isUpdated = ResourceBinaryReader.ReadInt32(36096) != 0;
             try {
-                if ((HasPlayersChecker.Check(player))) {
-                    TunnelCache.SetHeader(nameGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6559)));
+                if ((HasContractChecker.Check(player))) {
+                    HeaderSetter.SetHeader(nameGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6559)));
                     HolderType118.cefe06c18297b69e4778931c3a18900a9(nameGroupBox, ResourceBinaryReader.ReadInt32(36100) != 0);
-                    SharedHolder130.SetContent(playerNameLabel, LeaseCache.Get(player));
+                    SharedHolder130.SetContent(playerNameLabel, PersonNameReader.Get(player));
                     SharedHolder130.SetContent(rankLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.cefe06c18297b69e4778931c3a18900a9(Holder21.cefe06c18297b69e4778931c3a18900a9(player))));
                     SharedHolder130.SetContent(hintLabel, ResourceText.TranslateKey(ResourceStringReader.ReadString(74401)));
                     SharedHolder130.SetContent(messageLabel, "");
@@ -85,7 +85,7 @@ namespace App.Views {
                 if (isUpdated) {
                     // backup
                     Norvatec.Framework.Managers.BackupManager r = Norvatec.Framework.Managers.BackupManager.GetManager();
-                    r.QueueChange(SyncState.Invoke(ResourceStringReader.ReadString(40950), LeaseCache.Get(player), LeaseCache.Get(updatedPlayer)));
+                    r.QueueChange(TwoValueFormatter.Invoke(ResourceStringReader.ReadString(40950), PersonNameReader.Get(player), PersonNameReader.Get(updatedPlayer)));
                     r.BackUpSave(ClockSource.CurrentGame().SaveDirectory, ClockSource.CurrentGame().SaveName);
                 }
                 return ResourceText.TranslateKey(ResourceStringReader.ReadString(127197));
@@ -156,7 +156,7 @@ namespace App.Views {
                 case 9:
                     this.changeFirstNameButton = ((System.Windows.Controls.Button) (ButtonCaster.CastToButton(target)));
                     Slot47.cefe06c18297b69e4778931c3a18900a9(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                    BudgetCache.Attach(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
+                    MouseLeaveBinder.Attach(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
                     SharedSlot116.cefe06c18297b69e4778931c3a18900a9(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.RoutedEventHandler(this.btnChangeFirstName_Click));
                     return;
                 case 10:

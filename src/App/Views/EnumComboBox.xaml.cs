@@ -38,25 +38,25 @@ namespace App.Views {
       Region region = this.PlayersTreatmentInfo.Region;
       // Checked in this order; only the first matching field is shown. If none matches, neither
       // combo is changed.
-      if (BaseObjectEquality.AreEqual(agreement, StateSlot100.Owner)) {
+      if (BaseObjectInequality.AreDifferent(agreement, StateSlot100.Owner)) {
         this.fillRestrictedAgreementValues();
         // Setting the index raises comboType_SelectionChanged, which may refill the target list,
         // so the target item is chosen only after this.
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15400);
         this.TargetCombo.SelectedItem = agreement;
-      } else if (BaseObjectEquality.AreEqual(nation, StateSlot100.Owner)) {
+      } else if (BaseObjectInequality.AreDifferent(nation, StateSlot100.Owner)) {
         this.fillRestrictedNationValues();
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15404);
         this.TargetCombo.SelectedItem = nation;
-      } else if (BaseObjectEquality.AreEqual(continent, StateSlot100.Owner)) {
+      } else if (BaseObjectInequality.AreDifferent(continent, StateSlot100.Owner)) {
         this.fillRestrictedContinentValues();
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15408);
         this.TargetCombo.SelectedItem = continent;
-      } else if (BaseObjectEquality.AreEqual(suggestedNation, StateSlot100.Owner)) {
+      } else if (BaseObjectInequality.AreDifferent(suggestedNation, StateSlot100.Owner)) {
         this.fillRestrictedNationValues();
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15412);
         this.TargetCombo.SelectedItem = suggestedNation;
-      } else if (BaseObjectEquality.AreEqual(region, StateSlot100.Owner)) {
+      } else if (BaseObjectInequality.AreDifferent(region, StateSlot100.Owner)) {
         this.fillRestrictedRegionValues();
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15416);
         this.TargetCombo.SelectedItem = region;

@@ -49,7 +49,7 @@ namespace App.Views
                 var host = (GameContext2)ObjectAccessor.GetContext(this);
                 var clubId = InstanceHolder1214.GetClubId(SingletonHolder028.GetHost(this));
 
-                if (BaseObjectEquality.AreEqual(host.Nations.Find(nation => ObjectIdentityChecker.AreIdentical(nation.Context, this._context)), StateSlot100.Owner))
+                if (BaseObjectInequality.AreDifferent(host.Nations.Find(nation => ObjectIdentityChecker.AreIdentical(nation.Context, this._context)), StateSlot100.Owner))
                 {
                     this._club = NationLookup.FindClub(this._context, clubId);
                 }

@@ -19,7 +19,7 @@ namespace App.Views {
                 SharedSlot101.Attach(MainTabs, new System.Windows.Controls.SelectionChangedEventHandler(mainTabControl_SelectionChanged));
                 break;
                 case 3:
-                PlayerGrid = ElementCaster.CastToElement(target);
+                PlayerGrid = IconTabItemCaster.CastToIconTabItem(target);
                 break;
                 case 4:
                 DetailTabs = TabControlExplicitCast.ToTabControl(target);
@@ -43,7 +43,7 @@ namespace App.Views {
                 PlayerClubLabel = LabelCast.ToLabel(target);
                 break;
                 case 11:
-                OverallStat = C6196Casts.AsC6196Type(target);
+                OverallStat = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 12:
                 PositionCombo = ComboBoxCaster.CastToComboBox(target);
@@ -52,10 +52,10 @@ namespace App.Views {
                 CaptainCheck = CheckBoxCast.CastToCheckBox(target);
                 break;
                 case 14:
-                PaceStat = C6196Casts.AsC6196Type(target);
+                PaceStat = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 15:
-                ShootingStat = C6196Casts.AsC6196Type(target);
+                ShootingStat = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 16:
                 PassingLabel = LabelCast.ToLabel(target);
@@ -67,13 +67,13 @@ namespace App.Views {
                 DefendingLabel = LabelCast.ToLabel(target);
                 break;
                 case 19:
-                PhysicalStat = C6196Casts.AsC6196Type(target);
+                PhysicalStat = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 20:
-                StaminaStat = C6196Casts.AsC6196Type(target);
+                StaminaStat = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 21:
-                StrengthStat = C6196Casts.AsC6196Type(target);
+                StrengthStat = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 22:
                 WageLabel = LabelCast.ToLabel(target);
@@ -85,16 +85,16 @@ namespace App.Views {
                 ValueLabel = LabelCast.ToLabel(target);
                 break;
                 case 25:
-                MoraleStat = C6196Casts.AsC6196Type(target);
+                MoraleStat = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 26:
-                FitnessStat = C6196Casts.AsC6196Type(target);
+                FitnessStat = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 27:
                 InjuredCheck = CheckBoxCast.CastToCheckBox(target);
                 break;
                 case 28:
-                Commands = UsedTypeBCast.ToUsedTypeB(target);
+                Commands = BidPanelCast.ToBidPanel(target);
                 break;
                 case 29:
                 SkillsPanel = CastToGrid.AsGrid(target);
@@ -147,196 +147,196 @@ namespace App.Views {
                 ClubGrid = CastToGrid.AsGrid(target);
                 break;
                 case 45:
-                StatBox1 = C6196Casts.AsC6196Type(target);
+                StatBox1 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 46:
-                StatBox2 = C6196Casts.AsC6196Type(target);
+                StatBox2 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 47:
-                StatBox3 = C6196Casts.AsC6196Type(target);
+                StatBox3 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 48:
-                StatBox4 = C6196Casts.AsC6196Type(target);
+                StatBox4 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 49:
-                StatBox5 = C6196Casts.AsC6196Type(target);
+                StatBox5 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 50:
-                StatBox6 = C6196Casts.AsC6196Type(target);
+                StatBox6 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 51:
-                StatBox7 = C6196Casts.AsC6196Type(target);
+                StatBox7 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 52:
-                StatBox8 = C6196Casts.AsC6196Type(target);
+                StatBox8 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 53:
-                StatBox9 = C6196Casts.AsC6196Type(target);
+                StatBox9 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 54:
-                StatBox10 = C6196Casts.AsC6196Type(target);
+                StatBox10 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 55:
-                StatBox11 = C6196Casts.AsC6196Type(target);
+                StatBox11 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 56:
-                StatBox12 = C6196Casts.AsC6196Type(target);
+                StatBox12 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 57:
-                StatBox13 = C6196Casts.AsC6196Type(target);
+                StatBox13 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 58:
-                StatBox14 = C6196Casts.AsC6196Type(target);
+                StatBox14 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 59:
-                StatBox15 = C6196Casts.AsC6196Type(target);
+                StatBox15 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 60:
-                StatBox16 = C6196Casts.AsC6196Type(target);
+                StatBox16 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 61:
-                StatBox17 = C6196Casts.AsC6196Type(target);
+                StatBox17 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 62:
-                StatBox18 = C6196Casts.AsC6196Type(target);
+                StatBox18 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 63:
-                StatBox19 = C6196Casts.AsC6196Type(target);
+                StatBox19 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 64:
-                StatBox20 = C6196Casts.AsC6196Type(target);
+                StatBox20 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 65:
-                StatBox21 = C6196Casts.AsC6196Type(target);
+                StatBox21 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 66:
-                StatBox22 = C6196Casts.AsC6196Type(target);
+                StatBox22 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 67:
-                StatBox23 = C6196Casts.AsC6196Type(target);
+                StatBox23 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 68:
-                StatBox24 = C6196Casts.AsC6196Type(target);
+                StatBox24 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 69:
-                StatBox25 = C6196Casts.AsC6196Type(target);
+                StatBox25 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 70:
                 AttributesPanel = CastToGrid.AsGrid(target);
                 break;
                 case 71:
-                AttributeBox1 = C6196Casts.AsC6196Type(target);
+                AttributeBox1 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 72:
-                AttributeBox2 = C6196Casts.AsC6196Type(target);
+                AttributeBox2 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 73:
-                AttributeBox3 = C6196Casts.AsC6196Type(target);
+                AttributeBox3 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 74:
-                AttributeBox4 = C6196Casts.AsC6196Type(target);
+                AttributeBox4 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 75:
-                AttributeBox5 = C6196Casts.AsC6196Type(target);
+                AttributeBox5 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 76:
-                AttributeBox6 = C6196Casts.AsC6196Type(target);
+                AttributeBox6 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 77:
-                AttributeBox7 = C6196Casts.AsC6196Type(target);
+                AttributeBox7 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 78:
-                AttributeBox8 = C6196Casts.AsC6196Type(target);
+                AttributeBox8 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 79:
-                AttributeBox9 = C6196Casts.AsC6196Type(target);
+                AttributeBox9 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 80:
-                AttributeBox10 = C6196Casts.AsC6196Type(target);
+                AttributeBox10 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 81:
-                AttributeBox11 = C6196Casts.AsC6196Type(target);
+                AttributeBox11 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 82:
-                AttributeBox12 = C6196Casts.AsC6196Type(target);
+                AttributeBox12 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 83:
-                AttributeBox13 = C6196Casts.AsC6196Type(target);
+                AttributeBox13 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 84:
-                AttributeBox14 = C6196Casts.AsC6196Type(target);
+                AttributeBox14 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 85:
-                AttributeBox15 = C6196Casts.AsC6196Type(target);
+                AttributeBox15 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 86:
-                AttributeBox16 = C6196Casts.AsC6196Type(target);
+                AttributeBox16 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 87:
-                AttributeBox17 = C6196Casts.AsC6196Type(target);
+                AttributeBox17 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 88:
-                AttributeBox18 = C6196Casts.AsC6196Type(target);
+                AttributeBox18 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 89:
-                AttributeBox19 = C6196Casts.AsC6196Type(target);
+                AttributeBox19 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 90:
-                AttributeBox20 = C6196Casts.AsC6196Type(target);
+                AttributeBox20 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 91:
-                AttributeBox21 = C6196Casts.AsC6196Type(target);
+                AttributeBox21 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 92:
-                AttributeBox22 = C6196Casts.AsC6196Type(target);
+                AttributeBox22 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 93:
                 GoalkeepingPanel = CastToGrid.AsGrid(target);
                 break;
                 case 94:
-                GoalkeepingBox1 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox1 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 95:
-                GoalkeepingBox2 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox2 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 96:
-                GoalkeepingBox3 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox3 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 97:
-                GoalkeepingBox4 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox4 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 98:
-                GoalkeepingBox5 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox5 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 99:
-                GoalkeepingBox6 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox6 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 100:
-                GoalkeepingBox7 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox7 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 101:
-                GoalkeepingBox8 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox8 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 102:
-                GoalkeepingBox9 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox9 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 103:
-                GoalkeepingBox10 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox10 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 104:
-                GoalkeepingBox11 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox11 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 105:
-                GoalkeepingBox12 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox12 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 106:
-                GoalkeepingBox13 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox13 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 107:
-                GoalkeepingBox14 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox14 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 108:
-                GoalkeepingBox15 = C6196Casts.AsC6196Type(target);
+                GoalkeepingBox15 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 109:
                 ListPanel = CastToGrid.AsGrid(target);
@@ -353,7 +353,7 @@ namespace App.Views {
                 SharedSlot116.Attach(RemoveButton, new System.Windows.RoutedEventHandler(btnPlayerPPMSelectAll_Click));
                 break;
                 case 113:
-                StaffGrid = ElementCaster.CastToElement(target);
+                StaffGrid = IconTabItemCaster.CastToIconTabItem(target);
                 break;
                 case 114:
                 StaffTabs = TabControlExplicitCast.ToTabControl(target);
@@ -377,7 +377,7 @@ namespace App.Views {
                 StaffClubLabel = LabelCast.ToLabel(target);
                 break;
                 case 121:
-                StaffRating = C6196Casts.AsC6196Type(target);
+                StaffRating = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 122:
                 StaffRoleCombo = ComboBoxCaster.CastToComboBox(target);
@@ -386,10 +386,10 @@ namespace App.Views {
                 StaffActiveCheck = CheckBoxCast.CastToCheckBox(target);
                 break;
                 case 124:
-                StaffSkill1 = C6196Casts.AsC6196Type(target);
+                StaffSkill1 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 125:
-                StaffSkill2 = C6196Casts.AsC6196Type(target);
+                StaffSkill2 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 126:
                 StaffSalaryLabel = LabelCast.ToLabel(target);
@@ -407,13 +407,13 @@ namespace App.Views {
                 StaffBonusLabel = LabelCast.ToLabel(target);
                 break;
                 case 131:
-                StaffStat1 = C6196Casts.AsC6196Type(target);
+                StaffStat1 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 132:
-                StaffStat2 = C6196Casts.AsC6196Type(target);
+                StaffStat2 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 133:
-                StaffStat3 = C6196Casts.AsC6196Type(target);
+                StaffStat3 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 134:
                 StaffInfoLabel1 = LabelCast.ToLabel(target);
@@ -425,214 +425,214 @@ namespace App.Views {
                 StaffInfoLabel3 = LabelCast.ToLabel(target);
                 break;
                 case 137:
-                StaffStat4 = C6196Casts.AsC6196Type(target);
+                StaffStat4 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 138:
-                StaffStat5 = C6196Casts.AsC6196Type(target);
+                StaffStat5 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 139:
                 StaffVisibleCheck = CheckBoxCast.CastToCheckBox(target);
                 break;
                 case 140:
-                StaffStat6 = C6196Casts.AsC6196Type(target);
+                StaffStat6 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 141:
-                StaffStat7 = C6196Casts.AsC6196Type(target);
+                StaffStat7 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 142:
-                StaffStat8 = C6196Casts.AsC6196Type(target);
+                StaffStat8 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 143:
-                StaffStat9 = C6196Casts.AsC6196Type(target);
+                StaffStat9 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 144:
-                StaffStat10 = C6196Casts.AsC6196Type(target);
+                StaffStat10 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 145:
-                StaffStat11 = C6196Casts.AsC6196Type(target);
+                StaffStat11 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 146:
-                StaffStat12 = C6196Casts.AsC6196Type(target);
+                StaffStat12 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 147:
-                StaffStat13 = C6196Casts.AsC6196Type(target);
+                StaffStat13 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 148:
-                StaffStat14 = C6196Casts.AsC6196Type(target);
+                StaffStat14 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 149:
                 ResultGrid = CastToGrid.AsGrid(target);
                 break;
                 case 150:
-                StaffSkill3 = C6196Casts.AsC6196Type(target);
+                StaffSkill3 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 151:
-                StaffSkill4 = C6196Casts.AsC6196Type(target);
+                StaffSkill4 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 152:
-                StaffSkill5 = C6196Casts.AsC6196Type(target);
+                StaffSkill5 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 153:
-                StaffSkill6 = C6196Casts.AsC6196Type(target);
+                StaffSkill6 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 154:
-                StaffSkill7 = C6196Casts.AsC6196Type(target);
+                StaffSkill7 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 155:
-                StaffSkill8 = C6196Casts.AsC6196Type(target);
+                StaffSkill8 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 156:
-                StaffSkill9 = C6196Casts.AsC6196Type(target);
+                StaffSkill9 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 157:
-                StaffSkill10 = C6196Casts.AsC6196Type(target);
+                StaffSkill10 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 158:
-                StaffSkill11 = C6196Casts.AsC6196Type(target);
+                StaffSkill11 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 159:
-                StaffSkill12 = C6196Casts.AsC6196Type(target);
+                StaffSkill12 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 160:
-                StaffSkill13 = C6196Casts.AsC6196Type(target);
+                StaffSkill13 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 161:
-                StaffSkill14 = C6196Casts.AsC6196Type(target);
+                StaffSkill14 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 162:
-                StaffSkill15 = C6196Casts.AsC6196Type(target);
+                StaffSkill15 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 163:
-                StaffSkill16 = C6196Casts.AsC6196Type(target);
+                StaffSkill16 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 164:
-                StaffSkill17 = C6196Casts.AsC6196Type(target);
+                StaffSkill17 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 165:
-                StaffSkill18 = C6196Casts.AsC6196Type(target);
+                StaffSkill18 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 166:
-                StaffSkill19 = C6196Casts.AsC6196Type(target);
+                StaffSkill19 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 167:
                 SortGrid = CastToGrid.AsGrid(target);
                 break;
                 case 168:
-                StaffDetail1 = C6196Casts.AsC6196Type(target);
+                StaffDetail1 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 169:
-                StaffDetail2 = C6196Casts.AsC6196Type(target);
+                StaffDetail2 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 170:
-                StaffDetail3 = C6196Casts.AsC6196Type(target);
+                StaffDetail3 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 171:
-                StaffDetail4 = C6196Casts.AsC6196Type(target);
+                StaffDetail4 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 172:
-                StaffDetail5 = C6196Casts.AsC6196Type(target);
+                StaffDetail5 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 173:
-                StaffDetail6 = C6196Casts.AsC6196Type(target);
+                StaffDetail6 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 174:
-                StaffDetail7 = C6196Casts.AsC6196Type(target);
+                StaffDetail7 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 175:
-                StaffDetail8 = C6196Casts.AsC6196Type(target);
+                StaffDetail8 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 176:
-                StaffDetail9 = C6196Casts.AsC6196Type(target);
+                StaffDetail9 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 177:
-                StaffDetail10 = C6196Casts.AsC6196Type(target);
+                StaffDetail10 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 178:
-                StaffDetail11 = C6196Casts.AsC6196Type(target);
+                StaffDetail11 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 179:
-                StaffDetail12 = C6196Casts.AsC6196Type(target);
+                StaffDetail12 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 180:
-                StaffDetail13 = C6196Casts.AsC6196Type(target);
+                StaffDetail13 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 181:
-                StaffDetail14 = C6196Casts.AsC6196Type(target);
+                StaffDetail14 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 182:
-                StaffDetail15 = C6196Casts.AsC6196Type(target);
+                StaffDetail15 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 183:
-                StaffDetail16 = C6196Casts.AsC6196Type(target);
+                StaffDetail16 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 184:
-                StaffDetail17 = C6196Casts.AsC6196Type(target);
+                StaffDetail17 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 185:
-                StaffDetail18 = C6196Casts.AsC6196Type(target);
+                StaffDetail18 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 186:
                 StaffTrainingPanel = CastToGrid.AsGrid(target);
                 break;
                 case 187:
-                TrainingBox1 = C6196Casts.AsC6196Type(target);
+                TrainingBox1 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 188:
-                TrainingBox2 = C6196Casts.AsC6196Type(target);
+                TrainingBox2 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 189:
-                TrainingBox3 = C6196Casts.AsC6196Type(target);
+                TrainingBox3 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 190:
-                TrainingBox4 = C6196Casts.AsC6196Type(target);
+                TrainingBox4 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 191:
-                TrainingBox5 = C6196Casts.AsC6196Type(target);
+                TrainingBox5 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 192:
-                TrainingBox6 = C6196Casts.AsC6196Type(target);
+                TrainingBox6 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 193:
-                TrainingBox7 = C6196Casts.AsC6196Type(target);
+                TrainingBox7 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 194:
-                TrainingBox8 = C6196Casts.AsC6196Type(target);
+                TrainingBox8 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 195:
-                TrainingBox9 = C6196Casts.AsC6196Type(target);
+                TrainingBox9 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 196:
-                TrainingBox10 = C6196Casts.AsC6196Type(target);
+                TrainingBox10 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 197:
-                TrainingBox11 = C6196Casts.AsC6196Type(target);
+                TrainingBox11 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 198:
-                TrainingBox12 = C6196Casts.AsC6196Type(target);
+                TrainingBox12 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 199:
-                TrainingBox13 = C6196Casts.AsC6196Type(target);
+                TrainingBox13 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 200:
-                TrainingBox14 = C6196Casts.AsC6196Type(target);
+                TrainingBox14 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 201:
-                TrainingBox15 = C6196Casts.AsC6196Type(target);
+                TrainingBox15 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 202:
-                TrainingBox16 = C6196Casts.AsC6196Type(target);
+                TrainingBox16 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 203:
-                TrainingBox17 = C6196Casts.AsC6196Type(target);
+                TrainingBox17 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 204:
-                TrainingBox18 = C6196Casts.AsC6196Type(target);
+                TrainingBox18 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 205:
-                TrainingBox19 = C6196Casts.AsC6196Type(target);
+                TrainingBox19 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 206:
-                ClubGridView = ElementCaster.CastToElement(target);
+                ClubGridView = IconTabItemCaster.CastToIconTabItem(target);
                 break;
                 case 207:
                 ClubPanel = CastToGrid.AsGrid(target);
@@ -671,25 +671,25 @@ namespace App.Views {
                 ClubLeagueCombo = ComboBoxCaster.CastToComboBox(target);
                 break;
                 case 219:
-                ClubStat1 = C6196Casts.AsC6196Type(target);
+                ClubStat1 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 220:
-                ClubStat2 = C6196Casts.AsC6196Type(target);
+                ClubStat2 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 221:
-                ClubStat3 = C6196Casts.AsC6196Type(target);
+                ClubStat3 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 222:
-                ClubStat4 = C6196Casts.AsC6196Type(target);
+                ClubStat4 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 223:
-                ClubStat5 = C6196Casts.AsC6196Type(target);
+                ClubStat5 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 224:
-                ClubStat6 = C6196Casts.AsC6196Type(target);
+                ClubStat6 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 225:
-                ClubStat7 = C6196Casts.AsC6196Type(target);
+                ClubStat7 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 226:
                 ClubInfoLabel1 = LabelCast.ToLabel(target);
@@ -704,16 +704,16 @@ namespace App.Views {
                 ClubInfoLabel4 = LabelCast.ToLabel(target);
                 break;
                 case 230:
-                ClubStat8 = C6196Casts.AsC6196Type(target);
+                ClubStat8 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 231:
-                ClubStat9 = C6196Casts.AsC6196Type(target);
+                ClubStat9 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 232:
-                ClubStat10 = C6196Casts.AsC6196Type(target);
+                ClubStat10 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 233:
-                ClubStat11 = C6196Casts.AsC6196Type(target);
+                ClubStat11 = NumericSpinnerCasts.AsNumericSpinner(target);
                 break;
                 case 234:
                 ClubDetailLabel1 = LabelCast.ToLabel(target);

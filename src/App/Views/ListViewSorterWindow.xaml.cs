@@ -46,7 +46,7 @@ namespace App.Views
 
                     ItemCollection _items = SharedInstanceHolder80.GetItems(_tabControl);
                     TabItem _tabItem = Slot104.CreateTabItem();
-                    TunnelCache.SetHeader(_tabItem, ResourceText.Localize(InstanceHolder322.Concat(ResourceStringReader.ReadString(11425), SeasonValueReader.GetValue(_season), ResourceStringReader.ReadString(9480))));
+                    HeaderSetter.SetHeader(_tabItem, ResourceText.Localize(InstanceHolder322.Concat(ResourceStringReader.ReadString(11425), SeasonValueReader.GetValue(_season), ResourceStringReader.ReadString(9480))));
                     SharedHolder130.SetContent(_tabItem, _settingsPage);
                     // Inner tabs carry the shared LoadContext, while the outer tab at the end
                     // carries the Weather object itself.
@@ -62,7 +62,7 @@ namespace App.Views
             }
 
             IconTabItem _weatherTabItem = new IconTabItem();
-            TunnelCache.SetHeader(_weatherTabItem, StaticHolder0802.FormatString(ResourceText.Localize(ResourceStringReader.ReadString(11504)), ResourceStringReader.ReadString(6376), StateSlot057.GetName(_weather)));
+            HeaderSetter.SetHeader(_weatherTabItem, StaticHolder0802.FormatString(ResourceText.Localize(ResourceStringReader.ReadString(11504)), ResourceStringReader.ReadString(6376), StateSlot057.GetName(_weather)));
             SharedHolder130.SetContent(_weatherTabItem, _tabControl);
             Holder03.SetIcon(_weatherTabItem, IconTabItem.IconWeather);
             Slot03.SetMenuItemTag(_weatherTabItem, _weather);
@@ -75,7 +75,7 @@ namespace App.Views
             PlayerListWindow4 _calendarPage = new PlayerListWindow4();
 
             IconTabItem _calendarTabItem = new IconTabItem();
-            TunnelCache.SetHeader(_calendarTabItem, ResourceText.Localize(ResourceStringReader.ReadString(7053)));
+            HeaderSetter.SetHeader(_calendarTabItem, ResourceText.Localize(ResourceStringReader.ReadString(7053)));
             SharedHolder130.SetContent(_calendarTabItem, _calendarPage);
             Holder03.SetIcon(_calendarTabItem, IconTabItem.IconCalendar);
             // Unlike the item tabs, this tag is an int read from resources rather than a game
@@ -90,7 +90,7 @@ namespace App.Views
             TransfersWindow _transfersPage = new TransfersWindow();
 
             IconTabItem _transfersTabItem = new IconTabItem();
-            TunnelCache.SetHeader(_transfersTabItem, ResourceText.Localize(ResourceStringReader.ReadString(6796)));
+            HeaderSetter.SetHeader(_transfersTabItem, ResourceText.Localize(ResourceStringReader.ReadString(6796)));
             SharedHolder130.SetContent(_transfersTabItem, _transfersPage);
             Holder03.SetIcon(_transfersTabItem, IconTabItem.IconTransfer);
             // Tagged with a resource int, as the calendar tab is, not with the passed item.
@@ -105,7 +105,7 @@ namespace App.Views
             CompetitionPage _awardPage = new CompetitionPage();
 
             IconTabItem _awardTabItem = new IconTabItem();
-            TunnelCache.SetHeader(_awardTabItem, SharedInstanceHolder014.GetName(_award));
+            HeaderSetter.SetHeader(_awardTabItem, SharedInstanceHolder014.GetName(_award));
             SharedHolder130.SetContent(_awardTabItem, _awardPage);
             Holder03.SetIcon(_awardTabItem, IconTabItem.IconAward);
             // The page is created empty here; the award reaches the tab only through its tag.
@@ -120,7 +120,7 @@ namespace App.Views
             MediaSettingsPage _mediaPage = new MediaSettingsPage();
 
             IconTabItem _mediaTabItem = new IconTabItem();
-            TunnelCache.SetHeader(_mediaTabItem, SharedInstanceHolder60.GetName(_mediaSource));
+            HeaderSetter.SetHeader(_mediaTabItem, SharedInstanceHolder60.GetName(_mediaSource));
             SharedHolder130.SetContent(_mediaTabItem, _mediaPage);
             Holder03.SetIcon(_mediaTabItem, IconTabItem.IconMediaSources);
             Slot03.SetMenuItemTag(_mediaTabItem, _mediaSource);
@@ -134,7 +134,7 @@ namespace App.Views
             CityDetailsPage _cityPage = new CityDetailsPage();
 
             IconTabItem _cityTabItem = new IconTabItem();
-            TunnelCache.SetHeader(_cityTabItem, SharedSlot65.GetName(_city));
+            HeaderSetter.SetHeader(_cityTabItem, SharedSlot65.GetName(_city));
             SharedHolder130.SetContent(_cityTabItem, _cityPage);
             Holder03.SetIcon(_cityTabItem, IconTabItem.IconCity);
             Slot03.SetMenuItemTag(_cityTabItem, _city);
@@ -154,7 +154,7 @@ namespace App.Views
             PlayerListPage _playerListPage = new PlayerListPage();
             ItemCollection _items = SharedInstanceHolder80.GetItems(_tabControl);
             TabItem _tabItem = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(_tabItem, ResourceText.Localize(ResourceStringReader.ReadString(11764)));
+            HeaderSetter.SetHeader(_tabItem, ResourceText.Localize(ResourceStringReader.ReadString(11764)));
             SharedHolder130.SetContent(_tabItem, _playerListPage);
             Slot03.SetMenuItemTag(_tabItem, _baseInfo);
             SharedSlot41.IndexOfItem(_items, _tabItem);
@@ -171,14 +171,14 @@ namespace App.Views
                 // Reassigning _tabItem is harmless because the first tab was already handed to the
                 // collection above.
                 _tabItem = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(_tabItem, ResourceText.Localize(ResourceStringReader.ReadString(7379)));
+                HeaderSetter.SetHeader(_tabItem, ResourceText.Localize(ResourceStringReader.ReadString(7379)));
                 SharedHolder130.SetContent(_tabItem, _squadPage);
                 Slot03.SetMenuItemTag(_tabItem, _baseInfo);
                 SharedSlot41.IndexOfItem(_squadItems, _tabItem);
             }
 
             IconTabItem _agentTabItem = new IconTabItem();
-            TunnelCache.SetHeader(_agentTabItem, InstanceHolder74.GetName(_agent));
+            HeaderSetter.SetHeader(_agentTabItem, InstanceHolder74.GetName(_agent));
             SharedHolder130.SetContent(_agentTabItem, _tabControl);
             Holder03.SetIcon(_agentTabItem, IconTabItem.IconStaff);
             Slot03.SetMenuItemTag(_agentTabItem, _agent);
@@ -194,7 +194,7 @@ namespace App.Views
             // Officials get a ClosableTabItem with an image kind rather than an IconTabItem with
             // an icon.
             ClosableTabItem _officialTabItem = new ClosableTabItem();
-            TunnelCache.SetHeader(_officialTabItem, OfficialNameReader.GetName(_official));
+            HeaderSetter.SetHeader(_officialTabItem, OfficialNameReader.GetName(_official));
             SharedHolder130.SetContent(_officialTabItem, _officialPage);
             InstanceHolder242.SetImageKind(_officialTabItem, (ClosableTabItem.TabImageKind)ResourceBinaryReader.ReadInt32(4048));
             Slot03.SetMenuItemTag(_officialTabItem, _official);
@@ -211,21 +211,21 @@ namespace App.Views
             MainWindow2 _firstPage = new MainWindow2();
             ItemCollection _items = SharedInstanceHolder80.GetItems(_tabControl);
             TabItem _tabItem = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(_tabItem, ResourceText.Localize(ResourceStringReader.ReadString(11855)));
+            HeaderSetter.SetHeader(_tabItem, ResourceText.Localize(ResourceStringReader.ReadString(11855)));
             SharedHolder130.SetContent(_tabItem, _firstPage);
             SharedSlot41.IndexOfItem(_items, _tabItem);
 
             EditorWindow _editorPage = new EditorWindow();
             ItemCollection _editorItems = SharedInstanceHolder80.GetItems(_tabControl);
             _tabItem = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(_tabItem, ResourceText.Localize(ResourceStringReader.ReadString(11944)));
+            HeaderSetter.SetHeader(_tabItem, ResourceText.Localize(ResourceStringReader.ReadString(11944)));
             SharedHolder130.SetContent(_tabItem, _editorPage);
             SharedSlot41.IndexOfItem(_editorItems, _tabItem);
 
             // The season tabs sit inside a closable outer tab, built after both inner pages so it
             // opens complete.
             ClosableTabItem _seasonTabItem = new ClosableTabItem();
-            TunnelCache.SetHeader(_seasonTabItem, ResourceText.Localize(ResourceStringReader.ReadString(12037)));
+            HeaderSetter.SetHeader(_seasonTabItem, ResourceText.Localize(ResourceStringReader.ReadString(12037)));
             SharedHolder130.SetContent(_seasonTabItem, _tabControl);
             InstanceHolder242.SetImageKind(_seasonTabItem, (ClosableTabItem.TabImageKind)ResourceBinaryReader.ReadInt32(4056));
 

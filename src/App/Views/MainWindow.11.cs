@@ -66,7 +66,7 @@ namespace App.Views
             PlayerListWindow3 playersPage = new PlayerListWindow3();
             playersPage.EventOnItemPressed += OnSearchItemPressed;
             TabItem tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get("Players"));
+            HeaderSetter.SetHeader(tab, ResourceText.Get("Players"));
             SharedHolder130.SetContent(tab, playersPage);
             Slot03.SetMenuItemTag(tab, club.Context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(clubTabs), tab);

@@ -23,7 +23,7 @@ namespace App.Views {
             System.Windows.Controls.TabControl r;
             IconTabItem t;
             System.Windows.Controls.TabItem x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(6383)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(6383)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(TypeHandleHelper09.ReferencedTypeHandle04()));
             Slot03.SetMenuItemTag(x, (object)e);
             SharedSlot41.IndexOfItem(bs, x);
@@ -31,58 +31,58 @@ namespace App.Views {
             // A fresh TabItem must be assigned to x before its header and content are set.
             // Otherwise the writes would change the tab already handed to k.
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(8700)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(8700)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(PageSettingsHandles.GetTypeHandle()));
             Slot03.SetMenuItemTag(x, (object)e);
             SharedSlot41.IndexOfItem(ca, x);
             System.Windows.Controls.ItemCollection cg = k.Items;
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(8797)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(8797)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(TypeHandleHelper16.ReferencedTypeHandle08()));
             Slot03.SetMenuItemTag(x, (object)e);
             SharedSlot41.IndexOfItem(cg, x);
             // Both tabs in this block rest on the same check. When it fails, neither is created,
             // and every later tab in k sits two places earlier.
-            if (HasPlayersChecker.Check(d)) {
+            if (HasContractChecker.Check(d)) {
                 System.Windows.Controls.ItemCollection cn = k.Items;
                 x = new System.Windows.Controls.TabItem();
-                TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(6474)));
+                HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(6474)));
                 SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(TypeHandleHelper11.ReferencedTypeHandle05()));
                 Slot03.SetMenuItemTag(x, (object)e);
                 int ct = SharedSlot41.IndexOfItem(cn, x);
                 System.Windows.Controls.ItemCollection cu = k.Items;
                 x = new System.Windows.Controls.TabItem();
-                TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(6559)));
+                HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(6559)));
                 SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(Cab3811TypeHandleProvider.GetCab3811TypeHandle()));
                 Slot03.SetMenuItemTag(x, (object)e);
                 SharedSlot41.IndexOfItem(cu, x);
             }
             System.Windows.Controls.ItemCollection db = k.Items;
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(6883)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(6883)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(SettingsTypeHandles.GetTypeHandle()));
             Slot03.SetMenuItemTag(x, (object)e);
             int di = SharedSlot41.IndexOfItem(db, x);
-            // This tab is built only when the value from InstanceHolder59 matches
+            // This tab is built only when the value from InstanceHolder59 differs from
             // StateSlot100.Owner. Unlike most pages, it is tagged with the person's Details rather
             // than the load context.
-            if (BaseObjectEquality.AreEqual(InstanceHolder59.GetValue(d), StateSlot100.Owner)) {
+            if (BaseObjectInequality.AreDifferent(InstanceHolder59.GetValue(d), StateSlot100.Owner)) {
                 System.Windows.Controls.ItemCollection dk = k.Items;
                 x = new System.Windows.Controls.TabItem();
-                TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7053)));
+                HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7053)));
                 SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(InternalTypeHandleE.GetTypeHandle()));
                 Slot03.SetMenuItemTag(x, (object)((Norvatec.Framework.GameObjects.Person)d).Details);
                 int dq = SharedSlot41.IndexOfItem(dk, x);
             }
             System.Windows.Controls.ItemCollection dr = k.Items;
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7193)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7193)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(ServiceTypeHandles.GetTypeHandle()));
             Slot03.SetMenuItemTag(x, (object)e);
             int dz = SharedSlot41.IndexOfItem(dr, x);
             System.Windows.Controls.ItemCollection ea = k.Items;
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7280)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7280)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(C0d7TypeHandleProvider.GetC0d7TypeHandle()));
             Slot03.SetMenuItemTag(x, (object)e);
             int eh = SharedSlot41.IndexOfItem(ea, x);
@@ -91,14 +91,14 @@ namespace App.Views {
             if (StateSlot092.GetValue(((Norvatec.Framework.GameObjects.Person)d).State) > ResourceBinaryReader.ReadInt32(3880)) {
                 System.Windows.Controls.ItemCollection ek = k.Items;
                 x = new System.Windows.Controls.TabItem();
-                TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7379)));
+                HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7379)));
                 SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(InternalTypeHandleA.GetTypeHandle()));
                 Slot03.SetMenuItemTag(x, (object)e);
                 int es = SharedSlot41.IndexOfItem(ek, x);
             }
             System.Windows.Controls.ItemCollection et = k.Items;
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7456)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7456)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(ItemTypeHandle.GetTypeHandle()));
             // This last page of k is also tagged with Details, not with the context e.
             Slot03.SetMenuItemTag(x, (object)((Norvatec.Framework.GameObjects.Person)d).Details);
@@ -110,13 +110,13 @@ namespace App.Views {
             XmlSlot.SetPlacement(r, (System.Windows.Controls.Dock)ResourceBinaryReader.ReadInt32(3884));
             System.Windows.Controls.ItemCollection ey = r.Items;
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7533)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7533)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(SecondLookupTypeHandleProvider.GetTypeHandle()));
             Slot03.SetMenuItemTag(x, (object)e);
             SharedSlot41.IndexOfItem(ey, x);
             System.Windows.Controls.ItemCollection fe = r.Items;
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7628)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7628)));
             SharedHolder130.SetContent(x, DefaultHolder06.CreateInstance(ViewModelTypeHandle.GetTypeHandle()));
             Slot03.SetMenuItemTag(x, (object)e);
             int fl = SharedSlot41.IndexOfItem(fe, x);
@@ -124,13 +124,13 @@ namespace App.Views {
             // This wrapper tab gets no tag, and its content is the nested control r rather than a
             // page instance.
             x = new System.Windows.Controls.TabItem();
-            TunnelCache.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7729)));
+            HeaderSetter.SetHeader(x, ResourceText.Localize(ResourceStringReader.ReadString(7729)));
             SharedHolder130.SetContent(x, r);
             int fq = SharedSlot41.IndexOfItem(fm, x);
             // The outer tab takes its header from the staff object itself. It is tagged with d,
             // not with the context its pages get.
             IconTabItem bp = new IconTabItem();
-            TunnelCache.SetHeader(bp, LeaseCache.GetTitle(d));
+            HeaderSetter.SetHeader(bp, PersonNameReader.GetTitle(d));
             SharedHolder130.SetContent(bp, k);
             Holder03.SetIcon(bp, IconTabItem.IconPlayer);
             t = bp;

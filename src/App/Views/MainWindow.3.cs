@@ -24,7 +24,7 @@ namespace App.Views
             NationPage nationPage = new NationPage();
             Slot03.SetMenuItemTag(nationPage, context);
             TabItem tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(9332)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(9332)));
             SharedHolder130.SetContent(tab, nationPage);
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -32,7 +32,7 @@ namespace App.Views
             KitColourWindow kitColours = new KitColourWindow();
             Slot03.SetMenuItemTag(kitColours, context);
             tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10133)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10133)));
             SharedHolder130.SetContent(tab, kitColours);
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -64,9 +64,9 @@ namespace App.Views
                     // The suffix is appended to the nation name only when it is longer than the
                     // configured length. Otherwise the header is the bare nation name.
                     if (KeyLengthProbe.GetLength(suffix) > ResourceBinaryReader.ReadInt32(4004))
-                        TunnelCache.SetHeader(teamTab, StaticHolder0802.FormatString(SingletonHolder852.GetName(nation), ResourceStringReader.ReadString(6376), suffix));
+                        HeaderSetter.SetHeader(teamTab, StaticHolder0802.FormatString(SingletonHolder852.GetName(nation), ResourceStringReader.ReadString(6376), suffix));
                     else
-                        TunnelCache.SetHeader(teamTab, SingletonHolder852.GetName(nation));
+                        HeaderSetter.SetHeader(teamTab, SingletonHolder852.GetName(nation));
 
                     PlayerSelectionPage players = new PlayerSelectionPage();
                     SharedHolder130.SetContent(teamTab, players);
@@ -85,7 +85,7 @@ namespace App.Views
 
             // This holder tab gets no menu tag, unlike its sibling tabs.
             tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(9583)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(9583)));
             SharedHolder130.SetContent(tab, teamTabs);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
 
@@ -94,7 +94,7 @@ namespace App.Views
             staff.Mode = ResourceBinaryReader.ReadInt32(4008);
             Slot03.SetMenuItemTag(staff, context);
             tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10249)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10249)));
             SharedHolder130.SetContent(tab, staff);
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -102,7 +102,7 @@ namespace App.Views
             TaxRulePage taxRules = new TaxRulePage();
             Slot03.SetMenuItemTag(taxRules, context);
             tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10678), ResourceStringReader.ReadString(10767)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10678), ResourceStringReader.ReadString(10767)));
             SharedHolder130.SetContent(tab, taxRules);
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -114,7 +114,7 @@ namespace App.Views
                 PrizeMoneyPage prizeMoney = new PrizeMoneyPage();
                 Slot03.SetMenuItemTag(prizeMoney, league.Context);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get("PrizeMoney", "Prize money"));
+                HeaderSetter.SetHeader(tab, ResourceText.Get("PrizeMoney", "Prize money"));
                 SharedHolder130.SetContent(tab, prizeMoney);
                 Slot03.SetMenuItemTag(tab, league.Context);
                 SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -123,7 +123,7 @@ namespace App.Views
             NationTransferPage transfers = new NationTransferPage();
             Slot03.SetMenuItemTag(transfers, context);
             tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10784), ResourceStringReader.ReadString(10859)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10784), ResourceStringReader.ReadString(10859)));
             SharedHolder130.SetContent(tab, transfers);
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -131,7 +131,7 @@ namespace App.Views
             ClubSetupPage clubSetup = new ClubSetupPage();
             Slot03.SetMenuItemTag(clubSetup, context);
             tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10568), ResourceStringReader.ReadString(10641)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10568), ResourceStringReader.ReadString(10641)));
             SharedHolder130.SetContent(tab, clubSetup);
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -139,7 +139,7 @@ namespace App.Views
             NationSetupPage nationSetup = new NationSetupPage();
             Slot03.SetMenuItemTag(nationSetup, context);
             tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10898), ResourceStringReader.ReadString(11003)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10898), ResourceStringReader.ReadString(11003)));
             SharedHolder130.SetContent(tab, nationSetup);
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -147,7 +147,7 @@ namespace App.Views
             // The outer tab is tagged with the nation object itself. Its inner pages and tabs
             // carry the nation's context.
             IconTabItem nationTab = new IconTabItem();
-            TunnelCache.SetHeader(nationTab, SingletonHolder852.GetName(nation));
+            HeaderSetter.SetHeader(nationTab, SingletonHolder852.GetName(nation));
             SharedHolder130.SetContent(nationTab, tabs);
             Holder03.SetIcon(nationTab, IconTabItem.IconCountry);
             Slot03.SetMenuItemTag(nationTab, nation);
@@ -181,7 +181,7 @@ namespace App.Views
                 AddClubPage(tabs, new WorkPermitRulesPage(), ResourceText.Get("ClubWorkPermitRules", "Work permit rules"), club.Nation.Context);
 
             IconTabItem clubTab = new IconTabItem();
-            TunnelCache.SetHeader(clubTab, club.Name);
+            HeaderSetter.SetHeader(clubTab, club.Name);
             SharedHolder130.SetContent(clubTab, tabs);
             Holder03.SetIcon(clubTab, IconTabItem.IconClub);
             Slot03.SetMenuItemTag(clubTab, club);
@@ -197,7 +197,7 @@ namespace App.Views
             League league = LeagueCaster.CastToLeague(state);
 
             IconTabItem leagueTab = new IconTabItem();
-            TunnelCache.SetHeader(leagueTab, league.Name);
+            HeaderSetter.SetHeader(leagueTab, league.Name);
             SharedHolder130.SetContent(leagueTab, new PrizeMoneyPage());
             Holder03.SetIcon(leagueTab, IconTabItem.IconLeague);
             Slot03.SetMenuItemTag(leagueTab, league);
@@ -208,7 +208,7 @@ namespace App.Views
         {
             Slot03.SetMenuItemTag(page, context);
             TabItem tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, header);
+            HeaderSetter.SetHeader(tab, header);
             SharedHolder130.SetContent(tab, page);
             Slot03.SetMenuItemTag(tab, context);
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -229,7 +229,7 @@ namespace App.Views
 
             StadiumPage2 stadiumPage = new StadiumPage2();
             TabItem tab = Slot104.CreateTabItem();
-            TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11036), ResourceStringReader.ReadString(11109)));
+            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11036), ResourceStringReader.ReadString(11109)));
             SharedHolder130.SetContent(tab, stadiumPage);
             // Only the tab is tagged here. The stadium page itself gets no tag, unlike the nation
             // pages.
@@ -238,11 +238,11 @@ namespace App.Views
 
             // The tag below uses the context of the object returned by InstanceHolder1143.Get, not
             // the stadium's context.
-            if (BaseObjectEquality.AreEqual(InstanceHolder1143.Get(stadium), StateSlot100.Owner))
+            if (BaseObjectInequality.AreDifferent(InstanceHolder1143.Get(stadium), StateSlot100.Owner))
             {
                 StadiumPage detailsPage = new StadiumPage();
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11132), ResourceStringReader.ReadString(11225)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11132), ResourceStringReader.ReadString(11225)));
                 SharedHolder130.SetContent(tab, detailsPage);
                 Slot03.SetMenuItemTag(tab, InstanceHolder1143.Get(stadium).Context);
                 SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
@@ -250,18 +250,18 @@ namespace App.Views
 
             // This check is independent of the one above, so either extra page can appear without
             // the other.
-            if (BaseObjectEquality.AreEqual(SlotHolder50.Get(stadium), StateSlot100.Owner))
+            if (BaseObjectInequality.AreDifferent(SlotHolder50.Get(stadium), StateSlot100.Owner))
             {
                 StadiumUpgradePage upgradePage = new StadiumUpgradePage();
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11246), ResourceStringReader.ReadString(11313)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11246), ResourceStringReader.ReadString(11313)));
                 SharedHolder130.SetContent(tab, upgradePage);
                 Slot03.SetMenuItemTag(tab, SlotHolder50.Get(stadium).Context);
                 SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
             }
 
             IconTabItem stadiumTab = new IconTabItem();
-            TunnelCache.SetHeader(stadiumTab, InstanceHolder722.GetName(stadium));
+            HeaderSetter.SetHeader(stadiumTab, InstanceHolder722.GetName(stadium));
             SharedHolder130.SetContent(stadiumTab, tabs);
             Holder03.SetIcon(stadiumTab, IconTabItem.IconStadium);
             // As with nations, the outer tab is tagged with the stadium object rather than a
@@ -281,7 +281,7 @@ namespace App.Views
 
             InjuryEditorWindow editor = new InjuryEditorWindow();
             IconTabItem injuryTab = new IconTabItem();
-            TunnelCache.SetHeader(injuryTab, QuillHolder.GetName(injury));
+            HeaderSetter.SetHeader(injuryTab, QuillHolder.GetName(injury));
             SharedHolder130.SetContent(injuryTab, editor);
             Holder03.SetIcon(injuryTab, IconTabItem.IconInjury);
             Slot03.SetMenuItemTag(injuryTab, context);
@@ -297,7 +297,7 @@ namespace App.Views
             ClosableTabItem regionTab = new ClosableTabItem();
             // Uses the same separator string as the team headers: a fixed title, then the
             // separator, then the region name.
-            TunnelCache.SetHeader(regionTab, StaticHolder0802.FormatString(
+            HeaderSetter.SetHeader(regionTab, StaticHolder0802.FormatString(
                 ResourceText.Get(ResourceStringReader.ReadString(11344)),
                 ResourceStringReader.ReadString(6376),
                 InstanceHolder95.GetName(region)));

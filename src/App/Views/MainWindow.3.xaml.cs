@@ -36,7 +36,7 @@ namespace App.Views
                     object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6596));
                     parts[ResourceBinaryReader.ReadInt32(6600)] = number;
                     parts[ResourceBinaryReader.ReadInt32(6604)] = ResourceStringReader.ReadString(27862);
-                    parts[ResourceBinaryReader.ReadInt32(6608)] = LeaseCache.Get(playerStaff);
+                    parts[ResourceBinaryReader.ReadInt32(6608)] = PersonNameReader.Get(playerStaff);
                     parts[ResourceBinaryReader.ReadInt32(6612)] = ResourceStringReader.ReadString(27867);
                     parts[ResourceBinaryReader.ReadInt32(6616)] = SingletonHolder672.Get(playerStaff);
                     parts[ResourceBinaryReader.ReadInt32(6620)] = ResourceStringReader.ReadString(4704);
@@ -47,7 +47,7 @@ namespace App.Views
                 else
                 {
                     object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6632));
-                    parts[ResourceBinaryReader.ReadInt32(6636)] = LeaseCache.Get(playerStaff);
+                    parts[ResourceBinaryReader.ReadInt32(6636)] = PersonNameReader.Get(playerStaff);
                     parts[ResourceBinaryReader.ReadInt32(6640)] = ResourceStringReader.ReadString(27867);
                     parts[ResourceBinaryReader.ReadInt32(6644)] = SingletonHolder672.Get(playerStaff);
                     parts[ResourceBinaryReader.ReadInt32(6648)] = ResourceStringReader.ReadString(4704);
@@ -67,7 +67,7 @@ namespace App.Views
                     Slot03.SetMenuItemTag(this.SecondaryButton, club);
                     this.LoadSecondaryImage(club);
                 }
-                else if (HasPlayersChecker.Get(playerStaff))
+                else if (HasContractChecker.Get(playerStaff))
                 {
                     var club = Slot34.Get(Holder21.Get(playerStaff));
                     SharedHolder130.SetContent(this.SecondaryButton, ContractSelector.Get(club));
@@ -123,7 +123,7 @@ namespace App.Views
                     object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6672));
                     parts[ResourceBinaryReader.ReadInt32(6676)] = number;
                     parts[ResourceBinaryReader.ReadInt32(6680)] = ResourceStringReader.ReadString(27862);
-                    parts[ResourceBinaryReader.ReadInt32(6684)] = LeaseCache.Get(player);
+                    parts[ResourceBinaryReader.ReadInt32(6684)] = PersonNameReader.Get(player);
                     parts[ResourceBinaryReader.ReadInt32(6688)] = ResourceStringReader.ReadString(28014);
                     parts[ResourceBinaryReader.ReadInt32(6692)] = SingletonHolder672.Get(player);
                     parts[ResourceBinaryReader.ReadInt32(6696)] = ResourceStringReader.ReadString(4704);
@@ -134,7 +134,7 @@ namespace App.Views
                 else
                 {
                     object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6708));
-                    parts[ResourceBinaryReader.ReadInt32(6712)] = LeaseCache.Get(player);
+                    parts[ResourceBinaryReader.ReadInt32(6712)] = PersonNameReader.Get(player);
                     parts[ResourceBinaryReader.ReadInt32(6716)] = ResourceStringReader.ReadString(28014);
                     parts[ResourceBinaryReader.ReadInt32(6720)] = SingletonHolder672.Get(player);
                     parts[ResourceBinaryReader.ReadInt32(6724)] = ResourceStringReader.ReadString(4704);
@@ -155,7 +155,7 @@ namespace App.Views
                     Slot03.SetMenuItemTag(this.SecondaryButton, club);
                     this.LoadSecondaryImage(club);
                 }
-                else if (HasPlayersChecker.Get(player))
+                else if (HasContractChecker.Get(player))
                 {
                     var club = Slot34.Get(Holder21.Get(player));
                     SharedHolder130.SetContent(this.SecondaryButton, ContractSelector.Get(club));
@@ -197,7 +197,7 @@ namespace App.Views
                 Staff staff = StaffCasts.AsStaff(Holder1033.Get(tab));
 
                 object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6744));
-                parts[ResourceBinaryReader.ReadInt32(6748)] = LeaseCache.Get(staff);
+                parts[ResourceBinaryReader.ReadInt32(6748)] = PersonNameReader.Get(staff);
                 parts[ResourceBinaryReader.ReadInt32(6752)] = ResourceStringReader.ReadString(27867);
                 parts[ResourceBinaryReader.ReadInt32(6756)] = SingletonHolder672.Get(staff);
                 parts[ResourceBinaryReader.ReadInt32(6760)] = ResourceStringReader.ReadString(4704);
@@ -208,7 +208,7 @@ namespace App.Views
                 // The title's menu (copy name, swap jobs, actions) acts on this staff member.
                 this.BuildContextMenu(staff);
 
-                if (HasPlayersChecker.Get(staff))
+                if (HasContractChecker.Get(staff))
                 {
                     var club = Slot34.Get(Holder21.Get(staff));
                     SharedHolder130.SetContent(this.SecondaryButton, ContractSelector.Get(club));
@@ -221,10 +221,10 @@ namespace App.Views
                     // so the image does not depend on which of them matches.
                     this.LoadFallbackImage(SharedInstanceHolder14.Get(staff));
 
-                    // The nation branch is taken only when StaticHolder123 gives an object equal
-                    // to StateSlot100.Owner under BaseObjectEquality. It is checked before the
+                    // The nation branch is taken only when StaticHolder123 gives an object that
+                    // differs from StateSlot100.Owner. It is checked before the
                     // fallback object.
-                    if (BaseObjectEquality.AreEqual(StaticHolder123.Get(staff), StateSlot100.Owner))
+                    if (BaseObjectInequality.AreDifferent(StaticHolder123.Get(staff), StateSlot100.Owner))
                     {
                         var nation = StaticHolder123.Get(staff);
                         SharedHolder130.SetContent(this.SecondaryButton, InstanceHolder322.Concat(nation, ResourceStringReader.ReadString(4704), Holder014.Get(staff)));
@@ -232,7 +232,7 @@ namespace App.Views
                         // this window's SlotHolder66 value, not the nation object itself.
                         Slot03.SetMenuItemTag(this.SecondaryButton, NationLookup.Get(Holder1242.Get(nation), SlotHolder66.Get(this)));
                     }
-                    else if (BaseObjectEquality.AreEqual(FallbackObjectGetter.Get(staff), StateSlot100.Owner))
+                    else if (BaseObjectInequality.AreDifferent(FallbackObjectGetter.Get(staff), StateSlot100.Owner))
                     {
                         var fallback = FallbackObjectGetter.Get(staff);
                         SharedHolder130.SetContent(this.SecondaryButton, StaticHolder0802.FormatString(ContractSelector.Get(InstanceHolder1111.Get(fallback)), ResourceStringReader.ReadString(4704), SharedInstanceHolder10.Get(staff)));

@@ -70,7 +70,7 @@ namespace App.Views
 
                 Label label = titleLabel;
                 object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6816));
-                parts[ResourceBinaryReader.ReadInt32(6820)] = LeaseCache.Invoke(gamer);
+                parts[ResourceBinaryReader.ReadInt32(6820)] = PersonNameReader.Invoke(gamer);
                 parts[ResourceBinaryReader.ReadInt32(6824)] = ResourceStringReader.ReadString(27867);
                 parts[ResourceBinaryReader.ReadInt32(6828)] = SingletonHolder672.Invoke(gamer);
                 parts[ResourceBinaryReader.ReadInt32(6832)] = ResourceStringReader.ReadString(4704);
@@ -80,7 +80,7 @@ namespace App.Views
 
                 // Only one branch runs. The related-entity path sets no context menu, and the
                 // other path builds it from the gamer's primary object.
-                if (HasPlayersChecker.Check(gamer))
+                if (HasContractChecker.Check(gamer))
                 {
                     SharedHolder130.SetContent(SecondaryButton, ContractSelector.Invoke(Slot34.Invoke(Holder21.Invoke(gamer))));
                     Slot03.SetMenuItemTag(SecondaryButton, Slot34.Invoke(Holder21.Invoke(gamer)));
@@ -92,14 +92,14 @@ namespace App.Views
                 {
                     BuildContextMenu(SharedInstanceHolder14.Invoke(gamer));
 
-                    // The nation is checked before the club, so when both match Owner the button
+                    // The nation is checked before the club, so when both differ from Owner the button
                     // shows the nation.
-                    if (BaseObjectEquality.AreEqual(StaticHolder123.Invoke(gamer), StateSlot100.Owner))
+                    if (BaseObjectInequality.AreDifferent(StaticHolder123.Invoke(gamer), StateSlot100.Owner))
                     {
                         SharedHolder130.SetContent(SecondaryButton, InstanceHolder322.Format(StaticHolder123.Invoke(gamer), ResourceStringReader.ReadString(4704), Holder014.Invoke(gamer)));
                         Slot03.SetMenuItemTag(SecondaryButton, NationLookup.Resolve(Holder1242.Invoke(StaticHolder123.Invoke(gamer)), SlotHolder66.GetContext(this)));
                     }
-                    else if (BaseObjectEquality.AreEqual(ClubHolder.Invoke(gamer), StateSlot100.Owner))
+                    else if (BaseObjectInequality.AreDifferent(ClubHolder.Invoke(gamer), StateSlot100.Owner))
                     {
                         SharedHolder130.SetContent(SecondaryButton, StaticHolder0802.FormatString(ContractSelector.Invoke(InstanceHolder1111.Invoke(ClubHolder.Invoke(gamer))), ResourceStringReader.ReadString(4704), SharedInstanceHolder10.Invoke(gamer)));
                         Slot03.SetMenuItemTag(SecondaryButton, TextureCache.Resolve(Holder1242.Invoke(ClubHolder.Invoke(gamer)), SlotHolder66.GetContext(this)));
@@ -133,7 +133,7 @@ namespace App.Views
 
                 // This branch sets only the menu and grid visibility. Colours and panels are
                 // changed only in the else branch.
-                if (BaseObjectEquality.AreEqual(nation, StateSlot100.Owner))
+                if (BaseObjectInequality.AreDifferent(nation, StateSlot100.Owner))
                 {
                     BuildContextMenu(Slot125.Invoke(league));
 

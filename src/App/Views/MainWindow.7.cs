@@ -280,7 +280,7 @@ namespace App.Views
                 // If the event source is not a MenuItem, the cast throws, and the exception is
                 // reported instead of opening a tab.
                 AddSearchTab(
-                    UsedTypeKCast.ToUsedTypeK(
+                    ShortlistCast.ToShortlist(
                         ((MenuItem)e.Source).Tag));
             }
             catch (Exception ex)

@@ -46,7 +46,7 @@ namespace App.Views
 
                 ItemCollection items = SharedInstanceHolder80.ItemsOf(tabControl);
                 TabItem tab = Slot104.NewTab();
-                TunnelCache.SetHeader(tab, ResourceText.Translate(ResourceStringReader.ReadString(14626)));//set the tab header
+                HeaderSetter.SetHeader(tab, ResourceText.Translate(ResourceStringReader.ReadString(14626)));//set the tab header
                 SharedHolder130.ApplyContent(tab, notifications);
                 // Each inner tab gets its own stored tag value so the two can be told apart.
                 Slot03.ApplyTag(tab, (object)ResourceBinaryReader.ReadInt32(4232));
@@ -54,14 +54,14 @@ namespace App.Views
 
                 SubscribedEventsPage events = new SubscribedEventsPage();
                 tab = Slot104.NewTab();
-                TunnelCache.SetHeader(tab, ResourceText.Translate(ResourceStringReader.ReadString(14725)));//set the tab header
+                HeaderSetter.SetHeader(tab, ResourceText.Translate(ResourceStringReader.ReadString(14725)));//set the tab header
                 SharedHolder130.ApplyContent(tab, events);
                 Slot03.ApplyTag(tab, (object)ResourceBinaryReader.ReadInt32(4236));
                 SharedSlot41.AddItem(SharedInstanceHolder80.ItemsOf(tabControl), tab); // Add the tab to the tab control
 
                 IconTabItem document = new IconTabItem();
                 // The outer document reuses the same header text entry as the notifications tab.
-                TunnelCache.SetHeader(document, ResourceText.Translate(ResourceStringReader.ReadString(14626))); //set the title
+                HeaderSetter.SetHeader(document, ResourceText.Translate(ResourceStringReader.ReadString(14626))); //set the title
                 SharedHolder130.ApplyContent(document, tabControl); //add content to the document
                 Holder03.SetIcon(document, IconTabItem.IconEnvelope); //set the icon
 

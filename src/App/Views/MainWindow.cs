@@ -26,7 +26,7 @@ namespace App.Views {
                 // blocks.
                 System.Windows.Controls.ItemCollection items = SharedInstanceHolder80.GetItems(infoTabs);
                 System.Windows.Controls.TabItem tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6383)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6383)));
                 // The content is a System.Type, not a built view. The page for that type is
                 // produced later from it.
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(TypeHandleHelper09.ReferencedTypeHandle04()));
@@ -34,33 +34,33 @@ namespace App.Views {
                 SharedSlot41.IndexOfItem(items, tab);
                 // Conditional tabs sit between fixed ones. Removing a condition changes only
                 // whether the tab appears, not where it appears.
-                if (HasPlayersChecker.Check(state.Player)) {
+                if (HasContractChecker.Check(state.Player)) {
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
-                    TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6474)));
+                    HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6474)));
                     SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(TypeHandleHelper11.ReferencedTypeHandle05()));
                     Slot03.SetMenuItemTag(tab, context);
                     SharedSlot41.IndexOfItem(items, tab);
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
-                    TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6559)));
+                    HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6559)));
                     SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(Cab3811TypeHandleProvider.GetCab3811TypeHandle()));
                     Slot03.SetMenuItemTag(tab, context);
                     SharedSlot41.IndexOfItem(items, tab);
                 }
                 items = SharedInstanceHolder80.GetItems(infoTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6604), ResourceStringReader.ReadString(6661)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6604), ResourceStringReader.ReadString(6661)));
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(C52f8TypeHandleProvider.GetC52f8TypeHandle()));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 // This check and the one further down compare two different values read from the
                 // player against the same StateSlot100.Owner, so each section can appear without
                 // the other.
-                if (BaseObjectEquality.AreEqual(HolderType071.GetValue(state.Player), StateSlot100.Owner)) {
+                if (BaseObjectInequality.AreDifferent(HolderType071.GetValue(state.Player), StateSlot100.Owner)) {
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
-                    TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6682), ResourceStringReader.ReadString(6753)));
+                    HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6682), ResourceStringReader.ReadString(6753)));
                     SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(Cd8fc3TypeHandleProvider.GetCd8fc3TypeHandle()));
                     Slot03.SetMenuItemTag(tab, context);
                     SharedSlot41.IndexOfItem(items, tab);
@@ -70,14 +70,14 @@ namespace App.Views {
                 if (((Norvatec.Framework.GameObjects.BaseObject)SharedInstanceHolder72.GetValue(state.Player)).IsLoaded()) {
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
-                    TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6796)));
+                    HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6796)));
                     SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(TypeHandleHelper04.ReferencedTypeHandle02()));
                     Slot03.SetMenuItemTag(tab, context);
                     SharedSlot41.IndexOfItem(items, tab);
                 }
                 items = SharedInstanceHolder80.GetItems(infoTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6883)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6883)));
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(SettingsTypeHandles.GetTypeHandle()));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
@@ -87,15 +87,15 @@ namespace App.Views {
                 if (((EntityHandle<Norvatec.Framework.GameObjects.TransferInfo>)((GameContext2)SlotHolder66.GetContext(this)).Transfers).Exists(new System.Predicate<Norvatec.Framework.GameObjects.TransferInfo>(state.MatchesTransfer))) {
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
-                    TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6954)));
+                    HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(6954)));
                     SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(C3455TypeHandleProvider.GetC3455TypeHandle()));
                     Slot03.SetMenuItemTag(tab, context);
                     SharedSlot41.IndexOfItem(items, tab);
                 }
-                if (BaseObjectEquality.AreEqual(InstanceHolder59.GetValue(state.Player), StateSlot100.Owner)) {
+                if (BaseObjectInequality.AreDifferent(InstanceHolder59.GetValue(state.Player), StateSlot100.Owner)) {
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
-                    TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7053)));
+                    HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7053)));
                     SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(InternalTypeHandleE.GetTypeHandle()));
                     // Unlike its neighbours, this tab is tagged with a member of the player rather
                     // than the shared context.
@@ -104,19 +104,19 @@ namespace App.Views {
                 }
                 items = SharedInstanceHolder80.GetItems(infoTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7134)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7134)));
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(HandlerTypeHandleProvider.GetTypeHandle()));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(infoTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7193)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7193)));
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(ServiceTypeHandles.GetTypeHandle()));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(infoTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7280)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7280)));
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(C0d7TypeHandleProvider.GetC0d7TypeHandle()));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
@@ -125,14 +125,14 @@ namespace App.Views {
                 if (StateSlot092.GetValue(((Norvatec.Framework.GameObjects.Person)state.Player).StateValue) > ResourceBinaryReader.ReadInt32(3836)) {
                     items = SharedInstanceHolder80.GetItems(infoTabs);
                     tab = Slot104.CreateTabItem();
-                    TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7379)));
+                    HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7379)));
                     SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(InternalTypeHandleA.GetTypeHandle()));
                     Slot03.SetMenuItemTag(tab, context);
                     SharedSlot41.IndexOfItem(items, tab);
                 }
                 items = SharedInstanceHolder80.GetItems(infoTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7456)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7456)));
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(ItemTypeHandle.GetTypeHandle()));
                 // The tag is read from the player again here rather than taken from context,
                 // though both come from the same member.
@@ -143,20 +143,20 @@ namespace App.Views {
                 StyleSetter.SetStyle(nestedTabs, tabStyle);
                 items = SharedInstanceHolder80.GetItems(nestedTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7533)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7533)));
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(SecondLookupTypeHandleProvider.GetTypeHandle()));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(nestedTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7628)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7628)));
                 SharedHolder130.SetContent(tab, DefaultHolder06.GetTypeFromHandle(ViewModelTypeHandle.GetTypeHandle()));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 // This wrapper tab gets no tag. Only its inner tabs carry the context.
                 items = SharedInstanceHolder80.GetItems(infoTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7729)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7729)));
                 SharedHolder130.SetContent(tab, nestedTabs);
                 SharedSlot41.IndexOfItem(items, tab);
                 // Every history tab uses the same content type. Each is told apart only by the int
@@ -167,7 +167,7 @@ namespace App.Views {
                 ProgressHistoryWindow progressWindow = new ProgressHistoryWindow();
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7816)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7816)));
                 // KeyValuePair is a struct, so the pair is stored by value in Content and needs no
                 // later upkeep.
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3840), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
@@ -175,56 +175,56 @@ namespace App.Views {
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7913)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(7913)));
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3844), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8012)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8012)));
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3848), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8103)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8103)));
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3852), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8198)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8198)));
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3856), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8289)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8289)));
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3860), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8390)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8390)));
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3864), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8459)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8459)));
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3868), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 items = SharedInstanceHolder80.GetItems(historyTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8522)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8522)));
                 SharedHolder130.SetContent(tab, new System.Collections.Generic.KeyValuePair<int, System.Type>(ResourceBinaryReader.ReadInt32(3872), DefaultHolder06.GetTypeFromHandle(ObjectTypeHandleProvider.GetTypeHandle())));
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
                 Slot03.SetMenuItemTag(progressWindow, context);
                 items = SharedInstanceHolder80.GetItems(infoTabs);
                 tab = Slot104.CreateTabItem();
-                TunnelCache.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8599)));
+                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(8599)));
                 SharedHolder130.SetContent(tab, historyTabs);
                 Slot03.SetMenuItemTag(tab, context);
                 SharedSlot41.IndexOfItem(items, tab);
@@ -234,7 +234,7 @@ namespace App.Views {
                 IconTabItem playerTab = new IconTabItem();
                 // The header text is taken from the player, so each open page is labelled by whom
                 // it shows.
-                TunnelCache.SetHeader(playerTab, LeaseCache.GetText(state.Player));
+                HeaderSetter.SetHeader(playerTab, PersonNameReader.GetText(state.Player));
                 SharedHolder130.SetContent(playerTab, infoTabs);
                 Holder03.SetIcon(playerTab, IconTabItem.IconPlayer);
                 // This tab is tagged with the player itself, not the context the inner tabs share.

@@ -98,7 +98,7 @@ namespace App.Views
             this.statusLabel = ((System.Windows.Controls.Label)(target));
             return;
             case 18:
-            this.loadingIndicator = C7e27Cast.CastToC7e27(target);
+            this.loadingIndicator = KitImageControlCast.CastToKitImageControl(target);
             return;
             case 19:
             this.detailsPanel = ((KitImageControl2)(target));

@@ -39,7 +39,7 @@ namespace App.Views {
             set {
                 this._Proposal = value;
                 titleLabel.Content = Norvatec.Framework.Bootstrapper.Strings["ClubProposal"];
-                ownerLabel.Content = LeaseCache.Get(Holder1123.Get(this._Proposal));
+                ownerLabel.Content = PersonNameReader.Get(Holder1123.Get(this._Proposal));
                 valueLabel.Content = ContractSelector.Get(InstanceHolder1111.Get(Holder0522.Get(this._Proposal)));
                 dateLabel.Content = ContractSelector.Get(InstanceHolder1111.Get(InstanceHolder06.Get(this._Proposal)));
                 statusLabel.Content = InstanceHolder1184.Get(this._Proposal);

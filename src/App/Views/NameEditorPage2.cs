@@ -79,12 +79,12 @@ namespace App.Views
                 coachToPromote.ToTeam(coachesOldTeam);
                 managingClub.ToTeam(dirsOldTeam);
 
-                if (BaseObjectEquality.AreEqual(coachesOldTeam, StateSlot100.Owner))
+                if (BaseObjectInequality.AreDifferent(coachesOldTeam, StateSlot100.Owner))
                 {
                     coachesOldTeam.ReplaceStaff(managingClub, coachToPromote);
                     GameObjectManager.WriteObject(coachesOldTeam);
                 }
-                if (BaseObjectEquality.AreEqual(dirsOldTeam, StateSlot100.Owner))
+                if (BaseObjectInequality.AreDifferent(dirsOldTeam, StateSlot100.Owner))
                 {
                     dirsOldTeam.ReplaceStaff(coachToPromote, managingClub);
                     GameObjectManager.WriteObject(dirsOldTeam);

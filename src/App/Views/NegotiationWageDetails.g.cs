@@ -68,8 +68,8 @@ namespace App.Views {
             Holder0842.Apply(ClubSelector, ResourceStringReader.ReadString(393));
             ComboBoxDefaults.Apply(ClubSelector, ResourceStringReader.ReadString(31614));
             _selectedClub = ClubCache.Value;
-            if (BaseObjectEquality.AreEqual(Contribution, StateSlot100.Owner)) {
-                StatusLabel.Content = LeaseCache.Get(StaticHolder078.Get(Contribution));
+            if (BaseObjectInequality.AreDifferent(Contribution, StateSlot100.Owner)) {
+                StatusLabel.Content = PersonNameReader.Get(StaticHolder078.Get(Contribution));
                 if (InstanceHolder0511.Get(CameraSlot.Get(Contribution)) == InstanceHolder0511.Get(_club)) {
                     ComboTextSetter.Set(ClubSelector, (SlotState)ResourceBinaryReader.ReadInt32(15100));
                     PlayerLabel.Content = ContractSelector.Get(StateSlot053.Get(Contribution));
@@ -94,7 +94,7 @@ namespace App.Views {
             if (int.TryParse(DateTextBox.Text, out value)) {
                 ContributionValueSetter.Set(Contribution, value);
             }
-            if (BaseObjectEquality.AreEqual(_selectedPlayer, StateSlot100.Owner)) {
+            if (BaseObjectInequality.AreDifferent(_selectedPlayer, StateSlot100.Owner)) {
                 ContributionPlayerSetter.Set(Contribution, _selectedPlayer);
             }
             Club otherClub = GetCounterpartClub();
@@ -108,7 +108,7 @@ namespace App.Views {
         }
         
         private Club GetCounterpartClub() {
-            if (BaseObjectEquality.AreEqual(_selectedClub, StateSlot100.Owner)) {
+            if (BaseObjectInequality.AreDifferent(_selectedClub, StateSlot100.Owner)) {
                 return _selectedClub;
             }
             if (InstanceHolder0511.Get(CameraSlot.Get(Contribution)) == InstanceHolder0511.Get(_club)) {

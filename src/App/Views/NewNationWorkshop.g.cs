@@ -32,7 +32,7 @@ namespace App.Views {
             System.Nullable<bool> isChecked = SharedSlot91.GetIsChecked(FavoritesToggle);
             if (NullableBoolRef.IsTrue(ref isChecked))
                 StaticHolder053.AddFavorite(favoritesManager, InstanceHolder0511.GetNationId(CurrentStaff),
-                    ResourceStringReader.ReadString(356), LeaseCache.GetStaffId(CurrentStaff));
+                    ResourceStringReader.ReadString(356), PersonNameReader.GetName(CurrentStaff));
             else RankingCache.RemoveFavorite(favoritesManager, InstanceHolder0511.GetNationId(CurrentStaff), ResourceStringReader.ReadString(356));
         }
     }

@@ -26,7 +26,7 @@ namespace App.Views {
             } else if ((int)InstanceHolder953.Invoke(this) == ResourceBinaryReader.ReadInt32(44248)) {
                 suffix = ResourceStringReader.ReadString(145259);
             }
-            StaticHolder072.Call(InputBox, SyncState.Invoke(ResourceStringReader.ReadString(145262), suffix, (object)_backup));
+            StaticHolder072.Call(InputBox, TwoValueFormatter.Invoke(ResourceStringReader.ReadString(145262), suffix, (object)_backup));
             // Runs after the new text is set, so the length used is that of the new text.
             Holder1313.Call(InputBox, KeyLengthProbe.Call(SharedSlot59.Call(InputBox)));
 

@@ -346,7 +346,7 @@ namespace App.Views
             System.Xml.XmlElement root = XmlElementCreator.Invoke(document);
             System.Xml.XmlElement variables = InletHolder.Invoke(document, ResourceStringReader.ReadString(18715));
             System.Xml.XmlElement section = InletHolder.Invoke(document, ResourceStringReader.ReadString(36707));
-            System.Collections.IEnumerator detailsEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.DetailsGrid));
+            System.Collections.IEnumerator detailsEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.DetailsGrid));
             System.Windows.Controls.GroupBox detailsBox;
             try
             {
@@ -372,7 +372,7 @@ namespace App.Views
             // Swapping these two steps would lose the details group.
             System.Xml.XmlNode appendedDetails = Holder070.Invoke(variables, section);
             section = InletHolder.Invoke(document, ResourceStringReader.ReadString(36722));
-            System.Collections.IEnumerator rosterEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.RosterGrid));
+            System.Collections.IEnumerator rosterEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.RosterGrid));
             System.Windows.Controls.GroupBox rosterBox;
             try
             {
@@ -391,7 +391,7 @@ namespace App.Views
             }
             System.Xml.XmlNode appendedRoster = Holder070.Invoke(variables, section);
             section = InletHolder.Invoke(document, ResourceStringReader.ReadString(14160));
-            System.Collections.IEnumerator clauseEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGrid));
+            System.Collections.IEnumerator clauseEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGrid));
             System.Windows.Controls.GroupBox clauseBox;
             try
             {
@@ -410,7 +410,7 @@ namespace App.Views
             }
             // The clause section is not attached until all three clause grids have been walked, so
             // ClauseApplyGrid, ClauseApplyGridTwo and ClauseApplyGridThree share one element.
-            System.Collections.IEnumerator clauseTwoEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGridTwo));
+            System.Collections.IEnumerator clauseTwoEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGridTwo));
             System.Windows.Controls.GroupBox clauseTwoBox;
             try
             {
@@ -427,7 +427,7 @@ namespace App.Views
                     UvSlot.Invoke(disposable);
                 }
             }
-            System.Collections.IEnumerator clauseThreeEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGridThree));
+            System.Collections.IEnumerator clauseThreeEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGridThree));
             System.Windows.Controls.GroupBox clauseThreeBox;
             try
             {
@@ -511,7 +511,7 @@ namespace App.Views
             // variables element and the grids walked differ.
             System.Xml.XmlElement variables = InletHolder.Invoke(document, ResourceStringReader.ReadString(18730));
             System.Xml.XmlElement section = InletHolder.Invoke(document, ResourceStringReader.ReadString(36707));
-            System.Collections.IEnumerator goalkeepingEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.goalkeepingGrid));
+            System.Collections.IEnumerator goalkeepingEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.goalkeepingGrid));
             System.Windows.Controls.GroupBox goalkeepingBox;
             try
             {
@@ -533,7 +533,7 @@ namespace App.Views
             section = InletHolder.Invoke(document, ResourceStringReader.ReadString(14160));
             // defendingGrid, passingGrid and shootingGrid all write into this one section, which
             // is attached once after the shooting loop.
-            System.Collections.IEnumerator defendingEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.defendingGrid));
+            System.Collections.IEnumerator defendingEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.defendingGrid));
             System.Windows.Controls.GroupBox defendingBox;
             try
             {
@@ -550,7 +550,7 @@ namespace App.Views
                     UvSlot.Invoke(disposable);
                 }
             }
-            System.Collections.IEnumerator passingEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.passingGrid));
+            System.Collections.IEnumerator passingEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.passingGrid));
             System.Windows.Controls.GroupBox passingBox;
             try
             {
@@ -567,7 +567,7 @@ namespace App.Views
                     UvSlot.Invoke(disposable);
                 }
             }
-            System.Collections.IEnumerator shootingEnumerator = StadiumCache.Invoke(StaticHolder1272.Invoke(this.shootingGrid));
+            System.Collections.IEnumerator shootingEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.shootingGrid));
             try
             {
                 System.Windows.Controls.GroupBox shootingBox;

@@ -9,10 +9,10 @@ namespace App.Views {
         internal sealed partial class Handlers {
             
             internal bool IsWithinStaffWindow(Norvatec.Framework.GameObjects.Staff staff) {
-                // Holder21 is read only after HasPlayersChecker passes, and every rule in this
+                // Holder21 is read only after HasContractChecker passes, and every rule in this
                 // class keeps that order. A staff member who fails the check falls through to the
                 // stored default at the end.
-                if (HasPlayersChecker.Invoke(staff)) {
+                if (HasContractChecker.Invoke(staff)) {
                     System.DateTime date = StaticHolder022.Invoke(Holder21.Invoke(staff));
                     System.TimeSpan span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
                     // The span has to pass two thresholds from the resource table. First it must
@@ -40,7 +40,7 @@ namespace App.Views {
             internal bool HasAnyAgreedNation(Norvatec.Framework.GameObjects.Player player) {
                 // The predicate is built once and cached in NationFilter, so filtering a long list
                 // does not allocate a new delegate for each player.
-                return BaseObjectEquality.AreEqual(InstanceHolder036.Invoke(Holder096.Invoke(player), ((NationFilter == null) ? (NationFilter = new System.Predicate<Norvatec.Framework.GameObjects.Nation>(Instance.IsAgreedNation)) : NationFilter)), StateSlot100.Owner);
+                return BaseObjectInequality.AreDifferent(InstanceHolder036.Invoke(Holder096.Invoke(player), ((NationFilter == null) ? (NationFilter = new System.Predicate<Norvatec.Framework.GameObjects.Nation>(Instance.IsAgreedNation)) : NationFilter)), StateSlot100.Owner);
             }
             
             internal bool IsAgreementPending(Norvatec.Framework.GameObjects.NationAgreement agreement) {
@@ -52,11 +52,11 @@ namespace App.Views {
             }
             
             internal bool IsPlayerFlagged(Norvatec.Framework.GameObjects.Player player) {
-                return ((HasPlayersChecker.Invoke(player) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46872));
+                return ((HasContractChecker.Invoke(player) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46872));
             }
             
             internal bool IsPlayerInDateRange(Norvatec.Framework.GameObjects.Player player) {
-                if (HasPlayersChecker.Invoke(player)) {
+                if (HasContractChecker.Invoke(player)) {
                     System.DateTime date = StaticHolder022.Invoke(Holder21.Invoke(player));
                     // The dates are compared by tick count. The date variable is reused to hold
                     // the current game date for the second reading.
@@ -68,7 +68,7 @@ namespace App.Views {
             }
             
             internal bool IsPlayerWithinWindow(Norvatec.Framework.GameObjects.Player player) {
-                if (HasPlayersChecker.Invoke(player)) {
+                if (HasContractChecker.Invoke(player)) {
                     System.DateTime date = StaticHolder022.Invoke(Holder21.Invoke(player));
                     System.TimeSpan span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
                     if (SharedHolder27.Apply(ref span) > ResourceBinaryReader.ReadInt32(46884)) {
@@ -81,7 +81,7 @@ namespace App.Views {
             }
             
             internal bool IsPlayerRecent(Norvatec.Framework.GameObjects.Player player) {
-                if (HasPlayersChecker.Invoke(player)) {
+                if (HasContractChecker.Invoke(player)) {
                     System.DateTime date = StaticHolder022.Invoke(Holder21.Invoke(player));
                     System.TimeSpan span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
                     if (SharedHolder27.Apply(ref span) > ResourceBinaryReader.ReadInt32(46900)) {
@@ -95,29 +95,29 @@ namespace App.Views {
             
             internal bool IsPlayerUnassigned(Norvatec.Framework.GameObjects.Player player) {
                 // The conditional operator binds more loosely than ==, so the comparison with the
-                // stored code applies only in the branch where HasPlayersChecker passes. A player
+                // stored code applies only in the branch where HasContractChecker passes. A player
                 // who fails that check gets the stored fallback as it is. IsPlayerOnLeave and
                 // IsPlayerOnContract have the same shape and differ only in the code and fallback
                 // they read.
-                return ((!HasPlayersChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46920) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46916) ? 1 : 0) != 0);
+                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46920) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46916) ? 1 : 0) != 0);
             }
             
             internal bool IsPlayerOnLeave(Norvatec.Framework.GameObjects.Player player) {
-                return ((!HasPlayersChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46928) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46924) ? 1 : 0) != 0);
+                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46928) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46924) ? 1 : 0) != 0);
             }
             
             internal bool IsPlayerOnContract(Norvatec.Framework.GameObjects.Player player) {
-                return ((!HasPlayersChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46936) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46932) ? 1 : 0) != 0);
+                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46936) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46932) ? 1 : 0) != 0);
             }
             
             internal bool IsPlayerInDivision(Norvatec.Framework.GameObjects.Player player) {
                 // StateCode is tested against two codes in turn. A match on the first returns a
                 // stored value, and the second code is never checked.
-                return ((!HasPlayersChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46952) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).StateCode == ResourceBinaryReader.ReadInt32(46940) ? ResourceBinaryReader.ReadInt32(46948) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).StateCode == ResourceBinaryReader.ReadInt32(46944) ? 1 : 0))) != 0);
+                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46952) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).StateCode == ResourceBinaryReader.ReadInt32(46940) ? ResourceBinaryReader.ReadInt32(46948) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).StateCode == ResourceBinaryReader.ReadInt32(46944) ? 1 : 0))) != 0);
             }
             
             internal bool IsPlayerInTeam(Norvatec.Framework.GameObjects.Player player) {
-                return ((!HasPlayersChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46960) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).TeamCode == ResourceBinaryReader.ReadInt32(46956) ? 1 : 0)) != 0);
+                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46960) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).TeamCode == ResourceBinaryReader.ReadInt32(46956) ? 1 : 0)) != 0);
             }
         }
         
@@ -132,7 +132,7 @@ namespace App.Views {
                 // Nations are compared by the InstanceHolder0511 value of each, not by reference.
                 // A staff nation that fails the StateSlot100.Owner check gets the stored fallback
                 // without its key being read.
-                return ((!BaseObjectEquality.AreEqual(SharedInstanceHolder14.Invoke(staff), StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46964) : (InstanceHolder0511.Invoke(SharedInstanceHolder14.Invoke(staff)) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
+                return ((!BaseObjectInequality.AreDifferent(SharedInstanceHolder14.Invoke(staff), StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46964) : (InstanceHolder0511.Invoke(SharedInstanceHolder14.Invoke(staff)) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
             }
         }
         
@@ -158,9 +158,9 @@ namespace App.Views {
             internal bool MatchesJob(Norvatec.Framework.GameObjects.Staff staff) {
                 // A staff member whose own job equals the entry's key gets a stored result at
                 // once. Otherwise the job from Holder21 is compared instead, but only when
-                // HasPlayersChecker passes and Holder21 matches StateSlot100.Owner. In every other
+                // HasContractChecker passes and Holder21 differs from StateSlot100.Owner. In every other
                 // case the result is a second stored value.
-                return ((StaticHolder014.Invoke(staff) != KeyValueHolder.Apply(ref this.JobEntry)) ? (HasPlayersChecker.Invoke(staff) && BaseObjectEquality.AreEqual(Holder21.Invoke(staff), StateSlot100.Owner) ? SharedInstanceHolder04.Invoke(Holder21.Invoke(staff)) == KeyValueHolder.Apply(ref this.JobEntry) ? 1 : 0 : ResourceBinaryReader.ReadInt32(46968)) : ResourceBinaryReader.ReadInt32(46972)) != 0;
+                return ((StaticHolder014.Invoke(staff) != KeyValueHolder.Apply(ref this.JobEntry)) ? (HasContractChecker.Invoke(staff) && BaseObjectInequality.AreDifferent(Holder21.Invoke(staff), StateSlot100.Owner) ? SharedInstanceHolder04.Invoke(Holder21.Invoke(staff)) == KeyValueHolder.Apply(ref this.JobEntry) ? 1 : 0 : ResourceBinaryReader.ReadInt32(46968)) : ResourceBinaryReader.ReadInt32(46972)) != 0;
             }
         }
         
@@ -174,11 +174,11 @@ namespace App.Views {
             }
             
             internal bool IsWithinAgeRange(Norvatec.Framework.GameObjects.Staff staff) {
-                // When HasPlayersChecker fails, the && stops before the age is read, so that staff
+                // When HasContractChecker fails, the && stops before the age is read, so that staff
                 // member gets the stored fallback. The lower bound is inclusive, while the upper
                 // test is a strict greater-than, so an age equal to MaxAge does not count as above
                 // it.
-                return ((HasPlayersChecker.Invoke(staff) && (AgeHolder.Invoke(Holder21.Invoke(staff)) >= Holder122.Apply(ref this.MinAge))) ? ((AgeHolder.Invoke(Holder21.Invoke(staff)) > Holder122.Apply(ref this.MaxAge) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46976) ? 1 : 0) : ResourceBinaryReader.ReadInt32(46980)) != 0;
+                return ((HasContractChecker.Invoke(staff) && (AgeHolder.Invoke(Holder21.Invoke(staff)) >= Holder122.Apply(ref this.MinAge))) ? ((AgeHolder.Invoke(Holder21.Invoke(staff)) > Holder122.Apply(ref this.MaxAge) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46976) ? 1 : 0) : ResourceBinaryReader.ReadInt32(46980)) != 0;
             }
         }
         
@@ -202,11 +202,11 @@ namespace App.Views {
             }
             
             internal bool IsSameNation(Norvatec.Framework.GameObjects.Nation nation) {
-                return ((!BaseObjectEquality.AreEqual(nation, StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46984) : (InstanceHolder0511.Invoke(nation) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
+                return ((!BaseObjectInequality.AreDifferent(nation, StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46984) : (InstanceHolder0511.Invoke(nation) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
             }
             
             internal bool HasNationMember(Norvatec.Framework.GameObjects.Player player) {
-                return ((!BaseObjectEquality.AreEqual(SharedInstanceHolder14.Invoke(player), StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46988) : (InstanceHolder0511.Invoke(SharedInstanceHolder14.Invoke(player)) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
+                return ((!BaseObjectInequality.AreDifferent(SharedInstanceHolder14.Invoke(player), StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46988) : (InstanceHolder0511.Invoke(SharedInstanceHolder14.Invoke(player)) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
             }
         }
         

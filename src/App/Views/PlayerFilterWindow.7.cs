@@ -15,7 +15,7 @@ namespace App.Views
 				// MinCount. Its result must equal a flag read from the resource table. Every other
 				// player gets a second resource-read value rather than false, so that table
 				// decides whether such players are kept.
-				int num = ((HasPlayersChecker.Get(player) && ContractValueReader.Get(Holder21.Get(player)) >= Holder122.Read(ref this.MinCount)) ? ((((ContractValueReader.Get(Holder21.Get(player)) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47008)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47012));
+				int num = ((HasContractChecker.Get(player) && ContractValueReader.Get(Holder21.Get(player)) >= Holder122.Read(ref this.MinCount)) ? ((((ContractValueReader.Get(Holder21.Get(player)) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47008)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47012));
 				return num != 0;
 			}
 
@@ -63,9 +63,9 @@ namespace App.Views
 
 			internal bool IsTeamStatusMatch(Norvatec.Framework.GameObjects.Player player)
 			{
-				// Only players passing HasPlayersChecker are compared; the rest take a
+				// Only players passing HasContractChecker are compared; the rest take a
 				// resource-read value.
-				return (((!HasPlayersChecker.Get(player)) ? ResourceBinaryReader.ReadInt32(47096) : ((LocaleCache.Get(Holder21.Get(player)) == MapCache.Read(ref this.StatusEntry)) ? 1 : 0)) != 0);
+				return (((!HasContractChecker.Get(player)) ? ResourceBinaryReader.ReadInt32(47096) : ((LocaleCache.Get(Holder21.Get(player)) == MapCache.Read(ref this.StatusEntry)) ? 1 : 0)) != 0);
 			}
 		}
 
@@ -117,10 +117,10 @@ namespace App.Views
 
 			internal bool IsClubNationMatch(Norvatec.Framework.GameObjects.Club club)
 			{
-				// The nation comparison runs only when LimitCache's result equals
+				// The nation comparison runs only when LimitCache's result differs from
 				// StateSlot100.Owner; other clubs take a resource-read value. The nations are
 				// compared by InstanceHolder0511's value, not by reference.
-				return (((!BaseObjectEquality.AreEqual(LimitCache.Get(club), StateSlot100.Owner)) ? ResourceBinaryReader.ReadInt32(47108) : ((InstanceHolder0511.Get(LimitCache.Get(club)) == InstanceHolder0511.Get(this.nation)) ? 1 : 0)) != 0);
+				return (((!BaseObjectInequality.AreDifferent(LimitCache.Get(club), StateSlot100.Owner)) ? ResourceBinaryReader.ReadInt32(47108) : ((InstanceHolder0511.Get(LimitCache.Get(club)) == InstanceHolder0511.Get(this.nation)) ? 1 : 0)) != 0);
 			}
 		}
 
@@ -156,28 +156,28 @@ namespace App.Views
 			internal bool IsClubRangeOne(Norvatec.Framework.GameObjects.Club club)
 			{
 				// Same shape as the player range test. The bound checks run only when
-				// ClubToObject's result equals StateSlot100.Owner; every other club takes a
+				// ClubToObject's result differs from StateSlot100.Owner; every other club takes a
 				// resource-read value. The other three range tests below differ only in the value
 				// they read.
-				int num = ((BaseObjectEquality.AreEqual(ClubToObject.Get(club), StateSlot100.Owner) && SingletonHolder21.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((SingletonHolder21.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47124)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47128));
+				int num = ((BaseObjectInequality.AreDifferent(ClubToObject.Get(club), StateSlot100.Owner) && SingletonHolder21.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((SingletonHolder21.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47124)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47128));
 				return num != 0;
 			}
 
 			internal bool IsClubRangeTwo(Norvatec.Framework.GameObjects.Club club)
 			{
-				int num = ((BaseObjectEquality.AreEqual(ClubToObject.Get(club), StateSlot100.Owner) && ClubValueReader2.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((ClubValueReader2.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47132)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47136));
+				int num = ((BaseObjectInequality.AreDifferent(ClubToObject.Get(club), StateSlot100.Owner) && ClubValueReader2.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((ClubValueReader2.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47132)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47136));
 				return num != 0;
 			}
 
 			internal bool IsClubRangeThree(Norvatec.Framework.GameObjects.Club club)
 			{
-				int num = ((BaseObjectEquality.AreEqual(ClubToObject.Get(club), StateSlot100.Owner) && InstanceHolder1212.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((InstanceHolder1212.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47140)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47144));
+				int num = ((BaseObjectInequality.AreDifferent(ClubToObject.Get(club), StateSlot100.Owner) && InstanceHolder1212.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((InstanceHolder1212.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47140)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47144));
 				return num != 0;
 			}
 
 			internal bool IsClubRangeFour(Norvatec.Framework.GameObjects.Club club)
 			{
-				int num = ((BaseObjectEquality.AreEqual(ClubToObject.Get(club), StateSlot100.Owner) && ClubValueReader4.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((ClubValueReader4.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47148)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47152));
+				int num = ((BaseObjectInequality.AreDifferent(ClubToObject.Get(club), StateSlot100.Owner) && ClubValueReader4.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((ClubValueReader4.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47148)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47152));
 				return num != 0;
 			}
 		}

@@ -100,7 +100,7 @@ namespace App.Views
 
             internal void SetPlayerRole(Player player) => HubCache.Invoke(player, Holder31.Invoke(player));
 
-            internal bool IsPlayerEligible(Player player) => HasPlayersChecker.Invoke(player);
+            internal bool IsPlayerEligible(Player player) => HasContractChecker.Invoke(player);
         }
 
         private sealed class BirthDateContext

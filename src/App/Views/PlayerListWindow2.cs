@@ -261,7 +261,7 @@ namespace App.Views
 
         private void lblText2_Click(object sender, RoutedEventArgs e)
         {
-            KeypadView item = UsedTypeSCast.ToUsedTypeS(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
+            KeypadView item = KeypadViewCast.ToKeypadView(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
             // Raised only when someone subscribes; lblText2 sends primaryKey, lblClub sends
             // secondaryKey.
             if (EventOnItemPressed != null)
@@ -270,7 +270,7 @@ namespace App.Views
 
         private void lblClub_Click(object sender, RoutedEventArgs e)
         {
-            KeypadView item = UsedTypeSCast.ToUsedTypeS(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
+            KeypadView item = KeypadViewCast.ToKeypadView(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
             if (EventOnItemPressed != null)
                 ItemPressedRaiser.Invoke(EventOnItemPressed, new KeyValuePair<LoadContext, char>(PairKeyReader.Call(ref item.secondaryKey), InstanceHolder099.Call(ref item.secondaryKey)));
         }
@@ -291,7 +291,7 @@ namespace App.Views
             parts[ResourceBinaryReader.ReadInt32(36080)] = ResourceStringReader.ReadString(16328);
             // The header is built from the slots in index order, so moving a slot changes the
             // text.
-            TunnelCache.Invoke(groupBox, Holder88.Call(parts));
+            HeaderSetter.Invoke(groupBox, Holder88.Call(parts));
             return ObjectHolder01.Value;
         }
 

@@ -83,14 +83,14 @@ namespace App.Views {
         private void lblText2_Click(object sender, RoutedEventArgs e) {
             // This relies on the clicked button sitting in a Grid whose parent is the KeypadView.
             // If that nesting changes, this cast no longer reaches the view.
-            KeypadView view = UsedTypeSCast.ToUsedTypeS(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
+            KeypadView view = KeypadViewCast.ToKeypadView(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
             // There may be no subscriber, for example right after ResetPlayers clears the event.
             if ((EventOnItemPressed != null)) 
                 EventOnItemPressed(new KeyValuePair<LoadContext, char>(KeyReader.GetKey(ref view.primaryKey), InstanceHolder099.GetFirstChar(ref view.primaryKey)));
         }
 
         private void lblClub_Click(object sender, RoutedEventArgs e) {
-            KeypadView view = UsedTypeSCast.ToUsedTypeS(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
+            KeypadView view = KeypadViewCast.ToKeypadView(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
             if ((EventOnItemPressed != null)) 
                 EventOnItemPressed(new KeyValuePair<LoadContext, char>(KeyReader.GetKey(ref view.secondaryKey), InstanceHolder099.GetFirstChar(ref view.secondaryKey)));
         }

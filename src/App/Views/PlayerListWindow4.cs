@@ -120,7 +120,7 @@ namespace App.Views
                     Norvatec.Framework.GameObjects.Retire retire = StaticHolder0492.Call(ref retirements);
                     count = count + ResourceBinaryReader.ReadInt32(32532);
 
-                    if (BaseObjectEquality.AreEqual(StaticHolder061.Invoke(retire),
+                    if (BaseObjectInequality.AreDifferent(StaticHolder061.Invoke(retire),
                                                     StateSlot100.Owner))
                     {
                         SingletonHolder050.Invoke(players,

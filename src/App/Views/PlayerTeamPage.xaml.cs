@@ -54,12 +54,12 @@ namespace App.Views {
 
         private void RefreshTeam() {
             selectedTeam = TeamHolder.Team;
-            Norvatec.Framework.GameObjects.Team currentTeam = ObjectEqualityChecker.AreEqual(PlayerIdAccessor.Invoke(player), ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(18912))) ? TeamLookup.Get(PlayerIdAccessor.Invoke(player), ((Norvatec.Framework.GameObjects.BaseObject)player).GameContext) : TeamHolder.Team;
-            TunnelCache.SetHeader(TeamGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6604)));
+            Norvatec.Framework.GameObjects.Team currentTeam = ObjectEqualityChecker.AreEqual(PlayerTeamAddress.Invoke(player), ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(18912))) ? TeamLookup.Get(PlayerTeamAddress.Invoke(player), ((Norvatec.Framework.GameObjects.BaseObject)player).GameContext) : TeamHolder.Team;
+            HeaderSetter.SetHeader(TeamGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6604)));
             HolderType118.cefe06c18297b69e4778931c3a18900a9(TeamGroupBox, ResourceBinaryReader.ReadInt32(18916) != 0);
-            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel, BaseObjectEquality.AreEqual(currentTeam, StateSlot100.Owner) ? SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(InstanceHolder1111.cefe06c18297b69e4778931c3a18900a9(currentTeam)) : ResourceStringReader.ReadString(4707));
+            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel, BaseObjectInequality.AreDifferent(currentTeam, StateSlot100.Owner) ? SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(InstanceHolder1111.cefe06c18297b69e4778931c3a18900a9(currentTeam)) : ResourceStringReader.ReadString(4707));
             SharedHolder130.cefe06c18297b69e4778931c3a18900a9(ErrorLabel, string.Empty);
-            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(PlayerNameLabel, LeaseCache.Get(player));
+            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(PlayerNameLabel, PersonNameReader.Get(player));
         }
 
         public override string Save() {
@@ -70,7 +70,7 @@ namespace App.Views {
             BackupPayload changeTeamAction = new BackupPayload(player, selectedTeam);
             changeTeamAction.CreateChangeTeam();
             Norvatec.Framework.Managers.BackupManager backupManager = Norvatec.Framework.Managers.BackupManager.GetManager();
-            backupManager.QueueChange(string.Format(ResourceStringReader.ReadString(72340), LeaseCache.Get(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
+            backupManager.QueueChange(string.Format(ResourceStringReader.ReadString(72340), PersonNameReader.Get(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
             backupManager.BackUpSave(ClockSource.CurrentGame().SaveDirectory, ClockSource.CurrentGame().SaveName);
             RefreshTeam();
             return ResourceText.TranslateKey(ResourceStringReader.ReadString(71963));
@@ -134,7 +134,7 @@ namespace App.Views {
                 case 7:
                     this.ChangeTeamButton = ButtonCaster.CastToButton(target);
                     Slot47.cefe06c18297b69e4778931c3a18900a9(this.ChangeTeamButton, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                    BudgetCache.Attach(this.ChangeTeamButton, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
+                    MouseLeaveBinder.Attach(this.ChangeTeamButton, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
                     SharedSlot116.cefe06c18297b69e4778931c3a18900a9(this.ChangeTeamButton, new System.Windows.RoutedEventHandler(this.btnChangeTeam_Click));
                     return;
                 case 8:

@@ -22,7 +22,7 @@ namespace App.Views
             switch (connectionId)
             {
                 case 1:
-                    RootPage = EventCaster.CastToEvent(target);
+                    RootPage = FormBindingsCaster.CastToFormBindings(target);
                     break;
                 case 2:
                     MainGrid = (Grid)target;

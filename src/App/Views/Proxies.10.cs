@@ -100,7 +100,7 @@ namespace App.Views
     }
 
     /// <summary>The address of the team the player plays for.</summary>
-    internal sealed class PlayerIdAccessor
+    internal sealed class PlayerTeamAddress
     {
         internal static LoadContext Invoke(Player a0)
         {

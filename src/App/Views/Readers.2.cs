@@ -35,7 +35,7 @@ namespace App.Views
     }
 
     /// <summary>Whether a player or a staff member has a contract.</summary>
-    internal sealed class HasPlayersChecker
+    internal sealed class HasContractChecker
     {
         internal static bool Invoke(Player player) { return player.HasContract; }
 

@@ -141,13 +141,13 @@ namespace App.Views
     }
 
     /// <summary>A person's shown name (tab headers, labels, favourites).</summary>
-    internal sealed class LeaseCache
+    internal sealed class PersonNameReader
     {
         internal static string Get(Person person) { return person.Name; }
 
         internal static string Invoke(Person person) { return person.Name; }
 
-        internal static string GetStaffId(Person person) { return person.Name; }
+        internal static string GetName(Person person) { return person.Name; }
 
         internal static string GetText(Person person) { return person.Name; }
 

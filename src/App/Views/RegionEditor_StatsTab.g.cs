@@ -56,7 +56,7 @@ namespace App.Views {
                 this.context = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(29736));
                 StaticHolder072.SetText(this.StatusBox, SingletonHolder922.ToText((object)InstanceHolder0511.GetValue(this.region)));
                 StaticHolder072.SetText(this.NotesBox, InstanceHolder95.GetValue(this.region));
-                if (BaseObjectEquality.AreEqual(SingletonHolder026.GetValue(this.region), StateSlot100.Owner)) {
+                if (BaseObjectInequality.AreDifferent(SingletonHolder026.GetValue(this.region), StateSlot100.Owner)) {
                     SharedHolder130.SetContent(this.LanguageLinkButton, DisplayTextHolder.GetValue(SingletonHolder026.GetValue(this.region)));
                     Slot03.SetMenuItemTag(this.LanguageLinkButton, SingletonHolder026.GetValue(this.region));
                 }
@@ -66,7 +66,7 @@ namespace App.Views {
                 System.Windows.Data.Binding binding = SingletonHolder432.CreateBinding(ResourceStringReader.ReadString(107472));
                 SlotHolder16.SetUpdateSourceTrigger(binding, (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(29740));
                 SharedInstanceHolder17.SetBinding(nameBox, textProperty, binding);
-                if (BaseObjectEquality.AreEqual(NationAccessor.GetValue(this.region), StateSlot100.Owner)) {
+                if (BaseObjectInequality.AreDifferent(NationAccessor.GetValue(this.region), StateSlot100.Owner)) {
                     ComboTextSetter.SetText(this.NationComboBox, (object)InstanceHolder0511.GetValue(NationAccessor.GetValue(this.region)));
                 }
                 else {

@@ -61,7 +61,7 @@ namespace App.Views
                                                         ResourceStringReader.ReadString(53060),
                                                         DefaultHolder33.Call(ResourceStringReader.ReadString(139))));
                 SharedHolder130.SetContent(personLabel,
-                                           LeaseCache.Invoke(person));
+                                           PersonNameReader.Invoke(person));
             }
             catch (System.Exception)
             {}

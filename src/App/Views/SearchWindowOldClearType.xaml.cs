@@ -225,7 +225,7 @@ namespace App.Views
         public IItemCollection GetSearchPage()
         {
             PlayerListWindow searchPage = new PlayerListWindow();
-            IconTabItem searchTab; IconTabItem tabItem = new IconTabItem(); TunnelCache.SetHeader(tabItem, ResourceText.Get(ResourceStringReader.ReadString(6234))); SharedHolder130.SetContent(tabItem, searchPage); Holder03.SetIcon(tabItem, IconTabItem.IconSearch); searchTab = tabItem;
+            IconTabItem searchTab; IconTabItem tabItem = new IconTabItem(); HeaderSetter.SetHeader(tabItem, ResourceText.Get(ResourceStringReader.ReadString(6234))); SharedHolder130.SetContent(tabItem, searchPage); Holder03.SetIcon(tabItem, IconTabItem.IconSearch); searchTab = tabItem;
 
             
 
@@ -247,7 +247,7 @@ namespace App.Views
         public void AddSearchTab(Shortlist shortlist)
         {
             PlayerListWindow2 newTabitem = new PlayerListWindow2(shortlist);
-            ClosableTabItem newTabitemContainer; ClosableTabItem tabItem = new ClosableTabItem(); TunnelCache.SetHeader(tabItem, StaticHolder0802.FormatString(ResourceText.Get(ResourceStringReader.ReadString(6319)), ResourceStringReader.ReadString(6376), MenuItemFactory.GetTitle(shortlist))); SharedHolder130.SetContent(tabItem, newTabitem); InstanceHolder242.SetImageKind(tabItem, (ClosableTabItem.TabImageKind)ResourceBinaryReader.ReadInt32(3820)); newTabitemContainer = tabItem;
+            ClosableTabItem newTabitemContainer; ClosableTabItem tabItem = new ClosableTabItem(); HeaderSetter.SetHeader(tabItem, StaticHolder0802.FormatString(ResourceText.Get(ResourceStringReader.ReadString(6319)), ResourceStringReader.ReadString(6376), MenuItemFactory.GetTitle(shortlist))); SharedHolder130.SetContent(tabItem, newTabitem); InstanceHolder242.SetImageKind(tabItem, (ClosableTabItem.TabImageKind)ResourceBinaryReader.ReadInt32(3820)); newTabitemContainer = tabItem;
             
             SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), newTabitemContainer);
 

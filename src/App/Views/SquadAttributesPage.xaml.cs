@@ -105,10 +105,10 @@ namespace App.Views
 
         private void ApplyOwnerContext()
         {
-            // Only the first relation is compared with the owner; if it does not match, nothing
+            // Only the first relation is compared with the owner; if it is the owner, nothing
             // happens.
             var relation = _relations.FirstOrDefault();
-            if (BaseObjectEquality.AreEqual(relation, StateSlot100.Owner))
+            if (BaseObjectInequality.AreDifferent(relation, StateSlot100.Owner))
             {
                 _relations.GetContext(relation);
                 InstanceHolder1062.Invoke(this, _context);

@@ -85,11 +85,11 @@ namespace App.Views
             VisibilitySetter.Invoke(this.PrimaryStaffGroup, (Visibility)ResourceBinaryReader.ReadInt32(20588));
             // The background and visibility resets above run before this early exit, so they apply
             // on both paths.
-            if (!BaseObjectEquality.AreEqual(primary, StateSlot100.Owner))
+            if (!BaseObjectInequality.AreDifferent(primary, StateSlot100.Owner))
             {
                 return;
             }
-            SharedHolder130.SetContent(this.HeaderValueLabel, LeaseCache.Invoke(primary));
+            SharedHolder130.SetContent(this.HeaderValueLabel, PersonNameReader.Invoke(primary));
             if (SharedSlot09.Invoke(primary))
             {
                 // The staff member's own nation: the model holds no nation of the national team itself.
@@ -97,7 +97,7 @@ namespace App.Views
                 SharedHolder130.SetContent(this.PrimaryStaffRoleValueLabel, Holder014.Invoke(primary));
                 VisibilitySetter.Invoke(this.PrimaryStaffGroup, (Visibility)ResourceBinaryReader.ReadInt32(20592));
             }
-            if (HasPlayersChecker.Invoke(primary))
+            if (HasContractChecker.Invoke(primary))
             {
                 // SecondaryStaffGroup shows a second set of the primary member's fields, not
                 // another staff member.
@@ -115,18 +115,18 @@ namespace App.Views
             // The status is cleared before the early exit, so a previous member's name is not left
             // showing.
             SharedHolder130.SetContent(this.StatusLabel, string.Empty);
-            if (!BaseObjectEquality.AreEqual(selected, StateSlot100.Owner))
+            if (!BaseObjectInequality.AreDifferent(selected, StateSlot100.Owner))
             {
                 return;
             }
-            SharedHolder130.SetContent(this.StatusLabel, LeaseCache.Invoke(selected));
+            SharedHolder130.SetContent(this.StatusLabel, PersonNameReader.Invoke(selected));
             if (SharedSlot09.Invoke(selected))
             {
                 SharedHolder130.SetContent(this.DetailsValueLabel, SingletonHolder852.Invoke(StaticHolder123.Invoke(selected)));
                 SharedHolder130.SetContent(this.DetailsRoleValueLabel, Holder014.Invoke(selected));
                 VisibilitySetter.Invoke(this.DetailsGroup, (Visibility)ResourceBinaryReader.ReadInt32(20608));
             }
-            if (HasPlayersChecker.Invoke(selected))
+            if (HasContractChecker.Invoke(selected))
             {
                 SharedHolder130.SetContent(this.AlternateValueLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.Invoke(Holder21.Invoke(selected))));
                 SharedHolder130.SetContent(this.AlternateRoleValueLabel, ValeHolder.Invoke(selected));

@@ -37,7 +37,7 @@ namespace App.Views
         /// </summary>
         internal void BindFields()
         {
-                OnyxHolder.Invoke(this, LeaseCache.Invoke(player));
+                OnyxHolder.Invoke(this, PersonNameReader.Invoke(player));
 
             Holder1223.Invoke(this, ((BaseObject)player).ObjectAddress);
 

@@ -31,7 +31,7 @@ namespace Norvatec.Services
                     Staff StaffToFreeze = ((GameContext2)Database).Staff.FirstOrDefault(StaffMember => StaffMember.Id == StaffId);
 
                     // Freeze the staff member in question.
-                    if (BaseObjectEquality.AreEqual(StaffToFreeze, StateSlot100.Owner))
+                    if (BaseObjectInequality.AreDifferent(StaffToFreeze, StateSlot100.Owner))
                     {
                         Freezer.GetInstance().FreezeStaff(StaffToFreeze);
                         Verification = ResourceBinaryReader.GetInt(868) != 0;
@@ -59,7 +59,7 @@ namespace Norvatec.Services
                     // FirstOrDefault yields null for an unknown id; only the check below stands
                     // between that null and the freezer call.
                     Staff StaffToUnfreeze = ((GameContext2)Database).Staff.FirstOrDefault(StaffMemeber => StaffMemeber.Id == StaffId);
-                    if (BaseObjectEquality.AreEqual(StaffToUnfreeze, StateSlot100.Owner))
+                    if (BaseObjectInequality.AreDifferent(StaffToUnfreeze, StateSlot100.Owner))
                     {
                         // An exception here propagates out of the operation and skips the
                         // assignment below.

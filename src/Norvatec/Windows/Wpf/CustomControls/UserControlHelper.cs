@@ -9,7 +9,7 @@ namespace Norvatec.Windows.Wpf.CustomControls {
 		/// The usr argument is ignored; it exists only so the method can be called as an extension.
 		/// </summary>
 		internal static IPageHost GetMainWindow(this UserControl usr) {
-			return ReasonTryCaster.TryAsReason(SharedSlot53.Call(TokenHolder.Invoke()));
+			return PageHostTryCaster.TryAsPageHost(SharedSlot53.Call(TokenHolder.Invoke()));
 		}
 		internal static GameContext GetGameContext(this UserControl usr) {
 			return InstanceHolder1214.Call(SlotHolder93.Invoke(usr));

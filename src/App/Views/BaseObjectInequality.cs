@@ -4,8 +4,8 @@ namespace App.Views
     /// Inequality of two game objects: true when they are not the same object (with
     /// StateSlot100.Owner, which stays null, it is the test "is set").
     /// </summary>
-    internal sealed class BaseObjectEquality
+    internal sealed class BaseObjectInequality
     {
-        internal static bool AreEqual(object first, object second) { return first != second; }
+        internal static bool AreDifferent(object first, object second) { return first != second; }
     }
 }
