@@ -6,16 +6,16 @@ namespace App.Views {
         private bool IsRatingInRange(Club club) {
             int result;
             // The && chain short-circuits, so the list is indexed and the spinner read only after
-            // the team count exceeds the stored threshold. Every later clause calls ClubLookup
+            // the team count exceeds the stored threshold. Every later clause calls ClubTeamsReader
             // again rather than keeping one result.
-            if (((IndexedCollection<Team>)ClubLookup.Invoke(club)).Count > ResourceBinaryReader.ReadInt32(11048)
-                && (object)ClubLookup.Invoke(club) != null
-                && BaseObjectInequality.AreDifferent(((IndexedCollection<Team>)ClubLookup.Invoke(club))[ResourceBinaryReader.ReadInt32(11052)], StateSlot100.Owner)
-                && InstanceHolder1210.Invoke(((IndexedCollection<Team>)ClubLookup.Invoke(club))[ResourceBinaryReader.ReadInt32(11056)]) >= DualHolder135.Invoke(ClauseApplyCardTwentySix)) {
+            if (((IndexedCollection<Team>)ClubTeamsReader.Invoke(club)).Count > ResourceBinaryReader.ReadInt32(11048)
+                && (object)ClubTeamsReader.Invoke(club) != null
+                && BaseObjectInequality.AreDifferent(((IndexedCollection<Team>)ClubTeamsReader.Invoke(club))[ResourceBinaryReader.ReadInt32(11052)], StateSlot100.Owner)
+                && InstanceHolder1210.Invoke(((IndexedCollection<Team>)ClubTeamsReader.Invoke(club))[ResourceBinaryReader.ReadInt32(11056)]) >= DualHolder135.Invoke(ClauseApplyCardTwentySix)) {
                 // Reached only when the team's value is at or above the lower spinner. The upper
                 // test is then matched against a stored int, so the result depends on that int as
                 // well as on the comparison.
-                bool aboveUpper = InstanceHolder1210.Invoke(((IndexedCollection<Team>)ClubLookup.Invoke(club))[ResourceBinaryReader.ReadInt32(11060)]) > DualHolder135.Invoke(ClauseApplyCardTwentySeven);
+                bool aboveUpper = InstanceHolder1210.Invoke(((IndexedCollection<Team>)ClubTeamsReader.Invoke(club))[ResourceBinaryReader.ReadInt32(11060)]) > DualHolder135.Invoke(ClauseApplyCardTwentySeven);
                 result = (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11064) ? 1 : 0;
             } else {
                 // Any failed clause gives the stored fallback, and a nonzero value reads as true.
@@ -182,7 +182,7 @@ namespace App.Views {
             /// One shared instance is built when the type initializes. The static delegate fields
             /// stay null until assigned.
             /// </summary>
-            public static readonly Handlers Instance = ItemCache.Call();
+            public static readonly Handlers Instance = FilterHandlersFactory.Call();
 
             public Handlers() {
             }

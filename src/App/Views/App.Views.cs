@@ -70,16 +70,16 @@ namespace App.Views
             // result.
             ShowPlayerPosition(EnumPlayerPositions.West, CardHolder.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.WestNorth, SingletonHolder111.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.Center, ExperienceReader.Invoke(positions));
+            ShowPlayerPosition(EnumPlayerPositions.Center, DCPositionReader.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.EastSouth, FranchiseHolder.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.EastNorth, ValueReader.Invoke(positions));
+            ShowPlayerPosition(EnumPlayerPositions.EastNorth, DRPositionReader.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.CenterEast, SharedInstanceHolder007.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.CenterWest, SharedSlot97.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.WestSouth, StateSlot084.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.EastSouthEast, FormReader.Invoke(positions));
+            ShowPlayerPosition(EnumPlayerPositions.EastSouthEast, MCPositionReader.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.EastEast, SingletonHolder0510.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.EastNorthEast, InstanceHolder183.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.Global, FitnessReader.Invoke(positions));
+            ShowPlayerPosition(EnumPlayerPositions.Global, AMPositionReader.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.West4, InstanceHolder1032.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.West3, HolderType022.Invoke(positions));
             ShowPlayerPosition(EnumPlayerPositions.West2, SharedSlot129.Invoke(positions));

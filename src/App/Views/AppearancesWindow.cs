@@ -158,9 +158,9 @@ namespace App.Views
         
         public override void Load(LoadContext ptr)
         {
-            this.club = TextureCache.Invoke(ptr, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this)));
+            this.club = ClubResolver.Invoke(ptr, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this)));
             this.LoadAppearanceTypes();
-            this.clauses = ClauseListFactory.Invoke(this.club);
+            this.clauses = ClubClausesReader.Invoke(this.club);
             try
             {
                 bool hasClauses = this.clauses != null

@@ -123,7 +123,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class ReservoirCache
+    internal sealed class MotivatingReader
     {
         internal static sbyte Invoke(StaffMentalAttributes a0)
         {
@@ -370,7 +370,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class MediaCache
+    internal sealed class AdaptabilityWriter
     {
         internal static void Invoke(MentalAttributes a0, sbyte a1)
         {

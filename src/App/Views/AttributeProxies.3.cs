@@ -586,7 +586,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class ValueReader
+    internal sealed class DRPositionReader
     {
         internal static sbyte Invoke(Positions a0)
         {

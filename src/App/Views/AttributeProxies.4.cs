@@ -162,7 +162,7 @@ namespace App.Views
     }
 
     /// <summary>The number of the contract's bonuses and clauses (BonusClauseFilter).</summary>
-    internal sealed class ContractValueReader
+    internal sealed class BonusAndClauseCountReader
     {
         internal static int Get(Contract a0)
         {

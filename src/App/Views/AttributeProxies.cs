@@ -192,7 +192,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class BinaryCache
+    internal sealed class TemperamentReader
     {
         internal static sbyte Get(PersonalityAttributes a0)
         {
@@ -273,7 +273,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class ExporterCache
+    internal sealed class StaminaReader
     {
         internal static sbyte GetValue(PhysicalAttributes a0)
         {
@@ -357,7 +357,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class DirectoryCache
+    internal sealed class DirectFreeKickReader
     {
         internal static sbyte GetValue(GoalKeeperAttributes a0)
         {
@@ -685,7 +685,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class HubCache
+    internal sealed class MoraleWriter
     {
         internal static void Invoke(Player a0, short a1)
         {

@@ -4,7 +4,7 @@ using System.Windows.Data;
 
 namespace App.Views
 {
-    internal sealed class MenuCache
+    internal sealed class DisplayMemberBindingSetter
     {
         internal static void Invoke(GridViewColumn a0, BindingBase a1)
         {
@@ -12,7 +12,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class PoolCache
+    internal sealed class ItemCollectionIndexer
     {
         internal static object Call(ItemCollection a0, int a1)
         {
@@ -20,7 +20,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class ObserverCache
+    internal sealed class BitArrayLengthReader
     {
         internal static int Call(BitArray a0)
         {

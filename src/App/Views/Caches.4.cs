@@ -4,7 +4,7 @@ using Norvatec.Framework.GameObjects;
 namespace App.Views
 {
     /// <summary>The transfer's type (TransferViewModel.TransferType shows it as text).</summary>
-    internal sealed class ReaderCache
+    internal sealed class TransferTypeReader
     {
         internal static int Invoke(TransferInfo transfer)
         {
@@ -13,7 +13,7 @@ namespace App.Views
     }
 
     /// <summary>The number of players in a list (the shortlist header's count).</summary>
-    internal sealed class SessionScopeCache
+    internal sealed class PlayerCountReader
     {
         internal static int Invoke(List<Player> players)
         {

@@ -72,7 +72,7 @@ private  bool  isContentLoaded  ;
 /// </summary>
 private  Team  team  =  TeamHolder . Team  ; 
  public  ClubPage  (  )  { 
- JumpCache . Initialize  ( this )  ; 
+ ClubPageInitializer . Initialize  ( this )  ; 
  }  
  
  internal  override  int  TrackId  { 
@@ -87,7 +87,7 @@ private  void  UpdateContent  (  )  {
 private  void  LoadTeams  (  )  { 
  // The list is cleared first so that calling this again does not duplicate entries.
  CanvasHolder . Clear  ( SharedInstanceHolder80 . GetItems  ( TeamComboBox )  )  ; 
- ObservableList < Team >  clubTeams  =  ClubLookup . GetTeams  ( club )  ; 
+ ObservableList < Team >  clubTeams  =  ClubTeamsReader . GetTeams  ( club )  ; 
  // The team is refreshed here because the opponent and league buttons read this field.
  team = TeamHolder . Team  ; 
  // When clubTeams is null, a stored flag decides whether the loop runs instead of the count.
@@ -148,7 +148,7 @@ private  void  btnFavorites_Changed  (  object  sender  ,  System . Windows . Ro
  // IsChecked is a bool?, so a null (indeterminate) state counts as unchecked and removes the club.
  // Adding stores the club name as well, while removal needs only the id and the same category
  // string.
- if  ( NullableBoolRef . IsTrue  ( ref  isFavorite )  )  {StaticHolder053 . AddClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  ,ContractSelector . GetName  ( club )  )  ;  }  else  {RankingCache . RemoveClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  )  ;} 
+ if  ( NullableBoolRef . IsTrue  ( ref  isFavorite )  )  {StaticHolder053 . AddClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  ,ContractSelector . GetName  ( club )  )  ;  }  else  {FavoriteRemover . RemoveClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  )  ;} 
  }  
  
  private  void  clkLbl_Opponent_Click  (  object  sender  ,  System . Windows . RoutedEventArgs  e  )  { 

@@ -175,7 +175,7 @@ namespace App.Views {
 
             internal void UpdatePersonalityAttribute08(Norvatec.Framework.GameObjects.Player player) {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = StateSlot029.Get(player);
-                sbyte current = BinaryCache.Get(StateSlot029.Get(player));
+                sbyte current = TemperamentReader.Get(StateSlot029.Get(player));
                 System.Nullable<int> limit = null;
                 NullableIntResetter.ResetNullableInt(ref limit);
                 Holder091.Set(attributes, Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit));

@@ -72,7 +72,7 @@ namespace App.Views {
                 byte current = HolderType083.Invoke(staff);
                 System.Nullable<int> limit = null;
                 NullableIntResetter.ResetNullableInt(ref limit);
-                ScopeCache.Invoke(staff, this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit));
+                TransferValueWriter.Invoke(staff, this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit));
             }
             
             internal void RecordStat02(Norvatec.Framework.GameObjects.Staff staff) {

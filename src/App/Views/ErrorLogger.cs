@@ -32,7 +32,7 @@ namespace App.Views
 
         internal static ErrorInfo Notify(string message) { return Show(message); }
 
-        internal static ErrorInfo GetLogger(string message) { return Show(message); }
+        internal static ErrorInfo AskUser(string message) { return Show(message); }
 
         internal static ErrorInfo Create(string message) { return Show(message); }
 

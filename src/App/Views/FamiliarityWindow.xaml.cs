@@ -55,7 +55,7 @@ namespace App.Views
                 }
                 else
                 {
-                    this._club = TextureCache.FindClub(this._context, clubId);
+                    this._club = ClubResolver.FindClub(this._context, clubId);
                 }
 
                 this.DefineComboItemSource();

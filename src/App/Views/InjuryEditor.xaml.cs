@@ -57,7 +57,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorInfo log = ErrorLogger.GetLogger("Editor Load");
+                ErrorInfo log = ErrorLogger.AskUser("Editor Load");
                 ErrorLogger.Write(ErrorCategories.Error, ex);
                 return "";
             }

@@ -456,7 +456,7 @@ namespace App.Views
             PixelFormat format = bitmap.Format;
             // The buffer holds width × height × bytes per pixel with no row padding. For example,
             // 100 × 120 pixels at 4 bytes each gives 48,000 bytes and a stride of 400.
-            int byteCount = length * PipeState.Invoke(ref format);
+            int byteCount = length * BitsPerPixelReader.Invoke(ref format);
             pixels = new byte[byteCount];
 
             // A failed copy is only logged. The loop then runs over the zero-filled buffer, and
@@ -464,7 +464,7 @@ namespace App.Views
             try
             {
                 format = bitmap.Format;
-                bitmap.CopyPixels(pixels, bitmap.PixelWidth * PipeState.Invoke(ref format), ResourceBinaryReader.ReadInt32(29496));
+                bitmap.CopyPixels(pixels, bitmap.PixelWidth * BitsPerPixelReader.Invoke(ref format), ResourceBinaryReader.ReadInt32(29496));
             }
             catch (Exception ex)
             {
@@ -529,7 +529,7 @@ namespace App.Views
                                                    targetFormat,
                                                    null,
                                                    pixels,
-                                                   width * PipeState.Invoke(ref format));
+                                                   width * BitsPerPixelReader.Invoke(ref format));
 
             imgsource = recolouredBitmap;
             ImageRefresher.Invoke(recolouredBitmap);

@@ -45,7 +45,7 @@ namespace App.Views
     }
 
     /// <summary>The club at an address of the game.</summary>
-    internal sealed class TextureCache
+    internal sealed class ClubResolver
     {
         internal static Club Invoke(LoadContext context, object source) { return context.GetObject<Club>(source); }
 

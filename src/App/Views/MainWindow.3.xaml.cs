@@ -232,13 +232,13 @@ namespace App.Views
                         // this window's SlotHolder66 value, not the nation object itself.
                         Slot03.SetMenuItemTag(this.SecondaryButton, NationLookup.Get(Holder1242.Get(nation), SlotHolder66.Get(this)));
                     }
-                    else if (BaseObjectInequality.AreDifferent(FallbackObjectGetter.Get(staff), StateSlot100.Owner))
+                    else if (BaseObjectInequality.AreDifferent(CurrentTeamReader.Get(staff), StateSlot100.Owner))
                     {
-                        var fallback = FallbackObjectGetter.Get(staff);
+                        var fallback = CurrentTeamReader.Get(staff);
                         SharedHolder130.SetContent(this.SecondaryButton, StaticHolder0802.FormatString(ContractSelector.Get(InstanceHolder1111.Get(fallback)), ResourceStringReader.ReadString(4704), SharedInstanceHolder10.Get(staff)));
                         // As with the nation, the tag is looked up from the fallback object and
                         // this window's SlotHolder66 value rather than being the fallback itself.
-                        Slot03.SetMenuItemTag(this.SecondaryButton, TextureCache.Get(Holder1242.Get(fallback), SlotHolder66.Get(this)));
+                        Slot03.SetMenuItemTag(this.SecondaryButton, ClubResolver.Get(Holder1242.Get(fallback), SlotHolder66.Get(this)));
                     }
                     else
                     {

@@ -102,7 +102,7 @@ namespace App.Views
                     else if (BaseObjectInequality.AreDifferent(ClubHolder.Invoke(gamer), StateSlot100.Owner))
                     {
                         SharedHolder130.SetContent(SecondaryButton, StaticHolder0802.FormatString(ContractSelector.Invoke(InstanceHolder1111.Invoke(ClubHolder.Invoke(gamer))), ResourceStringReader.ReadString(4704), SharedInstanceHolder10.Invoke(gamer)));
-                        Slot03.SetMenuItemTag(SecondaryButton, TextureCache.Resolve(Holder1242.Invoke(ClubHolder.Invoke(gamer)), SlotHolder66.GetContext(this)));
+                        Slot03.SetMenuItemTag(SecondaryButton, ClubResolver.Resolve(Holder1242.Invoke(ClubHolder.Invoke(gamer)), SlotHolder66.GetContext(this)));
                     }
                     else
                     {
@@ -181,7 +181,7 @@ namespace App.Views
 
                 SharedHolder130.SetContent(titleLabel, SingletonHolder852.Invoke(nation));
 
-                Club club = TextureCache.Resolve(((BaseObject)nation).baseObject, SlotHolder66.GetContext(this));
+                Club club = ClubResolver.Resolve(((BaseObject)nation).baseObject, SlotHolder66.GetContext(this));
 
                 BuildContextMenu(nation);
 
@@ -224,7 +224,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorInfo logger = ErrorLogger.GetLogger(ResourceStringReader.ReadString(6004));
+                ErrorInfo logger = ErrorLogger.AskUser(ResourceStringReader.ReadString(6004));
                 Slot77.Invoke(ErrorCategories.General, ex);
             }
         }
@@ -253,9 +253,9 @@ namespace App.Views
         private void FavoriteMenuShowClub(object sender, RoutedEventArgs e)
         {
             LoadContext favoriteAppliedShowInNationalTeam = (LoadContext)Holder1033.GetTag(MenuItemCast.ToMenuItem(StaticHolder0412.Invoke(e)));
-            // Resolved through TextureCache, the same lookup used for clubs elsewhere in this
+            // Resolved through ClubResolver, the same lookup used for clubs elsewhere in this
             // window.
-            ShowStatus(TextureCache.Resolve(favoriteAppliedShowInNationalTeam, SlotHolder66.GetContext(this)), ResourceBinaryReader.ReadInt32(7028) != 0, "");
+            ShowStatus(ClubResolver.Resolve(favoriteAppliedShowInNationalTeam, SlotHolder66.GetContext(this)), ResourceBinaryReader.ReadInt32(7028) != 0, "");
         }
 
         private void MenuPlayerRunCommand(object sender, RoutedEventArgs e)

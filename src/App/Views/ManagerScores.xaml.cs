@@ -131,7 +131,7 @@ namespace App.Views
                 SaveSeason();
                 return ResourceText.Translate(ResourceStringReader.ReadString(112386));
             } catch (Exception ex){
-                ErrorInfo log = ErrorLogger.GetLogger(ResourceStringReader.ReadString(6004));
+                ErrorInfo log = ErrorLogger.AskUser(ResourceStringReader.ReadString(6004));
                 Slot77.Invoke(ErrorCategories.Fatal, ex);
                 return "";
             }

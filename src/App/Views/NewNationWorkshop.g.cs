@@ -33,7 +33,7 @@ namespace App.Views {
             if (NullableBoolRef.IsTrue(ref isChecked))
                 StaticHolder053.AddFavorite(favoritesManager, InstanceHolder0511.GetNationId(CurrentStaff),
                     ResourceStringReader.ReadString(356), PersonNameReader.GetName(CurrentStaff));
-            else RankingCache.RemoveFavorite(favoritesManager, InstanceHolder0511.GetNationId(CurrentStaff), ResourceStringReader.ReadString(356));
+            else FavoriteRemover.RemoveFavorite(favoritesManager, InstanceHolder0511.GetNationId(CurrentStaff), ResourceStringReader.ReadString(356));
         }
     }
 }

@@ -489,7 +489,7 @@ namespace App.Views
 
             internal bool StaffFilterRule36(Staff staff)
             {
-                return Owner.IsWithinRange(ReservoirCache.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange(MotivatingReader.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule37(Staff staff)

@@ -201,7 +201,7 @@ namespace App.Views
                 clubs = clubs.FindAll(club =>
                 {
                     Stadium stadium = game.Stadiums.Find(new StadiumFilter { club = club }.IsStadiumOfClub);
-                    return stadium != null && !IsCapacityOutOfRange(stadium) && IsCrowdAllowed(ClubLookup.Get(club)[ResourceBinaryReader.ReadInt32(47120)], minCapacity, maxCapacity);
+                    return stadium != null && !IsCapacityOutOfRange(stadium) && IsCrowdAllowed(ClubTeamsReader.Get(club)[ResourceBinaryReader.ReadInt32(47120)], minCapacity, maxCapacity);
                 });
             }
             FoundClubs = clubs;

@@ -53,11 +53,11 @@ namespace App.Views
 
 
     private bool IsBelowDefender(Player player)
-      => (FitnessReader.Invoke(InstanceHolder234.Invoke(player)) < Role.AmCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10948);
+      => (AMPositionReader.Invoke(InstanceHolder234.Invoke(player)) < Role.AmCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10948);
 
 
     private bool IsDefender(Player player)
-      => FitnessReader.Invoke(InstanceHolder234.Invoke(player)) == Role.AmCount;
+      => AMPositionReader.Invoke(InstanceHolder234.Invoke(player)) == Role.AmCount;
 
 
     private bool IsBelowMidfielder(Player player)
@@ -77,11 +77,11 @@ namespace App.Views
 
 
     private bool IsBelowStriker(Player player)
-      => (FormReader.Invoke(InstanceHolder234.Invoke(player)) < Role.McCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10960);
+      => (MCPositionReader.Invoke(InstanceHolder234.Invoke(player)) < Role.McCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10960);
 
 
     private bool IsStriker(Player player)
-      => FormReader.Invoke(InstanceHolder234.Invoke(player)) == Role.McCount;
+      => MCPositionReader.Invoke(InstanceHolder234.Invoke(player)) == Role.McCount;
 
 
     private bool IsBelowSweeper(Player player)
@@ -125,11 +125,11 @@ namespace App.Views
 
 
     private bool IsBelowInjured(Player player)
-      => (ExperienceReader.Invoke(InstanceHolder234.Invoke(player)) < Role.DcCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10984);
+      => (DCPositionReader.Invoke(InstanceHolder234.Invoke(player)) < Role.DcCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10984);
 
 
     private bool IsInjured(Player player)
-      => ExperienceReader.Invoke(InstanceHolder234.Invoke(player)) == Role.DcCount;
+      => DCPositionReader.Invoke(InstanceHolder234.Invoke(player)) == Role.DcCount;
 
 
     private bool IsBelowSuspended(Player player)
@@ -141,11 +141,11 @@ namespace App.Views
 
 
     private bool IsBelowLoanee(Player player)
-      => (ValueReader.Invoke(InstanceHolder234.Invoke(player)) < Role.DrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10992);
+      => (DRPositionReader.Invoke(InstanceHolder234.Invoke(player)) < Role.DrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10992);
 
 
     private bool IsLoanee(Player player)
-      => ValueReader.Invoke(InstanceHolder234.Invoke(player)) == Role.DrCount;
+      => DRPositionReader.Invoke(InstanceHolder234.Invoke(player)) == Role.DrCount;
 
 
     private bool IsBelowYouth(Player player)

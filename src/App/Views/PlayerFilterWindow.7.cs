@@ -15,7 +15,7 @@ namespace App.Views
 				// MinCount. Its result must equal a flag read from the resource table. Every other
 				// player gets a second resource-read value rather than false, so that table
 				// decides whether such players are kept.
-				int num = ((HasContractChecker.Get(player) && ContractValueReader.Get(Holder21.Get(player)) >= Holder122.Read(ref this.MinCount)) ? ((((ContractValueReader.Get(Holder21.Get(player)) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47008)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47012));
+				int num = ((HasContractChecker.Get(player) && BonusAndClauseCountReader.Get(Holder21.Get(player)) >= Holder122.Read(ref this.MinCount)) ? ((((BonusAndClauseCountReader.Get(Holder21.Get(player)) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47008)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47012));
 				return num != 0;
 			}
 
@@ -65,7 +65,7 @@ namespace App.Views
 			{
 				// Only players passing HasContractChecker are compared; the rest take a
 				// resource-read value.
-				return (((!HasContractChecker.Get(player)) ? ResourceBinaryReader.ReadInt32(47096) : ((LocaleCache.Get(Holder21.Get(player)) == MapCache.Read(ref this.StatusEntry)) ? 1 : 0)) != 0);
+				return (((!HasContractChecker.Get(player)) ? ResourceBinaryReader.ReadInt32(47096) : ((TeamStatusReader.Get(Holder21.Get(player)) == TeamStatusKeyReader.Read(ref this.StatusEntry)) ? 1 : 0)) != 0);
 			}
 		}
 
@@ -117,10 +117,10 @@ namespace App.Views
 
 			internal bool IsClubNationMatch(Norvatec.Framework.GameObjects.Club club)
 			{
-				// The nation comparison runs only when LimitCache's result differs from
+				// The nation comparison runs only when ClubNationReader's result differs from
 				// StateSlot100.Owner; other clubs take a resource-read value. The nations are
 				// compared by InstanceHolder0511's value, not by reference.
-				return (((!BaseObjectInequality.AreDifferent(LimitCache.Get(club), StateSlot100.Owner)) ? ResourceBinaryReader.ReadInt32(47108) : ((InstanceHolder0511.Get(LimitCache.Get(club)) == InstanceHolder0511.Get(this.nation)) ? 1 : 0)) != 0);
+				return (((!BaseObjectInequality.AreDifferent(ClubNationReader.Get(club), StateSlot100.Owner)) ? ResourceBinaryReader.ReadInt32(47108) : ((InstanceHolder0511.Get(ClubNationReader.Get(club)) == InstanceHolder0511.Get(this.nation)) ? 1 : 0)) != 0);
 			}
 		}
 
@@ -143,7 +143,7 @@ namespace App.Views
 			{
 				// Stadiums are matched by Handle identity against the team at a fixed,
 				// resource-read index in the club's team list.
-				return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject)stadium).Handle, ((Norvatec.Framework.GameObjects.BaseObject)InstanceHolder924.Get(((IndexedCollection<Norvatec.Framework.GameObjects.Team>)ClubLookup.Get(this.club))[ResourceBinaryReader.ReadInt32(47120)])).Handle);
+				return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject)stadium).Handle, ((Norvatec.Framework.GameObjects.BaseObject)InstanceHolder924.Get(((IndexedCollection<Norvatec.Framework.GameObjects.Team>)ClubTeamsReader.Get(this.club))[ResourceBinaryReader.ReadInt32(47120)])).Handle);
 			}
 		}
 

@@ -89,7 +89,7 @@ namespace App.Views {
             internal bool MatchesFilter15(Norvatec.Framework.GameObjects.Staff staff) {
                 // This is the last filter of the StateSlot029 group. A new filter here has to pass
                 // the same MinLevel and MaxLevel to keep the shared range.
-                return this.Owner.IsWithinRange(BinaryCache.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange(TemperamentReader.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
             }
         }
     }

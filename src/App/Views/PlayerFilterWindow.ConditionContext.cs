@@ -68,7 +68,7 @@ namespace App.Views
 
             internal bool MatchesPlayerRule10(Player player)
             {
-                return Owner.IsWithinRange(DirectoryCache.GetValue(GoalKeeperAttributesReader.GetValue(player)), LowerBound, MaxLevel);
+                return Owner.IsWithinRange(DirectFreeKickReader.GetValue(GoalKeeperAttributesReader.GetValue(player)), LowerBound, MaxLevel);
             }
 
             internal bool MatchesPlayerRule11(Player player)
@@ -222,7 +222,7 @@ namespace App.Views
 
             internal bool MatchesPlayerRule40(Player player)
             {
-                return Owner.IsWithinRange(BinaryCache.GetValue(StateSlot029.GetValue(player)), LowerBound, MaxLevel);
+                return Owner.IsWithinRange(TemperamentReader.GetValue(StateSlot029.GetValue(player)), LowerBound, MaxLevel);
             }
 
             internal bool MatchesPlayerRule41(Player player)
@@ -255,7 +255,7 @@ namespace App.Views
 
             internal bool MatchesPlayerRule46(Player player)
             {
-                return Owner.IsWithinRange(ExporterCache.GetValue(SharedSlot99.GetValue(player)), LowerBound, MaxLevel);
+                return Owner.IsWithinRange(StaminaReader.GetValue(SharedSlot99.GetValue(player)), LowerBound, MaxLevel);
             }
 
             internal bool MatchesPlayerRule47(Player player)

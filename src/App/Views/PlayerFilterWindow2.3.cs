@@ -67,14 +67,14 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Same steps as ApplyMentalAttribute1: reads with ReservoirCache and writes with
+            /// Same steps as ApplyMentalAttribute1: reads with MotivatingReader and writes with
             /// MentalResultWriter4.
             /// </summary>
             internal void ApplyMentalAttribute4(Staff staff)
             {
                 StaffMentalAttributes attributes = InstanceHolder116.Invoke(staff);
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = ReservoirCache.Invoke(InstanceHolder116.Invoke(staff));
+                sbyte current = MotivatingReader.Invoke(InstanceHolder116.Invoke(staff));
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
@@ -344,13 +344,13 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs BinaryCache with Holder091.
+            /// Pairs TemperamentReader with Holder091.
             /// </summary>
             internal void ApplyPersonalityAttribute8(Staff staff)
             {
                 PersonalityAttributes attributes = StateSlot029.Invoke(staff);
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = BinaryCache.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = TemperamentReader.Invoke(StateSlot029.Invoke(staff));
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;

@@ -98,7 +98,7 @@ namespace App.Views
 
             internal void SetStaffRole(Staff staff) => HolderType127.Invoke(staff, Holder057.Invoke(staff));
 
-            internal void SetPlayerRole(Player player) => HubCache.Invoke(player, Holder31.Invoke(player));
+            internal void SetPlayerRole(Player player) => MoraleWriter.Invoke(player, Holder31.Invoke(player));
 
             internal bool IsPlayerEligible(Player player) => HasContractChecker.Invoke(player);
         }
@@ -148,7 +148,7 @@ namespace App.Views
             /// </summary>
             internal bool HasNationName(Nation nation) => TextMatcher.Call(SingletonHolder852.Invoke(nation), Text);
 
-            internal void SetTransferValue(Player player) => ScopeCache.Invoke(player, Page.AdvanceValue(HolderType083.Invoke(player), (byte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47172))));
+            internal void SetTransferValue(Player player) => TransferValueWriter.Invoke(player, Page.AdvanceValue(HolderType083.Invoke(player), (byte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47172))));
 
             internal void SetAgeRating(Player player) => TerrainSlot.Invoke(player, Page.AdvanceValue(StaffMoraleSource.Invoke(player), (byte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47176))));
 
@@ -162,7 +162,7 @@ namespace App.Views
 
             internal void SetFormRating(Player player) => InstanceHolder120.Invoke(player, Page.AdvanceValue(InstanceHolder89.Invoke(player), (short)DualHolder135.Invoke(Page.StrengthStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47188))));
 
-            internal void SetMoraleRating(Player player) => HubCache.Invoke(player, Page.AdvanceValue(InstanceHolder342.Invoke(player), (short)DualHolder135.Invoke(Page.MoraleStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47192))));
+            internal void SetMoraleRating(Player player) => MoraleWriter.Invoke(player, Page.AdvanceValue(InstanceHolder342.Invoke(player), (short)DualHolder135.Invoke(Page.MoraleStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47192))));
 
             internal void SetFitness(Player player) => InstanceHolder1173.Invoke(player, Page.AdvanceValue(Holder31.Invoke(player), (short)DualHolder135.Invoke(Page.FitnessStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47196))));
 
@@ -221,7 +221,7 @@ namespace App.Views
 
             internal void CheckClubName(Club club)
             {
-                ReflectionHelpers.IsRegexMatch(SingletonHolder852.Invoke(LimitCache.Invoke(club)), Text);
+                ReflectionHelpers.IsRegexMatch(SingletonHolder852.Invoke(ClubNationReader.Invoke(club)), Text);
             }
         }
 

@@ -166,7 +166,7 @@ namespace App.Views
             {
                 GoalKeeperAttributes attributes = GoalKeeperAttributesReader.Invoke(player);
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = DirectoryCache.Invoke(GoalKeeperAttributesReader.Invoke(player));
+                sbyte current = DirectFreeKickReader.Invoke(GoalKeeperAttributesReader.Invoke(player));
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
@@ -290,9 +290,9 @@ namespace App.Views
                 ItemState adjustment = Adjustment;
                 int? limit = null;
                 NullableIntResetter.ResetNullableInt(ref limit);
-                // MediaCache must write the attribute that StateSlot026 read. A mismatched pair
+                // AdaptabilityWriter must write the attribute that StateSlot026 read. A mismatched pair
                 // would move an adjusted mental value into a different attribute.
-                MediaCache.Invoke(attributes, owner.AdvanceValue(current, rating, adjustment, limit));
+                AdaptabilityWriter.Invoke(attributes, owner.AdvanceValue(current, rating, adjustment, limit));
             }
 
             internal void ApplyMentalAttribute2(Player player)

@@ -285,7 +285,7 @@ namespace App.Views
             parts[ResourceBinaryReader.ReadInt32(36064)] = ResourceStringReader.ReadString(28014);
             // This slot is computed from the current shortlist's players at the moment the
             // callback runs.
-            parts[ResourceBinaryReader.ReadInt32(36068)] = SessionScopeCache.Invoke(SharedInstanceHolder012.Invoke(shortlist));
+            parts[ResourceBinaryReader.ReadInt32(36068)] = PlayerCountReader.Invoke(SharedInstanceHolder012.Invoke(shortlist));
             parts[ResourceBinaryReader.ReadInt32(36072)] = ResourceStringReader.ReadString(4704);
             parts[ResourceBinaryReader.ReadInt32(36076)] = ResourceText.Get(ResourceStringReader.ReadString(127114));
             parts[ResourceBinaryReader.ReadInt32(36080)] = ResourceStringReader.ReadString(16328);

@@ -51,8 +51,8 @@ namespace App.Views {
             // The grid is hidden first and shown again below only when matching players are found.
             // A club with none leaves the view hidden.
             LayoutGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(22804);
-            club = TextureCache.ResolveClub(ptr, InstanceHolder1214.GetDataContext(SingletonHolder028.GetOwner(this)));
-            int clubId = ResolverCache.GetClubId(club);
+            club = ClubResolver.ResolveClub(ptr, InstanceHolder1214.GetDataContext(SingletonHolder028.GetOwner(this)));
+            int clubId = ClubIdReader.GetClubId(club);
             // The club ID is read once, outside the predicate, rather than once for every player
             // tested.
             players = StateSlot094.FindAll(((GameContext2)InstanceHolder1214.GetDataContext(SingletonHolder028.GetOwner(this))).Players, new Predicate<Player>(player => player.IsAtClub(clubId)));

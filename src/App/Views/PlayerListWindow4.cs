@@ -43,47 +43,47 @@ namespace App.Views
             InstanceHolder73.Invoke(InstanceHolder472.Invoke(playerGrid));
             AddStandardColumns();
             System.Windows.Controls.GridViewColumn column =
-              PanelState.Call();
+              GridViewColumnFactory.Call();
             SharedInstanceHolder011.Invoke(column,
                                            ResourceText.Translate(ResourceStringReader.ReadString(116106)));
-            MenuCache.Invoke(column,
+            DisplayMemberBindingSetter.Invoke(column,
                              SingletonHolder432.Call(ResourceStringReader.ReadString(38734)));
             InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
                                      column);
 
             column
               =
-              PanelState.Call();
+              GridViewColumnFactory.Call();
             SharedInstanceHolder011.Invoke(column,
                                            ResourceText.Translate(ResourceStringReader.ReadString(102981)));
-            MenuCache.Invoke(column,
+            DisplayMemberBindingSetter.Invoke(column,
                              SingletonHolder432.Call(ResourceStringReader.ReadString(38761)));
             InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
                                      column);
 
             column
               =
-              PanelState.Call();
+              GridViewColumnFactory.Call();
             SharedInstanceHolder011.Invoke(column,
                                            ResourceText.Translate(ResourceStringReader.ReadString(103060)));
-            MenuCache.Invoke(column,
+            DisplayMemberBindingSetter.Invoke(column,
                              SingletonHolder432.Call(ResourceStringReader.ReadString(31850)));
             InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
                                      column);
 
             column
               =
-              PanelState.Call();
+              GridViewColumnFactory.Call();
             SharedInstanceHolder011.Invoke(column,
                                            ResourceText.Translate(ResourceStringReader.ReadString(116201)));
-            MenuCache.Invoke(column,
+            DisplayMemberBindingSetter.Invoke(column,
                              SingletonHolder432.Call(ResourceStringReader.ReadString(38768)));
             InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
                                      column);
 
             column
               =
-              PanelState.Call();
+              GridViewColumnFactory.Call();
             SharedInstanceHolder011.Invoke(column,
                                            ResourceText.Translate(ResourceStringReader.ReadString(116286)));
 
@@ -91,7 +91,7 @@ namespace App.Views
               SingletonHolder432.Call(ResourceStringReader.ReadString(116377));
             BindingSourceSetter.Invoke(binding,
                                        ResourceStringReader.ReadString(93090));
-            MenuCache.Invoke(column,
+            DisplayMemberBindingSetter.Invoke(column,
                              binding);
             InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
                                      column);
@@ -115,7 +115,7 @@ namespace App.Views
               Holder019.Invoke(((GameContext2)ObjectAccessor.Call(this)).Retirements);
             try
             {
-                while (AverageState.Call(ref retirements))
+                while (RetireEnumeratorMover.Call(ref retirements))
                 {
                     Norvatec.Framework.GameObjects.Retire retire = StaticHolder0492.Call(ref retirements);
                     count = count + ResourceBinaryReader.ReadInt32(32532);

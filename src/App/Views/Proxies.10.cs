@@ -27,7 +27,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class LocaleCache
+    internal sealed class TeamStatusReader
     {
         internal static TeamStatus Get(Contract a0)
         {
@@ -153,7 +153,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class TextCache
+    internal sealed class ReputationReader
     {
         internal static PersonReputation Invoke(Staff a0)
         {
@@ -276,7 +276,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class TimeoutCache
+    internal sealed class GameContextCast
     {
         internal static GameContext Invoke(object a0)
         {

@@ -33,7 +33,7 @@ namespace App.Views
     }
 
     /// <summary>The club's clauses (Club.Clauses, added in Club.4.cs).</summary>
-    internal sealed class ClauseListFactory
+    internal sealed class ClubClausesReader
     {
         internal static List<PlayerClause> Invoke(Club club) { return club.Clauses; }
     }
@@ -120,7 +120,7 @@ namespace App.Views
         internal static Team Invoke(Gamer gamer) { return gamer.CurrentTeam; }
     }
 
-    internal sealed class FallbackObjectGetter
+    internal sealed class CurrentTeamReader
     {
         internal static Team Get(Staff staff) { return staff.CurrentTeam; }
     }

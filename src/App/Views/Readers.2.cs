@@ -117,7 +117,7 @@ namespace App.Views
         internal static int GetValue(BaseObject value) { return value.Id; }
     }
 
-    internal sealed class ClubLookup
+    internal sealed class ClubTeamsReader
     {
         internal static ObservableList<Team> Invoke(AbstractClub club) { return club.Teams; }
 
@@ -208,7 +208,7 @@ namespace App.Views
         internal static List<Retire>.Enumerator Invoke(List<Retire> retirements) { return retirements.GetEnumerator(); }
     }
 
-    internal sealed class AverageState
+    internal sealed class RetireEnumeratorMover
     {
         internal static bool Call(ref List<Retire>.Enumerator enumerator) { return enumerator.MoveNext(); }
     }
@@ -295,7 +295,7 @@ namespace App.Views
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.GK; }
     }
 
-    internal sealed class ExperienceReader
+    internal sealed class DCPositionReader
     {
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.DC; }
     }
@@ -305,12 +305,12 @@ namespace App.Views
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.DL; }
     }
 
-    internal sealed class FormReader
+    internal sealed class MCPositionReader
     {
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.MC; }
     }
 
-    internal sealed class FitnessReader
+    internal sealed class AMPositionReader
     {
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.AM; }
     }

@@ -135,7 +135,7 @@ namespace App.Views
         internal static JobType Apply(ref KeyValuePair<JobType, string> entry) { return entry.Key; }
     }
 
-    internal sealed class MapCache
+    internal sealed class TeamStatusKeyReader
     {
         internal static TeamStatus Read(ref KeyValuePair<TeamStatus, string> entry) { return entry.Key; }
     }
@@ -155,7 +155,7 @@ namespace App.Views
     }
 
     /// <summary>The nation a club belongs to.</summary>
-    internal sealed class LimitCache
+    internal sealed class ClubNationReader
     {
         internal static Nation Get(Club club) { return club.Nation; }
 
@@ -207,7 +207,7 @@ namespace App.Views
         internal static CoachingQualificationsEnum Invoke(Staff staff) { return staff.Qualifications; }
     }
 
-    internal sealed class ResolverCache
+    internal sealed class ClubIdReader
     {
         internal static int GetClubId(AbstractClub club) { return club.Id; }
     }

@@ -3,7 +3,7 @@ using System.Windows.Media;
 
 namespace App.Views
 {
-    internal sealed class PanelState
+    internal sealed class GridViewColumnFactory
     {
         internal static GridViewColumn Call()
         {
@@ -11,7 +11,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class PipeState
+    internal sealed class BitsPerPixelReader
     {
         internal static int Invoke(ref PixelFormat a0)
         {

@@ -40,7 +40,7 @@ namespace App.Views
                         (Assets.SeasonStart);
                     parts[ResourceBinaryReader.ReadInt32(26896)] = ResourceStringReader.ReadString(27798);
                     parts[ResourceBinaryReader.ReadInt32(26900)] = InstanceHolder0511.Invoke
-                        (LimitCache.Invoke(team));
+                        (ClubNationReader.Invoke(team));
                     parts[ResourceBinaryReader.ReadInt32(26904)] = ResourceStringReader.ReadString(27853);
                     BitmapSourceAssigner.Invoke
                         (target, new System.Uri(Holder88.Invoke(parts), (System.UriKind)

@@ -16,7 +16,7 @@ namespace App.Views
         internal TransferRecord(Norvatec.Framework.GameObjects.TransferInfo transferInfo, Norvatec.Framework.GameObjects.TransferDate transferDate)
         {
             SingletonHolder1310.Invoke(this, transferInfo);
-            SerializerState.Invoke(this, transferDate);
+            TransferDateSetter.Invoke(this, transferDate);
         }
         internal Norvatec.Framework.GameObjects.TransferInfo Info
         {

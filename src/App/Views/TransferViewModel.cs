@@ -45,14 +45,14 @@ namespace App.Views
             // SharedInstanceHolder50; keep the rest of the two chains matched.
             Holder16.Invoke(this, HolderType007.Invoke(ContractSelector.Invoke(InstanceHolder1111.Invoke(Holder0522.Invoke(SharedInstanceHolder50.Invoke(transfer))))));
 
-            ListState.Invoke(this, HolderType007.Invoke(ContractSelector.Invoke(InstanceHolder1111.Invoke(InstanceHolder06.Invoke(SharedInstanceHolder50.Invoke(transfer))))));
+            BuyerTeamSetter.Invoke(this, HolderType007.Invoke(ContractSelector.Invoke(InstanceHolder1111.Invoke(InstanceHolder06.Invoke(SharedInstanceHolder50.Invoke(transfer))))));
 
             SharedInstanceHolder59.Invoke(this, FeeSelectorChain.Invoke(WeatherHolder2.Invoke(transfer)));
 
             StateSlot039.Invoke(this, InstanceHolder1184.Invoke(SharedInstanceHolder50.Invoke(transfer)));
 
             // ToString throws NullReferenceException if the inner call returns null.
-            HolderType010.Invoke(this, ReaderCache.Invoke(SharedInstanceHolder50.Invoke(transfer)).ToString());
+            HolderType010.Invoke(this, TransferTypeReader.Invoke(SharedInstanceHolder50.Invoke(transfer)).ToString());
         }
 
         public string DisplayedName

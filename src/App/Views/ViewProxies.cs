@@ -19,7 +19,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class JumpCache
+    internal sealed class ClubPageInitializer
     {
         internal static void Initialize(ClubPage a0)
         {
@@ -35,7 +35,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class SerializerState
+    internal sealed class TransferDateSetter
     {
         internal static void Invoke(TransferRecord a0, TransferDate a1)
         {
@@ -44,7 +44,7 @@ namespace App.Views
     }
 
     // TransferViewModel.BindFields fills the display properties in their declaration order:
-    // DisplayedName (OnyxHolder), SellerTeam, BuyerTeam (ListState), then the fee into Value
+    // DisplayedName (OnyxHolder), SellerTeam, BuyerTeam (BuyerTeamSetter), then the fee into Value
     // (SharedInstanceHolder59).
     internal sealed class OnyxHolder
     {
@@ -54,7 +54,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class ListState
+    internal sealed class BuyerTeamSetter
     {
         internal static void Invoke(TransferViewModel a0, string a1)
         {
@@ -70,7 +70,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class ItemCache
+    internal sealed class FilterHandlersFactory
     {
         internal static PlayerFilterWindow.Handlers Call()
         {

@@ -166,7 +166,7 @@ namespace App.Views {
                 taxRules = TaxRuleSlot.Apply(nation);
                 taxGrid.ItemsSource = TaxRuleSlot.Apply(nation);
             } catch (Exception d) {
-                ErrorInfo errorInfo = ErrorLogger.GetLogger(StateSlot123.Apply(d));
+                ErrorInfo errorInfo = ErrorLogger.AskUser(StateSlot123.Apply(d));
                 Slot77.Apply(ErrorCategories.Error, d);
             }
         }

@@ -154,7 +154,7 @@ namespace App.Views
                         // SlotHolder66 is called and cast to GameContext2 for each count. A
                         // failing cast ends the update in the empty catch.
                         objArray1[ResourceBinaryReader.ReadInt32(5592)] = (object)
-                            SessionScopeCache.Invoke(
+                            PlayerCountReader.Invoke(
                                 ((GameContext2)
                                     SlotHolder66.Call(this))
                                     .Players);
@@ -208,7 +208,7 @@ namespace App.Views
             try
             {
                 // Nothing is refreshed when the status equals the stored value.
-                if ((int) TimeoutCache.Invoke(SingletonHolder05.Invoke(SlotHolder66.Call(this))).Status ==
+                if ((int) GameContextCast.Invoke(SingletonHolder05.Invoke(SlotHolder66.Call(this))).Status ==
                     ResourceBinaryReader.ReadInt32(5620))
                 {
                     return;

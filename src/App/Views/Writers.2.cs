@@ -85,7 +85,7 @@ namespace App.Views
     }
 
     /// <summary>Removes an entry from the favourites.</summary>
-    internal sealed class RankingCache
+    internal sealed class FavoriteRemover
     {
         internal static bool RemoveFavorite(FavoritesManager manager, int id, string type) { return manager.RemoveFavorite(id, type); }
 

@@ -68,7 +68,7 @@ namespace App.Views {
             //  Perform loop
             for (int k = ResourceBinaryReader.ReadInt32(34964); k < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); k += ResourceBinaryReader.ReadInt32(34980)) {
                 //  Pull CheckBox
-                global::System.Windows.Controls.CheckBox r = CheckBoxCast.CastToCheckBox(PoolCache.Call(SharedInstanceHolder80.GetItems(staffListBox), k));
+                global::System.Windows.Controls.CheckBox r = CheckBoxCast.CastToCheckBox(ItemCollectionIndexer.Call(SharedInstanceHolder80.GetItems(staffListBox), k));
                 // Each box carries its own role number, and that number less a fixed offset is its
                 // bit. The order of the boxes in the list therefore does not matter.
                 int t = (int)Holder1033.Call(r);
@@ -90,14 +90,14 @@ namespace App.Views {
             // This only changes the boxes. Nothing reaches the player until Save builds the mask.
             for (int d = ResourceBinaryReader.ReadInt32(34984); d < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); d += ResourceBinaryReader.ReadInt32(34992)) //  Set every CheckBox
                  {
-                InstanceHolder042.Call(CheckBoxCast.CastToCheckBox(PoolCache.Call(SharedInstanceHolder80.GetItems(staffListBox), d)), new bool?(ResourceBinaryReader.ReadInt32(34988) != 0));
+                InstanceHolder042.Call(CheckBoxCast.CastToCheckBox(ItemCollectionIndexer.Call(SharedInstanceHolder80.GetItems(staffListBox), d)), new bool?(ResourceBinaryReader.ReadInt32(34988) != 0));
             }
         }
 
         private void btnClear_Click(object sender, global::System.Windows.RoutedEventArgs e) {
             for (int d = ResourceBinaryReader.ReadInt32(34996); d < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); d += ResourceBinaryReader.ReadInt32(35004)) //  Set every CheckBox
                  {
-                InstanceHolder042.Call(CheckBoxCast.CastToCheckBox(PoolCache.Call(SharedInstanceHolder80.GetItems(staffListBox), d)), new bool?(ResourceBinaryReader.ReadInt32(35000) != 0));
+                InstanceHolder042.Call(CheckBoxCast.CastToCheckBox(ItemCollectionIndexer.Call(SharedInstanceHolder80.GetItems(staffListBox), d)), new bool?(ResourceBinaryReader.ReadInt32(35000) != 0));
             }
         }
 
@@ -125,7 +125,7 @@ namespace App.Views {
             //  Read CheckBoxes
             for (int y = ResourceBinaryReader.ReadInt32(35024); y < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); y += ResourceBinaryReader.ReadInt32(35032)) {
                 //  Pull CheckBox
-                global::System.Windows.Controls.CheckBox @as = CheckBoxCast.CastToCheckBox(PoolCache.Call(SharedInstanceHolder80.GetItems(staffListBox), y));
+                global::System.Windows.Controls.CheckBox @as = CheckBoxCast.CastToCheckBox(ItemCollectionIndexer.Call(SharedInstanceHolder80.GetItems(staffListBox), y));
                 int bo = (int)Holder1033.Call(@as);
                 bool[] bv = d;
                 // The box's number less the offset must fall inside the array, or the assignment
@@ -161,7 +161,7 @@ namespace App.Views {
             // The byte count is the bit count divided by the group size. One more byte is added
             // when the remainder passes the threshold, so a trailing group of bits still has a
             // slot.
-            int d = ObserverCache.Call(value) / ResourceBinaryReader.ReadInt32(35040); if (ObserverCache.Call(value) % ResourceBinaryReader.ReadInt32(35044) > ResourceBinaryReader.ReadInt32(35048)) //  Truncated
+            int d = BitArrayLengthReader.Call(value) / ResourceBinaryReader.ReadInt32(35040); if (BitArrayLengthReader.Call(value) % ResourceBinaryReader.ReadInt32(35044) > ResourceBinaryReader.ReadInt32(35048)) //  Truncated
                 {
                 @as = d;
                 d = @as + ResourceBinaryReader.ReadInt32(35052);
@@ -179,7 +179,7 @@ namespace App.Views {
             int t = ResourceBinaryReader.ReadInt32(35064);
 
             //  Iterator
-            for (int x = ResourceBinaryReader.ReadInt32(35068); x < ObserverCache.Call(value); ) {
+            for (int x = ResourceBinaryReader.ReadInt32(35068); x < BitArrayLengthReader.Call(value); ) {
                 // True
                 if (HolderType077.Call(value, x)) {
                     //  Append to total

@@ -88,9 +88,9 @@ namespace App.Views {
                     BindText(AttributeBox60, StaticHolder0812.Invoke(CurrentStaff), 115528, 37236);
                     BindText(AttributeBox61, StaticHolder0812.Invoke(CurrentStaff), 86810, 37240);
 
-                    BindText(AttributeBox87, TextCache.Invoke(CurrentStaff), 128021, 37244);
-                    BindText(AttributeBox88, TextCache.Invoke(CurrentStaff), 128056, 37248);
-                    BindText(AttributeBox89, TextCache.Invoke(CurrentStaff), 128087, 37252);
+                    BindText(AttributeBox87, ReputationReader.Invoke(CurrentStaff), 128021, 37244);
+                    BindText(AttributeBox88, ReputationReader.Invoke(CurrentStaff), 128056, 37248);
+                    BindText(AttributeBox89, ReputationReader.Invoke(CurrentStaff), 128087, 37252);
                 } else {
                     BindText(AttributeBox29, InstanceHolder904.Invoke(CurrentStaff), 77678, 37256);
                     BindText(AttributeBox30, InstanceHolder904.Invoke(CurrentStaff), 77697, 37260);
