@@ -20,7 +20,7 @@ namespace App.Views {
         }
         
         protected override void OnMouseLeftButtonDown(System.Windows.Input.MouseButtonEventArgs e) {
-            PoseCache.Call(this, e);
+            BaseMouseDownCall.Call(this, e);
             SingletonHolder057.Call(this);
         }
         

@@ -9,7 +9,7 @@ namespace App.Views
     /// base.OnMouseLeftButtonDown(e) of CurrencyEditWindow: the inherited handler called
     /// non-virtually, as a base call does.
     /// </summary>
-    internal sealed class PoseCache
+    internal sealed class BaseMouseDownCall
     {
         private static readonly Action<OverlayWindow, MouseButtonEventArgs> BaseCall = CreateBaseCall();
 
@@ -24,7 +24,7 @@ namespace App.Views
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
                 new Type[] { typeof(MouseButtonEventArgs) }, null);
             DynamicMethod call = new DynamicMethod("OnMouseLeftButtonDown", null,
-                new Type[] { typeof(OverlayWindow), typeof(MouseButtonEventArgs) }, typeof(PoseCache).Module, true);
+                new Type[] { typeof(OverlayWindow), typeof(MouseButtonEventArgs) }, typeof(BaseMouseDownCall).Module, true);
             ILGenerator il = call.GetILGenerator();
             il.Emit(OpCodes.Ldarg_0);
             il.Emit(OpCodes.Ldarg_1);
