@@ -11,14 +11,13 @@ namespace App.Views
         internal static SolidColorBrush Value;
     }
 
-    internal sealed class BudgetCache
+    internal sealed class MouseLeaveBinder
     {
         internal static void Attach(UIElement element, MouseEventHandler handler) { element.MouseLeave += handler; }
 
-        internal static void cefe06c18297b69e4778931c3a18900a9(UIElement element, MouseEventHandler handler) { element.MouseLeave += handler; }
     }
 
-    internal sealed class HistoryCache
+    internal sealed class DispatcherCallbackInvoker
     {
         internal static void Invoke(Dispatcher dispatcher, DispatcherPriority priority, DispatcherOperationCallback callback, object arg) { dispatcher.Invoke(priority, callback, arg); }
     }

@@ -72,7 +72,7 @@ private  bool  isContentLoaded  ;
 /// </summary>
 private  Team  team  =  TeamHolder . Team  ; 
  public  ClubPage  (  )  { 
- JumpCache . Initialize  ( this )  ; 
+ ClubPageInitializer . Initialize  ( this )  ; 
  }  
  
  internal  override  int  TrackId  { 
@@ -87,7 +87,7 @@ private  void  UpdateContent  (  )  {
 private  void  LoadTeams  (  )  { 
  // The list is cleared first so that calling this again does not duplicate entries.
  CanvasHolder . Clear  ( SharedInstanceHolder80 . GetItems  ( TeamComboBox )  )  ; 
- ObservableList < Team >  clubTeams  =  ClubLookup . GetTeams  ( club )  ; 
+ ObservableList < Team >  clubTeams  =  ClubTeamsReader . GetTeams  ( club )  ; 
  // The team is refreshed here because the opponent and league buttons read this field.
  team = TeamHolder . Team  ; 
  // When clubTeams is null, a stored flag decides whether the loop runs instead of the count.
@@ -148,14 +148,14 @@ private  void  btnFavorites_Changed  (  object  sender  ,  System . Windows . Ro
  // IsChecked is a bool?, so a null (indeterminate) state counts as unchecked and removes the club.
  // Adding stores the club name as well, while removal needs only the id and the same category
  // string.
- if  ( NullableBoolRef . IsTrue  ( ref  isFavorite )  )  {StaticHolder053 . AddClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  ,ContractSelector . GetName  ( club )  )  ;  }  else  {RankingCache . RemoveClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  )  ;} 
+ if  ( NullableBoolRef . IsTrue  ( ref  isFavorite )  )  {StaticHolder053 . AddClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  ,ContractSelector . GetName  ( club )  )  ;  }  else  {FavoriteRemover . RemoveClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  )  ;} 
  }  
  
  private  void  clkLbl_Opponent_Click  (  object  sender  ,  System . Windows . RoutedEventArgs  e  )  { 
- // The opponent editor opens only when both the page's team and the opponent match
+ // The opponent editor opens only when both the page's team and the opponent differ from
  // StateSlot100.Owner. In every other case the click does nothing.
- if  ( BaseObjectEquality . AreEqual  ( team  ,  StateSlot100 . Owner )  )  { 
- if  ( BaseObjectEquality . AreEqual  ( InstanceHolder742 . GetOpponent  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
+ if  ( BaseObjectInequality . AreDifferent  ( team  ,  StateSlot100 . Owner )  )  { 
+ if  ( BaseObjectInequality . AreDifferent  ( InstanceHolder742 . GetOpponent  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
  // The competition info is looked up again here rather than reused from the test above.
  SingletonHolder028 . GetWindow  ( this ) . OpenEditor  (InstanceHolder742 . GetOpponent  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,ResourceBinaryReader . ReadInt32  ( 24184 )  !=  0  ,""  )  ; 
  }  
@@ -163,10 +163,10 @@ private  void  btnFavorites_Changed  (  object  sender  ,  System . Windows . Ro
  }  
  
  private  void  clkLbl_League_Click  (  object  sender  ,  System . Windows . RoutedEventArgs  e  )  { 
- // Same rule as the opponent button: the team and the league must both match StateSlot100.Owner,
+ // Same rule as the opponent button: the team and the league must both differ from StateSlot100.Owner,
  // otherwise nothing opens.
- if  ( BaseObjectEquality . AreEqual  ( team  ,  StateSlot100 . Owner )  )  { 
- if  ( BaseObjectEquality . AreEqual  ( Slot46 . GetLeague  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
+ if  ( BaseObjectInequality . AreDifferent  ( team  ,  StateSlot100 . Owner )  )  { 
+ if  ( BaseObjectInequality . AreDifferent  ( Slot46 . GetLeague  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
  SingletonHolder028 . GetWindow  ( this ) . OpenEditor  (Slot46 . GetLeague  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,ResourceBinaryReader . ReadInt32  ( 24188 )  !=  0  ,""  )  ; 
  }  
  }

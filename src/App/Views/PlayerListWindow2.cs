@@ -229,7 +229,7 @@ namespace App.Views
                     int id = InstanceHolder0511.Invoke(person);
                     return IdFormatter.Call(ref id);
                 }));
-                ReflectionHelpers.RunWithLogging(ids);
+                ReflectionHelpers.CopyToClipboard(ids);
             }
         }
 
@@ -261,7 +261,7 @@ namespace App.Views
 
         private void lblText2_Click(object sender, RoutedEventArgs e)
         {
-            KeypadView item = UsedTypeSCast.ToUsedTypeS(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
+            KeypadView item = KeypadViewCast.ToKeypadView(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
             // Raised only when someone subscribes; lblText2 sends primaryKey, lblClub sends
             // secondaryKey.
             if (EventOnItemPressed != null)
@@ -270,7 +270,7 @@ namespace App.Views
 
         private void lblClub_Click(object sender, RoutedEventArgs e)
         {
-            KeypadView item = UsedTypeSCast.ToUsedTypeS(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
+            KeypadView item = KeypadViewCast.ToKeypadView(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
             if (EventOnItemPressed != null)
                 ItemPressedRaiser.Invoke(EventOnItemPressed, new KeyValuePair<LoadContext, char>(PairKeyReader.Call(ref item.secondaryKey), InstanceHolder099.Call(ref item.secondaryKey)));
         }
@@ -285,13 +285,13 @@ namespace App.Views
             parts[ResourceBinaryReader.ReadInt32(36064)] = ResourceStringReader.ReadString(28014);
             // This slot is computed from the current shortlist's players at the moment the
             // callback runs.
-            parts[ResourceBinaryReader.ReadInt32(36068)] = SessionScopeCache.Invoke(SharedInstanceHolder012.Invoke(shortlist));
+            parts[ResourceBinaryReader.ReadInt32(36068)] = PlayerCountReader.Invoke(SharedInstanceHolder012.Invoke(shortlist));
             parts[ResourceBinaryReader.ReadInt32(36072)] = ResourceStringReader.ReadString(4704);
             parts[ResourceBinaryReader.ReadInt32(36076)] = ResourceText.Get(ResourceStringReader.ReadString(127114));
             parts[ResourceBinaryReader.ReadInt32(36080)] = ResourceStringReader.ReadString(16328);
             // The header is built from the slots in index order, so moving a slot changes the
             // text.
-            TunnelCache.Invoke(groupBox, Holder88.Call(parts));
+            HeaderSetter.Invoke(groupBox, Holder88.Call(parts));
             return ObjectHolder01.Value;
         }
 

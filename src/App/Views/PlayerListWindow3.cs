@@ -51,8 +51,8 @@ namespace App.Views {
             // The grid is hidden first and shown again below only when matching players are found.
             // A club with none leaves the view hidden.
             LayoutGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(22804);
-            club = TextureCache.ResolveClub(ptr, InstanceHolder1214.GetDataContext(SingletonHolder028.GetOwner(this)));
-            int clubId = ResolverCache.GetClubId(club);
+            club = ClubResolver.ResolveClub(ptr, InstanceHolder1214.GetDataContext(SingletonHolder028.GetOwner(this)));
+            int clubId = ClubIdReader.GetClubId(club);
             // The club ID is read once, outside the predicate, rather than once for every player
             // tested.
             players = StateSlot094.FindAll(((GameContext2)InstanceHolder1214.GetDataContext(SingletonHolder028.GetOwner(this))).Players, new Predicate<Player>(player => player.IsAtClub(clubId)));
@@ -83,14 +83,14 @@ namespace App.Views {
         private void lblText2_Click(object sender, RoutedEventArgs e) {
             // This relies on the clicked button sitting in a Grid whose parent is the KeypadView.
             // If that nesting changes, this cast no longer reaches the view.
-            KeypadView view = UsedTypeSCast.ToUsedTypeS(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
+            KeypadView view = KeypadViewCast.ToKeypadView(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
             // There may be no subscriber, for example right after ResetPlayers clears the event.
             if ((EventOnItemPressed != null)) 
                 EventOnItemPressed(new KeyValuePair<LoadContext, char>(KeyReader.GetKey(ref view.primaryKey), InstanceHolder099.GetFirstChar(ref view.primaryKey)));
         }
 
         private void lblClub_Click(object sender, RoutedEventArgs e) {
-            KeypadView view = UsedTypeSCast.ToUsedTypeS(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
+            KeypadView view = KeypadViewCast.ToKeypadView(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
             if ((EventOnItemPressed != null)) 
                 EventOnItemPressed(new KeyValuePair<LoadContext, char>(KeyReader.GetKey(ref view.secondaryKey), InstanceHolder099.GetFirstChar(ref view.secondaryKey)));
         }
@@ -117,7 +117,7 @@ namespace App.Views {
                 var optionsAsPerson = people.Cast<Person>();
                 // IDs are joined in selection order, with the separator taken from resources.
                 var personIDValues = string.Join(ResourceStringReader.ReadString(39351), optionsAsPerson.Select(op => op.Id.ToString()));
-                ReflectionHelpers.RunWithLogging(personIDValues);
+                ReflectionHelpers.CopyToClipboard(personIDValues);
             }
         }
         private void SortPlayers(String tag, ListSortDirection sortDirection, Object mcolViews) {

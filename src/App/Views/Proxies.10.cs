@@ -27,7 +27,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class LocaleCache
+    internal sealed class TeamStatusReader
     {
         internal static TeamStatus Get(Contract a0)
         {
@@ -100,9 +100,9 @@ namespace App.Views
     }
 
     /// <summary>The address of the team the player plays for.</summary>
-    internal sealed class PlayerIdAccessor
+    internal sealed class PlayerTeamAddress
     {
-        internal static LoadContext cefe06c18297b69e4778931c3a18900a9(Player a0)
+        internal static LoadContext Invoke(Player a0)
         {
             return a0.TeamPointer;
         }
@@ -153,7 +153,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class TextCache
+    internal sealed class ReputationReader
     {
         internal static PersonReputation Invoke(Staff a0)
         {
@@ -276,7 +276,7 @@ namespace App.Views
         }
     }
 
-    internal sealed class TimeoutCache
+    internal sealed class GameContextCast
     {
         internal static GameContext Invoke(object a0)
         {

@@ -35,7 +35,7 @@ namespace App.Views
     }
 
     /// <summary>Whether a player or a staff member has a contract.</summary>
-    internal sealed class HasPlayersChecker
+    internal sealed class HasContractChecker
     {
         internal static bool Invoke(Player player) { return player.HasContract; }
 
@@ -49,7 +49,6 @@ namespace App.Views
 
         internal static bool Check(Staff staff) { return staff.HasContract; }
 
-        internal static bool cefe06c18297b69e4778931c3a18900a9(Player player) { return player.HasContract; }
     }
 
     /// <summary>Whether the player is out on loan (his loan club then comes before his contract club).</summary>
@@ -118,7 +117,7 @@ namespace App.Views
         internal static int GetValue(BaseObject value) { return value.Id; }
     }
 
-    internal sealed class ClubLookup
+    internal sealed class ClubTeamsReader
     {
         internal static ObservableList<Team> Invoke(AbstractClub club) { return club.Teams; }
 
@@ -209,7 +208,7 @@ namespace App.Views
         internal static List<Retire>.Enumerator Invoke(List<Retire> retirements) { return retirements.GetEnumerator(); }
     }
 
-    internal sealed class AverageState
+    internal sealed class RetireEnumeratorMover
     {
         internal static bool Call(ref List<Retire>.Enumerator enumerator) { return enumerator.MoveNext(); }
     }
@@ -296,7 +295,7 @@ namespace App.Views
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.GK; }
     }
 
-    internal sealed class ExperienceReader
+    internal sealed class DCPositionReader
     {
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.DC; }
     }
@@ -306,12 +305,12 @@ namespace App.Views
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.DL; }
     }
 
-    internal sealed class FormReader
+    internal sealed class MCPositionReader
     {
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.MC; }
     }
 
-    internal sealed class FitnessReader
+    internal sealed class AMPositionReader
     {
         internal static sbyte Invoke(Positions positions) { return (sbyte)positions.AM; }
     }

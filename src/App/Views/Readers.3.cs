@@ -135,21 +135,19 @@ namespace App.Views
         internal static JobType Apply(ref KeyValuePair<JobType, string> entry) { return entry.Key; }
     }
 
-    internal sealed class MapCache
+    internal sealed class TeamStatusKeyReader
     {
         internal static TeamStatus Read(ref KeyValuePair<TeamStatus, string> entry) { return entry.Key; }
     }
 
     /// <summary>A person's shown name (tab headers, labels, favourites).</summary>
-    internal sealed class LeaseCache
+    internal sealed class PersonNameReader
     {
         internal static string Get(Person person) { return person.Name; }
 
         internal static string Invoke(Person person) { return person.Name; }
 
-        internal static string cefe06c18297b69e4778931c3a18900a9(Person person) { return person.Name; }
-
-        internal static string GetStaffId(Person person) { return person.Name; }
+        internal static string GetName(Person person) { return person.Name; }
 
         internal static string GetText(Person person) { return person.Name; }
 
@@ -157,7 +155,7 @@ namespace App.Views
     }
 
     /// <summary>The nation a club belongs to.</summary>
-    internal sealed class LimitCache
+    internal sealed class ClubNationReader
     {
         internal static Nation Get(Club club) { return club.Nation; }
 
@@ -209,7 +207,7 @@ namespace App.Views
         internal static CoachingQualificationsEnum Invoke(Staff staff) { return staff.Qualifications; }
     }
 
-    internal sealed class ResolverCache
+    internal sealed class ClubIdReader
     {
         internal static int GetClubId(AbstractClub club) { return club.Id; }
     }

@@ -371,12 +371,12 @@ namespace App.Views {
 
         internal static void SaveState(int key, object page) { Record(key, page); }
 
-        internal static void AccessDenied(int key, object page) { Record(key, page); }
+        internal static void RecordSave(int key, object page) { Record(key, page); }
 
         #endregion
 
         /// <summary>The name a property path is kept under: the path with its dots replaced by separator.</summary>
-        internal static string c0890f4f96e493e8db77b79f1d414c562(string path, string separator) {
+        internal static string PropertyNameFromPath(string path, string separator) {
             return (path ?? string.Empty).Replace(".", separator);
         }
 

@@ -37,22 +37,22 @@ namespace App.Views
         /// </summary>
         internal void BindFields()
         {
-                OnyxHolder.Invoke(this, LeaseCache.Invoke(player));
+                OnyxHolder.Invoke(this, PersonNameReader.Invoke(player));
 
-            Holder1223.Invoke(this, ((BaseObject)player).c48db5a7083b781b2026a905364de377b);
+            Holder1223.Invoke(this, ((BaseObject)player).ObjectAddress);
 
             // This chain and the next differ only in the step applied right after
             // SharedInstanceHolder50; keep the rest of the two chains matched.
             Holder16.Invoke(this, HolderType007.Invoke(ContractSelector.Invoke(InstanceHolder1111.Invoke(Holder0522.Invoke(SharedInstanceHolder50.Invoke(transfer))))));
 
-            ListState.Invoke(this, HolderType007.Invoke(ContractSelector.Invoke(InstanceHolder1111.Invoke(InstanceHolder06.Invoke(SharedInstanceHolder50.Invoke(transfer))))));
+            BuyerTeamSetter.Invoke(this, HolderType007.Invoke(ContractSelector.Invoke(InstanceHolder1111.Invoke(InstanceHolder06.Invoke(SharedInstanceHolder50.Invoke(transfer))))));
 
             SharedInstanceHolder59.Invoke(this, FeeSelectorChain.Invoke(WeatherHolder2.Invoke(transfer)));
 
             StateSlot039.Invoke(this, InstanceHolder1184.Invoke(SharedInstanceHolder50.Invoke(transfer)));
 
             // ToString throws NullReferenceException if the inner call returns null.
-            HolderType010.Invoke(this, ReaderCache.Invoke(SharedInstanceHolder50.Invoke(transfer)).ToString());
+            HolderType010.Invoke(this, TransferTypeReader.Invoke(SharedInstanceHolder50.Invoke(transfer)).ToString());
         }
 
         public string DisplayedName
