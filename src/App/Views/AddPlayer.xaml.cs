@@ -8,14 +8,14 @@ namespace App.Views {
             // The && chain short-circuits, so the list is indexed and the spinner read only after
             // the team count exceeds the stored threshold. Every later clause calls ClubTeamsReader
             // again rather than keeping one result.
-            if (((IndexedCollection<Team>)ClubTeamsReader.Invoke(club)).Count > ResourceBinaryReader.ReadInt32(11048)
-                && (object)ClubTeamsReader.Invoke(club) != null
-                && BaseObjectInequality.AreDifferent(((IndexedCollection<Team>)ClubTeamsReader.Invoke(club))[ResourceBinaryReader.ReadInt32(11052)], StateSlot100.Owner)
-                && InstanceHolder1210.Invoke(((IndexedCollection<Team>)ClubTeamsReader.Invoke(club))[ResourceBinaryReader.ReadInt32(11056)]) >= DualHolder135.Invoke(ClauseApplyCardTwentySix)) {
+            if (((IndexedCollection<Team>)club.Teams).Count > ResourceBinaryReader.ReadInt32(11048)
+                && (object)club.Teams != null
+                && ((IndexedCollection<Team>)club.Teams)[ResourceBinaryReader.ReadInt32(11052)] != StateSlot100.Owner
+                && ((IndexedCollection<Team>)club.Teams)[ResourceBinaryReader.ReadInt32(11056)].Rating >= ClauseApplyCardTwentySix.Value) {
                 // Reached only when the team's value is at or above the lower spinner. The upper
                 // test is then matched against a stored int, so the result depends on that int as
                 // well as on the comparison.
-                bool aboveUpper = InstanceHolder1210.Invoke(((IndexedCollection<Team>)ClubTeamsReader.Invoke(club))[ResourceBinaryReader.ReadInt32(11060)]) > DualHolder135.Invoke(ClauseApplyCardTwentySeven);
+                bool aboveUpper = ((IndexedCollection<Team>)club.Teams)[ResourceBinaryReader.ReadInt32(11060)].Rating > ClauseApplyCardTwentySeven.Value;
                 result = (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11064) ? 1 : 0;
             } else {
                 // Any failed clause gives the stored fallback, and a nonzero value reads as true.
@@ -28,10 +28,10 @@ namespace App.Views {
             int result;
             // The club's object must differ from the owner, be active and reach the lower spinner before
             // the upper spinner is read.
-            if (BaseObjectInequality.AreDifferent(ClubToObject.Invoke(club), StateSlot100.Owner)
+            if (ClubToObject.Invoke(club) != StateSlot100.Owner
                 && ((BaseObject)ClubToObject.Invoke(club)).IsActive()
-                && ClubRating.Invoke(ClubToObject.Invoke(club)) >= DualHolder135.Invoke(ClauseApplyCardTwentyEight)) {
-                bool aboveUpper = ClubRating.Invoke(ClubToObject.Invoke(club)) > DualHolder135.Invoke(ClauseApplyCardTwentyNine);
+                && ClubRating.Invoke(ClubToObject.Invoke(club)) >= ClauseApplyCardTwentyEight.Value) {
+                bool aboveUpper = ClubRating.Invoke(ClubToObject.Invoke(club)) > ClauseApplyCardTwentyNine.Value;
                 result = (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11072) ? 1 : 0;
             } else {
                 result = ResourceBinaryReader.ReadInt32(11076);
@@ -45,65 +45,65 @@ namespace App.Views {
         /// passes both strict comparisons, so the bounds are inclusive.
         /// </summary>
         private bool IsBelowLowerRatingBound(Club club) {
-            if (FlintHolder.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardThirty))
+            if (club.Reputation < ClauseApplyCardThirty.Value)
                 return ResourceBinaryReader.ReadInt32(11084) != 0;
-            bool aboveUpper = FlintHolder.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardThirtyOne);
+            bool aboveUpper = club.Reputation > ClauseApplyCardThirtyOne.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11080);
         }
 
         private bool IsBelowLowerLevelBound(Club club) {
-            if (TeamLevel.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardThirtyTwo))
+            if (TeamLevel.Invoke(club) < ClauseApplyCardThirtyTwo.Value)
                 return ResourceBinaryReader.ReadInt32(11092) != 0;
-            bool aboveUpper = TeamLevel.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardThirtyThree);
+            bool aboveUpper = TeamLevel.Invoke(club) > ClauseApplyCardThirtyThree.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11088);
         }
 
         private bool IsBelowLowerPointsBound(Club club) {
-            if (StaticHolder122.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardThirty))
+            if (club.Points < ClauseApplyCardThirty.Value)
                 return ResourceBinaryReader.ReadInt32(11100) != 0;
-            bool aboveUpper = StaticHolder122.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardThirtyOne);
+            bool aboveUpper = club.Points > ClauseApplyCardThirtyOne.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11096);
         }
 
         private bool IsBelowLowerWinsBound(Club club) {
-            if (InstanceHolder792.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardThirtySix))
+            if (club.Win < ClauseApplyCardThirtySix.Value)
                 return ResourceBinaryReader.ReadInt32(11108) != 0;
-            bool aboveUpper = InstanceHolder792.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardThirtySeven);
+            bool aboveUpper = club.Win > ClauseApplyCardThirtySeven.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11104);
         }
 
         private bool IsBelowLowerDrawsBound(Club club) {
-            if (StaticHolder122.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardThirtyFour))
+            if (club.Points < ClauseApplyCardThirtyFour.Value)
                 return ResourceBinaryReader.ReadInt32(11116) != 0;
-            bool aboveUpper = StaticHolder122.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardThirtyFive);
+            bool aboveUpper = club.Points > ClauseApplyCardThirtyFive.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11112);
         }
 
         private bool IsBelowLowerLossesBound(Club club) {
-            if (FerryHolder.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardThirtyEight))
+            if (club.Loss < ClauseApplyCardThirtyEight.Value)
                 return ResourceBinaryReader.ReadInt32(11124) != 0;
-            bool aboveUpper = FerryHolder.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardThirtyNine);
+            bool aboveUpper = club.Loss > ClauseApplyCardThirtyNine.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11120);
         }
 
         private bool IsBelowLowerGoalsBound(Club club) {
-            if (WaterSlot.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardFortyOne))
+            if (club.Scored < ClauseApplyCardFortyOne.Value)
                 return ResourceBinaryReader.ReadInt32(11132) != 0;
-            bool aboveUpper = WaterSlot.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardFortyTwo);
+            bool aboveUpper = club.Scored > ClauseApplyCardFortyTwo.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11128);
         }
 
         private bool IsBelowLowerAssistsBound(Club club) {
-            if (TeamGoals.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardFortyThree))
+            if (TeamGoals.Invoke(club) < ClauseApplyCardFortyThree.Value)
                 return ResourceBinaryReader.ReadInt32(11140) != 0;
-            bool aboveUpper = TeamGoals.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardFortyFour);
+            bool aboveUpper = TeamGoals.Invoke(club) > ClauseApplyCardFortyFour.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11136);
         }
 
         private bool IsBelowLowerCapacityBound(Club club) {
-            if (BannerHolder.Invoke(club) < DualHolder135.Invoke(ClauseApplyCardFortyFive))
+            if (club.Capacity < ClauseApplyCardFortyFive.Value)
                 return ResourceBinaryReader.ReadInt32(11148) != 0;
-            bool aboveUpper = BannerHolder.Invoke(club) > DualHolder135.Invoke(ClauseApplyCardFortySix);
+            bool aboveUpper = club.Capacity > ClauseApplyCardFortySix.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11144);
         }
 
@@ -112,12 +112,12 @@ namespace App.Views {
         /// IsCapacityOutOfRange tests both in the same order as the club checks.
         /// </summary>
         private bool IsBelowMinimumCapacity(Stadium stadium) {
-            bool belowLower = StadiumCapacity.Invoke(stadium) < DualHolder135.Invoke(ClauseApplyCardFortySeven);
+            bool belowLower = StadiumCapacity.Invoke(stadium) < ClauseApplyCardFortySeven.Value;
             return (belowLower ? 1 : 0) == ResourceBinaryReader.ReadInt32(11152);
         }
 
         private bool IsAboveMaximumCapacity(Stadium stadium) {
-            bool aboveUpper = StadiumCapacity.Invoke(stadium) > DualHolder135.Invoke(ClauseApplyCardFortyEight);
+            bool aboveUpper = StadiumCapacity.Invoke(stadium) > ClauseApplyCardFortyEight.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11156);
         }
 
@@ -126,9 +126,9 @@ namespace App.Views {
         /// above it.
         /// </summary>
         private bool IsCapacityOutOfRange(Stadium stadium) {
-            if (StadiumCapacity.Invoke(stadium) < DualHolder135.Invoke(ClauseApplyCardFortySeven))
+            if (StadiumCapacity.Invoke(stadium) < ClauseApplyCardFortySeven.Value)
                 return ResourceBinaryReader.ReadInt32(11164) != 0;
-            bool aboveUpper = StadiumCapacity.Invoke(stadium) > DualHolder135.Invoke(ClauseApplyCardFortyEight);
+            bool aboveUpper = StadiumCapacity.Invoke(stadium) > ClauseApplyCardFortyEight.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11160);
         }
 
@@ -137,18 +137,18 @@ namespace App.Views {
         /// selection.
         /// </summary>
         private bool IsNationNotMatching(Club club) {
-            if (!BaseObjectInequality.AreDifferent(ClubToObject.Invoke(club), StateSlot100.Owner))
+            if (!(ClubToObject.Invoke(club) != StateSlot100.Owner))
                 return ResourceBinaryReader.ReadInt32(11168) != 0;
             // The selected value is cast to byte, so only its low 8 bits take part. For example,
             // 258 compares as 2.
-            return InstanceHolder46.Invoke(ClubToObject.Invoke(club)) == (byte)SlotHolder104.Invoke(ClauseApplySelectFive);
+            return (byte)((Club)ClubToObject.Invoke(club)).Nation.Id == (byte)ClauseApplySelectFive.SelectedValue;
         }
 
         /// <summary>
         /// The state argument is unused. The call on this runs before the value is read.
         /// </summary>
         private object ResolveHost(object state) {
-            DefaultHolder02.Call(this);
+            this.HideWindow();
             return ObjectHolder01.Value;
         }
 
@@ -182,27 +182,27 @@ namespace App.Views {
             /// One shared instance is built when the type initializes. The static delegate fields
             /// stay null until assigned.
             /// </summary>
-            public static readonly Handlers Instance = FilterHandlersFactory.Call();
+            public static readonly Handlers Instance = new PlayerFilterWindow.Handlers();
 
             public Handlers() {
             }
 
             internal string GetNationName(Nation nation) {
-                return SingletonHolder852.Invoke(nation);
+                return nation.Name;
             }
 
             internal bool IsAgreementActive(NationAgreement agreement) {
                 // An agreement counts as active only when the looked-up value equals the stored
                 // int exactly.
-                return Holder79.Invoke(StaticHolder1182.Invoke(agreement)) == ResourceBinaryReader.ReadInt32(46808);
+                return agreement.Agreement.Id == ResourceBinaryReader.ReadInt32(46808);
             }
 
             internal bool IsStaffEligible(Staff staff) {
-                return StaffChecks.Invoke(staff);
+                return staff.HasClubJob;
             }
 
             internal bool IsStaffFlagged(Staff staff) {
-                return (HasContractChecker.Invoke(staff) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46812);
+                return (staff.HasContract ? 1 : 0) == ResourceBinaryReader.ReadInt32(46812);
             }
 
             /// <summary>
@@ -211,14 +211,14 @@ namespace App.Views {
             /// </summary>
             internal bool HasBirthdayPassed(Staff staff) {
                 int result;
-                if (HasContractChecker.Invoke(staff)) {
-                    DateTime date = StaticHolder022.Invoke(Holder21.Invoke(staff));
-                    long ticks = SingletonHolder030.Call(ref date);
+                if (staff.HasContract) {
+                    DateTime date = staff.Contract.EndDate;
+                    long ticks = date.Ticks;
                     // date is reused for the current game date once its own ticks are taken, so
                     // these two lines must stay in this order.
                     date = ClockSource.GetCurrent().CurrentDate;
                     // Equal ticks count as not later.
-                    bool later = ticks > SingletonHolder030.Call(ref date);
+                    bool later = ticks > date.Ticks;
                     result = (later ? 1 : 0) == ResourceBinaryReader.ReadInt32(46816) ? 1 : 0;
                 } else {
                     result = ResourceBinaryReader.ReadInt32(46820);
@@ -231,15 +231,15 @@ namespace App.Views {
             /// must exceed the first before it is rebuilt and tested against the second.
             /// </summary>
             internal bool HasAgeBeyondLimit(Staff staff) {
-                if (HasContractChecker.Invoke(staff)) {
-                    DateTime date = StaticHolder022.Invoke(Holder21.Invoke(staff));
-                    TimeSpan span = MedicalHolder.Call(ref date, ClockSource.GetCurrent().CurrentDate);
+                if (staff.HasContract) {
+                    DateTime date = staff.Contract.EndDate;
+                    TimeSpan span = date.Subtract(ClockSource.GetCurrent().CurrentDate);
                     // The span is measured again rather than reused, so the current date is read
                     // twice.
-                    if (SharedHolder27.Call(ref span) > ResourceBinaryReader.ReadInt32(46824)) {
-                        date = StaticHolder022.Invoke(Holder21.Invoke(staff));
-                        span = MedicalHolder.Call(ref date, ClockSource.GetCurrent().CurrentDate);
-                        bool beyond = SharedHolder27.Call(ref span) > ResourceBinaryReader.ReadInt32(46828);
+                    if (span.Days > ResourceBinaryReader.ReadInt32(46824)) {
+                        date = staff.Contract.EndDate;
+                        span = date.Subtract(ClockSource.GetCurrent().CurrentDate);
+                        bool beyond = span.Days > ResourceBinaryReader.ReadInt32(46828);
                         return (beyond ? 1 : 0) == ResourceBinaryReader.ReadInt32(46832);
                     }
                 }

@@ -39,52 +39,52 @@ namespace App.Views
             ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32068), EmailGroup);
             ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(32072), GroupBoxAttributes7);
 
-            if ((SharedSlot25.StringEquals(SharedSlot59.GetText(FirstNameBox), HolderType059.GetName(CurrentStaff), (System.StringComparison)ResourceBinaryReader.ReadInt32(32076)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32080))
-                Holder106.SetFirstName(CurrentStaff, SharedSlot59.GetText(FirstNameBox));
+            if ((string.Equals(FirstNameBox.Text, CurrentStaff.FirstName, (System.StringComparison)ResourceBinaryReader.ReadInt32(32076)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32080))
+                CurrentStaff.FirstName = FirstNameBox.Text;
 
-            if ((SharedSlot25.StringEquals(SharedSlot59.GetText(LastNameBox), HolderType059.GetName(CurrentStaff), (System.StringComparison)ResourceBinaryReader.ReadInt32(32084)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32088))
-                InstanceHolder992.SetLastName(CurrentStaff, SharedSlot59.GetText(LastNameBox));
+            if ((string.Equals(LastNameBox.Text, CurrentStaff.FirstName, (System.StringComparison)ResourceBinaryReader.ReadInt32(32084)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32088))
+                CurrentStaff.LastName = LastNameBox.Text;
 
-            if ((SharedSlot25.StringEquals(SharedSlot59.GetText(CommonNameBox), HolderType059.GetName(CurrentStaff), (System.StringComparison)ResourceBinaryReader.ReadInt32(32092)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32096))
-                InstanceHolder26.SetCommonName(CurrentStaff, SharedSlot59.GetText(CommonNameBox));
+            if ((string.Equals(CommonNameBox.Text, CurrentStaff.FirstName, (System.StringComparison)ResourceBinaryReader.ReadInt32(32092)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(32096))
+                CurrentStaff.CommonName = CommonNameBox.Text;
 
             System.DateTime d;
-            if (DateParser.TryParse(SharedSlot59.GetText(BirthDateBox), DefaultHolder33.GetCulture(ResourceStringReader.ReadString(139)), (System.Globalization.DateTimeStyles)ResourceBinaryReader.ReadInt32(32100), out d))
-                StaticHolder0272.SetDateOfBirth(CurrentStaff, d);
+            if (DateParser.TryParse(BirthDateBox.Text, new System.Globalization.CultureInfo(ResourceStringReader.ReadString(139)), (System.Globalization.DateTimeStyles)ResourceBinaryReader.ReadInt32(32100), out d))
+                CurrentStaff.DateOfBirth = d;
 
-            InstanceHolder1243.SetNation(CurrentStaff, NationCaster.CastToNation((SingletonHolder01.GetSelectedItem(ComboBoxLegend))));
+            CurrentStaff.Nation = (Norvatec.Framework.GameObjects.Nation)ComboBoxLegend.SelectedItem;
 
             return ResourceText.Translate(ResourceStringReader.ReadString(78489));
         }
 
         private void FirstName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            VisibilitySetter.SetVisibility(ButtonPlus1, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32104));
+            ButtonPlus1.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32104);
         }
 
         private void FirstName_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            VisibilitySetter.SetVisibility(ButtonPlus1, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32108));
+            ButtonPlus1.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32108);
         }
 
         private void LastName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            VisibilitySetter.SetVisibility(ButtonMinus1, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32112));
+            ButtonMinus1.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32112);
         }
 
         private void LastName_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            VisibilitySetter.SetVisibility(ButtonMinus1, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32116));
+            ButtonMinus1.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32116);
         }
 
         private void CommonName_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            VisibilitySetter.SetVisibility(ButtonPlus2, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32120));
+            ButtonPlus2.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32120);
         }
 
         private void CommonName_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            VisibilitySetter.SetVisibility(ButtonPlus2, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32124));
+            ButtonPlus2.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32124);
         }
         private void ApplyGroupStates()
         {

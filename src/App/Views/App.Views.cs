@@ -68,21 +68,21 @@ namespace App.Views
             Positions positions = CurrentPositions;
             // Each call writes a different slot, so the order of these calls does not change the
             // result.
-            ShowPlayerPosition(EnumPlayerPositions.West, CardHolder.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.WestNorth, SingletonHolder111.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.Center, DCPositionReader.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.EastSouth, FranchiseHolder.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.EastNorth, DRPositionReader.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.CenterEast, SharedInstanceHolder007.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.CenterWest, SharedSlot97.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.WestSouth, StateSlot084.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.EastSouthEast, MCPositionReader.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.EastEast, SingletonHolder0510.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.EastNorthEast, InstanceHolder183.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.Global, AMPositionReader.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.West4, InstanceHolder1032.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.West3, HolderType022.Invoke(positions));
-            ShowPlayerPosition(EnumPlayerPositions.West2, SharedSlot129.Invoke(positions));
+            ShowPlayerPosition(EnumPlayerPositions.West, (sbyte)positions.GK);
+            ShowPlayerPosition(EnumPlayerPositions.WestNorth, (sbyte)positions.SW);
+            ShowPlayerPosition(EnumPlayerPositions.Center, (sbyte)positions.DC);
+            ShowPlayerPosition(EnumPlayerPositions.EastSouth, (sbyte)positions.DL);
+            ShowPlayerPosition(EnumPlayerPositions.EastNorth, (sbyte)positions.DR);
+            ShowPlayerPosition(EnumPlayerPositions.CenterEast, (sbyte)positions.DM);
+            ShowPlayerPosition(EnumPlayerPositions.CenterWest, (sbyte)positions.WBL);
+            ShowPlayerPosition(EnumPlayerPositions.WestSouth, (sbyte)positions.WBR);
+            ShowPlayerPosition(EnumPlayerPositions.EastSouthEast, (sbyte)positions.MC);
+            ShowPlayerPosition(EnumPlayerPositions.EastEast, (sbyte)positions.ML);
+            ShowPlayerPosition(EnumPlayerPositions.EastNorthEast, (sbyte)positions.MR);
+            ShowPlayerPosition(EnumPlayerPositions.Global, (sbyte)positions.AM);
+            ShowPlayerPosition(EnumPlayerPositions.West4, (sbyte)positions.AML);
+            ShowPlayerPosition(EnumPlayerPositions.West3, (sbyte)positions.AMR);
+            ShowPlayerPosition(EnumPlayerPositions.West2, (sbyte)positions.FC);
         }
         public void SetPositions(Positions pos, Positions active)
         {
@@ -285,8 +285,8 @@ namespace App.Views
             {
                 // Failures are logged and reported but not rethrown, so the slots keep the images
                 // they had before the call.
-                ErrorLogger.Write(StateSlot123.Invoke(ex));
-                Slot77.Invoke(ErrorCategories.Interface, ex);
+                ErrorLogger.Write(ex.Message);
+                ErrorCategories.Interface.Error(ex);
             }
         }
 

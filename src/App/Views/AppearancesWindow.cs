@@ -158,18 +158,18 @@ namespace App.Views
         
         public override void Load(LoadContext ptr)
         {
-            this.club = ClubResolver.Invoke(ptr, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this)));
+            this.club = ptr.GetObject<Norvatec.Framework.GameObjects.Club>(((MainWindow)Window.GetWindow(this)).GameContext);
             this.LoadAppearanceTypes();
-            this.clauses = ClubClausesReader.Invoke(this.club);
+            this.clauses = this.club.Clauses;
             try
             {
                 bool hasClauses = this.clauses != null
-                    ? HolderType030.Invoke(this.clauses) > ResourceBinaryReader.ReadInt32(21836)
+                    ? this.clauses.Count > ResourceBinaryReader.ReadInt32(21836)
                     : ResourceBinaryReader.ReadInt32(21840) != 0;
                 if (hasClauses)
                 {
-                    SingletonHolder882.Invoke(AffiliatedClubsList, this.clauses);
-                    SlotHolder34.Invoke(AffiliatedClubsList, ResourceBinaryReader.ReadInt32(21844));
+                    AffiliatedClubsList.ItemsSource = this.clauses;
+                    AffiliatedClubsList.SelectedIndex = ResourceBinaryReader.ReadInt32(21844);
                 }
             }
             catch (Exception)
@@ -180,22 +180,22 @@ namespace App.Views
         private void LoadAppearanceTypes()
         {
             ItemCollection items = this.AppTypeComboBox.Items;
-            CanvasHolder.Invoke(items);
+            items.Clear();
             items.Add(new KeyValuePair<Norvatec.Framework.GameObjects.AppearenceType, string>((Norvatec.Framework.GameObjects.AppearenceType)ResourceBinaryReader.ReadInt32(21848), ResourceText.Invoke(ResourceStringReader.ReadString(82261))));
             items.Add(new KeyValuePair<Norvatec.Framework.GameObjects.AppearenceType, string>((Norvatec.Framework.GameObjects.AppearenceType)ResourceBinaryReader.ReadInt32(21852), ResourceText.Invoke(ResourceStringReader.ReadString(82443))));
             items.Add(new KeyValuePair<Norvatec.Framework.GameObjects.AppearenceType, string>((Norvatec.Framework.GameObjects.AppearenceType)ResourceBinaryReader.ReadInt32(21856), ResourceText.Invoke(ResourceStringReader.ReadString(82639))));
             items.Add(new KeyValuePair<Norvatec.Framework.GameObjects.AppearenceType, string>((Norvatec.Framework.GameObjects.AppearenceType)ResourceBinaryReader.ReadInt32(21860), ResourceText.Invoke(ResourceStringReader.ReadString(82813))));
             items.Add(new KeyValuePair<Norvatec.Framework.GameObjects.AppearenceType, string>((Norvatec.Framework.GameObjects.AppearenceType)ResourceBinaryReader.ReadInt32(21864), ResourceText.Invoke(ResourceStringReader.ReadString(82991))));
-            Holder0842.Invoke(AppTypeComboBox, ResourceStringReader.ReadString(393));
-            ComboBoxDefaults.Invoke(AppTypeComboBox, ResourceStringReader.ReadString(31614));
+            AppTypeComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            AppTypeComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
         }
         
         private void listAffClubs_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            int selectionMatches = SingletonHolder138.Invoke(AffiliatedClubsList) == ResourceBinaryReader.ReadInt32(21896) ? 1 : 0;
+            int selectionMatches = AffiliatedClubsList.SelectedIndex == ResourceBinaryReader.ReadInt32(21896) ? 1 : 0;
             if (selectionMatches == ResourceBinaryReader.ReadInt32(21900))
             {
-                this.ShowSelection(SingletonHolder138.Invoke(AffiliatedClubsList));
+                this.ShowSelection(AffiliatedClubsList.SelectedIndex);
             }
         }
         

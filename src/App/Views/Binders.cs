@@ -10,7 +10,6 @@ namespace App.Views
 
     internal sealed class DoWorkHandlerBinder
     {
-        internal static void Invoke(BackgroundWorker worker, DoWorkEventHandler handler) { worker.DoWork += handler; }
 
         internal static void Bind(BackgroundWorker worker, DoWorkEventHandler handler) { worker.DoWork += handler; }
     }

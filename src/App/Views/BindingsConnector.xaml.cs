@@ -243,7 +243,7 @@ namespace App.Views {
                 sbyte prid = (sbyte)ResourceBinaryReader.ReadInt32(31356);
                 // The level used for prid depends on whether InstanceHolder912.Invoke on
                 // Assets.SeasonStart equals a resource value.
-                if (InstanceHolder912.Invoke(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(31364))
+                if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(31364))
                 {
                     prid = (sbyte)ResourceBinaryReader.ReadInt32(31368);
                 }
@@ -280,7 +280,7 @@ namespace App.Views {
                 sbyte prid = (sbyte)ResourceBinaryReader.ReadInt32(31404);
                 // prid is chosen by the same comparison on Assets.SeasonStart as in the other
                 // preset, against a separate resource value.
-                if (InstanceHolder912.Invoke(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(31408))
+                if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(31408))
                 {
                     prid = (sbyte)ResourceBinaryReader.ReadInt32(31412);
                 }

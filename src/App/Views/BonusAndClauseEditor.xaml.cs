@@ -20,7 +20,7 @@ namespace App.Views {
 
         public void BindClauseView() {
             this.SetVisibility();
-            this.clauseLabel.Visibility = VisibilityConverter.Convert(true);
+            this.clauseLabel.Visibility = true ? Visibility.Visible : Visibility.Collapsed;
             this.clauseTextBox.DataContext = this.selectedClause;
             Binding binding = new Binding("Value");
             binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;

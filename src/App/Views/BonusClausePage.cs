@@ -14,7 +14,7 @@ namespace App.Views
         /// </summary>
         public override void Load(LoadContext ptr)
         {
-            _selectedPlayerContract = PlayerFactory.Create(ptr, GameContext);
+            _selectedPlayerContract = ptr.GetObject<Player>(GameContext);
             if (_selectedPlayerContract == null)
                 return;
             _cycle = _selectedPlayerContract.Transfer;

@@ -89,8 +89,8 @@ namespace App.Views
             {
                 // Exceptions are logged and reported here rather than rethrown, so a failing click
                 // does not escape the WPF event handler.
-                ErrorLogger.CreateEntry(StateSlot123.Describe(ex));
-                Slot77.Report(ErrorCategories.General, ex);
+                ErrorLogger.CreateEntry(ex.Message);
+                ErrorCategories.General.Error(ex);
             }
                        
         }

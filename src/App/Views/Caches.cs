@@ -17,11 +17,6 @@ namespace App.Views
 
     }
 
-    internal sealed class DispatcherCallbackInvoker
-    {
-        internal static void Invoke(Dispatcher dispatcher, DispatcherPriority priority, DispatcherOperationCallback callback, object arg) { dispatcher.Invoke(priority, callback, arg); }
-    }
-
     internal sealed class ImageCache
     {
         internal static BitmapImage Thumbnail;

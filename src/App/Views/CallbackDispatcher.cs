@@ -23,17 +23,17 @@ namespace App.Views
 				MessageDialog d = new MessageDialog();
 				// An empty name is replaced by a resource string, so Query(target), which passes
 				// string.Empty, still gets a caption here.
-				ScheduleHolder.Invoke(d, (!StringCheck.IsEmpty(this.Name)) ? this.Name : ResourceStringReader.ReadString(150052));
-				YieldSlot.Invoke(d, this.Target);
-				UnityHolder.Invoke(d, this.Tag);
-				FlagSlot.Invoke(d, (StringCheck.IsEmpty(this.Tag) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47588));
+				d.SetTitle = (!string.IsNullOrEmpty(this.Name)) ? this.Name : ResourceStringReader.ReadString(150052);
+				d.SetText = this.Target;
+				d.SetBoolText = this.Tag;
+				d.EnableCheckBox = (string.IsNullOrEmpty(this.Tag) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47588);
 				this.Owner.ConfigureButtons(d, this.Mode, this.Filter, this.Sort);
 				ErrorInfo result = this.Result;
-				bool? dialogResult = SingletonHolder1042.Invoke(d);
+				bool? dialogResult = d.ShowDialog();
 				// Result was read into a local before the dialog was shown; the dialog's outcome
 				// is written into that same object.
-				SingletonHolder017.Invoke(result, NullableBoolRef.Get(ref dialogResult));
-				InstanceHolder08.Invoke(this.Result, InstanceHolder452.Invoke(d));
+				result.Accept = dialogResult.GetValueOrDefault();
+				this.Result.DoNotAskAgain = d.DontShow;
 				return ObjectHolder01.Value;
 			}
 		}
@@ -53,7 +53,7 @@ namespace App.Views
 			d.Result = new ErrorInfo();
 			// Result is created here and filled only inside OnDispatched. The caller gets the same
 			// instance back, so it holds the user's choice only once the callback has run.
-			DispatcherCallbackInvoker.Invoke(SharedHolder101.Invoke(TokenHolder.Get()), (DispatcherPriority)ResourceBinaryReader.ReadInt32(45692), new DispatcherOperationCallback(d.OnDispatched), ObjectHolder01.Value);
+			System.Windows.Application.Current.Dispatcher.Invoke((DispatcherPriority)ResourceBinaryReader.ReadInt32(45692), new DispatcherOperationCallback(d.OnDispatched), ObjectHolder01.Value);
 			return d.Result;
 		}
 		public ErrorInfo Execute(string name, string target, string tag = null)
@@ -72,7 +72,7 @@ namespace App.Views
 		{
 			// The key is wrapped in a format string for the lookup, and the raw key is also passed
 			// to Translate.
-			return ResourceText.Translate(StaticHolder0802.FormatString(ResourceStringReader.ReadString(148918), key, ResourceStringReader.ReadString(9480)), key);
+			return ResourceText.Translate(string.Concat(ResourceStringReader.ReadString(148918), key, ResourceStringReader.ReadString(9480)), key);
 		}
 		private string GetOkText()
 		{
@@ -96,32 +96,32 @@ namespace App.Views
 			switch (mode)
 			{
 			case RequestKind.Ok:
-				SharedSlot57.Invoke(dialog, this.GetOkText());
-				Holder69.Invoke(dialog, ResourceBinaryReader.ReadInt32(45704) != 0);
+				dialog.SetOKButtonText = this.GetOkText();
+				dialog.EnableCancelButton = ResourceBinaryReader.ReadInt32(45704) != 0;
 				break;
 			case RequestKind.OkCancel:
-				SharedSlot57.Invoke(dialog, this.GetOkText());
-				Slot05.Invoke(dialog, this.GetCancelText());
+				dialog.SetOKButtonText = this.GetOkText();
+				dialog.SetCancelButtonText = this.GetCancelText();
 				break;
 			case RequestKind.Yes:
-				SharedSlot57.Invoke(dialog, this.GetYesText());
-				Holder69.Invoke(dialog, ResourceBinaryReader.ReadInt32(45708) != 0);
+				dialog.SetOKButtonText = this.GetYesText();
+				dialog.EnableCancelButton = ResourceBinaryReader.ReadInt32(45708) != 0;
 				break;
 			case RequestKind.YesNo:
-				SharedSlot57.Invoke(dialog, this.GetYesText());
-				Slot05.Invoke(dialog, this.GetNoText());
+				dialog.SetOKButtonText = this.GetYesText();
+				dialog.SetCancelButtonText = this.GetNoText();
 				break;
 			}
 			// This runs after the switch so that a non-empty filter replaces the default
 			// first-button caption. A non-empty sort also sets the second caption, even in Ok or
 			// Yes mode.
-			if ((StringCheck.IsEmpty(filter) ? 1 : 0) == ResourceBinaryReader.ReadInt32(45712))
+			if ((string.IsNullOrEmpty(filter) ? 1 : 0) == ResourceBinaryReader.ReadInt32(45712))
 			{
-				SharedSlot57.Invoke(dialog, this.LocalizeButton(filter));
+				dialog.SetOKButtonText = this.LocalizeButton(filter);
 			}
-			if ((StringCheck.IsEmpty(sort) ? 1 : 0) == ResourceBinaryReader.ReadInt32(45716))
+			if ((string.IsNullOrEmpty(sort) ? 1 : 0) == ResourceBinaryReader.ReadInt32(45716))
 			{
-				Slot05.Invoke(dialog, this.LocalizeButton(sort));
+				dialog.SetCancelButtonText = this.LocalizeButton(sort);
 			}
 		}
 	}

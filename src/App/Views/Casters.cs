@@ -3,10 +3,6 @@ using System.Windows.Controls;
 
 namespace App.Views
 {
-    internal sealed class BoolArrayCaster
-    {
-        internal static int GetLength(bool[] array) { return array.Length; }
-    }
 
     internal sealed class ButtonCaster
     {
@@ -16,10 +12,5 @@ namespace App.Views
     internal sealed class ComboBoxCaster
     {
         internal static ComboBox CastToComboBox(object value) { return (ComboBox)value; }
-    }
-
-    internal sealed class DependencyObjectCaster
-    {
-        internal static DependencyObject CastToDependencyObject(object value) { return (DependencyObject)value; }
     }
 }

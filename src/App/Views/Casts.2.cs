@@ -5,29 +5,10 @@ using System.Windows.Controls.Primitives;
 
 namespace App.Views
 {
-    internal sealed class SliderCasts
-    {
-        internal static Slider AsSlider(object value) { return value as Slider; }
-    }
 
     internal sealed class StackPanelCast
     {
         internal static StackPanel CastToStackPanel(object value) { return (StackPanel)value; }
-    }
-
-    internal sealed class StringArrayCaster
-    {
-        internal static int GetLength(Array array) { return array.Length; }
-    }
-
-    internal sealed class StringCast
-    {
-        internal static string TryCastToString(object value) { return value as string; }
-    }
-
-    internal sealed class StyleCast
-    {
-        internal static Style CastToStyle(object value) { return (Style)value; }
     }
 
     internal sealed class TabControlExplicitCast

@@ -17,12 +17,4 @@ namespace App.Views
             return (ListBox)a0;
         }
     }
-
-    internal sealed class MenuItemCast
-    {
-        internal static MenuItem ToMenuItem(object a0)
-        {
-            return (MenuItem)a0;
-        }
-    }
 }

@@ -14,29 +14,9 @@ namespace App.Views
         internal static Grid AsGrid(object value) { return value as Grid; }
     }
 
-    internal sealed class CastToSolidColorBrush
-    {
-        internal static SolidColorBrush AsSolidColorBrush(object value) { return value as SolidColorBrush; }
-    }
-
-    internal sealed class CastToString
-    {
-        internal static string AsString(object value) { return value as string; }
-    }
-
     internal sealed class CheckBoxCast
     {
         internal static CheckBox CastToCheckBox(object value) { return (CheckBox)value; }
-    }
-
-    internal sealed class ConvertibleCast
-    {
-        internal static IConvertible CastToIConvertible(object value) { return (IConvertible)value; }
-    }
-
-    internal sealed class DisposableTryCasts
-    {
-        internal static IDisposable TryAsDisposable(object value) { return value as IDisposable; }
     }
 
     internal sealed class GridViewCast

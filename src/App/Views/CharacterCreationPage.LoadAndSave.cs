@@ -19,8 +19,8 @@ namespace App.Views
         {
             try
             {
-                GameContext game = InstanceHolder1214.Call(SingletonHolder028.Invoke(this));
-                CurrentPlayer = PlayerFactory.Create(record, game);
+                GameContext game = ((MainWindow)Window.GetWindow(this)).GameContext;
+                CurrentPlayer = record.GetObject<Player>(game);
                 if (CurrentPlayer == null)
                     return;
                 LoadHairStyles();
@@ -33,7 +33,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(StateSlot123.GetMessage(ex));
+                ErrorLogger.Log(ex.Message);
             }
         }
 

@@ -15,20 +15,20 @@ namespace App.Views
         /// </summary>
         private void HighlightAttributes(object sender, RoutedEventArgs e)
         {
-            BayHolder.Invoke(this, sender, e);
+            this.UnhighlightAttributes(sender, e);
 
             // Color borders based on role duties.
-            selectedRoleItem = RoleAssignmentCast.CastToRoleAssignment(Holder1033.Invoke(MenuItemCast.ToMenuItem(StaticHolder0412.Invoke(e))));
-            var roleDuties = Holder59.Invoke(selectedRoleItem);
+            selectedRoleItem = (RoleAssignment)((MenuItem)e.Source).Tag;
+            var roleDuties = selectedRoleItem.Attributes;
             foreach (var r in roleDuties)
             {
                 // A new filter for each duty, so no Owner or Index carries over from the previous
                 // duty.
                 var filter = new BorderMatchFilter();
-                filter.Owner = FindModelElementGivenRoleKey(this, Holder030.Invoke(r));
+                filter.Owner = FindModelElementGivenRoleKey(this, r.Name);
                 // A duty with no element, no tile set or no matching tile is skipped.
                 if (filter.Owner == null) continue;
-                var borders = FindBordersContainingRole(Slot51.Invoke(filter.Owner));
+                var borders = FindBordersContainingRole(filter.Owner.Parent);
                 if (borders == null) continue;
 
                 filter.Index = IndexHolder.Invoke(filter.Owner);
@@ -37,7 +37,7 @@ namespace App.Views
                     FirstOrDefault(filter.MatchesBorder);
                 if (border == null) continue;
 
-                if (StaticHolder0792.Invoke(r))
+                if (r.IsKey)
                 {
                     border.Background = RoleDutyKeyBackgroundColor;
                     border.BorderBrush = RoleDutyKeyBorderColor;

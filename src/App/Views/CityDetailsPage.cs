@@ -43,12 +43,12 @@ namespace App.Views {
         
         private bool isContentLoaded;
         
-        private LoadContext secondaryContext = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(27812));
+        private LoadContext secondaryContext = (LoadContext)ResourceBinaryReader.ReadInt32(27812);
         
-        private LoadContext primaryContext = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(27816));
+        private LoadContext primaryContext = (LoadContext)ResourceBinaryReader.ReadInt32(27816);
         
         public CityDetailsPage() {
-            InstanceHolder1322.Invoke(this);
+            this.InitializeComponent();
         }
 
         internal override int TrackId {
@@ -59,63 +59,63 @@ namespace App.Views {
         
         public override void Load(LoadContext ptr) {
             this.FillComboBoxes();
-            this.city = StateSlot032.Invoke(ptr, InstanceHolder1214.Call(SingletonHolder028.Invoke(this)));
+            this.city = ptr.GetObject<Norvatec.Framework.GameObjects.City>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
             try {
-                this.primaryContext = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(27688));
-                this.secondaryContext = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(27692));
-                StaticHolder072.Call(this.languageTextBox, SingletonHolder922.Invoke((object)InstanceHolder0511.Call(this.city)));
-                SharedHolder130.SetContent(this.localRegionLinkButton, InstanceHolder95.Call(LocalRegionAccessor.Call(this.city)));
-                SharedHolder130.SetContent(this.weatherLinkButton, StateSlot057.Call(WeatherAccessor.Call(this.city)));
-                Slot03.SetMenuItemTag(this.weatherLinkButton, WeatherAccessor.Call(this.city));
-                Slot03.SetMenuItemTag(this.localRegionLinkButton, LocalRegionAccessor.Call(this.city));
-                StaticHolder0082.Call(this.nameTextBox, this.city);
+                this.primaryContext = (LoadContext)ResourceBinaryReader.ReadInt32(27688);
+                this.secondaryContext = (LoadContext)ResourceBinaryReader.ReadInt32(27692);
+                this.languageTextBox.Text = ((object)this.city.Id).ToString();
+                this.localRegionLinkButton.Content = this.city.LocalRegion.Name;
+                this.weatherLinkButton.Content = this.city.Weather.Name;
+                this.weatherLinkButton.Tag = this.city.Weather;
+                this.localRegionLinkButton.Tag = this.city.LocalRegion;
+                this.nameTextBox.DataContext = this.city;
                 System.Windows.Controls.TextBox textboxInstance = this.nameTextBox;
                 System.Windows.DependencyProperty dependencyProperty = System.Windows.Controls.TextBox.TextProperty;
-                System.Windows.Data.Binding binding = SingletonHolder432.Invoke(ResourceStringReader.ReadString(101717));
-                SlotHolder16.Call(binding, (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27696));
-                System.Windows.Data.BindingExpressionBase bindingExpression = SharedInstanceHolder17.Call(textboxInstance, dependencyProperty, binding);
-                StaticHolder0082.Call(this.notesTextBox, this.city);
+                System.Windows.Data.Binding binding = new System.Windows.Data.Binding(ResourceStringReader.ReadString(101717));
+                binding.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27696);
+                System.Windows.Data.BindingExpressionBase bindingExpression = textboxInstance.SetBinding(dependencyProperty, binding);
+                this.notesTextBox.DataContext = this.city;
                 System.Windows.Controls.TextBox textboxInstance1 = this.notesTextBox;
                 System.Windows.DependencyProperty dependencyProperty1 = System.Windows.Controls.TextBox.TextProperty;
-                System.Windows.Data.Binding binding1 = SingletonHolder432.Invoke(ResourceStringReader.ReadString(101734));
-                SlotHolder16.Call(binding1, (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27700));
-                System.Windows.Data.BindingExpressionBase bindingExpression1 = SharedInstanceHolder17.Call(textboxInstance1, dependencyProperty1, binding1);
-                StaticHolder0082.Call(this.areaTextBox, this.city);
+                System.Windows.Data.Binding binding1 = new System.Windows.Data.Binding(ResourceStringReader.ReadString(101734));
+                binding1.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27700);
+                System.Windows.Data.BindingExpressionBase bindingExpression1 = textboxInstance1.SetBinding(dependencyProperty1, binding1);
+                this.areaTextBox.DataContext = this.city;
                 System.Windows.Controls.TextBox textboxInstance2 = this.areaTextBox;
                 System.Windows.DependencyProperty dependencyProperty2 = System.Windows.Controls.TextBox.TextProperty;
-                System.Windows.Data.Binding binding2 = SingletonHolder432.Invoke(ResourceStringReader.ReadString(101753));
-                SlotHolder16.Call(binding2, (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27704));
-                System.Windows.Data.BindingExpressionBase bindingExpression2 = SharedInstanceHolder17.Call(textboxInstance2, dependencyProperty2, binding2);
-                StaticHolder0082.Call(this.populationTextBox, this.city);
+                System.Windows.Data.Binding binding2 = new System.Windows.Data.Binding(ResourceStringReader.ReadString(101753));
+                binding2.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27704);
+                System.Windows.Data.BindingExpressionBase bindingExpression2 = textboxInstance2.SetBinding(dependencyProperty2, binding2);
+                this.populationTextBox.DataContext = this.city;
                 System.Windows.Controls.TextBox textboxInstance3 = this.populationTextBox;
                 System.Windows.DependencyProperty dependencyProperty3 = System.Windows.Controls.TextBox.TextProperty;
-                System.Windows.Data.Binding binding3 = SingletonHolder432.Invoke(ResourceStringReader.ReadString(101770));
-                SlotHolder16.Call(binding3, (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27708));
-                System.Windows.Data.BindingExpressionBase bindingExpression3 = SharedInstanceHolder17.Call(textboxInstance3, dependencyProperty3, binding3);
-                SlotHolder34.Call(this.regionComboBox, SageHolder.Call(this.city));
-                ComboTextSetter.Call(this.nationComboBox, (object)InstanceHolder0511.Call(StaticHolder0322.Call(this.city)));
+                System.Windows.Data.Binding binding3 = new System.Windows.Data.Binding(ResourceStringReader.ReadString(101770));
+                binding3.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27708);
+                System.Windows.Data.BindingExpressionBase bindingExpression3 = textboxInstance3.SetBinding(dependencyProperty3, binding3);
+                this.regionComboBox.SelectedIndex = this.city.RegionNumber;
+                this.nationComboBox.SelectedValue = (object)this.city.Nation.Id;
             }
             catch (System.Exception) {
             }
         }
         
         public override string Save() {
-            if (BaseObjectInequality.AreDifferent(this.city, StateSlot100.Owner)) {
+            if (this.city != StateSlot100.Owner) {
                 ReflectionHelpers.Record(ResourceBinaryReader.ReadInt32(27712), this);
-                NationAssigner.Call(this.city, NationCaster.CastToNation(SingletonHolder01.Call(this.nationComboBox)));
-                if ((SingletonHolder138.Call(this.regionComboBox) < ResourceBinaryReader.ReadInt32(27716) ? 1 : 0) == ResourceBinaryReader.ReadInt32(27720)) InstanceHolder101.Call(this.city, (sbyte)SingletonHolder138.Call(this.regionComboBox));
-                if (ElementEquality.IsSameElement(this.secondaryContext, ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(27724)))) StaticHolder039.Call(this.city, DefaultHolder120.Invoke(this.secondaryContext, InstanceHolder1214.Call(SingletonHolder028.Invoke(this))));
-                if (ElementEquality.IsSameElement(this.primaryContext, ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(27728)))) SharedInstanceHolder127.Call(this.city, StateSlot075.Invoke(this.primaryContext, InstanceHolder1214.Call(SingletonHolder028.Invoke(this))));
+                this.city.Nation = (Norvatec.Framework.GameObjects.Nation)this.nationComboBox.SelectedItem;
+                if ((this.regionComboBox.SelectedIndex < ResourceBinaryReader.ReadInt32(27716) ? 1 : 0) == ResourceBinaryReader.ReadInt32(27720)) this.city.RegionNumber = (sbyte)this.regionComboBox.SelectedIndex;
+                if (!this.secondaryContext.Equals((LoadContext)ResourceBinaryReader.ReadInt32(27724))) this.city.LocalRegion = this.secondaryContext.GetObject<Norvatec.Framework.GameObjects.LocalRegion>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
+                if (!this.primaryContext.Equals((LoadContext)ResourceBinaryReader.ReadInt32(27728))) this.city.Weather = this.primaryContext.GetObject<Norvatec.Framework.GameObjects.Weather>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
             }
             return ResourceText.Translate(ResourceStringReader.ReadString(101789));
         }
         
         private void FillComboBoxes() {
-            SingletonHolder882.Call(this.nationComboBox, SequenceHolder.Sequence);
-            CanvasHolder.Call(SharedInstanceHolder80.GetItems(this.nationComboBox));
+            this.nationComboBox.ItemsSource = SequenceHolder.Sequence;
+            this.nationComboBox.Items.Clear();
             System.Windows.Controls.ComboBox nationBox = this.nationComboBox;
 
-            System.Collections.Generic.List<Norvatec.Framework.GameObjects.Nation> nations = ((GameContext2)ObjectAccessor.Invoke(this)).Nations;
+            System.Collections.Generic.List<Norvatec.Framework.GameObjects.Nation> nations = ((GameContext2)System.Windows.Window.GetWindow(this).DataContext).Nations;
             System.Func<Norvatec.Framework.GameObjects.Nation, string> nameSelector = NationSortKeys.nationNameSelector;
             if (nameSelector == null) {
                 nameSelector = new System.Func<Norvatec.Framework.GameObjects.Nation, string>(NationSortKeys.Instance.GetNationName);
@@ -123,12 +123,12 @@ namespace App.Views {
             }
             System.Collections.Generic.IEnumerable<Norvatec.Framework.GameObjects.Nation> sortedNations = System.Linq.Enumerable.OrderBy<Norvatec.Framework.GameObjects.Nation, string>(nations, nameSelector);
 
-            SingletonHolder882.Call(nationBox, System.Linq.Enumerable.ToList<Norvatec.Framework.GameObjects.Nation>(sortedNations));
-            Holder0842.Call(this.nationComboBox, ResourceStringReader.ReadString(54333));
-            ComboBoxDefaults.Call(this.nationComboBox, ResourceStringReader.ReadString(43441));
-            CanvasHolder.Call(SharedInstanceHolder80.GetItems(this.regionComboBox));
+            nationBox.ItemsSource = System.Linq.Enumerable.ToList<Norvatec.Framework.GameObjects.Nation>(sortedNations);
+            this.nationComboBox.DisplayMemberPath = ResourceStringReader.ReadString(54333);
+            this.nationComboBox.SelectedValuePath = ResourceStringReader.ReadString(43441);
+            this.regionComboBox.Items.Clear();
             for (int regionNumber = ResourceBinaryReader.ReadInt32(27732); (regionNumber > ResourceBinaryReader.ReadInt32(27740) ? 1 : 0) == ResourceBinaryReader.ReadInt32(27744); regionNumber = regionNumber + ResourceBinaryReader.ReadInt32(27736)) {
-                int index = SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(this.regionComboBox), ResourceText.Translate(InstanceHolder322.Invoke(ResourceStringReader.ReadString(101880), (object)regionNumber, ResourceStringReader.ReadString(9480))));
+                int index = this.regionComboBox.Items.Add(ResourceText.Translate(string.Concat(ResourceStringReader.ReadString(101880), (object)regionNumber, ResourceStringReader.ReadString(9480))));
             }
 
         }
@@ -229,12 +229,12 @@ namespace App.Views {
             
             public static System.Func<Norvatec.Framework.GameObjects.Nation, string> nationNameSelector;
             
-            public static readonly CityDetailsPage.NationSortKeys Instance = Holder1053.Invoke();
+            public static readonly CityDetailsPage.NationSortKeys Instance = new CityDetailsPage.NationSortKeys();
             
             public NationSortKeys() {
             }
             
-            internal string GetNationName(Norvatec.Framework.GameObjects.Nation nation) => SingletonHolder852.Call(nation);
+            internal string GetNationName(Norvatec.Framework.GameObjects.Nation nation) => nation.Name;
         }
     }
 }

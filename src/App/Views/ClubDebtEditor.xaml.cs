@@ -48,7 +48,7 @@ namespace App.Views
 
                     LoanSourceComboBox.SelectedValue = TargetDebt.BorrowedFrom;
 
-                    LoanSourceLabel.Visibility = VisibilityConverter.Convert(ResourceBinaryReader.ReadInt32(16452) != 0);
+                    LoanSourceLabel.Visibility = ResourceBinaryReader.ReadInt32(16452) != 0 ? Visibility.Visible : Visibility.Collapsed;
 
                     TextBox returnByDate = DateTextBox;
                     // This shows the date as a four-digit year, month, day and 24-hour time. It is

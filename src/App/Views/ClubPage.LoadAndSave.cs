@@ -22,7 +22,7 @@ namespace App.Views
             Bind(StadiumTextBox, "Stadium");
             Bind(ManagerTextBox, "Manager");
             CountryTextBox.Text = club.Nation == null ? string.Empty : club.Nation.Name;
-            FavoriteToggle.IsChecked = ManagerFactory.GetFavoritesManager().SaveGame.Favorites.Exists(item => item.ListType == FavoriteType.Club && item.Id == club.ID);
+            FavoriteToggle.IsChecked = Norvatec.Framework.Managers.FavoritesManager.GetManager().SaveGame.Favorites.Exists(item => item.ListType == FavoriteType.Club && item.Id == club.ID);
         }
 
         private void Bind(TextBox box, string path)

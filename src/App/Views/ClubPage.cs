@@ -72,7 +72,7 @@ private  bool  isContentLoaded  ;
 /// </summary>
 private  Team  team  =  TeamHolder . Team  ; 
  public  ClubPage  (  )  { 
- ClubPageInitializer . Initialize  ( this )  ; 
+ this.InitializeComponent()  ; 
  }  
  
  internal  override  int  TrackId  { 
@@ -86,8 +86,8 @@ private  void  UpdateContent  (  )  {
 
 private  void  LoadTeams  (  )  { 
  // The list is cleared first so that calling this again does not duplicate entries.
- CanvasHolder . Clear  ( SharedInstanceHolder80 . GetItems  ( TeamComboBox )  )  ; 
- ObservableList < Team >  clubTeams  =  ClubTeamsReader . GetTeams  ( club )  ; 
+ TeamComboBox.Items.Clear()  ; 
+ ObservableList < Team >  clubTeams  =  club.Teams  ; 
  // The team is refreshed here because the opponent and league buttons read this field.
  team = TeamHolder . Team  ; 
  // When clubTeams is null, a stored flag decides whether the loop runs instead of the count.
@@ -97,35 +97,35 @@ private  void  LoadTeams  (  )  {
  if  ( clubTeams  ==  null  ?  ResourceBinaryReader . ReadInt32  ( 24156 )  !=  0  :  ( ( EntityHandle < Team > )  clubTeams ) . Count  >  ResourceBinaryReader . ReadInt32  ( 24152 )  )  {foreach  ( Team  teamEntry  in  clubTeams )  { 
  
 var  s1  =  ""  ; 
-var  status  =  SingletonHolder842 . GetStatus  ( teamEntry )  ; 
+var  status  =  teamEntry.Priority  ; 
 var  s2  =  ""  ; 
 // The status is formatted into a text key and looked up. If the check on the result fails, a fixed
 // fallback text replaces it, so s2 always ends up holding one of the two looked-up texts.
-if  ( ! StateSlot052 . Check  (  s2  =  ResourceText . Get  ( InstanceHolder322 . Combine  ( ResourceStringReader . ReadString  ( 9419 )  , ( object )  status  , ResourceStringReader . ReadString  ( 9480 )  )  , ResourceBinaryReader . ReadInt32  ( 24160 )  !=  0 )  , ResourceStringReader . ReadString  ( 9493 )  )  )  { 
+if  ( ! string.Equals(s2  =  ResourceText . Get  ( string.Concat(ResourceStringReader . ReadString  ( 9419 ), ( object )  status, ResourceStringReader . ReadString  ( 9480 ))  , ResourceBinaryReader . ReadInt32  ( 24160 )  !=  0 ), ResourceStringReader . ReadString  ( 9493 ))  )  { 
  s2  =  ResourceText . GetText  ( ResourceStringReader . ReadString  ( 9496 )  )  ; 
  }  
  // The status text is appended only when it is longer than a stored limit. Otherwise the entry
  // shows the club name alone. Every entry starts with the club's name, so entries differ only by
  // this suffix.
- if  ( KeyLengthProbe . GetLength  ( s2 )  >  ResourceBinaryReader . ReadInt32  ( 24164 )  )  {s1  =  StaticHolder0802 . FormatString  ( ContractSelector . GetName  ( club )  , ResourceStringReader . ReadString  ( 6376 )  , s2 )  ;  }  else  {s1  =  ContractSelector . GetName  ( club )  ;  }  
- var  addPair  =  SharedSlot41 . IndexOfItem  ( SharedInstanceHolder80 . GetItems  ( TeamComboBox )  , new  System . Collections . Generic . KeyValuePair<Team  , 
- string  > ( teamEntry , s1 )  )  ; 
+ if  ( s2.Length  >  ResourceBinaryReader . ReadInt32  ( 24164 )  )  {s1  =  string.Concat(club.Name, ResourceStringReader . ReadString  ( 6376 ), s2)  ;  }  else  {s1  =  club.Name  ;  }  
+ var  addPair  =  TeamComboBox.Items.Add(new  System . Collections . Generic . KeyValuePair<Team  , 
+ string  > ( teamEntry , s1 ))  ; 
  
  }  
- Holder0842 . SetDisplayMemberPath  ( TeamComboBox , "Value"  )  ; 
- ComboBoxDefaults . SetSelectedValuePath  ( TeamComboBox , "Key"  )  ; 
+ TeamComboBox.DisplayMemberPath = "Value"  ; 
+ TeamComboBox.SelectedValuePath = "Key"  ; 
  // Selecting an index after the list is filled raises SelectionChanged, which is wired in Connect,
  // so OnTeamSelected runs for the first entry without a user click.
- SlotHolder34 . SetSelectedIndex  ( TeamComboBox , ResourceBinaryReader . ReadInt32  ( 24168 )  )  ; }  } 
+ TeamComboBox.SelectedIndex = ResourceBinaryReader . ReadInt32  ( 24168 )  ; }  } 
 
-private  void  LoadStatuses  (  )  {CanvasHolder . Clear  ( SharedInstanceHolder80 . GetItems  ( StatusComboBox )  )  ; 
+private  void  LoadStatuses  (  )  {StatusComboBox.Items.Clear()  ; 
  // The literal texts are passed to ResourceText.GetText, so they act as lookup keys and must keep
  // this exact spelling.
- int  addUnknown  =  SharedSlot41 . IndexOfItem  ( SharedInstanceHolder80 . GetItems  ( StatusComboBox )  , new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
- string  > ( ClubStatus . UnknownStatus  , ResourceText . GetText  ( "None"  )  )  )  , addStarting =  SharedSlot41 . IndexOfItem  ( SharedInstanceHolder80 . GetItems  ( StatusComboBox )  , new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
- string  > ( ClubStatus . StartingStatus  , ResourceText . GetText  ( "Starting"  )  )  )  , addDissolve =  SharedSlot41 . IndexOfItem  ( SharedInstanceHolder80 . GetItems  ( StatusComboBox )  , new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
- string  > ( ClubStatus . DissolvedStatus  , ResourceText . GetText  ( "Dissoluted"  )  )  )  ; Holder0842 . SetDisplayMemberPath  ( StatusComboBox , "Value"  )  ; 
- ComboBoxDefaults . SetSelectedValuePath  ( StatusComboBox , "Key"  )  ; } 
+ int  addUnknown  =  StatusComboBox.Items.Add(new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
+ string  > ( ClubStatus . UnknownStatus  , ResourceText . GetText  ( "None"  )  ))  , addStarting =  StatusComboBox.Items.Add(new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
+ string  > ( ClubStatus . StartingStatus  , ResourceText . GetText  ( "Starting"  )  ))  , addDissolve =  StatusComboBox.Items.Add(new  System . Collections . Generic . KeyValuePair<ClubStatus  , 
+ string  > ( ClubStatus . DissolvedStatus  , ResourceText . GetText  ( "Dissoluted"  )  ))  ; StatusComboBox.DisplayMemberPath = "Value"  ; 
+ StatusComboBox.SelectedValuePath = "Key"  ; } 
 
  public  override  void  CommitChanges  (  )  { 
  // The club is reassigned from ClubCache before the base commit. After a commit, the team list and
@@ -143,21 +143,21 @@ OnTeamSelected  (  )  ; }
 private  void  btnFavorites_Changed  (  object  sender  ,  System . Windows . RoutedEventArgs  e  )  { 
  // Checked and Unchecked both route here, so the current toggle state is read rather than assumed
  // from the event.
- FavoritesManager  favoritesManager  =  ManagerFactory . GetFavoritesManager  (  )  ; 
- bool?  isFavorite  =  SharedSlot91 . GetIsChecked  ( FavoriteToggle )  ; 
+ FavoritesManager  favoritesManager  =  Norvatec.Framework.Managers.FavoritesManager.GetManager()  ; 
+ bool?  isFavorite  =  FavoriteToggle.IsChecked  ; 
  // IsChecked is a bool?, so a null (indeterminate) state counts as unchecked and removes the club.
  // Adding stores the club name as well, while removal needs only the id and the same category
  // string.
- if  ( NullableBoolRef . IsTrue  ( ref  isFavorite )  )  {StaticHolder053 . AddClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  ,ContractSelector . GetName  ( club )  )  ;  }  else  {FavoriteRemover . RemoveClub  ( favoritesManager  ,InstanceHolder0511 . GetClubId  ( club )  ,ResourceStringReader . ReadString  ( 367 )  )  ;} 
+ if  ( isFavorite.GetValueOrDefault()  )  {favoritesManager.AddFavorite(club.Id, ResourceStringReader . ReadString  ( 367 ), club.Name)  ;  }  else  {favoritesManager.RemoveFavorite(club.Id, ResourceStringReader . ReadString  ( 367 ))  ;} 
  }  
  
  private  void  clkLbl_Opponent_Click  (  object  sender  ,  System . Windows . RoutedEventArgs  e  )  { 
  // The opponent editor opens only when both the page's team and the opponent differ from
  // StateSlot100.Owner. In every other case the click does nothing.
- if  ( BaseObjectInequality . AreDifferent  ( team  ,  StateSlot100 . Owner )  )  { 
- if  ( BaseObjectInequality . AreDifferent  ( InstanceHolder742 . GetOpponent  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
+ if  ( team != StateSlot100 . Owner  )  { 
+ if  ( team.CompetitionInfo.Opponent != StateSlot100 . Owner  )  { 
  // The competition info is looked up again here rather than reused from the test above.
- SingletonHolder028 . GetWindow  ( this ) . OpenEditor  (InstanceHolder742 . GetOpponent  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,ResourceBinaryReader . ReadInt32  ( 24184 )  !=  0  ,""  )  ; 
+ ((MainWindow)System.Windows.Window.GetWindow(this)) . OpenEditor  (team.CompetitionInfo.Opponent  ,ResourceBinaryReader . ReadInt32  ( 24184 )  !=  0  ,""  )  ; 
  }  
  }  
  }  
@@ -165,9 +165,9 @@ private  void  btnFavorites_Changed  (  object  sender  ,  System . Windows . Ro
  private  void  clkLbl_League_Click  (  object  sender  ,  System . Windows . RoutedEventArgs  e  )  { 
  // Same rule as the opponent button: the team and the league must both differ from StateSlot100.Owner,
  // otherwise nothing opens.
- if  ( BaseObjectInequality . AreDifferent  ( team  ,  StateSlot100 . Owner )  )  { 
- if  ( BaseObjectInequality . AreDifferent  ( Slot46 . GetLeague  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,  StateSlot100 . Owner )  )  { 
- SingletonHolder028 . GetWindow  ( this ) . OpenEditor  (Slot46 . GetLeague  ( SharedInstanceHolder104 . GetCompetitionInfo  ( team )  )  ,ResourceBinaryReader . ReadInt32  ( 24188 )  !=  0  ,""  )  ; 
+ if  ( team != StateSlot100 . Owner  )  { 
+ if  ( team.CompetitionInfo.League != StateSlot100 . Owner  )  { 
+ ((MainWindow)System.Windows.Window.GetWindow(this)) . OpenEditor  (team.CompetitionInfo.League  ,ResourceBinaryReader . ReadInt32  ( 24188 )  !=  0  ,""  )  ; 
  }  
  }
 

@@ -14,7 +14,7 @@ namespace App.Views
             this.clubs = ClubListCache.Items;
             this.InitializeComponent();
             this.ConfigureMenu();
-            SingletonHolder91.SetFlag(this.ClubResetButton, ResourceBinaryReader.ReadInt32(13164) != 0);
+            this.ClubResetButton.IsEnabled = ResourceBinaryReader.ReadInt32(13164) != 0;
             this.PopulateFilterOptions();
             // These fill steps need the controls created by InitializeComponent, so they must stay
             // after it.
@@ -42,8 +42,8 @@ namespace App.Views
             this.ClubTypeCombo.Items.Add(new System.Collections.Generic.KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(11812), ResourceText.Translate(ResourceStringReader.ReadString(33597))));
             this.ClubTypeCombo.Items.Add(new System.Collections.Generic.KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(11816), ResourceText.Translate(ResourceStringReader.ReadString(33702))));
             this.ClubTypeCombo.Items.Add(new System.Collections.Generic.KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(11820), ResourceText.Translate(ResourceStringReader.ReadString(33807))));
-            ComboBoxDefaults.SetPath(this.ClubTypeCombo, ResourceStringReader.ReadString(31614));
-            Holder0842.SetPath(this.ClubTypeCombo, ResourceStringReader.ReadString(393));
+            this.ClubTypeCombo.SelectedValuePath = ResourceStringReader.ReadString(31614);
+            this.ClubTypeCombo.DisplayMemberPath = ResourceStringReader.ReadString(393);
         }
 
         private void PopulateClubStatusOptions() {
@@ -53,8 +53,8 @@ namespace App.Views
             this.ClubLeagueCombo.Items.Add(new System.Collections.Generic.KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(11828), ResourceText.Translate(ResourceStringReader.ReadString(32196))));
             this.ClubLeagueCombo.Items.Add(new System.Collections.Generic.KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(11832), ResourceText.Translate(ResourceStringReader.ReadString(32277))));
             this.ClubLeagueCombo.Items.Add(new System.Collections.Generic.KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(11836), ResourceText.Translate(ResourceStringReader.ReadString(32364))));
-            Holder0842.SetPath(this.ClubLeagueCombo, ResourceStringReader.ReadString(393));
-            ComboBoxDefaults.SetPath(this.ClubLeagueCombo, ResourceStringReader.ReadString(31614));
+            this.ClubLeagueCombo.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            this.ClubLeagueCombo.SelectedValuePath = ResourceStringReader.ReadString(31614);
         }
 
         private void btnPlayerPPMSelectAll_Click(object sender, RoutedEventArgs e) {
@@ -81,12 +81,12 @@ namespace App.Views
         /// shown only when its stored flag is nonzero.
         /// </summary>
         public void ApplyFilterFlags() {
-            SharedHolder130.SetContent(this.NotesLabel, VisibilityConverter.FromBool(ResourceBinaryReader.ReadInt32(11900) != 0));
-            SharedHolder130.SetContent(this.SearchLabel, VisibilityConverter.FromBool(ResourceBinaryReader.ReadInt32(11904) != 0));
-            SharedHolder130.SetContent(this.ClubNotesLabel, VisibilityConverter.FromBool(ResourceBinaryReader.ReadInt32(11908) != 0));
-            SharedHolder130.SetContent(this.ClubSearchLabel, VisibilityConverter.FromBool(ResourceBinaryReader.ReadInt32(11912) != 0));
-            SharedHolder130.SetContent(this.ClubRenameLabel, VisibilityConverter.FromBool(ResourceBinaryReader.ReadInt32(11916) != 0));
-            SharedHolder130.SetContent(this.ClubCodeLabel, VisibilityConverter.FromBool(ResourceBinaryReader.ReadInt32(11920) != 0));
+            this.NotesLabel.Content = ResourceBinaryReader.ReadInt32(11900) != 0 ? Visibility.Visible : Visibility.Collapsed;
+            this.SearchLabel.Content = ResourceBinaryReader.ReadInt32(11904) != 0 ? Visibility.Visible : Visibility.Collapsed;
+            this.ClubNotesLabel.Content = ResourceBinaryReader.ReadInt32(11908) != 0 ? Visibility.Visible : Visibility.Collapsed;
+            this.ClubSearchLabel.Content = ResourceBinaryReader.ReadInt32(11912) != 0 ? Visibility.Visible : Visibility.Collapsed;
+            this.ClubRenameLabel.Content = ResourceBinaryReader.ReadInt32(11916) != 0 ? Visibility.Visible : Visibility.Collapsed;
+            this.ClubCodeLabel.Content = ResourceBinaryReader.ReadInt32(11920) != 0 ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>

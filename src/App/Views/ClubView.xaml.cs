@@ -49,24 +49,24 @@ namespace App.Views
             {
                 // Each branch sets the visibility of all three panels before acting on one, so
                 // switching modes leaves none of the previous mode's visibility behind.
-                VisibilitySetter.Invoke(HeaderPicker, (Visibility)ResourceBinaryReader.ReadInt32(7740));
-                VisibilitySetter.Invoke(rowStatusPanel, (Visibility)ResourceBinaryReader.ReadInt32(7744));
-                VisibilitySetter.Invoke(noticeBlock, (Visibility)ResourceBinaryReader.ReadInt32(7748));
-                StaticHolder0142.Invoke(HeaderPicker, ResourceBinaryReader.ReadInt32(7752) != 0);
+                HeaderPicker.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7740);
+                rowStatusPanel.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7744);
+                noticeBlock.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7748);
+                HeaderPicker.IsSelected = ResourceBinaryReader.ReadInt32(7752) != 0;
             }
             else if ((int)mode == ResourceBinaryReader.ReadInt32(7756))
             {
-                VisibilitySetter.Invoke(HeaderPicker, (Visibility)ResourceBinaryReader.ReadInt32(7760));
-                VisibilitySetter.Invoke(rowStatusPanel, (Visibility)ResourceBinaryReader.ReadInt32(7764));
-                VisibilitySetter.Invoke(noticeBlock, (Visibility)ResourceBinaryReader.ReadInt32(7768));
-                StaticHolder0142.Invoke(rowStatusPanel, ResourceBinaryReader.ReadInt32(7772) != 0);
+                HeaderPicker.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7760);
+                rowStatusPanel.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7764);
+                noticeBlock.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7768);
+                rowStatusPanel.IsSelected = ResourceBinaryReader.ReadInt32(7772) != 0;
             }
             else if ((int)mode == ResourceBinaryReader.ReadInt32(7776))
             {
-                VisibilitySetter.Invoke(HeaderPicker, (Visibility)ResourceBinaryReader.ReadInt32(7780));
-                VisibilitySetter.Invoke(rowStatusPanel, (Visibility)ResourceBinaryReader.ReadInt32(7784));
-                VisibilitySetter.Invoke(noticeBlock, (Visibility)ResourceBinaryReader.ReadInt32(7788));
-                StaticHolder0142.Invoke(noticeBlock, ResourceBinaryReader.ReadInt32(7792) != 0);
+                HeaderPicker.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7780);
+                rowStatusPanel.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7784);
+                noticeBlock.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(7788);
+                noticeBlock.IsSelected = ResourceBinaryReader.ReadInt32(7792) != 0;
             }
         }
 
@@ -77,9 +77,9 @@ namespace App.Views
 
         private void InitializeControls()
         {
-            SharedInstanceHolder34.Invoke(this);
-            SingletonHolder91.Invoke(ClauseApplyButtonFour, ResourceBinaryReader.ReadInt32(7796) != 0);
-            BudgetHolder.Invoke(ClauseApplyButtonThree, ResourceBinaryReader.ReadInt32(7800) != 0);
+            this.InitializeComponent();
+            ClauseApplyButtonFour.IsEnabled = ResourceBinaryReader.ReadInt32(7796) != 0;
+            ClauseApplyButtonThree.IsDefault = ResourceBinaryReader.ReadInt32(7800) != 0;
             PopulateNationCombo();
             ResetFilterBoxes();
             PopulateFilterOptions();
@@ -89,31 +89,31 @@ namespace App.Views
             LoadStatusOptions();
             Role.Reload();
             ApplyOptionStates();
-            SlotHolder34.Invoke(SubTabControl, ResourceBinaryReader.ReadInt32(7804));
+            SubTabControl.SelectedIndex = ResourceBinaryReader.ReadInt32(7804);
             InitializeMenu();
             CheckBox checkBox = promotionCheckBox;
             bool? isChecked = default(bool?);
             // The checkbox receives whatever value the resetter leaves in the nullable, starting
             // from null.
-            NullableBoolResetter.ResetNullableBool(ref isChecked);
-            InstanceHolder042.Invoke(checkBox, isChecked);
+            isChecked = null;
+            checkBox.IsChecked = isChecked;
         }
 
         private void LoadStatusOptions()
         {
             // This runs on the item list before any entry is added, so a repeat call starts from
             // the same list state each time.
-            CanvasHolder.Invoke(SharedInstanceHolder80.GetItems(ClauseApplySelectFour));
+            ClauseApplySelectFour.Items.Clear();
             // The first status entry has an empty label, which gives the list a blank choice ahead
             // of the localized ones.
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(ClauseApplySelectFour), new KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(7808), string.Empty));
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(ClauseApplySelectFour), new KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(7812), ResourceText.GetString(ResourceStringReader.ReadString(32196))));
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(ClauseApplySelectFour), new KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(7816), ResourceText.GetString(ResourceStringReader.ReadString(32277))));
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(ClauseApplySelectFour), new KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(7820), ResourceText.GetString(ResourceStringReader.ReadString(32364))));
+            ClauseApplySelectFour.Items.Add(new KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(7808), string.Empty));
+            ClauseApplySelectFour.Items.Add(new KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(7812), ResourceText.GetString(ResourceStringReader.ReadString(32196))));
+            ClauseApplySelectFour.Items.Add(new KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(7816), ResourceText.GetString(ResourceStringReader.ReadString(32277))));
+            ClauseApplySelectFour.Items.Add(new KeyValuePair<ClubStatus, string>((ClubStatus)ResourceBinaryReader.ReadInt32(7820), ResourceText.GetString(ResourceStringReader.ReadString(32364))));
             // These two string settings are applied after the entries exist and configure how the
             // combo uses the key/label pairs.
-            Holder0842.Invoke(ClauseApplySelectFour, ResourceStringReader.ReadString(393));
-            ComboBoxDefaults.Invoke(ClauseApplySelectFour, ResourceStringReader.ReadString(31614));
+            ClauseApplySelectFour.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            ClauseApplySelectFour.SelectedValuePath = ResourceStringReader.ReadString(31614);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace App.Views {
         private bool isContentLoaded;
         
         public NameEditorPage() {
-            SharedHolder29.c7b3d4b8209eb30b9e9eaccddd3480ffd(this);
+            this.InitializeComponent();
         }
         
         internal override int TrackId {
@@ -54,24 +54,24 @@ namespace App.Views {
         public override void Load(global::App.Views.LoadContext ptr) {
             NameEditorPage.LoadContext d = new NameEditorPage.LoadContext();
             d.Context = ptr;
-            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2) (ObjectAccessor.GetHost(this))).AllPlayerStaffs, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(d.MatchesPlayer)), StateSlot100.Owner)) {
-                player = PlayerFactory.Invoke(d.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
+            if (((GameContext2) (System.Windows.Window.GetWindow(this).DataContext)).AllPlayerStaffs.Find(new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(d.MatchesPlayer)) == StateSlot100.Owner) {
+                player = d.Context.GetObject<Norvatec.Framework.GameObjects.Player>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
             }
             else {
-                player = ContractHolder2.c7b3d4b8209eb30b9e9eaccddd3480ffd(d.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
+                player = d.Context.GetObject<Norvatec.Framework.GameObjects.PlayerStaff>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
             }
             isUpdated = ResourceBinaryReader.ReadInt32(36096) != 0;
             try {
-                if ((HasContractChecker.Check(player))) {
-                    HeaderSetter.SetHeader(nameGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6559)));
-                    HolderType118.cefe06c18297b69e4778931c3a18900a9(nameGroupBox, ResourceBinaryReader.ReadInt32(36100) != 0);
-                    SharedHolder130.SetContent(playerNameLabel, PersonNameReader.Get(player));
-                    SharedHolder130.SetContent(rankLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.cefe06c18297b69e4778931c3a18900a9(Holder21.cefe06c18297b69e4778931c3a18900a9(player))));
-                    SharedHolder130.SetContent(hintLabel, ResourceText.TranslateKey(ResourceStringReader.ReadString(74401)));
-                    SharedHolder130.SetContent(messageLabel, "");
+                if ((player.HasContract)) {
+                    nameGroupBox.Header = ResourceText.TranslateKey(ResourceStringReader.ReadString(6559));
+                    nameGroupBox.IsEnabled = ResourceBinaryReader.ReadInt32(36100) != 0;
+                    playerNameLabel.Content = player.Name;
+                    rankLabel.Content = player.Contract.Club.Name;
+                    hintLabel.Content = ResourceText.TranslateKey(ResourceStringReader.ReadString(74401));
+                    messageLabel.Content = "";
                 }
                 else {
-                    HolderType118.cefe06c18297b69e4778931c3a18900a9(nameGroupBox, ResourceBinaryReader.ReadInt32(36104) != 0);
+                    nameGroupBox.IsEnabled = ResourceBinaryReader.ReadInt32(36104) != 0;
                 }
             }
             catch (System.Exception) {
@@ -85,7 +85,7 @@ namespace App.Views {
                 if (isUpdated) {
                     // backup
                     Norvatec.Framework.Managers.BackupManager r = Norvatec.Framework.Managers.BackupManager.GetManager();
-                    r.QueueChange(TwoValueFormatter.Invoke(ResourceStringReader.ReadString(40950), PersonNameReader.Get(player), PersonNameReader.Get(updatedPlayer)));
+                    r.QueueChange(string.Format(ResourceStringReader.ReadString(40950), player.Name, updatedPlayer.Name));
                     r.BackUpSave(ClockSource.CurrentGame().SaveDirectory, ClockSource.CurrentGame().SaveName);
                 }
                 return ResourceText.TranslateKey(ResourceStringReader.ReadString(127197));
@@ -179,7 +179,7 @@ namespace App.Views {
             }
             
             internal bool MatchesPlayer(Norvatec.Framework.GameObjects.PlayerStaff staff) {
-                return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject) (staff)).ObjectAddress, Context);
+                return object.ReferenceEquals(((Norvatec.Framework.GameObjects.BaseObject) (staff)).ObjectAddress, Context);
             }
         }
     }

@@ -8,11 +8,11 @@ namespace App.Views {
     internal static class ColorConversions {
         public static Color ToColor(this HsvColor col) {
 
-            return SingletonHolder402.Invoke(StaticHolder0222.Call(col), InstanceHolder772.Call(col), BrambleHolder.Call(col));
+            return Color.FromRgb(col.SeatColourR, col.SeatColourG, col.SeatColourB);
         }
 
         public static HsvColor ToHsv(this Color col) {
-            return HsvColor.FromComponents(SharedSlot33.Invoke(ref col), SingletonHolder101.Invoke(ref col), SlotHolder102.Invoke(ref col));
+            return HsvColor.FromComponents(col.R, col.G, col.B);
         }
     }
 

@@ -16,22 +16,22 @@ namespace App.Views {
         private Norvatec.Framework.Managers.Currency currentCurrency = CurrencyHolder.Currency;
         
         public CurrencyEditWindow() {
-            DefaultValueHolder020.Call(this);
+            this.InitializeComponent();
         }
         
         protected override void OnMouseLeftButtonDown(System.Windows.Input.MouseButtonEventArgs e) {
             BaseMouseDownCall.Call(this, e);
-            SingletonHolder057.Call(this);
+            this.DragMove();
         }
         
         private void btnOk_Click(object sender, RoutedEventArgs e) {
             // The dialog result comes from a stored integer, and any nonzero value gives true.
-            DialogResultSetter.Call(this, new bool?(ResourceBinaryReader.ReadInt32(11188) != 0));
+            this.DialogResult = new bool?(ResourceBinaryReader.ReadInt32(11188) != 0);
         }
         
         private void btnCancel_Click(object sender, RoutedEventArgs e) {
             // Same rule as OK: a nonzero stored value gives true.
-            DialogResultSetter.Call(this, new bool?(ResourceBinaryReader.ReadInt32(11192) != 0));
+            this.DialogResult = new bool?(ResourceBinaryReader.ReadInt32(11192) != 0);
         }
         
         public void Refresh() {
@@ -43,17 +43,17 @@ namespace App.Views {
             {
                 // Load failures are reported here and not rethrown, so callers of Refresh never
                 // see them.
-                Slot77.Invoke(ErrorCategories.General, ex);
+                ErrorCategories.General.Error(ex);
             }
         }
         
         private void btnNew_Click(object sender, RoutedEventArgs e) {
             // This only swaps the working object and clears the boxes. Nothing reaches the game
             // data until Save.
-            this.currentCurrency = SharedHolder25.Call();
-            StaticHolder072.Invoke(this.CodeBox, "");
-            StaticHolder072.Invoke(this.NameBox, "");
-            StaticHolder072.Invoke(this.RateBox, ResourceStringReader.ReadString(38521));
+            this.currentCurrency = new Norvatec.Framework.Managers.Currency();
+            this.CodeBox.Text = "";
+            this.NameBox.Text = "";
+            this.RateBox.Text = ResourceStringReader.ReadString(38521);
         }
         
         private void btnSave_Click(object sender, RoutedEventArgs e) {
@@ -61,55 +61,55 @@ namespace App.Views {
             {
                 // Code and name are written to the working object first, so a failure later in
                 // Save leaves them already changed.
-                InstanceHolder43.Invoke(this.currentCurrency, SharedSlot59.Invoke(this.CodeBox));
-                NetSlot.Invoke(this.currentCurrency, SharedSlot59.Invoke(this.NameBox));
+                this.currentCurrency.Code = this.CodeBox.Text;
+                this.currentCurrency.Name = this.NameBox.Text;
                 // If the rate text does not parse, a stored fallback rate is written instead of
                 // rejecting the save.
                 double parsedValue = ResourceBinaryReader.ReadDouble(11216);
-                if (StaticHolder0922.Call(SharedSlot59.Invoke(this.RateBox), ref parsedValue))
+                if (double.TryParse(this.RateBox.Text, out parsedValue))
                 {
-                    Slot84.Invoke(this.currentCurrency, parsedValue);
+                    this.currentCurrency.Rate = parsedValue;
                 }
                 else
                 {
-                    Slot84.Invoke(this.currentCurrency, ResourceBinaryReader.ReadDouble(11224));
+                    this.currentCurrency.Rate = ResourceBinaryReader.ReadDouble(11224);
                 }
                 
                 // The lookup matches on the CodeBox text. If a currency with that code exists,
                 // only its rate and name are overwritten, so an existing code is updated rather
                 // than added a second time.
-                Norvatec.Framework.Managers.Currency existing = SharedInstanceHolder81.Invoke(HolderType057.Invoke(Assets.SeasonStart), new Predicate<Norvatec.Framework.Managers.Currency>(this.HasMatchingCode));
+                Norvatec.Framework.Managers.Currency existing = SharedInstanceHolder81.Invoke(Assets.SeasonStart.Currencies, new Predicate<Norvatec.Framework.Managers.Currency>(this.HasMatchingCode));
                 if (existing == null)
                 {
-                    SlotHolder111.Invoke(HolderType057.Invoke(Assets.SeasonStart), this.currentCurrency);
+                    Assets.SeasonStart.Currencies.Add(this.currentCurrency);
                 }
                 else
                 {
-                    Slot84.Invoke(existing, SingletonHolder081.Invoke(this.currentCurrency));
-                    NetSlot.Invoke(existing, Holder1013.Invoke(this.currentCurrency));
+                    existing.Rate = this.currentCurrency.Rate;
+                    existing.Name = this.currentCurrency.Name;
                 }
                 
                 // This runs only after the list has changed, and ReloadCurrencies then works on
                 // the updated data.
-                InstanceHolder633.Invoke(Assets.SeasonStart);
+                Assets.SeasonStart.Save();
                 this.ReloadCurrencies();
             }
             catch (Exception ex)
             {
                 ErrorLogger.Error(ResourceStringReader.ReadString(6004));
-                Slot77.Invoke(ErrorCategories.General, ex);
+                ErrorCategories.General.Error(ex);
             }
         }
         
         private void ShowCurrency() {
-            StaticHolder072.Invoke(this.CodeBox, CurrencyCodeReader.Invoke(this.currentCurrency));
-            StaticHolder072.Invoke(this.NameBox, Holder1013.Invoke(this.currentCurrency));
-            StaticHolder072.Invoke(this.RateBox, SingletonHolder922.Call((object)SingletonHolder081.Invoke(this.currentCurrency)));
+            this.CodeBox.Text = this.currentCurrency.Code;
+            this.NameBox.Text = this.currentCurrency.Name;
+            this.RateBox.Text = ((object)this.currentCurrency.Rate).ToString();
         }
         
         private bool HasMatchingCode(Norvatec.Framework.Managers.Currency currency) {
             // The comparison uses the CodeBox text, not the code stored on the working object.
-            return SharedHolder13.Call(CurrencyCodeReader.Invoke(currency), SharedSlot59.Invoke(this.CodeBox));
+            return currency.Code == this.CodeBox.Text;
         }
     }
 }

@@ -6,7 +6,5 @@ namespace App.Views
         internal static System.Reflection.Assembly GetAssembly() { return System.Reflection.Assembly.GetExecutingAssembly(); }
 
         internal static System.Reflection.Assembly Invoke() { return System.Reflection.Assembly.GetExecutingAssembly(); }
-
-        internal static System.Reflection.Assembly Call() { return System.Reflection.Assembly.GetExecutingAssembly(); }
     }
 }

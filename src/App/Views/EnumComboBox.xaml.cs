@@ -26,7 +26,7 @@ namespace App.Views {
     public void ApplyTreatmentInfo(LoadContext context) {
       // Replaces the default from the constructor; the branches below read the new value through
       // the property.
-      this._PlayersTreatmentInfo = TreatmentInfoFactory.Create(context, InstanceHolder1214.Get(SlotHolder93.Get(this)));
+      this._PlayersTreatmentInfo = context.GetObject<PlayersTreatmentInfo>(((IPageHost)System.Windows.Window.GetWindow(this)).GameContext);
 
       // Rebuilds the kind list before any SelectedIndex is set, so the indices below point into
       // fresh entries.
@@ -38,25 +38,25 @@ namespace App.Views {
       Region region = this.PlayersTreatmentInfo.Region;
       // Checked in this order; only the first matching field is shown. If none matches, neither
       // combo is changed.
-      if (BaseObjectInequality.AreDifferent(agreement, StateSlot100.Owner)) {
+      if (agreement != StateSlot100.Owner) {
         this.fillRestrictedAgreementValues();
         // Setting the index raises comboType_SelectionChanged, which may refill the target list,
         // so the target item is chosen only after this.
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15400);
         this.TargetCombo.SelectedItem = agreement;
-      } else if (BaseObjectInequality.AreDifferent(nation, StateSlot100.Owner)) {
+      } else if (nation != StateSlot100.Owner) {
         this.fillRestrictedNationValues();
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15404);
         this.TargetCombo.SelectedItem = nation;
-      } else if (BaseObjectInequality.AreDifferent(continent, StateSlot100.Owner)) {
+      } else if (continent != StateSlot100.Owner) {
         this.fillRestrictedContinentValues();
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15408);
         this.TargetCombo.SelectedItem = continent;
-      } else if (BaseObjectInequality.AreDifferent(suggestedNation, StateSlot100.Owner)) {
+      } else if (suggestedNation != StateSlot100.Owner) {
         this.fillRestrictedNationValues();
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15412);
         this.TargetCombo.SelectedItem = suggestedNation;
-      } else if (BaseObjectInequality.AreDifferent(region, StateSlot100.Owner)) {
+      } else if (region != StateSlot100.Owner) {
         this.fillRestrictedRegionValues();
         this.KindCombo.SelectedIndex = ResourceBinaryReader.ReadInt32(15416);
         this.TargetCombo.SelectedItem = region;

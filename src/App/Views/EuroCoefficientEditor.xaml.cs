@@ -19,7 +19,7 @@ namespace App.Views {
             DateTime today = ClockSource.GetClock().CurrentDate;
             // For example, a converted date of 100 with end minus begin of 10 gives elapsed 91 and
             // total 90, shown as "90 / 91.".
-            int elapsed = CommonFunctions.ConvertDateTimeToInt(ref today) - (end - begin) + 1;
+            int elapsed = today.Year - (end - begin) + 1;
             int total = elapsed - 1;
 
             this.valueLabel.Content = ResourceText.SearchText("euroBonus") + " " + total + " / " + elapsed + ".";

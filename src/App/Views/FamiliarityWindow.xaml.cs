@@ -46,16 +46,16 @@ namespace App.Views
                 // Cleared first so a repeated Load does not add the teams twice.
                 this.TeamComboBox.Items.Clear();
 
-                var host = (GameContext2)ObjectAccessor.GetContext(this);
-                var clubId = InstanceHolder1214.GetClubId(SingletonHolder028.GetHost(this));
+                var host = (GameContext2)Window.GetWindow(this).DataContext;
+                var clubId = ((MainWindow)Window.GetWindow(this)).GameContext;
 
-                if (BaseObjectInequality.AreDifferent(host.Nations.Find(nation => ObjectIdentityChecker.AreIdentical(nation.Context, this._context)), StateSlot100.Owner))
+                if (host.Nations.Find(nation => object.ReferenceEquals(nation.Context, this._context)) != StateSlot100.Owner)
                 {
-                    this._club = NationLookup.FindClub(this._context, clubId);
+                    this._club = this._context.GetObject<AbstractClub>(clubId);
                 }
                 else
                 {
-                    this._club = ClubResolver.FindClub(this._context, clubId);
+                    this._club = this._context.GetObject<Club>(clubId);
                 }
 
                 this.DefineComboItemSource();
@@ -64,7 +64,7 @@ namespace App.Views
             {
                 // Errors are only logged. The combo may stay empty, since it was cleared before
                 // the failure.
-                HolderType114.LogError(StateSlot123.Describe(ex));
+                ErrorLogger.Error(ex.Message);
             }
         }
 
@@ -177,7 +177,7 @@ namespace App.Views
 
         private IEnumerable<PlayerTacticalFamiliarity> GetTacticalFamiliaritiesPerTacticalFormation()
         {
-            if (BaseObjectEqualityChecker.AreEqual(this._team, StateSlot100.Owner))
+            if (this._team == StateSlot100.Owner)
             {
                 return Enumerable.Empty<PlayerTacticalFamiliarity>();
             }

@@ -25,19 +25,4 @@ namespace App.Views
     {
         internal static Currency Invoke(IEnumerable<Currency> currencies, Predicate<Currency> match) { return currencies.FirstOrDefault(c => match(c)); }
     }
-
-    internal sealed class ObjectEqualityChecker
-    {
-        internal static bool AreEqual(LoadContext first, LoadContext second) { return object.Equals(first, second); }
-    }
-
-    internal sealed class ObjectIdentityChecker
-    {
-        internal static bool AreIdentical(object first, object second) { return object.ReferenceEquals(first, second); }
-    }
-
-    internal sealed class ReferencedTypeFactory01
-    {
-        internal static LoadContext CreateReferencedType01(int address) { return (LoadContext)address; }
-    }
 }

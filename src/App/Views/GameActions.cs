@@ -24,10 +24,4 @@ namespace App.Views
             change.CreateChangeTeam();
         }
     }
-
-    /// <summary>Formats a text with three values.</summary>
-    internal sealed class ThreeValueFormatter
-    {
-        internal static string Invoke(string format, object arg0, object arg1, object arg2) { return string.Format(format, arg0, arg1, arg2); }
-    }
 }

@@ -31,27 +31,27 @@ namespace App.Views
         {
             try
             {
-                Nation nat = InstanceHolder036.Invoke(((GameContext2)ObjectAccessor.Call(this)).Nations, n => ObjectIdentityChecker.AreIdentical(n.DataPointer, ptr));
-                current = Slot75.Invoke(nat);
+                Nation nat = ((GameContext2)Window.GetWindow(this).DataContext).Nations.Find(n => object.ReferenceEquals(n.DataPointer, ptr));
+                current = nat.GeneratedPlayers;
                 // This must run before the calls below, so each list already holds its five
                 // choices when its value is applied.
                 LoadOptions();
 
-                ComboTextSetter.Invoke(PlayerOneComboBox, SingletonHolder32.Invoke(current));
-                ComboTextSetter.Invoke(PlayerTwoComboBox, SingletonHolder086.Invoke(current));
+                PlayerOneComboBox.SelectedValue = current.PlayerOne;
+                PlayerTwoComboBox.SelectedValue = current.PlayerTwo;
                 // PlayerThreeComboBox is the only list filled from intel; the other seven use rep.
-                ComboTextSetter.Invoke(PlayerThreeComboBox, PlayerValueReader3.Invoke(current));
-                ComboTextSetter.Invoke(PlayerFourComboBox, SlotHolder116.Invoke(current));
+                PlayerThreeComboBox.SelectedValue = current.PlayerThree;
+                PlayerFourComboBox.SelectedValue = current.PlayerFour;
 
-                ComboTextSetter.Invoke(PlayerFiveComboBox, Slot08.Invoke(current));
-                ComboTextSetter.Invoke(PlayerSixComboBox, RecoilSlot.Invoke(current));
-                ComboTextSetter.Invoke(PlayerSevenComboBox, PlayerValueReader7.Invoke(current));
-                ComboTextSetter.Invoke(PlayerEightComboBox, InstanceHolder079.Invoke(current));
+                PlayerFiveComboBox.SelectedValue = current.PlayerFive;
+                PlayerSixComboBox.SelectedValue = current.PlayerSix;
+                PlayerSevenComboBox.SelectedValue = current.PlayerSeven;
+                PlayerEightComboBox.SelectedValue = current.PlayerEight;
             }
             catch (Exception ex)
             {
                 ErrorLogger.Show(ResourceStringReader.ReadString(6004));
-                Slot77.Invoke(ErrorCategories.General, ex);
+                ErrorCategories.General.Error(ex);
             }
         }
 
@@ -61,52 +61,52 @@ namespace App.Views
         /// </summary>
         void LoadOptions()
         {
-            List<KeyValuePair<byte, string>> rep = KeyValueListFactory.Call();
+            List<KeyValuePair<byte, string>> rep = new List<KeyValuePair<byte, string>>();
             // In the default unchecked context, the byte cast keeps only the low 8 bits, so a
             // stored 300 becomes 44. Keys stay distinct only if the stored values differ in their
             // low byte.
-            StateSlot017.Invoke(rep, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18688), ResourceText.Translate(ResourceStringReader.ReadString(68816), ResourceStringReader.ReadString(68956))));
-            StateSlot017.Invoke(rep, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18692), ResourceText.Translate(ResourceStringReader.ReadString(68977), ResourceStringReader.ReadString(69133))));
-            StateSlot017.Invoke(rep, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18696), ResourceText.Translate(ResourceStringReader.ReadString(69172), ResourceStringReader.ReadString(69318))));
-            StateSlot017.Invoke(rep, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18700), ResourceText.Translate(ResourceStringReader.ReadString(69349), ResourceStringReader.ReadString(69505))));
-            StateSlot017.Invoke(rep, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18704), ResourceText.Translate(ResourceStringReader.ReadString(69548), ResourceStringReader.ReadString(69688))));
+            rep.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18688), ResourceText.Translate(ResourceStringReader.ReadString(68816), ResourceStringReader.ReadString(68956))));
+            rep.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18692), ResourceText.Translate(ResourceStringReader.ReadString(68977), ResourceStringReader.ReadString(69133))));
+            rep.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18696), ResourceText.Translate(ResourceStringReader.ReadString(69172), ResourceStringReader.ReadString(69318))));
+            rep.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18700), ResourceText.Translate(ResourceStringReader.ReadString(69349), ResourceStringReader.ReadString(69505))));
+            rep.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18704), ResourceText.Translate(ResourceStringReader.ReadString(69548), ResourceStringReader.ReadString(69688))));
 
-            List<KeyValuePair<byte, string>> intel = KeyValueListFactory.Call();
-            StateSlot017.Invoke(intel, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18708), ResourceText.Translate(ResourceStringReader.ReadString(69713), ResourceStringReader.ReadString(69857))));
-            StateSlot017.Invoke(intel, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18712), ResourceText.Translate(ResourceStringReader.ReadString(69878), ResourceStringReader.ReadString(70038))));
-            StateSlot017.Invoke(intel, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18716), ResourceText.Translate(ResourceStringReader.ReadString(70077), ResourceStringReader.ReadString(69318))));
-            StateSlot017.Invoke(intel, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18720), ResourceText.Translate(ResourceStringReader.ReadString(70227), ResourceStringReader.ReadString(70387))));
-            StateSlot017.Invoke(intel, new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18724), ResourceText.Translate(ResourceStringReader.ReadString(70430), ResourceStringReader.ReadString(70574))));
-            SingletonHolder882.Invoke(PlayerThreeComboBox, intel);
-            SingletonHolder882.Invoke(PlayerEightComboBox, rep);
-            SingletonHolder882.Invoke(PlayerSixComboBox, rep);
-            SingletonHolder882.Invoke(PlayerFiveComboBox, rep);
-            SingletonHolder882.Invoke(PlayerFourComboBox, rep);
+            List<KeyValuePair<byte, string>> intel = new List<KeyValuePair<byte, string>>();
+            intel.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18708), ResourceText.Translate(ResourceStringReader.ReadString(69713), ResourceStringReader.ReadString(69857))));
+            intel.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18712), ResourceText.Translate(ResourceStringReader.ReadString(69878), ResourceStringReader.ReadString(70038))));
+            intel.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18716), ResourceText.Translate(ResourceStringReader.ReadString(70077), ResourceStringReader.ReadString(69318))));
+            intel.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18720), ResourceText.Translate(ResourceStringReader.ReadString(70227), ResourceStringReader.ReadString(70387))));
+            intel.Add(new KeyValuePair<byte, string>((byte)ResourceBinaryReader.ReadInt32(18724), ResourceText.Translate(ResourceStringReader.ReadString(70430), ResourceStringReader.ReadString(70574))));
+            PlayerThreeComboBox.ItemsSource = intel;
+            PlayerEightComboBox.ItemsSource = rep;
+            PlayerSixComboBox.ItemsSource = rep;
+            PlayerFiveComboBox.ItemsSource = rep;
+            PlayerFourComboBox.ItemsSource = rep;
 
-            SingletonHolder882.Invoke(PlayerTwoComboBox, rep);
-            SingletonHolder882.Invoke(PlayerOneComboBox, rep);
-            SingletonHolder882.Invoke(PlayerSevenComboBox, rep);
+            PlayerTwoComboBox.ItemsSource = rep;
+            PlayerOneComboBox.ItemsSource = rep;
+            PlayerSevenComboBox.ItemsSource = rep;
 
             // The same string is applied to all eight boxes, and the order of the boxes here has
             // no effect.
-            Holder0842.Invoke(PlayerEightComboBox, ResourceStringReader.ReadString(393));
-            Holder0842.Invoke(PlayerSixComboBox, ResourceStringReader.ReadString(393));
-            Holder0842.Invoke(PlayerFiveComboBox, ResourceStringReader.ReadString(393));
-            Holder0842.Invoke(PlayerFourComboBox, ResourceStringReader.ReadString(393));
-            Holder0842.Invoke(PlayerThreeComboBox, ResourceStringReader.ReadString(393));
-            Holder0842.Invoke(PlayerTwoComboBox, ResourceStringReader.ReadString(393));
-            Holder0842.Invoke(PlayerOneComboBox, ResourceStringReader.ReadString(393));
-            Holder0842.Invoke(PlayerSevenComboBox, ResourceStringReader.ReadString(393));
+            PlayerEightComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            PlayerSixComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            PlayerFiveComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            PlayerFourComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            PlayerThreeComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            PlayerTwoComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            PlayerOneComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            PlayerSevenComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
 
             // As above, one shared string goes to every box.
-            ComboBoxDefaults.Invoke(PlayerEightComboBox, ResourceStringReader.ReadString(31614));
-            ComboBoxDefaults.Invoke(PlayerSixComboBox, ResourceStringReader.ReadString(31614));
-            ComboBoxDefaults.Invoke(PlayerFiveComboBox, ResourceStringReader.ReadString(31614));
-            ComboBoxDefaults.Invoke(PlayerFourComboBox, ResourceStringReader.ReadString(31614));
-            ComboBoxDefaults.Invoke(PlayerThreeComboBox, ResourceStringReader.ReadString(31614));
-            ComboBoxDefaults.Invoke(PlayerTwoComboBox, ResourceStringReader.ReadString(31614));
-            ComboBoxDefaults.Invoke(PlayerOneComboBox, ResourceStringReader.ReadString(31614));
-            ComboBoxDefaults.Invoke(PlayerSevenComboBox, ResourceStringReader.ReadString(31614));
+            PlayerEightComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
+            PlayerSixComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
+            PlayerFiveComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
+            PlayerFourComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
+            PlayerThreeComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
+            PlayerTwoComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
+            PlayerOneComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
+            PlayerSevenComboBox.SelectedValuePath = ResourceStringReader.ReadString(31614);
         }
     }
 }

@@ -10,19 +10,11 @@ namespace App.Views
     {
         internal static string Call(object value) { return value.ToString(); }
 
-        internal static string Invoke(object value) { return value.ToString(); }
-
-        internal static string Convert(object value) { return value.ToString(); }
-
         internal static string VersionText(object value) { return value.ToString(); }
-
-        internal static string cefe06c18297b69e4778931c3a18900a9(object value) { return value.ToString(); }
     }
 
     internal sealed class HolderType050
     {
         internal static string Call(string text, int startIndex, int length) { return text.Substring(startIndex, length); }
-
-        internal static string Invoke(string text, int startIndex, int length) { return text.Substring(startIndex, length); }
     }
 }

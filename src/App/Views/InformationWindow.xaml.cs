@@ -15,7 +15,7 @@ namespace App.Views
     {
         private Person observedPerson = PersonHolder.Current;
         private ObservableList<LanguageSpoken> availableLanguages;
-        private LoadContext context = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(30860));
+        private LoadContext context = (LoadContext)ResourceBinaryReader.ReadInt32(30860);
 
         private ICommand _increaseAttributesCommand;
         private ICommand _decreaseAttributesCommand;
@@ -38,7 +38,7 @@ namespace App.Views
                 // Save, add and remove reuse it even if this load fails.
                 context = ptr;
                 
-                Player p = PlayerFactory.Create(ptr, InstanceHolder1214.Get(SingletonHolder028.Get(this)));
+                Player p = ptr.GetObject<Player>(((MainWindow)Window.GetWindow(this)).GameContext);
                 // Use the player record when there is a valid one; otherwise (a staff member, say)
                 // load the same entry as a plain person.
                 if (p != null && p.isValid())
@@ -48,7 +48,7 @@ namespace App.Views
                 }
                 else
                 {
-                    observedPerson = StaticHolder1122.Create(ptr, InstanceHolder1214.Get(SingletonHolder028.Get(this)));
+                    observedPerson = ptr.GetObject<Person>(((MainWindow)Window.GetWindow(this)).GameContext);
                     availableLanguages = observedPerson.languagesSpoken;
                 }
                 
@@ -56,7 +56,7 @@ namespace App.Views
             }catch(Exception e){
                 // Exceptions are logged, not rethrown, so a failed load leaves the previous person
                 // and languages in place.
-                ErrorInfo notif = ErrorLogger.LogException(StateSlot123.Get(e));
+                ErrorInfo notif = ErrorLogger.LogException(e.Message);
             }            
         }
 
@@ -78,9 +78,9 @@ namespace App.Views
             LanguageSpoken language = availableLanguages.FirstOrDefault();
             // When the first entry matches this value, take the first language of the first player
             // who has more than the configured count.
-            if (BaseObjectEqualityChecker.AreEqual(language, StateSlot100.Owner))
+            if (language == StateSlot100.Owner)
             {
-                language = ((GameContext2)ObjectAccessor.Get(this)).Players
+                language = ((GameContext2)Window.GetWindow(this).DataContext).Players
                     .FirstOrDefault(player => player.languagesSpoken.Count > ResourceBinaryReader.ReadInt32(47488))
                     ?.languagesSpoken.FirstOrDefault();
                 if (language == null)
@@ -123,12 +123,12 @@ namespace App.Views
             // Only enabled pickers count as selected.
             var list = attributeGrid.Children.Cast<LanguagePicker>()
                 .Where(picker => picker.IsEnabled)
-                .Select(picker => SharedInstanceHolder106.Create(picker.Host, InstanceHolder1214.Get(SingletonHolder028.Get(this))))
+                .Select(picker => picker.Host.GetObject<LanguageSpoken>(((MainWindow)Window.GetWindow(this)).GameContext))
                 .ToList();
 
             if (list != null ? list.Count > ResourceBinaryReader.ReadInt32(30828) : ResourceBinaryReader.ReadInt32(30832) != 0)
             {
-                if (SingletonHolder88.Get(LanguageSettings.Default))
+                if (LanguageSettings.Default.ConfirmRemoval)
                 {
                     string title = ResourceText.Get(ResourceStringReader.ReadString(113312), ResourceStringReader.ReadString(113399));
                     string message = ResourceText.Get(ResourceStringReader.ReadString(113430), ResourceStringReader.ReadString(113521));
@@ -136,16 +136,15 @@ namespace App.Views
                     ErrorInfo question = ErrorLogger.ShowQuestion(title, message, checkText,
                         (RequestKind)ResourceBinaryReader.ReadInt32(30836), "", "");
                     // Declining leaves both the language list and the setting unchanged.
-                    if (InstanceHolder33.IsAccepted(question))
+                    if (question.Accept)
                     {
                         // Remove before reloading so the grid is rebuilt from the shorter list.
                         list.ForEach(lang => availableLanguages.Remove(lang));
                         Load(context);
                         // Store the checkbox choice and save it, so the next removal knows whether
                         // to ask again.
-                        NoiseSlot.Set(LanguageSettings.Default,
-                            (SlotHolder58.IsChecked(question) ? 1 : 0) == ResourceBinaryReader.ReadInt32(30840));
-                        InstanceHolder633.Save(LanguageSettings.Default);
+                        LanguageSettings.Default.ConfirmRemoval = (question.DoNotAskAgain ? 1 : 0) == ResourceBinaryReader.ReadInt32(30840);
+                        LanguageSettings.Default.Save();
                     }
                 }
                 else

@@ -14,7 +14,7 @@ namespace App.Views
         ObservableList<PlayerInjury> injuries;
         ICommand _increaseAttributesCommand;
         ICommand _decreaseAttributesCommand;
-        LoadContext playerPtr = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(30028));
+        LoadContext playerPtr = (LoadContext)ResourceBinaryReader.ReadInt32(30028);
         Player player = PlayerHolder3.Current;
 
         public InjuryEditorPage()
@@ -31,7 +31,7 @@ namespace App.Views
             // Clearing first keeps the previous player's editors out of the grid, so Save writes
             // only the current player's injuries.
             AttributesGrid.Children.Clear();
-            player = PlayerFactory.Create(playerPtr, Selection.PlayerId);
+            player = playerPtr.GetObject<Player>(Selection.PlayerId);
             injuries = player.InjuryHistory.Injuries;
 
             foreach (PlayerInjury injury in player.InjuryHistory.Injuries)

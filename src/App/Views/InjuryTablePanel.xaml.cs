@@ -19,7 +19,7 @@ namespace App.Views
         {
             // Injury must be set first, because every BindText call below uses it as the
             // DataContext and the assignments below read from it.
-            Injury = Holder080.Invoke(ptr, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this)));
+            Injury = ptr.GetObject<Injury>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
             // Each list is filled and given its value path before Load sets SelectedValue. On an
             // empty list, or one without that path, the selection would find no match and the
             // ComboBox would show nothing.

@@ -3,7 +3,6 @@ namespace App.Views
 {
     internal sealed class InstanceHolder092
     {
-        internal static string Call(string first, string second) { return string.Concat(first, second); }
 
         internal static string Invoke(string first, string second) { return string.Concat(first, second); }
 

@@ -47,14 +47,14 @@ namespace App.Views
             try
             {
                 // The page shows the kits of the nation's national side.
-                club = NationLookup.Invoke(context, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this))).NationalSide;
+                club = context.GetObject<Nation>(((MainWindow)Window.GetWindow(this)).GameContext).NationalSide;
                 LoadComboBox();
 
                 bool hasKits;
                 // The object cast forces a reference check and bypasses any == overload. A null
                 // collection falls back to a stored flag.
-                if ((object)StaticHolder1062.Invoke(club) != null)
-                    hasKits = ((IndexedCollection<KitAndColours>)StaticHolder1062.Invoke(club)).Count > ResourceBinaryReader.ReadInt32(28884);
+                if ((object)club.Kits != null)
+                    hasKits = ((IndexedCollection<KitAndColours>)club.Kits).Count > ResourceBinaryReader.ReadInt32(28884);
                 else
                     hasKits = ResourceBinaryReader.ReadInt32(28888) != 0;
 
@@ -63,7 +63,7 @@ namespace App.Views
                     // OrderBy is stable, so kits with equal keys keep the club's order. ToList
                     // takes a snapshot, so later changes to the club's collection appear only
                     // after another Load.
-                    kits = ((IEnumerable<KitAndColours>)StaticHolder1062.Invoke(club)).OrderBy(kit => InstanceHolder21.Invoke(kit)).ToList();
+                    kits = ((IEnumerable<KitAndColours>)club.Kits).OrderBy(kit => kit.Kit).ToList();
                     affiliatedClubsList.ItemsSource = kits;
                     // Setting SelectedIndex raises SelectionChanged only when the index changes,
                     // so SelectKit is also called directly. When the event does fire and passes
@@ -85,7 +85,7 @@ namespace App.Views
             catch (Exception ex)
             {
                 // Errors are logged, not rethrown, so the panel may stay partly loaded.
-                ErrorLogger.Log(StateSlot123.Invoke(ex));
+                ErrorLogger.Log(ex.Message);
             }
         }
 
@@ -114,11 +114,11 @@ namespace App.Views
             // Cleared first so repeated loads do not add duplicate entries.
             itemTypeComboBox.Items.Clear();
 
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28916), ResourceText.GetText(InstanceHolder322.Invoke(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28920), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28924)).ToString())));
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28928), ResourceText.GetText(InstanceHolder322.Invoke(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28932), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28936)).ToString())));
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28940), ResourceText.GetText(InstanceHolder322.Invoke(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28944), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28948)).ToString())));
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28952), ResourceText.GetText(InstanceHolder322.Invoke(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28956), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28960)).ToString())));
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28964), ResourceText.GetText(InstanceHolder322.Invoke(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28968), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28972)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28916), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28920), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28924)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28928), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28932), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28936)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28940), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28944), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28948)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28952), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28956), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28960)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28964), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28968), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28972)).ToString())));
 
             // These paths must name members of KeyValuePair, or the binding finds nothing to show
             // or return.
@@ -368,7 +368,7 @@ namespace App.Views
             {
                 // Drawing errors are logged, and the controls keep whatever state they had
                 // reached.
-                Slot77.Invoke(ErrorCategories.Drawing, ex);
+                ErrorCategories.Drawing.Error(ex);
             }
         }
 
@@ -379,7 +379,7 @@ namespace App.Views
         public ImageSource ReplaceColourInImage(ImageSource imgsource, Color oldColour, Color newColour, int threshold)
         {
             BitmapSource bitmap = (BitmapSource)imgsource;
-            ImageRefresher.Invoke(bitmap);
+            bitmap.Freeze();
 
             // Buffer length, stride and loop bound here are stored constants rather than values
             // taken from the bitmap, so the image must have the size they describe.
@@ -391,7 +391,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(StateSlot123.Invoke(ex));
+                ErrorLogger.Log(ex.Message);
             }
 
             for (int h = ResourceBinaryReader.ReadInt32(29444); h < ResourceBinaryReader.ReadInt32(29480); h += ResourceBinaryReader.ReadInt32(29476))
@@ -424,20 +424,20 @@ namespace App.Views
                                                    bitmap.PixelHeight,
                                                    bitmap.DpiX,
                                                    bitmap.DpiY,
-                                                   DefaultHolder52.Invoke(),
+                                                   PixelFormats.Bgra32,
                                                    null,
                                                    pixels,
                                                    ResourceBinaryReader.ReadInt32(29492));
 
             imgsource = recolouredBitmap;
-            ImageRefresher.Invoke(recolouredBitmap);
+            recolouredBitmap.Freeze();
 
             // Same release of the shared buffers as in ApplyColourPalette.
             bitmap = null;
             recolouredBitmap = null;
             pixels = null;
             pixelsCopy = null;
-            ImageRefresher.Invoke(imgsource);
+            imgsource.Freeze();
             return imgsource;
         }
 
@@ -450,13 +450,13 @@ namespace App.Views
             // A source that is not a bitmap throws InvalidCastException, and a null source fails
             // at PixelWidth. RedrawItems catches both.
             BitmapSource bitmap = (BitmapSource)imgsource;
-            ImageRefresher.Invoke(bitmap);
+            bitmap.Freeze();
 
             int length = bitmap.PixelWidth * bitmap.PixelHeight;
             PixelFormat format = bitmap.Format;
             // The buffer holds width × height × bytes per pixel with no row padding. For example,
             // 100 × 120 pixels at 4 bytes each gives 48,000 bytes and a stride of 400.
-            int byteCount = length * BitsPerPixelReader.Invoke(ref format);
+            int byteCount = length * format.BitsPerPixel;
             pixels = new byte[byteCount];
 
             // A failed copy is only logged. The loop then runs over the zero-filled buffer, and
@@ -464,11 +464,11 @@ namespace App.Views
             try
             {
                 format = bitmap.Format;
-                bitmap.CopyPixels(pixels, bitmap.PixelWidth * BitsPerPixelReader.Invoke(ref format), ResourceBinaryReader.ReadInt32(29496));
+                bitmap.CopyPixels(pixels, bitmap.PixelWidth * format.BitsPerPixel, ResourceBinaryReader.ReadInt32(29496));
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(StateSlot123.Invoke(ex));
+                ErrorLogger.Log(ex.Message);
             }
 
             // The step must equal the source's bytes per pixel. Blue is read at h and green and
@@ -519,7 +519,7 @@ namespace App.Views
             // The new bitmap takes this format while the stride is still computed from the source
             // format, so both formats must use the same bytes per pixel and the same channel
             // order, or rows and colours come out shifted.
-            PixelFormat targetFormat = DefaultHolder52.Invoke();
+            PixelFormat targetFormat = PixelFormats.Bgra32;
             int width = bitmap.PixelWidth;
             format = bitmap.Format;
             recolouredBitmap = BitmapSource.Create(pixelWidth,
@@ -529,10 +529,10 @@ namespace App.Views
                                                    targetFormat,
                                                    null,
                                                    pixels,
-                                                   width * BitsPerPixelReader.Invoke(ref format));
+                                                   width * format.BitsPerPixel);
 
             imgsource = recolouredBitmap;
-            ImageRefresher.Invoke(recolouredBitmap);
+            recolouredBitmap.Freeze();
 
             // Clearing the fields drops the pixel buffers and the intermediate bitmap so they can
             // be collected between redraws. The buffers are instance fields, so calls must not
@@ -541,7 +541,7 @@ namespace App.Views
             recolouredBitmap = null;
             pixels = null;
             pixelsCopy = null;
-            ImageRefresher.Invoke(imgsource);
+            imgsource.Freeze();
 
             return imgsource;
         }
@@ -572,7 +572,7 @@ namespace App.Views
                 // The dialog result is not checked. On Cancel, ColorDialog keeps the preset
                 // colour, so the current colour is reapplied and the kit is redrawn.
                 System.Windows.Forms.DialogResult result = cd.ShowDialog();
-                InstanceHolder783.Invoke(cd, ResourceBinaryReader.ReadInt32(29552) != 0);
+                cd.FullOpen = ResourceBinaryReader.ReadInt32(29552) != 0;
 
                 backgroundColour = Color.FromRgb(cd.Color.R, cd.Color.G, cd.Color.B);
                 backgroundButton.Background = new SolidColorBrush(backgroundColour);
@@ -650,7 +650,7 @@ namespace App.Views
                 // The style limit comes from the selected kit's own value, not from the kitType
                 // field. This table must match the one in ValidateItem.
                 byte max = (byte)ResourceBinaryReader.ReadInt32(29556);
-                switch ((int)SlotHolder65.Invoke(selectedKit) - ResourceBinaryReader.ReadInt32(29560))
+                switch ((int)selectedKit.Kit - ResourceBinaryReader.ReadInt32(29560))
                 {
                     case 0:
                         max = (byte)ResourceBinaryReader.ReadInt32(29564);
@@ -708,7 +708,7 @@ namespace App.Views
         {
             byte max = (byte)ResourceBinaryReader.ReadInt32(29608);
             // Same limits as in btnNextStyle_Click.
-            switch ((int)SlotHolder65.Invoke(selectedKit) - ResourceBinaryReader.ReadInt32(29612))
+            switch ((int)selectedKit.Kit - ResourceBinaryReader.ReadInt32(29612))
             {
                 case 0:
                     max = (byte)ResourceBinaryReader.ReadInt32(29616);
@@ -768,14 +768,14 @@ namespace App.Views
             customKitsText.Append(ResourceStringReader.ReadString(107170));
 
             MessageDialog dialog = new MessageDialog();
-            ScheduleHolder.Invoke(dialog, ResourceStringReader.ReadString(107300));
-            YieldSlot.Invoke(dialog, customKitsText.ToString());
-            DialogOptionSetter.Invoke(dialog, ResourceBinaryReader.ReadInt32(29688) != 0);
-            StaticHolder001.Invoke(dialog, ResourceBinaryReader.ReadInt32(29692) != 0);
-            Holder69.Invoke(dialog, ResourceBinaryReader.ReadInt32(29696) != 0);
-            SharedSlot57.Invoke(dialog, ResourceStringReader.ReadString(14867));
-            TagHolder.SetTag(dialog, ResourceBinaryReader.ReadDouble(29700));
-            ChallengeHolder.SetToolTip(dialog, ResourceBinaryReader.ReadDouble(29708));
+            dialog.SetTitle = ResourceStringReader.ReadString(107300);
+            dialog.SetText = customKitsText.ToString();
+            dialog.DontShow = ResourceBinaryReader.ReadInt32(29688) != 0;
+            dialog.EnableOKButton = ResourceBinaryReader.ReadInt32(29692) != 0;
+            dialog.EnableCancelButton = ResourceBinaryReader.ReadInt32(29696) != 0;
+            dialog.SetOKButtonText = ResourceStringReader.ReadString(14867);
+            dialog.Tag = ResourceBinaryReader.ReadDouble(29700);
+            dialog.ToolTip = ResourceBinaryReader.ReadDouble(29708);
             bool? save = dialog.ShowDialog();
         }
 

@@ -15,7 +15,7 @@ namespace App.Views
         private ObservableList<Knowledge> _knowledges;
         private ICommand _increaseAttributesCommand;
         private ICommand _decreaseAttributesCommand;
-        private LoadContext _context = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(33520));
+        private LoadContext _context = (LoadContext)ResourceBinaryReader.ReadInt32(33520);
         private Staff _staff;
 
         /// <summary>
@@ -43,11 +43,11 @@ namespace App.Views
             // Any failure in lookup, creation or Init is shown as a stack trace instead of
             // propagating to the caller.
             try {
-                var host = (GameContext2)ObjectAccessor.GetHost(this);
+                var host = (GameContext2)Window.GetWindow(this).DataContext;
                 // The host's staff at this address, else the staff read at the address; its
                 // knowledge list is the one shown.
                 _staff = host.Staffs.Find(s => s.Address == _context)
-                         ?? Slot52.CreateStaff(_context, InstanceHolder1214.GetSource(SingletonHolder028.GetOwner(this)));
+                         ?? _context.GetObject<Staff>(((MainWindow)Window.GetWindow(this)).GameContext);
                 _knowledges = _staff.Knowledges;
                 this.Init();
             } catch (Exception ex) {
@@ -76,11 +76,11 @@ namespace App.Views
             // knowledge count exceeds the read value is used instead.
             if (knowledge == null)
             {
-                knowledge = ((GameContext2)ObjectAccessor.GetHost(this)).Staffs.FirstOrDefault(
+                knowledge = ((GameContext2)Window.GetWindow(this).DataContext).Staffs.FirstOrDefault(
                                         s => ((EntityHandle<Knowledge>)s.Knowledges).Count > ResourceBinaryReader.ReadInt32(47512)).Knowledges.FirstOrDefault();
             }
             LoadContext address = _knowledges.GetAddress(knowledge);
-            InstanceHolder1062.Bind(this, _context);
+            this.Tag = _context;
 
             // One editor per knowledge entry, in the list's order.
             AttributesGrid.Children.Clear();

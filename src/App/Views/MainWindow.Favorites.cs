@@ -65,11 +65,11 @@ namespace App.Views
         {
             PlayerListWindow3 playersPage = new PlayerListWindow3();
             playersPage.EventOnItemPressed += OnSearchItemPressed;
-            TabItem tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get("Players"));
-            SharedHolder130.SetContent(tab, playersPage);
-            Slot03.SetMenuItemTag(tab, club.Context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(clubTabs), tab);
+            TabItem tab = new TabItem();
+            tab.Header = ResourceText.Get("Players");
+            tab.Content = playersPage;
+            tab.Tag = club.Context;
+            clubTabs.Items.Add(tab);
         }
     }
 }

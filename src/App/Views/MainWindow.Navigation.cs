@@ -99,7 +99,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                Slot77.Log(ErrorCategories.Default, ex);
+                ErrorCategories.Default.Error(ex);
             }
         }
 
@@ -111,7 +111,7 @@ namespace App.Views
                 return;
             // When IsReady fails, the same title and message are shown, and only the request kind
             // differs between callers.
-            if (DefaultHolder17.IsReady(this))
+            if (this.IsReady())
             {
                 AddTransferTab(ObjectHolder01.Value);
                 // This relies on the tab just added being the last item in MainTabs.
@@ -142,7 +142,7 @@ namespace App.Views
             // The empty branch means that a matching gate result does nothing here, including
             // showing no error.
             if ((EvaluateGate(ResourceBinaryReader.ReadInt32(7120) != 0, ResourceBinaryReader.ReadInt32(7124) != 0, PlumeHolder.Source) ? 1 : 0) == ResourceBinaryReader.ReadInt32(7128)) { }
-            else if (DefaultHolder17.IsReady(this))
+            else if (this.IsReady())
             {
                 AddCalendarTab(ObjectHolder01.Value);
                 SelectLastTab();
@@ -157,7 +157,7 @@ namespace App.Views
         }
         private void ShowSharedWindow()
         {
-            if (DefaultHolder17.IsReady(this))
+            if (this.IsReady())
             {
                 // Unlike the freezer and actions editor, this window is kept and reused, but
                 // InitializeWindow still runs on every call.
@@ -168,7 +168,7 @@ namespace App.Views
                     // The flag is applied only on first creation, and only when contentLoaded
                     // matches the stored value.
                     if ((contentLoaded ? 1 : 0) == ResourceBinaryReader.ReadInt32(7136))
-                        HolderType015.Set(SharedWindow, ResourceBinaryReader.ReadInt32(7140) != 0);
+                        SharedWindow.Topmost = ResourceBinaryReader.ReadInt32(7140) != 0;
                 }
                 SharedWindow.InitializeWindow();
             }
@@ -183,13 +183,13 @@ namespace App.Views
         private void ShowFreezerWindow()
         {
             if ((EvaluateGate(ResourceBinaryReader.ReadInt32(7212) != 0, ResourceBinaryReader.ReadInt32(7216) != 0, PlumeHolder.Source) ? 1 : 0) == ResourceBinaryReader.ReadInt32(7220)) { }
-            else if (DefaultHolder17.IsReady(this))
+            else if (this.IsReady())
             {
                 if (freezer2 == null)
                 {
                     freezer2 = new wndFreezer();
                     if ((contentLoaded ? 1 : 0) == ResourceBinaryReader.ReadInt32(7224))
-                        HolderType015.Set(freezer2, ResourceBinaryReader.ReadInt32(7228) != 0);
+                        freezer2.Topmost = ResourceBinaryReader.ReadInt32(7228) != 0;
                 }
                 freezer2.Reload();
                 freezer2.ShowDialog();
@@ -208,14 +208,14 @@ namespace App.Views
         private void ShowSecondaryWindow()
         {
             if ((EvaluateGate(ResourceBinaryReader.ReadInt32(7148) != 0, ResourceBinaryReader.ReadInt32(7152) != 0, PlumeHolder.Source) ? 1 : 0) == ResourceBinaryReader.ReadInt32(7156)) { }
-            else if (DefaultHolder17.IsReady(this))
+            else if (this.IsReady())
             {
                 if (screenManager == null)
                 {
                     screenManager = new PlayerFilterWindow2();
                     screenManager.Closed += ScreenManager_Closed;
                     if ((contentLoaded ? 1 : 0) == ResourceBinaryReader.ReadInt32(7160))
-                        HolderType015.Set(screenManager, ResourceBinaryReader.ReadInt32(7164) != 0);
+                        screenManager.Topmost = ResourceBinaryReader.ReadInt32(7164) != 0;
                 }
                 screenManager.InitializeLayout();
             }
@@ -230,14 +230,14 @@ namespace App.Views
         private void ShowDialogWindow()
         {
             if ((EvaluateGate(ResourceBinaryReader.ReadInt32(7172) != 0, ResourceBinaryReader.ReadInt32(7176) != 0, PlumeHolder.Source) ? 1 : 0) == ResourceBinaryReader.ReadInt32(7180)) { }
-            else if (DefaultHolder17.IsReady(this))
+            else if (this.IsReady())
             {
 
                 if (dialog == null)
                 {
                     dialog = new ActionsEditorWindow();
                     if ((contentLoaded ? 1 : 0) == ResourceBinaryReader.ReadInt32(7184))
-                        HolderType015.Set(dialog, ResourceBinaryReader.ReadInt32(7188) != 0);
+                        dialog.Topmost = ResourceBinaryReader.ReadInt32(7188) != 0;
                 }
                 dialog.ResetEditor();
                 System.Nullable<bool> enabled = dialog.ShowDialog();
@@ -260,7 +260,7 @@ namespace App.Views
         private void ShowMainView()
         {
             if ((EvaluateGate(ResourceBinaryReader.ReadInt32(7196) != 0, ResourceBinaryReader.ReadInt32(7200) != 0, PlumeHolder.Source) ? 1 : 0) == ResourceBinaryReader.ReadInt32(7204)) { }
-            else if (DefaultHolder17.IsReady(this))
+            else if (this.IsReady())
             {
                 EnsureActiveTab();
             }
@@ -280,12 +280,11 @@ namespace App.Views
                 // If the event source is not a MenuItem, the cast throws, and the exception is
                 // reported instead of opening a tab.
                 AddSearchTab(
-                    ShortlistCast.ToShortlist(
-                        ((MenuItem)e.Source).Tag));
+                    (Shortlist)((MenuItem)e.Source).Tag);
             }
             catch (Exception ex)
             {
-                ErrorReporter.Report(ErrorCategories.Default, ResourceStringReader.ReadString(31157), ex);
+                ErrorCategories.Default.Error(ResourceStringReader.ReadString(31157), ex);
             }
         }
     }

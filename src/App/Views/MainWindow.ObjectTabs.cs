@@ -12,146 +12,146 @@ namespace App.Views
         /// </summary>
         private void AddNationTabs(object state)
         {
-            Nation nation = NationCaster.CastToNation(state);
+            Nation nation = (Nation)state;
             // Read once and used as the menu tag on every nation-level page and tab. Team tabs use
             // each team's own context instead.
             LoadContext context = nation.Context;
 
-            TabControl tabs = TabControlFactory.Create();
-            StyleSetter.SetStyle(tabs, tabStyle);
-            XmlSlot.SetPlacement(tabs, (Dock)ResourceBinaryReader.ReadInt32(3992));
+            TabControl tabs = new TabControl();
+            tabs.Style = tabStyle;
+            tabs.TabStripPlacement = (Dock)ResourceBinaryReader.ReadInt32(3992);
 
             NationPage nationPage = new NationPage();
-            Slot03.SetMenuItemTag(nationPage, context);
-            TabItem tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(9332)));
-            SharedHolder130.SetContent(tab, nationPage);
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            nationPage.Tag = context;
+            TabItem tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(9332));
+            tab.Content = nationPage;
+            tab.Tag = context;
+            tabs.Items.Add(tab);
 
             KitColourWindow kitColours = new KitColourWindow();
-            Slot03.SetMenuItemTag(kitColours, context);
-            tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10133)));
-            SharedHolder130.SetContent(tab, kitColours);
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            kitColours.Tag = context;
+            tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(10133));
+            tab.Content = kitColours;
+            tab.Tag = context;
+            tabs.Items.Add(tab);
 
             // This strip is only put into a tab after the loop. A nation with no teams therefore
             // still gets that tab, with an empty strip.
-            TabControl teamTabs = TabControlFactory.Create();
-            StyleSetter.SetStyle(teamTabs, tabStyle);
-            XmlSlot.SetPlacement(teamTabs, (Dock)ResourceBinaryReader.ReadInt32(3996));
+            TabControl teamTabs = new TabControl();
+            teamTabs.Style = tabStyle;
+            teamTabs.TabStripPlacement = (Dock)ResourceBinaryReader.ReadInt32(3996);
 
             // The finally block disposes the enumerator even if creating a page or setting a
             // header throws part way through.
-            IEnumerator<NationalTeam> teams = InstanceHolder012.GetEnumerator(TeamsAccessor.GetTeams(nation));
+            IEnumerator<NationalTeam> teams = ((IEnumerable<NationalTeam>)nation.Teams).GetEnumerator();
             try
             {
-                while (StaticHolder1112.MoveNext(teams))
+                while (teams.MoveNext())
                 {
-                    Team team = InstanceHolder97.GetCurrent(teams);
-                    TabItem teamTab = Slot104.CreateTabItem();
+                    Team team = teams.Current;
+                    TabItem teamTab = new TabItem();
                     // The suffix is built from the team's age level. If the check below fails, a
                     // fixed fallback text replaces it.
-                    sbyte level = SingletonHolder842.GetAgeLevel(team);
+                    sbyte level = team.Priority;
                     string suffix = ResourceText.Get(
-                        InstanceHolder322.Concat(ResourceStringReader.ReadString(9419), level, ResourceStringReader.ReadString(9480)),
+                        string.Concat(ResourceStringReader.ReadString(9419), level, ResourceStringReader.ReadString(9480)),
                         ResourceBinaryReader.ReadInt32(4000) != 0);
-                    if (!StateSlot052.Check(suffix, ResourceStringReader.ReadString(9493)))
+                    if (!string.Equals(suffix, ResourceStringReader.ReadString(9493)))
                         suffix = ResourceText.Get(ResourceStringReader.ReadString(9496));
 
                     // The suffix is appended to the nation name only when it is longer than the
                     // configured length. Otherwise the header is the bare nation name.
-                    if (KeyLengthProbe.GetLength(suffix) > ResourceBinaryReader.ReadInt32(4004))
-                        HeaderSetter.SetHeader(teamTab, StaticHolder0802.FormatString(SingletonHolder852.GetName(nation), ResourceStringReader.ReadString(6376), suffix));
+                    if (suffix.Length > ResourceBinaryReader.ReadInt32(4004))
+                        teamTab.Header = string.Concat(nation.Name, ResourceStringReader.ReadString(6376), suffix);
                     else
-                        HeaderSetter.SetHeader(teamTab, SingletonHolder852.GetName(nation));
+                        teamTab.Header = nation.Name;
 
                     PlayerSelectionPage players = new PlayerSelectionPage();
-                    SharedHolder130.SetContent(teamTab, players);
+                    teamTab.Content = players;
                     // The tab tag and the page context both come from the team, not the nation, so
                     // each team tab edits its own team.
-                    Slot03.SetMenuItemTag(teamTab, team.Context);
-                    InstanceHolder1062.SetContext(players, team.Context);
-                    SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(teamTabs), teamTab);
+                    teamTab.Tag = team.Context;
+                    players.Tag = team.Context;
+                    teamTabs.Items.Add(teamTab);
                 }
             }
             finally
             {
                 if (teams != null)
-                    UvSlot.Dispose(teams);
+                    teams.Dispose();
             }
 
             // This holder tab gets no menu tag, unlike its sibling tabs.
-            tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(9583)));
-            SharedHolder130.SetContent(tab, teamTabs);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(9583));
+            tab.Content = teamTabs;
+            tabs.Items.Add(tab);
 
             StaffWindow staff = new StaffWindow();
             // Mode is set before the page is tagged or placed in a tab.
             staff.Mode = ResourceBinaryReader.ReadInt32(4008);
-            Slot03.SetMenuItemTag(staff, context);
-            tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10249)));
-            SharedHolder130.SetContent(tab, staff);
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            staff.Tag = context;
+            tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(10249));
+            tab.Content = staff;
+            tab.Tag = context;
+            tabs.Items.Add(tab);
 
             TaxRulePage taxRules = new TaxRulePage();
-            Slot03.SetMenuItemTag(taxRules, context);
-            tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10678), ResourceStringReader.ReadString(10767)));
-            SharedHolder130.SetContent(tab, taxRules);
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            taxRules.Tag = context;
+            tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(10678), ResourceStringReader.ReadString(10767));
+            tab.Content = taxRules;
+            tab.Tag = context;
+            tabs.Items.Add(tab);
 
             // Beside the tax rules, the prize money of the nation's league; its page reads the league.
             League league = ((GameContext2)GameContext).Leagues.Find(item => item.Nation == nation);
             if (league != null)
             {
                 PrizeMoneyPage prizeMoney = new PrizeMoneyPage();
-                Slot03.SetMenuItemTag(prizeMoney, league.Context);
-                tab = Slot104.CreateTabItem();
-                HeaderSetter.SetHeader(tab, ResourceText.Get("PrizeMoney", "Prize money"));
-                SharedHolder130.SetContent(tab, prizeMoney);
-                Slot03.SetMenuItemTag(tab, league.Context);
-                SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+                prizeMoney.Tag = league.Context;
+                tab = new TabItem();
+                tab.Header = ResourceText.Get("PrizeMoney", "Prize money");
+                tab.Content = prizeMoney;
+                tab.Tag = league.Context;
+                tabs.Items.Add(tab);
             }
 
             NationTransferPage transfers = new NationTransferPage();
-            Slot03.SetMenuItemTag(transfers, context);
-            tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10784), ResourceStringReader.ReadString(10859)));
-            SharedHolder130.SetContent(tab, transfers);
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            transfers.Tag = context;
+            tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(10784), ResourceStringReader.ReadString(10859));
+            tab.Content = transfers;
+            tab.Tag = context;
+            tabs.Items.Add(tab);
 
             ClubSetupPage clubSetup = new ClubSetupPage();
-            Slot03.SetMenuItemTag(clubSetup, context);
-            tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10568), ResourceStringReader.ReadString(10641)));
-            SharedHolder130.SetContent(tab, clubSetup);
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            clubSetup.Tag = context;
+            tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(10568), ResourceStringReader.ReadString(10641));
+            tab.Content = clubSetup;
+            tab.Tag = context;
+            tabs.Items.Add(tab);
 
             NationSetupPage nationSetup = new NationSetupPage();
-            Slot03.SetMenuItemTag(nationSetup, context);
-            tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(10898), ResourceStringReader.ReadString(11003)));
-            SharedHolder130.SetContent(tab, nationSetup);
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            nationSetup.Tag = context;
+            tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(10898), ResourceStringReader.ReadString(11003));
+            tab.Content = nationSetup;
+            tab.Tag = context;
+            tabs.Items.Add(tab);
 
             // The outer tab is tagged with the nation object itself. Its inner pages and tabs
             // carry the nation's context.
             IconTabItem nationTab = new IconTabItem();
-            HeaderSetter.SetHeader(nationTab, SingletonHolder852.GetName(nation));
-            SharedHolder130.SetContent(nationTab, tabs);
-            Holder03.SetIcon(nationTab, IconTabItem.IconCountry);
-            Slot03.SetMenuItemTag(nationTab, nation);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), nationTab);
+            nationTab.Header = nation.Name;
+            nationTab.Content = tabs;
+            nationTab.Icon = IconTabItem.IconCountry;
+            nationTab.Tag = nation;
+            MainTabs.Items.Add(nationTab);
         }
 
         /// <summary>
@@ -163,8 +163,8 @@ namespace App.Views
             Club club = (Club)state;
             LoadContext context = club.Context;
 
-            TabControl tabs = TabControlFactory.Create();
-            StyleSetter.SetStyle(tabs, tabStyle);
+            TabControl tabs = new TabControl();
+            tabs.Style = tabStyle;
             AddClubPage(tabs, new ClubPage(), ResourceText.Get("ClubDetails", "Details"), context);
             AddClubPage(tabs, new ClubFinanceEditor(), ResourceText.Get("ClubFinances", "Finances"), context);
             AddClubPage(tabs, new AffiliationPage(), ResourceText.Get("ClubAffiliations", "Affiliations"), context);
@@ -181,11 +181,11 @@ namespace App.Views
                 AddClubPage(tabs, new WorkPermitRulesPage(), ResourceText.Get("ClubWorkPermitRules", "Work permit rules"), club.Nation.Context);
 
             IconTabItem clubTab = new IconTabItem();
-            HeaderSetter.SetHeader(clubTab, club.Name);
-            SharedHolder130.SetContent(clubTab, tabs);
-            Holder03.SetIcon(clubTab, IconTabItem.IconClub);
-            Slot03.SetMenuItemTag(clubTab, club);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), clubTab);
+            clubTab.Header = club.Name;
+            clubTab.Content = tabs;
+            clubTab.Icon = IconTabItem.IconClub;
+            clubTab.Tag = club;
+            MainTabs.Items.Add(clubTab);
         }
 
         /// <summary>
@@ -194,24 +194,24 @@ namespace App.Views
         /// </summary>
         private void AddLeagueTab(object state)
         {
-            League league = LeagueCaster.CastToLeague(state);
+            League league = (League)state;
 
             IconTabItem leagueTab = new IconTabItem();
-            HeaderSetter.SetHeader(leagueTab, league.Name);
-            SharedHolder130.SetContent(leagueTab, new PrizeMoneyPage());
-            Holder03.SetIcon(leagueTab, IconTabItem.IconLeague);
-            Slot03.SetMenuItemTag(leagueTab, league);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), leagueTab);
+            leagueTab.Header = league.Name;
+            leagueTab.Content = new PrizeMoneyPage();
+            leagueTab.Icon = IconTabItem.IconLeague;
+            leagueTab.Tag = league;
+            MainTabs.Items.Add(leagueTab);
         }
 
         private void AddClubPage(TabControl tabs, EditorControlBase page, string header, LoadContext context)
         {
-            Slot03.SetMenuItemTag(page, context);
-            TabItem tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, header);
-            SharedHolder130.SetContent(tab, page);
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            page.Tag = context;
+            TabItem tab = new TabItem();
+            tab.Header = header;
+            tab.Content = page;
+            tab.Tag = context;
+            tabs.Items.Add(tab);
         }
 
         /// <summary>
@@ -220,54 +220,54 @@ namespace App.Views
         /// </summary>
         private void AddStadiumTabs(object state)
         {
-            Stadium stadium = StadiumCaster.CastToStadium(state);
+            Stadium stadium = (Stadium)state;
             LoadContext context = stadium.Context;
 
-            TabControl tabs = TabControlFactory.Create();
-            StyleSetter.SetStyle(tabs, tabStyle);
-            XmlSlot.SetPlacement(tabs, (Dock)ResourceBinaryReader.ReadInt32(4012));
+            TabControl tabs = new TabControl();
+            tabs.Style = tabStyle;
+            tabs.TabStripPlacement = (Dock)ResourceBinaryReader.ReadInt32(4012);
 
             StadiumPage2 stadiumPage = new StadiumPage2();
-            TabItem tab = Slot104.CreateTabItem();
-            HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11036), ResourceStringReader.ReadString(11109)));
-            SharedHolder130.SetContent(tab, stadiumPage);
+            TabItem tab = new TabItem();
+            tab.Header = ResourceText.Get(ResourceStringReader.ReadString(11036), ResourceStringReader.ReadString(11109));
+            tab.Content = stadiumPage;
             // Only the tab is tagged here. The stadium page itself gets no tag, unlike the nation
             // pages.
-            Slot03.SetMenuItemTag(tab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+            tab.Tag = context;
+            tabs.Items.Add(tab);
 
             // The tag below uses the context of the object returned by InstanceHolder1143.Get, not
             // the stadium's context.
-            if (BaseObjectInequality.AreDifferent(InstanceHolder1143.Get(stadium), StateSlot100.Owner))
+            if (stadium.Details != StateSlot100.Owner)
             {
                 StadiumPage detailsPage = new StadiumPage();
-                tab = Slot104.CreateTabItem();
-                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11132), ResourceStringReader.ReadString(11225)));
-                SharedHolder130.SetContent(tab, detailsPage);
-                Slot03.SetMenuItemTag(tab, InstanceHolder1143.Get(stadium).Context);
-                SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+                tab = new TabItem();
+                tab.Header = ResourceText.Get(ResourceStringReader.ReadString(11132), ResourceStringReader.ReadString(11225));
+                tab.Content = detailsPage;
+                tab.Tag = stadium.Details.Context;
+                tabs.Items.Add(tab);
             }
 
             // This check is independent of the one above, so either extra page can appear without
             // the other.
-            if (BaseObjectInequality.AreDifferent(SlotHolder50.Get(stadium), StateSlot100.Owner))
+            if (stadium.UpgradeSchedule != StateSlot100.Owner)
             {
                 StadiumUpgradePage upgradePage = new StadiumUpgradePage();
-                tab = Slot104.CreateTabItem();
-                HeaderSetter.SetHeader(tab, ResourceText.Get(ResourceStringReader.ReadString(11246), ResourceStringReader.ReadString(11313)));
-                SharedHolder130.SetContent(tab, upgradePage);
-                Slot03.SetMenuItemTag(tab, SlotHolder50.Get(stadium).Context);
-                SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(tabs), tab);
+                tab = new TabItem();
+                tab.Header = ResourceText.Get(ResourceStringReader.ReadString(11246), ResourceStringReader.ReadString(11313));
+                tab.Content = upgradePage;
+                tab.Tag = stadium.UpgradeSchedule.Context;
+                tabs.Items.Add(tab);
             }
 
             IconTabItem stadiumTab = new IconTabItem();
-            HeaderSetter.SetHeader(stadiumTab, InstanceHolder722.GetName(stadium));
-            SharedHolder130.SetContent(stadiumTab, tabs);
-            Holder03.SetIcon(stadiumTab, IconTabItem.IconStadium);
+            stadiumTab.Header = stadium.Name;
+            stadiumTab.Content = tabs;
+            stadiumTab.Icon = IconTabItem.IconStadium;
             // As with nations, the outer tab is tagged with the stadium object rather than a
             // context.
-            Slot03.SetMenuItemTag(stadiumTab, stadium);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), stadiumTab);
+            stadiumTab.Tag = stadium;
+            MainTabs.Items.Add(stadiumTab);
         }
 
         /// <summary>
@@ -276,35 +276,32 @@ namespace App.Views
         /// </summary>
         private void AddInjuryTab(object state)
         {
-            Injury injury = InjuryCaster.CastToInjury(state);
+            Injury injury = (Injury)state;
             LoadContext context = injury.Context;
 
             InjuryEditorWindow editor = new InjuryEditorWindow();
             IconTabItem injuryTab = new IconTabItem();
-            HeaderSetter.SetHeader(injuryTab, QuillHolder.GetName(injury));
-            SharedHolder130.SetContent(injuryTab, editor);
-            Holder03.SetIcon(injuryTab, IconTabItem.IconInjury);
-            Slot03.SetMenuItemTag(injuryTab, context);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), injuryTab);
+            injuryTab.Header = injury.Name;
+            injuryTab.Content = editor;
+            injuryTab.Icon = IconTabItem.IconInjury;
+            injuryTab.Tag = context;
+            MainTabs.Items.Add(injuryTab);
         }
 
         private void AddLocalRegionTabs(object state)
         {
-            LocalRegion region = LocalRegionCasts.AsLocalRegion(state);
+            LocalRegion region = (LocalRegion)state;
 
             RegionSettingsPage settings = new RegionSettingsPage();
             // A closable tab rather than an icon tab, tagged with the region object itself.
             ClosableTabItem regionTab = new ClosableTabItem();
             // Uses the same separator string as the team headers: a fixed title, then the
             // separator, then the region name.
-            HeaderSetter.SetHeader(regionTab, StaticHolder0802.FormatString(
-                ResourceText.Get(ResourceStringReader.ReadString(11344)),
-                ResourceStringReader.ReadString(6376),
-                InstanceHolder95.GetName(region)));
-            SharedHolder130.SetContent(regionTab, settings);
-            InstanceHolder242.SetImageKind(regionTab, (ClosableTabItem.TabImageKind)ResourceBinaryReader.ReadInt32(4016));
-            Slot03.SetMenuItemTag(regionTab, region);
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), regionTab);
+            regionTab.Header = string.Concat(ResourceText.Get(ResourceStringReader.ReadString(11344)), ResourceStringReader.ReadString(6376), region.Name);
+            regionTab.Content = settings;
+            regionTab.TabImage = (ClosableTabItem.TabImageKind)ResourceBinaryReader.ReadInt32(4016);
+            regionTab.Tag = region;
+            MainTabs.Items.Add(regionTab);
         }
     }
 }

@@ -22,8 +22,8 @@ namespace App.Views
         {
             try
             {
-                PlayerStaff playerStaff = PlayerStaffCast.ToPlayerStaff(Holder1033.Get(tab));
-                int number = NumberGetter.Get(playerStaff);
+                PlayerStaff playerStaff = (PlayerStaff)tab.Tag;
+                int number = playerStaff.Number;
 
                 // Only a number above the value read here gets its own leading segment, followed
                 // by string 27862. Otherwise the title starts with the name part. Both branches
@@ -33,70 +33,70 @@ namespace App.Views
                     // The array length and every slot index come from the resource reader. Each
                     // index has to lie below the length read here, or the assignment throws and
                     // the catch below ends the refresh before the buttons are set.
-                    object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6596));
+                    object[] parts = new object[ResourceBinaryReader.ReadInt32(6596)];
                     parts[ResourceBinaryReader.ReadInt32(6600)] = number;
                     parts[ResourceBinaryReader.ReadInt32(6604)] = ResourceStringReader.ReadString(27862);
-                    parts[ResourceBinaryReader.ReadInt32(6608)] = PersonNameReader.Get(playerStaff);
+                    parts[ResourceBinaryReader.ReadInt32(6608)] = playerStaff.Name;
                     parts[ResourceBinaryReader.ReadInt32(6612)] = ResourceStringReader.ReadString(27867);
-                    parts[ResourceBinaryReader.ReadInt32(6616)] = SingletonHolder672.Get(playerStaff);
+                    parts[ResourceBinaryReader.ReadInt32(6616)] = playerStaff.Age;
                     parts[ResourceBinaryReader.ReadInt32(6620)] = ResourceStringReader.ReadString(4704);
                     parts[ResourceBinaryReader.ReadInt32(6624)] = ResourceText.Get(ResourceStringReader.ReadString(27870));
                     parts[ResourceBinaryReader.ReadInt32(6628)] = ResourceStringReader.ReadString(16328);
-                    SharedHolder130.SetContent(this.titleLabel, Holder88.Concat(parts));
+                    this.titleLabel.Content = string.Concat(parts);
                 }
                 else
                 {
-                    object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6632));
-                    parts[ResourceBinaryReader.ReadInt32(6636)] = PersonNameReader.Get(playerStaff);
+                    object[] parts = new object[ResourceBinaryReader.ReadInt32(6632)];
+                    parts[ResourceBinaryReader.ReadInt32(6636)] = playerStaff.Name;
                     parts[ResourceBinaryReader.ReadInt32(6640)] = ResourceStringReader.ReadString(27867);
-                    parts[ResourceBinaryReader.ReadInt32(6644)] = SingletonHolder672.Get(playerStaff);
+                    parts[ResourceBinaryReader.ReadInt32(6644)] = playerStaff.Age;
                     parts[ResourceBinaryReader.ReadInt32(6648)] = ResourceStringReader.ReadString(4704);
                     parts[ResourceBinaryReader.ReadInt32(6652)] = ResourceText.Get(ResourceStringReader.ReadString(27870));
                     parts[ResourceBinaryReader.ReadInt32(6656)] = ResourceStringReader.ReadString(16328);
-                    SharedHolder130.SetContent(this.titleLabel, Holder88.Concat(parts));
+                    this.titleLabel.Content = string.Concat(parts);
                 }
 
                 // The first true check wins, so a person passing both checks gets the club from
                 // InstanceHolder83 rather than Holder21. Keep this order when adding cases.
-                if (Holder008.Get(playerStaff))
+                if (playerStaff.Loan != null)
                 {
-                    var club = Slot34.Get(InstanceHolder83.Get(playerStaff));
+                    var club = playerStaff.LoanContract.Club;
                     // Button text, menu tag and image all come from the same club object, so the
                     // button's tag matches the badge that is shown.
-                    SharedHolder130.SetContent(this.SecondaryButton, ContractSelector.Get(club));
-                    Slot03.SetMenuItemTag(this.SecondaryButton, club);
+                    this.SecondaryButton.Content = club.Name;
+                    this.SecondaryButton.Tag = club;
                     this.LoadSecondaryImage(club);
                 }
-                else if (HasContractChecker.Get(playerStaff))
+                else if (playerStaff.HasContract)
                 {
-                    var club = Slot34.Get(Holder21.Get(playerStaff));
-                    SharedHolder130.SetContent(this.SecondaryButton, ContractSelector.Get(club));
-                    Slot03.SetMenuItemTag(this.SecondaryButton, club);
+                    var club = playerStaff.Contract.Club;
+                    this.SecondaryButton.Content = club.Name;
+                    this.SecondaryButton.Tag = club;
                     this.LoadSecondaryImage(club);
                 }
                 else
                 {
                     // With no club, the button still gets a tag, the shared ObjectHolder01 value.
                     // The image comes from the person details instead of a badge.
-                    SharedHolder130.SetContent(this.SecondaryButton, ResourceText.Get(ResourceStringReader.ReadString(27931)));
-                    Slot03.SetMenuItemTag(this.SecondaryButton, ObjectHolder01.Value);
-                    this.LoadFallbackImage(SharedInstanceHolder14.Get(playerStaff));
+                    this.SecondaryButton.Content = ResourceText.Get(ResourceStringReader.ReadString(27931));
+                    this.SecondaryButton.Tag = ObjectHolder01.Value;
+                    this.LoadFallbackImage(playerStaff.Nation);
                 }
 
                 // This is fetched again rather than reused from the branch above, because that
                 // branch runs only when neither club check passes.
-                var details = SharedInstanceHolder14.Get(playerStaff);
-                SharedHolder130.SetContent(this.PrimaryButton, SingletonHolder852.Get(details));
-                Slot03.SetMenuItemTag(this.PrimaryButton, details);
+                var details = playerStaff.Nation;
+                this.PrimaryButton.Content = details.Name;
+                this.PrimaryButton.Tag = details;
                 // The portrait source is reset to the shared image before ShowPreview. If
                 // ShowPreview does not replace it, the shared image shows rather than the previous
                 // tab's portrait.
-                KnobSlot.Set(this.PortraitImage, ImageHolder.Image);
-                this.ShowPreview(InstanceHolder0511.Get(details));
+                this.PortraitImage.Source = ImageHolder.Image;
+                this.ShowPreview(details.Id);
                 // Visibility values are read as integers and cast, so the stored values must match
                 // defined Visibility members.
-                VisibilitySetter.Set(this.PortraitImage, (Visibility)ResourceBinaryReader.ReadInt32(6660));
-                VisibilitySetter.Set(this.ContentGrid, (Visibility)ResourceBinaryReader.ReadInt32(6664));
+                this.PortraitImage.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6660);
+                this.ContentGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6664);
             }
             catch (Exception)
             {
@@ -113,34 +113,34 @@ namespace App.Views
         {
             try
             {
-                Player player = PlayerCaster.CastToPlayer(Holder1033.Get(tab));
-                int number = NumberGetter.Get(player);
+                Player player = (Player)tab.Tag;
+                int number = player.Number;
 
                 // This uses the same layout as the player staff title, except that the segment
                 // after the name is string 28014 instead of 27867.
                 if (number > ResourceBinaryReader.ReadInt32(6668))
                 {
-                    object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6672));
+                    object[] parts = new object[ResourceBinaryReader.ReadInt32(6672)];
                     parts[ResourceBinaryReader.ReadInt32(6676)] = number;
                     parts[ResourceBinaryReader.ReadInt32(6680)] = ResourceStringReader.ReadString(27862);
-                    parts[ResourceBinaryReader.ReadInt32(6684)] = PersonNameReader.Get(player);
+                    parts[ResourceBinaryReader.ReadInt32(6684)] = player.Name;
                     parts[ResourceBinaryReader.ReadInt32(6688)] = ResourceStringReader.ReadString(28014);
-                    parts[ResourceBinaryReader.ReadInt32(6692)] = SingletonHolder672.Get(player);
+                    parts[ResourceBinaryReader.ReadInt32(6692)] = player.Age;
                     parts[ResourceBinaryReader.ReadInt32(6696)] = ResourceStringReader.ReadString(4704);
                     parts[ResourceBinaryReader.ReadInt32(6700)] = ResourceText.Get(ResourceStringReader.ReadString(27870));
                     parts[ResourceBinaryReader.ReadInt32(6704)] = ResourceStringReader.ReadString(16328);
-                    SharedHolder130.SetContent(this.titleLabel, Holder88.Concat(parts));
+                    this.titleLabel.Content = string.Concat(parts);
                 }
                 else
                 {
-                    object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6708));
-                    parts[ResourceBinaryReader.ReadInt32(6712)] = PersonNameReader.Get(player);
+                    object[] parts = new object[ResourceBinaryReader.ReadInt32(6708)];
+                    parts[ResourceBinaryReader.ReadInt32(6712)] = player.Name;
                     parts[ResourceBinaryReader.ReadInt32(6716)] = ResourceStringReader.ReadString(28014);
-                    parts[ResourceBinaryReader.ReadInt32(6720)] = SingletonHolder672.Get(player);
+                    parts[ResourceBinaryReader.ReadInt32(6720)] = player.Age;
                     parts[ResourceBinaryReader.ReadInt32(6724)] = ResourceStringReader.ReadString(4704);
                     parts[ResourceBinaryReader.ReadInt32(6728)] = ResourceText.Get(ResourceStringReader.ReadString(27870));
                     parts[ResourceBinaryReader.ReadInt32(6732)] = ResourceStringReader.ReadString(16328);
-                    SharedHolder130.SetContent(this.titleLabel, Holder88.Concat(parts));
+                    this.titleLabel.Content = string.Concat(parts);
                 }
 
                 // The title's menu (copy name, actions) acts on this player.
@@ -148,34 +148,34 @@ namespace App.Views
 
                 // As in RefreshPlayerStaffTab, the InstanceHolder83 check comes before the
                 // Holder21 check.
-                if (Holder008.Get(player))
+                if (player.Loan != null)
                 {
-                    var club = Slot34.Get(InstanceHolder83.Get(player));
-                    SharedHolder130.SetContent(this.SecondaryButton, ContractSelector.Get(club));
-                    Slot03.SetMenuItemTag(this.SecondaryButton, club);
+                    var club = player.LoanContract.Club;
+                    this.SecondaryButton.Content = club.Name;
+                    this.SecondaryButton.Tag = club;
                     this.LoadSecondaryImage(club);
                 }
-                else if (HasContractChecker.Get(player))
+                else if (player.HasContract)
                 {
-                    var club = Slot34.Get(Holder21.Get(player));
-                    SharedHolder130.SetContent(this.SecondaryButton, ContractSelector.Get(club));
-                    Slot03.SetMenuItemTag(this.SecondaryButton, club);
+                    var club = player.Contract.Club;
+                    this.SecondaryButton.Content = club.Name;
+                    this.SecondaryButton.Tag = club;
                     this.LoadSecondaryImage(club);
                 }
                 else
                 {
-                    SharedHolder130.SetContent(this.SecondaryButton, ResourceText.Get(ResourceStringReader.ReadString(27931)));
-                    Slot03.SetMenuItemTag(this.SecondaryButton, ObjectHolder01.Value);
-                    this.LoadFallbackImage(SharedInstanceHolder14.Get(player));
+                    this.SecondaryButton.Content = ResourceText.Get(ResourceStringReader.ReadString(27931));
+                    this.SecondaryButton.Tag = ObjectHolder01.Value;
+                    this.LoadFallbackImage(player.Nation);
                 }
 
-                var details = SharedInstanceHolder14.Get(player);
-                SharedHolder130.SetContent(this.PrimaryButton, SingletonHolder852.Get(details));
-                Slot03.SetMenuItemTag(this.PrimaryButton, details);
-                KnobSlot.Set(this.PortraitImage, ImageHolder.Image);
-                this.ShowPreview(InstanceHolder0511.Get(details));
-                VisibilitySetter.Set(this.PortraitImage, (Visibility)ResourceBinaryReader.ReadInt32(6736));
-                VisibilitySetter.Set(this.ContentGrid, (Visibility)ResourceBinaryReader.ReadInt32(6740));
+                var details = player.Nation;
+                this.PrimaryButton.Content = details.Name;
+                this.PrimaryButton.Tag = details;
+                this.PortraitImage.Source = ImageHolder.Image;
+                this.ShowPreview(details.Id);
+                this.PortraitImage.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6736);
+                this.ContentGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6740);
             }
             catch (Exception)
             {
@@ -194,68 +194,68 @@ namespace App.Views
             {
                 // Staff titles have no number segment, and only the Holder21 club is considered
                 // for the button.
-                Staff staff = StaffCasts.AsStaff(Holder1033.Get(tab));
+                Staff staff = (Staff)tab.Tag;
 
-                object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6744));
-                parts[ResourceBinaryReader.ReadInt32(6748)] = PersonNameReader.Get(staff);
+                object[] parts = new object[ResourceBinaryReader.ReadInt32(6744)];
+                parts[ResourceBinaryReader.ReadInt32(6748)] = staff.Name;
                 parts[ResourceBinaryReader.ReadInt32(6752)] = ResourceStringReader.ReadString(27867);
-                parts[ResourceBinaryReader.ReadInt32(6756)] = SingletonHolder672.Get(staff);
+                parts[ResourceBinaryReader.ReadInt32(6756)] = staff.Age;
                 parts[ResourceBinaryReader.ReadInt32(6760)] = ResourceStringReader.ReadString(4704);
                 parts[ResourceBinaryReader.ReadInt32(6764)] = ResourceText.Get(ResourceStringReader.ReadString(27870));
                 parts[ResourceBinaryReader.ReadInt32(6768)] = ResourceStringReader.ReadString(16328);
-                SharedHolder130.SetContent(this.titleLabel, Holder88.Concat(parts));
+                this.titleLabel.Content = string.Concat(parts);
 
                 // The title's menu (copy name, swap jobs, actions) acts on this staff member.
                 this.BuildContextMenu(staff);
 
-                if (HasContractChecker.Get(staff))
+                if (staff.HasContract)
                 {
-                    var club = Slot34.Get(Holder21.Get(staff));
-                    SharedHolder130.SetContent(this.SecondaryButton, ContractSelector.Get(club));
-                    Slot03.SetMenuItemTag(this.SecondaryButton, club);
+                    var club = staff.Contract.Club;
+                    this.SecondaryButton.Content = club.Name;
+                    this.SecondaryButton.Tag = club;
                     this.LoadSecondaryImage(club);
                 }
                 else
                 {
                     // This is loaded for all three cases below, before the button text is chosen,
                     // so the image does not depend on which of them matches.
-                    this.LoadFallbackImage(SharedInstanceHolder14.Get(staff));
+                    this.LoadFallbackImage(staff.Nation);
 
                     // The nation branch is taken only when StaticHolder123 gives an object that
                     // differs from StateSlot100.Owner. It is checked before the
                     // fallback object.
-                    if (BaseObjectInequality.AreDifferent(StaticHolder123.Get(staff), StateSlot100.Owner))
+                    if (staff.Nation != StateSlot100.Owner)
                     {
-                        var nation = StaticHolder123.Get(staff);
-                        SharedHolder130.SetContent(this.SecondaryButton, InstanceHolder322.Concat(nation, ResourceStringReader.ReadString(4704), Holder014.Get(staff)));
+                        var nation = staff.Nation;
+                        this.SecondaryButton.Content = string.Concat(nation, ResourceStringReader.ReadString(4704), staff.NationalTeamRole);
                         // The tag is the result of looking up the nation through Holder1242 and
                         // this window's SlotHolder66 value, not the nation object itself.
-                        Slot03.SetMenuItemTag(this.SecondaryButton, NationLookup.Get(Holder1242.Get(nation), SlotHolder66.Get(this)));
+                        this.SecondaryButton.Tag = nation.Pointer.GetObject<Nation>(this.GameContext);
                     }
-                    else if (BaseObjectInequality.AreDifferent(CurrentTeamReader.Get(staff), StateSlot100.Owner))
+                    else if (staff.CurrentTeam != StateSlot100.Owner)
                     {
-                        var fallback = CurrentTeamReader.Get(staff);
-                        SharedHolder130.SetContent(this.SecondaryButton, StaticHolder0802.FormatString(ContractSelector.Get(InstanceHolder1111.Get(fallback)), ResourceStringReader.ReadString(4704), SharedInstanceHolder10.Get(staff)));
+                        var fallback = staff.CurrentTeam;
+                        this.SecondaryButton.Content = string.Concat(fallback.Club.Name, ResourceStringReader.ReadString(4704), staff.ClubRole);
                         // As with the nation, the tag is looked up from the fallback object and
                         // this window's SlotHolder66 value rather than being the fallback itself.
-                        Slot03.SetMenuItemTag(this.SecondaryButton, ClubResolver.Get(Holder1242.Get(fallback), SlotHolder66.Get(this)));
+                        this.SecondaryButton.Tag = fallback.Pointer.GetObject<Club>(this.GameContext);
                     }
                     else
                     {
                         // When neither matches, the text is string 28019, not the 27931 used by
                         // the player tabs. The tag is the shared ObjectHolder01 value.
-                        SharedHolder130.SetContent(this.SecondaryButton, ResourceText.Get(ResourceStringReader.ReadString(28019)));
-                        Slot03.SetMenuItemTag(this.SecondaryButton, ObjectHolder01.Value);
+                        this.SecondaryButton.Content = ResourceText.Get(ResourceStringReader.ReadString(28019));
+                        this.SecondaryButton.Tag = ObjectHolder01.Value;
                     }
                 }
 
-                var details = SharedInstanceHolder14.Get(staff);
-                SharedHolder130.SetContent(this.PrimaryButton, SingletonHolder852.Get(details));
-                Slot03.SetMenuItemTag(this.PrimaryButton, details);
-                KnobSlot.Set(this.PortraitImage, ImageHolder.Image);
-                this.ShowPreview(InstanceHolder0511.Get(details));
-                VisibilitySetter.Set(this.PortraitImage, (Visibility)ResourceBinaryReader.ReadInt32(6772));
-                VisibilitySetter.Set(this.ContentGrid, (Visibility)ResourceBinaryReader.ReadInt32(6776));
+                var details = staff.Nation;
+                this.PrimaryButton.Content = details.Name;
+                this.PrimaryButton.Tag = details;
+                this.PortraitImage.Source = ImageHolder.Image;
+                this.ShowPreview(details.Id);
+                this.PortraitImage.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6772);
+                this.ContentGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6776);
             }
             catch (Exception)
             {

@@ -10,7 +10,7 @@ using System.Windows.Threading;
 namespace App.Views {
 internal sealed partial class MainWindow {
 private sealed partial class NameHolder {
-internal bool IsOfficialNamed(Norvatec.Framework.GameObjects.Official official) { return MainWindow.MatchesPattern(StateSlot050.Invoke(official), Name); }
+internal bool IsOfficialNamed(Norvatec.Framework.GameObjects.Official official) { return MainWindow.MatchesPattern(official.Name, Name); }
 }
 /// <summary>
 /// The predicate reads the field on every call, so set it before handing the method out. A later
@@ -24,7 +24,7 @@ public WeatherIdFilter() {
 /// <summary>
 /// Ids must match exactly: there is no range or pattern match.
 /// </summary>
-internal bool IsWeatherIdMatch(Norvatec.Framework.GameObjects.Weather weather) { return WeatherIdAccessor.Invoke(weather) == weatherId; }
+internal bool IsWeatherIdMatch(Norvatec.Framework.GameObjects.Weather weather) { return weather.Id == weatherId; }
 }
 /// <summary>
 /// All name filters pass the record's text and the stored pattern to MatchesPattern, so every
@@ -34,7 +34,7 @@ private sealed class WeatherNameFilter {
 public string weatherName;
 public WeatherNameFilter() {
 }
-internal bool IsWeatherNamed(Norvatec.Framework.GameObjects.Weather weather) { return MainWindow.MatchesPattern(SlotHolder14.Invoke(weather), weatherName); }
+internal bool IsWeatherNamed(Norvatec.Framework.GameObjects.Weather weather) { return MainWindow.MatchesPattern(weather.Name, weatherName); }
 }
 private sealed class NationIdFilter {
 public int nationId;
@@ -43,55 +43,55 @@ public NationIdFilter() {
 /// <summary>
 /// Nation, city and staff ids are all read through the same accessor.
 /// </summary>
-internal bool IsNationIdMatch(Norvatec.Framework.GameObjects.Nation nation) { return InstanceHolder0511.Invoke(nation) == nationId; }
+internal bool IsNationIdMatch(Norvatec.Framework.GameObjects.Nation nation) { return nation.Id == nationId; }
 }
 private sealed class NationNameFilter {
 public string nationName;
 public NationNameFilter() {
 }
-internal bool IsNationNamed(Norvatec.Framework.GameObjects.Nation nation) { return MainWindow.MatchesPattern(ClubNameReader.Invoke(nation), nationName); }
+internal bool IsNationNamed(Norvatec.Framework.GameObjects.Nation nation) { return MainWindow.MatchesPattern(nation.Name, nationName); }
 }
 private sealed class CityIdFilter {
 public int cityId;
 public CityIdFilter() {
 }
-internal bool IsCityIdMatch(Norvatec.Framework.GameObjects.City city) { return InstanceHolder0511.Invoke(city) == cityId; }
+internal bool IsCityIdMatch(Norvatec.Framework.GameObjects.City city) { return city.Id == cityId; }
 }
 private sealed class CityNameFilter {
 public string cityName;
 public CityNameFilter() {
 }
-internal bool IsCityNamed(Norvatec.Framework.GameObjects.City city) { return MainWindow.MatchesPattern(StaticHolder091.Invoke(city), cityName); }
+internal bool IsCityNamed(Norvatec.Framework.GameObjects.City city) { return MainWindow.MatchesPattern(city.Name, cityName); }
 }
 private sealed class StaffIdFilter {
 public int staffId;
 public StaffIdFilter() {
 }
-internal bool IsStaffIdMatch(Norvatec.Framework.GameObjects.Staff staff) { return InstanceHolder0511.Invoke(staff) == staffId; }
+internal bool IsStaffIdMatch(Norvatec.Framework.GameObjects.Staff staff) { return staff.Id == staffId; }
 }
 private sealed class StaffNameFilter {
 public string staffName;
 public StaffNameFilter() {
 }
-internal bool IsStaffNamed(Norvatec.Framework.GameObjects.Staff staff) { return MainWindow.MatchesPattern(InstanceHolder1134.Invoke(staff), staffName); }
+internal bool IsStaffNamed(Norvatec.Framework.GameObjects.Staff staff) { return MainWindow.MatchesPattern(staff.Name, staffName); }
 }
 private sealed class AwardIdFilter {
 public int awardId;
 public AwardIdFilter() {
 }
-internal bool IsAwardIdMatch(Norvatec.Framework.GameObjects.Award award) { return InstanceHolder90.Invoke(award) == awardId; }
+internal bool IsAwardIdMatch(Norvatec.Framework.GameObjects.Award award) { return award.Id == awardId; }
 }
 private sealed class AwardNameFilter {
 public string awardName;
 public AwardNameFilter() {
 }
-internal bool IsAwardNamed(Norvatec.Framework.GameObjects.Award award) { return MainWindow.MatchesPattern(Holder051.Invoke(award), awardName); }
+internal bool IsAwardNamed(Norvatec.Framework.GameObjects.Award award) { return MainWindow.MatchesPattern(award.Name, awardName); }
 }
 private sealed class MediaSourceIdFilter {
 public int mediaSourceId;
 public MediaSourceIdFilter() {
 }
-internal bool IsMediaSourceIdMatch(Norvatec.Framework.GameObjects.MediaSource mediaSource) { return SharedInstanceHolder002.Invoke(mediaSource) == mediaSourceId; }
+internal bool IsMediaSourceIdMatch(Norvatec.Framework.GameObjects.MediaSource mediaSource) { return mediaSource.Id == mediaSourceId; }
 }
 private sealed class MediaSourceNameFilter {
 public string mediaSourceName;
@@ -101,7 +101,7 @@ public MediaSourceNameFilter() {
 /// The pattern is tested against a string built from two record values joined by a resource text,
 /// not against a single stored name. A pattern must fit that combined form.
 /// </summary>
-internal bool IsMediaSourceNamed(Norvatec.Framework.GameObjects.MediaSource mediaSource) { return MainWindow.MatchesPattern(StaticHolder0802.FormatString(InstanceHolder54.Invoke(mediaSource), ResourceStringReader.ReadString(4704), MediaSourceLabelAccessor.Invoke(mediaSource)), mediaSourceName); }
+internal bool IsMediaSourceNamed(Norvatec.Framework.GameObjects.MediaSource mediaSource) { return MainWindow.MatchesPattern(string.Concat(mediaSource.Name, ResourceStringReader.ReadString(4704), mediaSource.Title), mediaSourceName); }
 }
 private delegate string StringProvider();
 private delegate void ListHandler<T>(System.Collections.Generic.List<T> r);

@@ -17,7 +17,7 @@ namespace App.Views
         /// </summary>
         private void BuildStaffTabs(object sender)
         {
-            Staff selectedStaff = StaffCasts.AsStaff(sender);
+            Staff selectedStaff = (Staff)sender;
 
             LoadContext context = ((BaseObject)selectedStaff).Context;
 
@@ -35,7 +35,7 @@ namespace App.Views
 
             // Content holds the page's Type, not a page instance. Tag holds what that page is
             // bound to, here the load context.
-            tabItem.Content = Type.GetTypeFromHandle(DescriptorTypeHandleProvider.GetTypeHandle());
+            tabItem.Content = typeof(FormBindings);
             tabItem.Tag = context;
 
             items.Add(tabItem);
@@ -64,7 +64,7 @@ namespace App.Views
                     tabItem = new TabItem();
                     tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(8967));
 
-                    tabItem.Content = Type.GetTypeFromHandle(LookupTypeHandleProvider.GetTypeHandle());
+                    tabItem.Content = typeof(StaffAssignmentWindow);
                     tabItem.Tag = context;
 
                     items.Add(tabItem);
@@ -77,7 +77,7 @@ namespace App.Views
             // This header is built from two resource strings, not one.
             tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(9050), ResourceStringReader.ReadString(9115));
 
-            tabItem.Content = Type.GetTypeFromHandle(TypeHandleHelper12.ReferencedTypeHandle06());
+            tabItem.Content = typeof(StaffEditPage);
             tabItem.Tag = context;
 
             items.Add(tabItem);
@@ -87,7 +87,7 @@ namespace App.Views
             tabItem = new TabItem();
             tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(8797));
 
-            tabItem.Content = Type.GetTypeFromHandle(TypeHandleHelper16.ReferencedTypeHandle08());
+            tabItem.Content = typeof(StaffPage);
             tabItem.Tag = context;
 
             items.Add(tabItem);
@@ -97,7 +97,7 @@ namespace App.Views
             tabItem = new TabItem();
             tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(9136));
 
-            tabItem.Content = Type.GetTypeFromHandle(ArrayTypeHandle.GetTypeHandle());
+            tabItem.Content = typeof(StaffTendencyView);
             tabItem.Tag = context;
 
             items.Add(tabItem);
@@ -110,7 +110,7 @@ namespace App.Views
                 tabItem = new TabItem();
                 tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(7379));
 
-                tabItem.Content = Type.GetTypeFromHandle(InternalTypeHandleA.GetTypeHandle());
+                tabItem.Content = typeof(SquadAttributesPage);
                 tabItem.Tag = context;
 
                 items.Add(tabItem);
@@ -124,7 +124,7 @@ namespace App.Views
                 tabItem = new TabItem();
                 tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(9255));
 
-                tabItem.Content = Type.GetTypeFromHandle(InternalTypeHandleB.GetTypeHandle());
+                tabItem.Content = typeof(AttributesPage);
                 tabItem.Tag = context;
 
                 items.Add(tabItem);
@@ -138,7 +138,7 @@ namespace App.Views
                 tabItem = new TabItem();
                 tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(7053));
 
-                tabItem.Content = Type.GetTypeFromHandle(InternalTypeHandleE.GetTypeHandle());
+                tabItem.Content = typeof(RetirementEditor);
                 // This page and the last one get the person's Data in Tag, not the load context.
                 // Keep them apart when adding pages.
                 tabItem.Tag = ((Person)selectedStaff).Data;
@@ -151,7 +151,7 @@ namespace App.Views
             tabItem = new TabItem();
             tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(7456));
 
-            tabItem.Content = Type.GetTypeFromHandle(ItemTypeHandle.GetTypeHandle());
+            tabItem.Content = typeof(PersonDetailsPanel);
             tabItem.Tag = ((Person)selectedStaff).Data;
 
             items.Add(tabItem);
@@ -179,7 +179,7 @@ namespace App.Views
         /// </summary>
         private void BuildStaffSummaryTabs(object sender)
         {
-            Staff selectedStaff = StaffCasts.AsStaff(sender);
+            Staff selectedStaff = (Staff)sender;
 
             LoadContext context = ((BaseObject)selectedStaff).Context;
 
@@ -194,7 +194,7 @@ namespace App.Views
             TabItem tabItem = new TabItem();
             tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(8878));
 
-            tabItem.Content = Type.GetTypeFromHandle(PageTypeHandles.GetTypeHandle());
+            tabItem.Content = typeof(BindingsConnector);
             tabItem.Tag = context;
 
             items.Add(tabItem);
@@ -205,7 +205,7 @@ namespace App.Views
             tabItem = new TabItem();
             tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(8700));
 
-            tabItem.Content = Type.GetTypeFromHandle(PageSettingsHandles.GetTypeHandle());
+            tabItem.Content = typeof(StaffAttributesPage);
             tabItem.Tag = context;
 
             items.Add(tabItem);
@@ -218,7 +218,7 @@ namespace App.Views
                 tabItem = new TabItem();
                 tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(8967));
 
-                tabItem.Content = Type.GetTypeFromHandle(LookupTypeHandleProvider.GetTypeHandle());
+                tabItem.Content = typeof(StaffAssignmentWindow);
                 tabItem.Tag = context;
 
                 items.Add(tabItem);
@@ -229,7 +229,7 @@ namespace App.Views
             tabItem = new TabItem();
             tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(9050), ResourceStringReader.ReadString(9115));
 
-            tabItem.Content = Type.GetTypeFromHandle(TypeHandleHelper12.ReferencedTypeHandle06());
+            tabItem.Content = typeof(StaffEditPage);
             tabItem.Tag = context;
 
             items.Add(tabItem);
@@ -241,7 +241,7 @@ namespace App.Views
                 tabItem = new TabItem();
                 tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(7379));
 
-                tabItem.Content = Type.GetTypeFromHandle(InternalTypeHandleA.GetTypeHandle());
+                tabItem.Content = typeof(SquadAttributesPage);
                 tabItem.Tag = context;
 
                 items.Add(tabItem);
@@ -254,7 +254,7 @@ namespace App.Views
                 tabItem = new TabItem();
                 tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(9255));
 
-                tabItem.Content = Type.GetTypeFromHandle(InternalTypeHandleB.GetTypeHandle());
+                tabItem.Content = typeof(AttributesPage);
                 tabItem.Tag = context;
 
                 items.Add(tabItem);
@@ -265,7 +265,7 @@ namespace App.Views
             tabItem = new TabItem();
             tabItem.Header = ResourceText.GetTranslation(ResourceStringReader.ReadString(7456));
 
-            tabItem.Content = Type.GetTypeFromHandle(ItemTypeHandle.GetTypeHandle());
+            tabItem.Content = typeof(PersonDetailsPanel);
             tabItem.Tag = ((Person)selectedStaff).Data;
 
             items.Add(tabItem);

@@ -19,39 +19,39 @@ namespace App.Views
         {
             try
             {
-                Agent agent = AgentCast.ToAgent(Holder1033.GetTag(tabItem));
+                Agent agent = (Agent)tabItem.Tag;
 
                 Label label = titleLabel;
                 // The title is six parts joined in index order. The array size and each index are
                 // read from resources, so they must stay in step with one another.
-                object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6780));
-                parts[ResourceBinaryReader.ReadInt32(6784)] = InstanceHolder74.Invoke(agent);
+                object[] parts = new object[ResourceBinaryReader.ReadInt32(6780)];
+                parts[ResourceBinaryReader.ReadInt32(6784)] = agent.Name;
                 parts[ResourceBinaryReader.ReadInt32(6788)] = ResourceStringReader.ReadString(27867);
-                parts[ResourceBinaryReader.ReadInt32(6792)] = InstanceHolder514.Invoke(agent);
+                parts[ResourceBinaryReader.ReadInt32(6792)] = agent.Age;
                 parts[ResourceBinaryReader.ReadInt32(6796)] = ResourceStringReader.ReadString(4704);
                 parts[ResourceBinaryReader.ReadInt32(6800)] = ResourceText.Localize(ResourceStringReader.ReadString(27870));
                 parts[ResourceBinaryReader.ReadInt32(6804)] = ResourceStringReader.ReadString(16328);
-                SharedHolder130.SetContent(label, Holder88.Concat(parts));
+                label.Content = string.Concat(parts);
 
-                BuildContextMenu(Holder74.Invoke(agent));
+                BuildContextMenu(agent.Nation);
 
                 // Caption and menu tag come from the same object, so a click opens what the button
                 // names.
-                SharedHolder130.SetContent(PrimaryButton, SingletonHolder852.Invoke(Holder74.Invoke(agent)));
-                Slot03.SetMenuItemTag(PrimaryButton, Holder74.Invoke(agent));
+                PrimaryButton.Content = agent.Nation.Name;
+                PrimaryButton.Tag = agent.Nation;
 
                 // The default image is set first, and ShowPreview then supplies this entity's
                 // portrait.
-                KnobSlot.Invoke(PortraitImage, ImageHolder.Image);
-                ShowPreview(InstanceHolder0511.Invoke(Holder74.Invoke(agent)));
-                VisibilitySetter.SetVisibility(PortraitImage, (Visibility)ResourceBinaryReader.ReadInt32(6808));
+                PortraitImage.Source = ImageHolder.Image;
+                ShowPreview(agent.Nation.Id);
+                PortraitImage.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6808);
 
-                SharedHolder130.SetContent(SecondaryButton, ResourceText.Localize(ResourceStringReader.ReadString(28100)));
+                SecondaryButton.Content = ResourceText.Localize(ResourceStringReader.ReadString(28100));
                 // A fixed caption has no entity behind it, so the tag is the shared
                 // ObjectHolder01.Value.
-                Slot03.SetMenuItemTag(SecondaryButton, ObjectHolder01.Value);
+                SecondaryButton.Tag = ObjectHolder01.Value;
 
-                VisibilitySetter.SetVisibility(ContentGrid, (Visibility)ResourceBinaryReader.ReadInt32(6812));
+                ContentGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6812);
             }
             catch (Exception e)
             {
@@ -66,58 +66,58 @@ namespace App.Views
         {
             try
             {
-                Gamer gamer = GamerCast.ToGamer(Holder1033.GetTag(tabItem));
+                Gamer gamer = (Gamer)tabItem.Tag;
 
                 Label label = titleLabel;
-                object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(6816));
-                parts[ResourceBinaryReader.ReadInt32(6820)] = PersonNameReader.Invoke(gamer);
+                object[] parts = new object[ResourceBinaryReader.ReadInt32(6816)];
+                parts[ResourceBinaryReader.ReadInt32(6820)] = gamer.Name;
                 parts[ResourceBinaryReader.ReadInt32(6824)] = ResourceStringReader.ReadString(27867);
-                parts[ResourceBinaryReader.ReadInt32(6828)] = SingletonHolder672.Invoke(gamer);
+                parts[ResourceBinaryReader.ReadInt32(6828)] = gamer.Age;
                 parts[ResourceBinaryReader.ReadInt32(6832)] = ResourceStringReader.ReadString(4704);
                 parts[ResourceBinaryReader.ReadInt32(6836)] = ResourceText.Localize(ResourceStringReader.ReadString(27870));
                 parts[ResourceBinaryReader.ReadInt32(6840)] = ResourceStringReader.ReadString(16328);
-                SharedHolder130.SetContent(label, Holder88.Concat(parts));
+                label.Content = string.Concat(parts);
 
                 // Only one branch runs. The related-entity path sets no context menu, and the
                 // other path builds it from the gamer's primary object.
-                if (HasContractChecker.Check(gamer))
+                if (gamer.HasContract)
                 {
-                    SharedHolder130.SetContent(SecondaryButton, ContractSelector.Invoke(Slot34.Invoke(Holder21.Invoke(gamer))));
-                    Slot03.SetMenuItemTag(SecondaryButton, Slot34.Invoke(Holder21.Invoke(gamer)));
+                    SecondaryButton.Content = gamer.Contract.Club.Name;
+                    SecondaryButton.Tag = gamer.Contract.Club;
                     // The chain is evaluated again on each call, so all three lines must use the
                     // same chain to keep caption, tag and loaded entity the same.
-                    LoadRelatedEntity(Slot34.Invoke(Holder21.Invoke(gamer)));
+                    LoadRelatedEntity(gamer.Contract.Club);
                 }
                 else
                 {
-                    BuildContextMenu(SharedInstanceHolder14.Invoke(gamer));
+                    BuildContextMenu(gamer.Nation);
 
                     // The nation is checked before the club, so when both differ from Owner the button
                     // shows the nation.
-                    if (BaseObjectInequality.AreDifferent(StaticHolder123.Invoke(gamer), StateSlot100.Owner))
+                    if (gamer.Nation != StateSlot100.Owner)
                     {
-                        SharedHolder130.SetContent(SecondaryButton, InstanceHolder322.Format(StaticHolder123.Invoke(gamer), ResourceStringReader.ReadString(4704), Holder014.Invoke(gamer)));
-                        Slot03.SetMenuItemTag(SecondaryButton, NationLookup.Resolve(Holder1242.Invoke(StaticHolder123.Invoke(gamer)), SlotHolder66.GetContext(this)));
+                        SecondaryButton.Content = string.Concat(gamer.Nation, ResourceStringReader.ReadString(4704), gamer.NationalTeamRole);
+                        SecondaryButton.Tag = gamer.Nation.Pointer.GetObject<Nation>(this.GameContext);
                     }
-                    else if (BaseObjectInequality.AreDifferent(ClubHolder.Invoke(gamer), StateSlot100.Owner))
+                    else if (gamer.CurrentTeam != StateSlot100.Owner)
                     {
-                        SharedHolder130.SetContent(SecondaryButton, StaticHolder0802.FormatString(ContractSelector.Invoke(InstanceHolder1111.Invoke(ClubHolder.Invoke(gamer))), ResourceStringReader.ReadString(4704), SharedInstanceHolder10.Invoke(gamer)));
-                        Slot03.SetMenuItemTag(SecondaryButton, ClubResolver.Resolve(Holder1242.Invoke(ClubHolder.Invoke(gamer)), SlotHolder66.GetContext(this)));
+                        SecondaryButton.Content = string.Concat(gamer.CurrentTeam.Club.Name, ResourceStringReader.ReadString(4704), gamer.ClubRole);
+                        SecondaryButton.Tag = gamer.CurrentTeam.Pointer.GetObject<Club>(this.GameContext);
                     }
                     else
                     {
-                        SharedHolder130.SetContent(SecondaryButton, ResourceText.Localize(ResourceStringReader.ReadString(28019)));
-                        Slot03.SetMenuItemTag(SecondaryButton, ObjectHolder01.Value);
+                        SecondaryButton.Content = ResourceText.Localize(ResourceStringReader.ReadString(28019));
+                        SecondaryButton.Tag = ObjectHolder01.Value;
                     }
                 }
 
-                SharedHolder130.SetContent(PrimaryButton, SingletonHolder852.Invoke(SharedInstanceHolder14.Invoke(gamer)));
-                Slot03.SetMenuItemTag(PrimaryButton, SharedInstanceHolder14.Invoke(gamer));
+                PrimaryButton.Content = gamer.Nation.Name;
+                PrimaryButton.Tag = gamer.Nation;
 
-                KnobSlot.Invoke(PortraitImage, ImageHolder.Image);
-                ShowPreview(InstanceHolder0511.Invoke(SharedInstanceHolder14.Invoke(gamer)));
-                VisibilitySetter.SetVisibility(PortraitImage, (Visibility)ResourceBinaryReader.ReadInt32(6844));
-                VisibilitySetter.SetVisibility(ContentGrid, (Visibility)ResourceBinaryReader.ReadInt32(6848));
+                PortraitImage.Source = ImageHolder.Image;
+                ShowPreview(gamer.Nation.Id);
+                PortraitImage.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6844);
+                ContentGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6848);
             }
             catch (Exception e)
             {
@@ -128,16 +128,16 @@ namespace App.Views
         {
             try
             {
-                League league = LeagueCaster.CastToLeague(Holder1033.GetTag(tabItem));
-                Nation nation = Slot125.Invoke(league);
+                League league = (League)tabItem.Tag;
+                Nation nation = league.Nation;
 
                 // This branch sets only the menu and grid visibility. Colours and panels are
                 // changed only in the else branch.
-                if (BaseObjectInequality.AreDifferent(nation, StateSlot100.Owner))
+                if (nation != StateSlot100.Owner)
                 {
-                    BuildContextMenu(Slot125.Invoke(league));
+                    BuildContextMenu(league.Nation);
 
-                    VisibilitySetter.SetVisibility(ContentGrid, (Visibility)ResourceBinaryReader.ReadInt32(6864));
+                    ContentGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6864);
                 }
                 else
                 {
@@ -145,31 +145,31 @@ namespace App.Views
                     // applied.
                     dataBuffer = LoadContext.Default;
 
-                    VisibilitySetter.SetVisibility(ContentGrid, (Visibility)ResourceBinaryReader.ReadInt32(6868));
+                    ContentGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6868);
 
-                    VisibilitySetter.SetVisibility(detailsPanel, (Visibility)ResourceBinaryReader.ReadInt32(6872));
+                    detailsPanel.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6872);
 
-                    VisibilitySetter.SetVisibility(loadingIndicator, (Visibility)ResourceBinaryReader.ReadInt32(6876));
+                    loadingIndicator.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6876);
 
                     // Each brush goes through ImageRefresher before use. The background goes only
                     // to colorBand, and the foreground goes to the two buttons and two labels.
-                    SolidColorBrush background = BrushFactory.Create(ColorConversions.ToColor(Slot10.Invoke(league)));
-                    ImageRefresher.Invoke(background);
-                    BellHolder.Invoke(colorBand, background);
+                    SolidColorBrush background = new SolidColorBrush(ColorConversions.ToColor(league.PrimaryColor));
+                    background.Freeze();
+                    colorBand.Background = background;
 
-                    SolidColorBrush foreground = BrushFactory.Create(ColorConversions.ToColor(SecondaryColorHolder.Invoke(league)));
-                    ImageRefresher.Invoke(foreground);
-                    Holder054.Invoke(SecondaryButton, foreground);
-                    Holder054.Invoke(titleLabel, foreground);
-                    Holder054.Invoke(statusLabel, foreground);
-                    Holder054.Invoke(PrimaryButton, foreground);
+                    SolidColorBrush foreground = new SolidColorBrush(ColorConversions.ToColor(league.SecondaryColor));
+                    foreground.Freeze();
+                    SecondaryButton.Foreground = foreground;
+                    titleLabel.Foreground = foreground;
+                    statusLabel.Foreground = foreground;
+                    PrimaryButton.Foreground = foreground;
                 }
             }
             catch (Exception e)
             {
                 // Unlike the agent and gamer tabs, failures here are passed on under
                 // ErrorCategories.General.
-                Slot77.Invoke(ErrorCategories.General, e);
+                ErrorCategories.General.Error(e);
             }
         }
 
@@ -177,40 +177,40 @@ namespace App.Views
         {
             try
             {
-                Nation nation = NationCast.AsNation(Holder1033.GetTag(tabItem));
+                Nation nation = (Nation)tabItem.Tag;
 
-                SharedHolder130.SetContent(titleLabel, SingletonHolder852.Invoke(nation));
+                titleLabel.Content = nation.Name;
 
-                Club club = ClubResolver.Resolve(((BaseObject)nation).baseObject, SlotHolder66.GetContext(this));
+                Club club = ((BaseObject)nation).baseObject.GetObject<Club>(this.GameContext);
 
                 BuildContextMenu(nation);
 
-                VisibilitySetter.SetVisibility(loadingIndicator, (Visibility)ResourceBinaryReader.ReadInt32(6912));
+                loadingIndicator.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6912);
 
-                SharedHolder130.SetContent(PrimaryButton, StaticHolder0422.Invoke(InstanceHolder1272.Invoke(nation)));
-                Slot03.SetMenuItemTag(PrimaryButton, ObjectHolder01.Value);
+                PrimaryButton.Content = Convert.ToString(nation.Continent, System.Globalization.CultureInfo.CurrentCulture);
+                PrimaryButton.Tag = ObjectHolder01.Value;
 
-                KnobSlot.Invoke(PortraitImage, ImageHolder.Image);
-                ShowPreview(InstanceHolder0511.Invoke(nation));
-                VisibilitySetter.SetVisibility(PortraitImage, (Visibility)ResourceBinaryReader.ReadInt32(6916));
+                PortraitImage.Source = ImageHolder.Image;
+                ShowPreview(nation.Id);
+                PortraitImage.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6916);
 
                 // All three index reads must select the same national team, so the caption and tag
                 // refer to one team.
-                if (StateSlot052.Compare(StateSlot145.Invoke(Slot54.Invoke(((IndexedCollection<NationalTeam>)TeamsAccessor.Invoke(nation))[ResourceBinaryReader.ReadInt32(6920)])), ""))
+                if (string.Equals(((IndexedCollection<NationalTeam>)nation.Teams)[ResourceBinaryReader.ReadInt32(6920)].Manager.Name, ""))
                 {
-                    SharedHolder130.SetContent(SecondaryButton, StateSlot145.Invoke(Slot54.Invoke(((IndexedCollection<NationalTeam>)TeamsAccessor.Invoke(nation))[ResourceBinaryReader.ReadInt32(6924)])));
-                    Slot03.SetMenuItemTag(SecondaryButton, Slot54.Invoke(((IndexedCollection<NationalTeam>)TeamsAccessor.Invoke(nation))[ResourceBinaryReader.ReadInt32(6928)]));
+                    SecondaryButton.Content = ((IndexedCollection<NationalTeam>)nation.Teams)[ResourceBinaryReader.ReadInt32(6924)].Manager.Name;
+                    SecondaryButton.Tag = ((IndexedCollection<NationalTeam>)nation.Teams)[ResourceBinaryReader.ReadInt32(6928)].Manager;
                 }
                 else
                 {
                     // Fallback caption with no entity tag.
-                    SharedHolder130.SetContent(SecondaryButton, ResourceStringReader.ReadString(28297));
-                    Slot03.SetMenuItemTag(SecondaryButton, ObjectHolder01.Value);
+                    SecondaryButton.Content = ResourceStringReader.ReadString(28297);
+                    SecondaryButton.Tag = ObjectHolder01.Value;
                 }
             }
             catch (Exception e)
             {
-                Slot77.Invoke(ErrorCategories.General, e);
+                ErrorCategories.General.Error(e);
             }
         }
 
@@ -225,7 +225,7 @@ namespace App.Views
             catch (Exception ex)
             {
                 ErrorInfo logger = ErrorLogger.AskUser(ResourceStringReader.ReadString(6004));
-                Slot77.Invoke(ErrorCategories.General, ex);
+                ErrorCategories.General.Error(ex);
             }
         }
 
@@ -239,29 +239,29 @@ namespace App.Views
             // Favourite menu items must carry a LoadContext in their Tag. Any other non-null type
             // makes this cast throw InvalidCastException. The context is resolved against this
             // window's context before ShowStatus.
-            LoadContext favoriteAppliedShowInPlayer = (LoadContext)Holder1033.GetTag(MenuItemCast.ToMenuItem(StaticHolder0412.Invoke(e)));
-            ShowStatus(HolderType094.Resolve(favoriteAppliedShowInPlayer, SlotHolder66.GetContext(this)), ResourceBinaryReader.ReadInt32(7020) != 0, "");
+            LoadContext favoriteAppliedShowInPlayer = (LoadContext)((MenuItem)e.Source).Tag;
+            ShowStatus(favoriteAppliedShowInPlayer.GetObject<Person>(this.GameContext), ResourceBinaryReader.ReadInt32(7020) != 0, "");
         }
 
         private void FavoriteMenuShowNation(object sender, RoutedEventArgs e)
         {
-            LoadContext favoriteAppliedShowInNation = (LoadContext)Holder1033.GetTag(MenuItemCast.ToMenuItem(StaticHolder0412.Invoke(e)));
+            LoadContext favoriteAppliedShowInNation = (LoadContext)((MenuItem)e.Source).Tag;
             // Same as the gamer favourite, but resolved as a nation.
-            ShowStatus(NationLookup.Resolve(favoriteAppliedShowInNation, SlotHolder66.GetContext(this)), ResourceBinaryReader.ReadInt32(7024) != 0, "");
+            ShowStatus(favoriteAppliedShowInNation.GetObject<Nation>(this.GameContext), ResourceBinaryReader.ReadInt32(7024) != 0, "");
         }
 
         private void FavoriteMenuShowClub(object sender, RoutedEventArgs e)
         {
-            LoadContext favoriteAppliedShowInNationalTeam = (LoadContext)Holder1033.GetTag(MenuItemCast.ToMenuItem(StaticHolder0412.Invoke(e)));
+            LoadContext favoriteAppliedShowInNationalTeam = (LoadContext)((MenuItem)e.Source).Tag;
             // Resolved through ClubResolver, the same lookup used for clubs elsewhere in this
             // window.
-            ShowStatus(ClubResolver.Resolve(favoriteAppliedShowInNationalTeam, SlotHolder66.GetContext(this)), ResourceBinaryReader.ReadInt32(7028) != 0, "");
+            ShowStatus(favoriteAppliedShowInNationalTeam.GetObject<Club>(this.GameContext), ResourceBinaryReader.ReadInt32(7028) != 0, "");
         }
 
         private void MenuPlayerRunCommand(object sender, RoutedEventArgs e)
         {
             // Player command menu items carry their command as a string Tag.
-            string flag = CastToString.AsString(Holder1033.GetTag(MenuItemCast.ToMenuItem(StaticHolder0412.Invoke(e))));
+            string flag = ((MenuItem)e.Source).Tag as string;
 
             string consoleJson = ActionManager.GenerateJsonToConsoleAction(flag);
         }
@@ -287,7 +287,7 @@ namespace App.Views
         private void MenuPlayerAddToShortList(object sender, RoutedEventArgs e)
         {
             // Throws on every call. This menu action has no behaviour yet.
-            throw SharedInstanceHolder48.Create(ResourceStringReader.ReadString(29094));
+            throw new Exception(ResourceStringReader.ReadString(29094));
         }
     }
 }

@@ -28,42 +28,42 @@ namespace App.Views
             //If the active tab is no longer in the expected state, drop it
             if (activeTab == null
                 ? ResourceBinaryReader.ReadInt32(4224) != 0
-                : InstanceHolder1004.HasItem(SharedInstanceHolder80.ItemsOf(MainTabs), activeTab) == (ResourceBinaryReader.ReadInt32(4220) != 0))
+                : MainTabs.Items.Contains(activeTab) == (ResourceBinaryReader.ReadInt32(4220) != 0))
                 activeTab = StaticHolder0012.Item;
 
             // StaticHolder0012.Item marks "no tab". The check above resets to it when the cached
             // tab is missing or null, so the rebuild runs only in those cases.
             if (activeTab == StaticHolder0012.Item)
             {
-                TabControl tabControl = TabControlFactory.Create();//create a new TabControl
-                StyleSetter.ApplyStyle(tabControl, tabStyle); //set the style
+                TabControl tabControl = new TabControl();//create a new TabControl
+                tabControl.Style = tabStyle; //set the style
 
                 // The dock comes from a stored integer cast to Dock. The cast does not check that
                 // the value is a defined member.
-                XmlSlot.SetPlacement(tabControl, (Dock)ResourceBinaryReader.ReadInt32(4228));//set the dock position
+                tabControl.TabStripPlacement = (Dock)ResourceBinaryReader.ReadInt32(4228);//set the dock position
 
                 NotificationsWindow notifications = new NotificationsWindow();
 
-                ItemCollection items = SharedInstanceHolder80.ItemsOf(tabControl);
-                TabItem tab = Slot104.NewTab();
-                HeaderSetter.SetHeader(tab, ResourceText.Translate(ResourceStringReader.ReadString(14626)));//set the tab header
-                SharedHolder130.ApplyContent(tab, notifications);
+                ItemCollection items = tabControl.Items;
+                TabItem tab = new TabItem();
+                tab.Header = ResourceText.Translate(ResourceStringReader.ReadString(14626));//set the tab header
+                tab.Content = notifications;
                 // Each inner tab gets its own stored tag value so the two can be told apart.
-                Slot03.ApplyTag(tab, (object)ResourceBinaryReader.ReadInt32(4232));
-                SharedSlot41.AddItem(items, tab); // Add the tab to the tab control
+                tab.Tag = (object)ResourceBinaryReader.ReadInt32(4232);
+                items.Add(tab); // Add the tab to the tab control
 
                 SubscribedEventsPage events = new SubscribedEventsPage();
-                tab = Slot104.NewTab();
-                HeaderSetter.SetHeader(tab, ResourceText.Translate(ResourceStringReader.ReadString(14725)));//set the tab header
-                SharedHolder130.ApplyContent(tab, events);
-                Slot03.ApplyTag(tab, (object)ResourceBinaryReader.ReadInt32(4236));
-                SharedSlot41.AddItem(SharedInstanceHolder80.ItemsOf(tabControl), tab); // Add the tab to the tab control
+                tab = new TabItem();
+                tab.Header = ResourceText.Translate(ResourceStringReader.ReadString(14725));//set the tab header
+                tab.Content = events;
+                tab.Tag = (object)ResourceBinaryReader.ReadInt32(4236);
+                tabControl.Items.Add(tab); // Add the tab to the tab control
 
                 IconTabItem document = new IconTabItem();
                 // The outer document reuses the same header text entry as the notifications tab.
-                HeaderSetter.SetHeader(document, ResourceText.Translate(ResourceStringReader.ReadString(14626))); //set the title
-                SharedHolder130.ApplyContent(document, tabControl); //add content to the document
-                Holder03.SetIcon(document, IconTabItem.IconEnvelope); //set the icon
+                document.Header = ResourceText.Translate(ResourceStringReader.ReadString(14626)); //set the title
+                document.Content = tabControl; //add content to the document
+                document.Icon = IconTabItem.IconEnvelope; //set the icon
 
                 // activeTab must be set before AddTabItem, so the next call finds it in MainTabs
                 // and skips the rebuild.
@@ -76,12 +76,12 @@ namespace App.Views
 
         private void AddTabItem(ClosableTabItem tabItem)
         {
-            SharedSlot41.AddItem(SharedInstanceHolder80.ItemsOf(MainTabs), tabItem);
+            MainTabs.Items.Add(tabItem);
         }
 
         private void SelectActiveTab()
         {
-            InstanceHolder1211.Select(MainTabs, activeTab);
+            MainTabs.SelectedItem = activeTab;
         }
         #endregion
 
@@ -91,8 +91,7 @@ namespace App.Views
             BuildPositionTabs();
             // Counts back from the end of MainTabs after BuildPositionTabs has appended its tabs.
             // If there are fewer tabs than the stored offset, the index goes negative.
-            SlotHolder34.SetSelectedIndex(MainTabs, IntComparer.CountOf(SharedInstanceHolder80
-                .ItemsOf(MainTabs)) - ResourceBinaryReader.ReadInt32(4240));
+            MainTabs.SelectedIndex = MainTabs.Items.Count - ResourceBinaryReader.ReadInt32(4240);
         }
 
         private void NORVATEC_HomePage_Click(object sender, RoutedEventArgs e)
@@ -100,7 +99,7 @@ namespace App.Views
             try
             {
                 // Launch failures are swallowed so a menu click never brings the window down.
-                Slot44.Launch(ResourceStringReader.ReadString(14824)); //open the home page
+                System.Diagnostics.Process.Start(ResourceStringReader.ReadString(14824)); //open the home page
             }
             catch (Exception)
             {
@@ -127,7 +126,7 @@ namespace App.Views
             MainWindow.StaffFilterContext context = new MainWindow.StaffFilterContext();
             context.Context = reporter;
 
-            TaskStarter.StartNew(TaskFactoryProvider.Get(), new Action(context.CheckForNewVersions));
+            System.Threading.Tasks.Task.Factory.StartNew(new Action(context.CheckForNewVersions));
         }
         #endregion
 
@@ -141,17 +140,17 @@ namespace App.Views
                 // keeps its prior value.
                 foreach (string argv in argList)
                 {
-                    if (Holder009.ContainsText(argv, ResourceStringReader.ReadString(16209)))
+                    if (argv.Contains(ResourceStringReader.ReadString(16209)))
                     {
                         contentLoaded = ResourceBinaryReader.ReadInt32(4660) != 0;
                     }
                 }
 
                 if (contentLoaded == (ResourceBinaryReader.ReadInt32(4668) != 0))
-                    HolderType015.Apply(this, ResourceBinaryReader.ReadInt32(4672) != 0);
+                    this.Topmost = ResourceBinaryReader.ReadInt32(4672) != 0;
 
                 // Settings are initialized here and again in Window_Loaded.
-                StateSlot038.Initialize(LanguageSettings.Config);
+                LanguageSettings.Config.Reload();
 
                 LoadResources(ResourceBinaryReader.ReadInt32(4676) != 0);
 
@@ -165,8 +164,8 @@ namespace App.Views
             {
                 // Startup errors are logged and reported but not rethrown, so the window still
                 // opens. Steps after the failing one are skipped.
-                Slot77.Log(ErrorCategories.General, ex);
-                ErrorInfo errorInfo = ErrorLogger.Report(ResourceStringReader.ReadString(16240), StateSlot123.Describe(ex), StaticHolder1292.Text);
+                ErrorCategories.General.Error(ex);
+                ErrorInfo errorInfo = ErrorLogger.Report(ResourceStringReader.ReadString(16240), ex.Message, StaticHolder1292.Text);
             }
         }
 
@@ -257,10 +256,10 @@ namespace App.Views
             // when both events fire.
             SaveCheckBoxSettings();
 
-            InstanceHolder633.Save(LanguageSettings.Config); //save the settings
+            LanguageSettings.Config.Save(); //save the settings
 
 
-            InstanceHolder0811.Clear(TokenHolder.Get());
+            Application.Current.Shutdown();
         }
 
 
@@ -274,39 +273,39 @@ namespace App.Views
         {
             // Stores RestoreBounds when the window state matches the stored value, and the live
             // position and size otherwise.
-            if ((int) DefaultHolder78.StateOf(this) == ResourceBinaryReader.ReadInt32(4720))
+            if ((int) this.WindowState == ResourceBinaryReader.ReadInt32(4720))
             {
                 Config settings = LanguageSettings.Config;
-                Rect bounds = Holder1312.RestoreBounds(this);
-                Holder0282.SetLeft(settings, ZephyrHolder.Left(ref bounds));
+                Rect bounds = this.RestoreBounds;
+                settings.Left = bounds.Left;
                 // The accessors take bounds by ref, so the rectangle is read fresh before each
                 // field.
-                bounds = Holder1312.RestoreBounds(this);
-                StateSlot140.SetTop(LanguageSettings.Config, StaticHolder1282.Top(ref bounds));
-                bounds = Holder1312.RestoreBounds(this);
-                StaticHolder0172.SetHeight(LanguageSettings.Config, OpalHolder.Height(ref bounds));
-                bounds = Holder1312.RestoreBounds(this);
-                SlotHolder87.SetWidth(LanguageSettings.Config, StopwatchHolder.Width(ref bounds));
+                bounds = this.RestoreBounds;
+                LanguageSettings.Config.Top = bounds.Top;
+                bounds = this.RestoreBounds;
+                LanguageSettings.Config.WindowHeight = bounds.Height;
+                bounds = this.RestoreBounds;
+                LanguageSettings.Config.WindowWidth = bounds.Width;
                 MaximizedFlag.Set(LanguageSettings.Config, ResourceBinaryReader.ReadInt32(4724) != 0);
             }
             else
             {
                 //Save the actual position and dimension
-                Holder0282.SetLeft(LanguageSettings.Config, FixtureHolder.LeftOf(this));
-                StateSlot140.SetTop(LanguageSettings.Config, SlotHolder99.TopOf(this));
+                LanguageSettings.Config.Left = this.Left;
+                LanguageSettings.Config.Top = this.Top;
                 //And the height of the window
-                StaticHolder0172.SetHeight(LanguageSettings.Config, SingletonHolder982.HeightOf(this));
+                LanguageSettings.Config.WindowHeight = this.Height;
                 //And the width of the window
-                SlotHolder87.SetWidth(LanguageSettings.Config, Holder0852.WidthOf(this));
+                LanguageSettings.Config.WindowWidth = this.Width;
                 MaximizedFlag.Set(LanguageSettings.Config, ResourceBinaryReader.ReadInt32(4728) != 0);
             }
 
             // Opacity is stored in both branches before the single Save below.
-            OpacitySetting.Set(LanguageSettings.Config, SierraHolder.ValueOf(opacitySlider)); //save the current slider value
+            OpacitySetting.Set(LanguageSettings.Config, opacitySlider.Value); //save the current slider value
 
             SaveCheckBoxSettings();
 
-            InstanceHolder633.Save(LanguageSettings.Config); //save the settings
+            LanguageSettings.Config.Save(); //save the settings
 
             // The theme is unloaded only after the settings are written.
             UnloadTheme();//unload the theme

@@ -270,7 +270,7 @@ namespace App.Views
             {
                 // Any failure during construction is logged, shown to the user, and ends the
                 // process with exit code -1.
-                Slot77.Log(ErrorCategories.General, ex);
+                ErrorCategories.General.Error(ex);
                 string msg = ResourceStringReader.ReadString(31315) + Environment.NewLine + Environment.NewLine + ResourceStringReader.ReadString(31404) + ex.ToString() + Environment.NewLine + Environment.NewLine + ResourceStringReader.ReadString(31423);
                 MessageBoxResult mb = MessageBox.Show(msg, ResourceStringReader.ReadString(31474), MessageBoxButton.YesNo, MessageBoxImage.Error);
                 Environment.Exit(-1);
@@ -305,13 +305,13 @@ namespace App.Views
                 Uri serviceUri = new Uri(ResourceStringReader.ReadString(5406));
                 // The service type and the contract type come from separate handles; the endpoint
                 // is added for the contract type.
-                Type serviceType = Type.GetTypeFromHandle(ServiceTypeHandle.GetTypeHandle());
+                Type serviceType = typeof(Norvatec.Services.NORVATECService);
                 this.serviceHost = new ServiceHost(serviceType, new Uri[] { serviceUri });
                 WebHttpBehavior behavior = new WebHttpBehavior();
                 WebHttpBinding binding = new WebHttpBinding();
                 binding.MaxBufferSize = ResourceBinaryReader.ReadInt32(3588);
                 // An empty relative address puts the endpoint at the base URI itself.
-                ServiceEndpoint endpoint = serviceHost.AddServiceEndpoint(Type.GetTypeFromHandle(ServiceTypeHandleProvider.GetTypeHandle()), binding, "");
+                ServiceEndpoint endpoint = serviceHost.AddServiceEndpoint(typeof(Norvatec.Services.IFMRTEService), binding, "");
                 // WebHttpBehavior makes the endpoint dispatch plain HTTP requests by URI and verb
                 // instead of SOAP messages.
                 endpoint.Behaviors.Add(behavior);
@@ -359,7 +359,7 @@ namespace App.Views
             {
                 // A failed close is logged and not rethrown, so StartWebService still goes on to
                 // build a new host.
-                Slot77.Log(ErrorCategories.General, ex);
+                ErrorCategories.General.Error(ex);
             }
         }
         #endregion

@@ -67,17 +67,17 @@ namespace App.Views
             lastUpdate = System.DateTime.MinValue;
 
             selectedObject = StateSlot100.Owner;
-            loadContext = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(14592));
+            loadContext = (LoadContext)ResourceBinaryReader.ReadInt32(14592);
 
             InitializeComponent();
 
             try {
-                StateSlot038.Invoke(LanguageSettings.SeasonStart);
+                LanguageSettings.SeasonStart.Reload();
 
                 // A failure to build the application info must not stop startup, so it falls back
                 // to an empty string.
                 try {
-                    applicationInfo = HolderType007.Invoke(CrowdSlot.Invoke(Slot128.Invoke(DefaultValueHolder018.Invoke())));
+                    applicationInfo = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 }
                 catch (System.Exception) {
                     applicationInfo = string.Empty;
@@ -91,16 +91,16 @@ namespace App.Views
                 workerLoadData.DoWork += new System.ComponentModel.DoWorkEventHandler(workerLoadData_DoWork);
                 workerLoadData.RunWorkerCompleted += (s, args) => {
                     if (args.Error != null) {
-                        System.Windows.MessageBox.Show(StateSlot123.Invoke(args.Error));
-                        Slot77.Report(ErrorCategories.General, args.Error);
+                        System.Windows.MessageBox.Show(args.Error.Message);
+                        ErrorCategories.General.Error(args.Error);
                     }
                 };
                 workerLoadData.RunWorkerAsync();
             }
             catch (System.Exception ex) {
-                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(StateSlot123.Invoke(ex));
+                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(ex.Message);
 
-                Slot77.Report(ErrorCategories.General, ex);
+                ErrorCategories.General.Error(ex);
             }
         }
 
@@ -109,7 +109,7 @@ namespace App.Views
         /// caller.
         /// </summary>
         private static string GetApplicationInfo() {
-            return HolderType007.Invoke(CrowdSlot.Invoke(Slot128.Invoke(DefaultValueHolder018.Invoke())));
+            return System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 
         internal static void LogError(System.Exception exception, string message) {
@@ -198,9 +198,9 @@ namespace App.Views
                 ShowValues();
             }
             catch (System.Exception ex) {
-                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(StateSlot123.Invoke(ex));
+                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(ex.Message);
 
-                ErrorReporter.Report(ErrorCategories.General, ResourceStringReader.ReadString(42070), ex);
+                ErrorCategories.General.Error(ResourceStringReader.ReadString(42070), ex);
             }
         }
 
@@ -232,15 +232,15 @@ namespace App.Views
                 dataStore = new GameDataStore();
 
                 LoadOptions options = new LoadOptions();
-                SingletonHolder007.Invoke(options, ResourceBinaryReader.ReadInt32(14032) != 0);
-                SingletonHolder1210.Invoke(options, ResourceBinaryReader.ReadInt32(14036) != 0);
+                options.Reattach = ResourceBinaryReader.ReadInt32(14032) != 0;
+                options.LoadObjects = ResourceBinaryReader.ReadInt32(14036) != 0;
                 gameState = dataStore.Load(options);
 
                 OnDataLoaded();
 
                 // The return value tells the caller's loop whether to retry, depending on the
                 // state the store reports after loading.
-                if ((int)SharedInstanceHolder105.Invoke(dataStore) == ResourceBinaryReader.ReadInt32(14040)) {
+                if ((int)dataStore.Status == ResourceBinaryReader.ReadInt32(14040)) {
                     return ResourceBinaryReader.ReadInt32(14044) != 0;
                 } else {
                     return ResourceBinaryReader.ReadInt32(14048) != 0;
@@ -248,9 +248,9 @@ namespace App.Views
             }
             // The framework's read failures (GameObjectManager); any exception is the wider reading.
             catch (InvalidOperationException ex) {
-                System.Windows.MessageBox.Show(SingletonHolder0110.Invoke(ex));
+                System.Windows.MessageBox.Show(ex.Message);
 
-                ErrorReporter.Report(ErrorCategories.General, ResourceStringReader.ReadString(42070), ex);
+                ErrorCategories.General.Error(ResourceStringReader.ReadString(42070), ex);
 
                 return ResourceBinaryReader.ReadInt32(14052) != 0;
             }
@@ -270,7 +270,7 @@ namespace App.Views
                     (Norvatec.Windows.Wpf.MiniNorvatec.AttributeObjectType)ResourceBinaryReader.ReadInt32(14060),
                     ResourceStringReader.ReadString(18730)));
 
-            Holder0842.Invoke(typeComboBox, ResourceStringReader.ReadString(393));
+            typeComboBox.DisplayMemberPath = ResourceStringReader.ReadString(393);
             // Setting SelectedIndex raises SelectionChanged, so the combo box handler runs here as
             // well.
             typeComboBox.SelectedIndex = ResourceBinaryReader.ReadInt32(14064);
@@ -432,7 +432,7 @@ namespace App.Views
             if (isRow) {
                 for (int colPos = ResourceBinaryReader.ReadInt32(14268); colPos < lastCol; colPos += ResourceBinaryReader.ReadInt32(14280)) {
                     Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem item = new Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem(currentType);
-                    InstanceHolder1293.Invoke(item, ResourceBinaryReader.ReadInt32(14272) != 0);
+                    item.IsTabStop = ResourceBinaryReader.ReadInt32(14272) != 0;
 
                     // The target row is computed from the row count, so this relies on the
                     // definition having been added first.
@@ -445,7 +445,7 @@ namespace App.Views
             else {
                 for (int rowPos = ResourceBinaryReader.ReadInt32(14284); rowPos < lastRow; rowPos += ResourceBinaryReader.ReadInt32(14296)) {
                     Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem item = new Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem(currentType);
-                    InstanceHolder1293.Invoke(item, ResourceBinaryReader.ReadInt32(14288) != 0);
+                    item.IsTabStop = ResourceBinaryReader.ReadInt32(14288) != 0;
 
                     item.SetValue(System.Windows.Controls.Grid.RowProperty, rowPos);
                     item.SetValue(System.Windows.Controls.Grid.ColumnProperty, lastCol - ResourceBinaryReader.ReadInt32(14292));
@@ -475,8 +475,8 @@ namespace App.Views
 
                     // Items take the configured type rather than objectType.
                     Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem item = new Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem((Norvatec.Windows.Wpf.MiniNorvatec.AttributeObjectType)ResourceBinaryReader.ReadInt32(14340));
-                    SharedInstanceHolder110.Invoke(item, Slot67.Invoke(position));
-                    InstanceHolder1293.Invoke(item, ResourceBinaryReader.ReadInt32(14344) != 0);
+                    item.Item = position.AttributeInfo;
+                    item.IsTabStop = ResourceBinaryReader.ReadInt32(14344) != 0;
 
                     item.SetValue(System.Windows.Controls.Grid.RowProperty, position.Row);
                     item.SetValue(System.Windows.Controls.Grid.ColumnProperty, position.Column);
@@ -496,8 +496,8 @@ namespace App.Views
                     if (position.Column > maxCol2) maxCol2 = position.Column;
 
                     Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem item = new Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem((Norvatec.Windows.Wpf.MiniNorvatec.AttributeObjectType)ResourceBinaryReader.ReadInt32(14364));
-                    SharedInstanceHolder110.Invoke(item, Slot67.Invoke(position));
-                    InstanceHolder1293.Invoke(item, ResourceBinaryReader.ReadInt32(14368) != 0);
+                    item.Item = position.AttributeInfo;
+                    item.IsTabStop = ResourceBinaryReader.ReadInt32(14368) != 0;
                         
                     item.SetValue(System.Windows.Controls.Grid.RowProperty, position.Row);
                     item.SetValue(System.Windows.Controls.Grid.ColumnProperty, position.Column);
@@ -518,7 +518,7 @@ namespace App.Views
                 Norvatec.Windows.Wpf.MiniNorvatec.LayoutFile.Write(fileName, positions);
             }
             catch (System.Exception ex) {
-                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(SingletonHolder922.Invoke(ex));
+                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(ex.ToString());
 
                 LogError(ex);
             }
@@ -540,7 +540,7 @@ namespace App.Views
             // The foreach casts every child to userAttributeItem, so anything else placed in this
             // grid throws InvalidCastException.
             foreach (Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem uai in playerGrid.Children) {
-                SingletonHolder036.Invoke(uai);
+                uai.UpdateLayout();
             }
         }
 
@@ -550,7 +550,7 @@ namespace App.Views
             coachGrid.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(14476);
 
             foreach (Norvatec.Windows.Wpf.MiniNorvatec.userAttributeItem uai in coachGrid.Children) {
-                SingletonHolder036.Invoke(uai);
+                uai.UpdateLayout();
             }
         }
 
@@ -577,13 +577,13 @@ namespace App.Views
             // it.
             xmlLang = new System.Windows.Data.XmlDataProvider();
 
-            InstanceHolder011.Invoke(xmlLang, ResourceBinaryReader.ReadInt32(14520) != 0);
+            xmlLang.IsAsynchronous = ResourceBinaryReader.ReadInt32(14520) != 0;
             xmlLang.Source = new System.Uri(ResourceStringReader.ReadString(43021), (System.UriKind)ResourceBinaryReader.ReadInt32(14524));
         }
 
         public static string Translate(string id) {
             // The id is wrapped in a lookup string built from resources before translation.
-            return Translate2(StaticHolder0802.FormatString(ResourceStringReader.ReadString(43108), id, ResourceStringReader.ReadString(9480)), ResourceBinaryReader.ReadInt32(14536) != 0);
+            return Translate2(string.Concat(ResourceStringReader.ReadString(43108), id, ResourceStringReader.ReadString(9480)), ResourceBinaryReader.ReadInt32(14536) != 0);
         }
 
         public static string Translate2(string textStr) {

@@ -132,7 +132,7 @@ namespace App.Views
                 return ResourceText.Translate(ResourceStringReader.ReadString(112386));
             } catch (Exception ex){
                 ErrorInfo log = ErrorLogger.AskUser(ResourceStringReader.ReadString(6004));
-                Slot77.Invoke(ErrorCategories.Fatal, ex);
+                ErrorCategories.Fatal.Error(ex);
                 return "";
             }
         }

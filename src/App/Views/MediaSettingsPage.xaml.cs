@@ -68,21 +68,21 @@ namespace App.Views
             foreach (MediaPeriod period in Enum.GetValues(typeof(MediaPeriod)))
             {
                 // For a period named V, the resource key is "MediaPeriod_V_Label".
-                this.periodComboBox.Items.Add(new KeyValuePair<MediaPeriod, string>(period, ResourceText.GetString("MediaPeriod_" + period.ToString() + "_Label", TextHelper.SplitWords(period.ToString()))));
+                this.periodComboBox.Items.Add(new KeyValuePair<MediaPeriod, string>(period, ResourceText.GetString("MediaPeriod_" + period.ToString() + "_Label", System.Text.RegularExpressions.Regex.Replace(period.ToString(), "(?<=[a-z0-9])(?=[A-Z])", " "))));
             }
             this.periodComboBox.DisplayMemberPath = "Value";
             this.periodComboBox.SelectedValuePath = "Key";
             this.scopeComboBox.Items.Clear();
             foreach (MediaScope scope in Enum.GetValues(typeof(MediaScope)))
             {
-                this.scopeComboBox.Items.Add(new KeyValuePair<MediaScope, string>(scope, ResourceText.GetString("MediaScope_" + scope.ToString() + "_Label", TextHelper.SplitWords(scope.ToString()))));
+                this.scopeComboBox.Items.Add(new KeyValuePair<MediaScope, string>(scope, ResourceText.GetString("MediaScope_" + scope.ToString() + "_Label", System.Text.RegularExpressions.Regex.Replace(scope.ToString(), "(?<=[a-z0-9])(?=[A-Z])", " "))));
             }
             this.scopeComboBox.DisplayMemberPath = "Value";
             this.scopeComboBox.SelectedValuePath = "Key";
             this.styleComboBox.Items.Clear();
             foreach (MediaStyle style in Enum.GetValues(typeof(MediaStyle)))
             {
-                this.styleComboBox.Items.Add(new KeyValuePair<MediaStyle, string>(style, ResourceText.GetString("MediaStyle_" + style.ToString() + "_Label", TextHelper.SplitWords(style.ToString()))));
+                this.styleComboBox.Items.Add(new KeyValuePair<MediaStyle, string>(style, ResourceText.GetString("MediaStyle_" + style.ToString() + "_Label", System.Text.RegularExpressions.Regex.Replace(style.ToString(), "(?<=[a-z0-9])(?=[A-Z])", " "))));
             }
             this.styleComboBox.DisplayMemberPath = "Value";
             this.styleComboBox.SelectedValuePath = "Key";

@@ -35,7 +35,7 @@ namespace App.Views {
                 MenuItem menuItem2 = new MenuItem();
                 // Every entry gets the same handler.
                 menuItem2.AddHandler(MenuItem.ClickEvent, event_all_handler);
-                menuItem2.Header = string.Concat(ResourceText.GetText(ResourceStringReader.ReadString(126836)), ResourceStringReader.ReadString(4704), GroupSlot.GetMenuItemText(shortlist));
+                menuItem2.Header = string.Concat(ResourceText.GetText(ResourceStringReader.ReadString(126836)), ResourceStringReader.ReadString(4704), shortlist.Name);
                 // The Tag holds the shortlist, so the shared handler can tell the entries apart.
                 menuItem2.Tag = shortlist;
                 menuItem.Items.Add(menuItem2);

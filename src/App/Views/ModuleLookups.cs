@@ -3,7 +3,6 @@ namespace App.Views
 {
     internal sealed class ModuleLookup
     {
-        internal static Type Call(string typeName) { return Type.GetType(typeName); }
 
         internal static Type Invoke(string typeName) { return Type.GetType(typeName); }
     }

@@ -39,10 +39,10 @@ namespace App.Views {
             set {
                 this._Proposal = value;
                 titleLabel.Content = Norvatec.Framework.Bootstrapper.Strings["ClubProposal"];
-                ownerLabel.Content = PersonNameReader.Get(Holder1123.Get(this._Proposal));
-                valueLabel.Content = ContractSelector.Get(InstanceHolder1111.Get(Holder0522.Get(this._Proposal)));
-                dateLabel.Content = ContractSelector.Get(InstanceHolder1111.Get(InstanceHolder06.Get(this._Proposal)));
-                statusLabel.Content = InstanceHolder1184.Get(this._Proposal);
+                ownerLabel.Content = this._Proposal.Player.Name;
+                valueLabel.Content = this._Proposal.FromTeam.Club.Name;
+                dateLabel.Content = this._Proposal.ToTeam.Club.Name;
+                statusLabel.Content = this._Proposal.Date;
             }
         }
         

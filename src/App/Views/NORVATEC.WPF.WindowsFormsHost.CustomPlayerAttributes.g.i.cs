@@ -33,8 +33,8 @@ namespace App.Views {
         public void BindData()
         {
             DropDownList_Load();
-            StaticHolder072.SetText(searchTextBox, SingletonHolder922.ToText(Holder42.Get(SelectedTendency)));
-            ComboTextSetter.Apply(tendencyComboBox, StaticHolder108.Get(SelectedTendency));
+            searchTextBox.Text = SelectedTendency.Strength.ToString();
+            tendencyComboBox.SelectedValue = SelectedTendency.Type;
         }
 
         private void DropDownList_Load()

@@ -49,11 +49,11 @@ namespace App.Views
 
         public override void Load(LoadContext ptr)
         {
-            if (BaseObjectEqualityChecker.AreEqual(((GameContext2)ObjectAccessor.GetContext(this)).StaffList.Find(x =>
-                ObjectIdentityChecker.AreIdentical(x.MetaData, ptr)), StateSlot100.Owner))
-                managingClub = PlayerFactory.Create(ptr, InstanceHolder1214.GetGameSave(SingletonHolder028.GetHost(this)));
+            if (((GameContext2)Window.GetWindow(this).DataContext).StaffList.Find(x =>
+                object.ReferenceEquals(x.MetaData, ptr)) == StateSlot100.Owner)
+                managingClub = ptr.GetObject<Player>(((MainWindow)Window.GetWindow(this)).GameContext);
             else
-                managingClub = ContractHolder2.Create(ptr, InstanceHolder1214.GetGameSave(SingletonHolder028.GetHost(this)));
+                managingClub = ptr.GetObject<PlayerStaff>(((MainWindow)Window.GetWindow(this)).GameContext);
 
             hasChanged = false;
             try
@@ -79,12 +79,12 @@ namespace App.Views
                 coachToPromote.ToTeam(coachesOldTeam);
                 managingClub.ToTeam(dirsOldTeam);
 
-                if (BaseObjectInequality.AreDifferent(coachesOldTeam, StateSlot100.Owner))
+                if (coachesOldTeam != StateSlot100.Owner)
                 {
                     coachesOldTeam.ReplaceStaff(managingClub, coachToPromote);
                     GameObjectManager.WriteObject(coachesOldTeam);
                 }
-                if (BaseObjectInequality.AreDifferent(dirsOldTeam, StateSlot100.Owner))
+                if (dirsOldTeam != StateSlot100.Owner)
                 {
                     dirsOldTeam.ReplaceStaff(coachToPromote, managingClub);
                     GameObjectManager.WriteObject(dirsOldTeam);

@@ -65,56 +65,56 @@ namespace App.Views {
             ClubSelector.Items.Clear();
             ClubSelector.Items.Add(new KeyValuePair<SlotState, string>((SlotState)ResourceBinaryReader.ReadInt32(15092), ResourceText.Translate(ResourceStringReader.ReadString(52892), ResourceStringReader.ReadString(52969))));
             ClubSelector.Items.Add(new KeyValuePair<SlotState, string>((SlotState)ResourceBinaryReader.ReadInt32(15096), ResourceText.Translate(ResourceStringReader.ReadString(52974), ResourceStringReader.ReadString(53053))));
-            Holder0842.Apply(ClubSelector, ResourceStringReader.ReadString(393));
-            ComboBoxDefaults.Apply(ClubSelector, ResourceStringReader.ReadString(31614));
+            ClubSelector.DisplayMemberPath = ResourceStringReader.ReadString(393);
+            ClubSelector.SelectedValuePath = ResourceStringReader.ReadString(31614);
             _selectedClub = ClubCache.Value;
-            if (BaseObjectInequality.AreDifferent(Contribution, StateSlot100.Owner)) {
-                StatusLabel.Content = PersonNameReader.Get(StaticHolder078.Get(Contribution));
-                if (InstanceHolder0511.Get(CameraSlot.Get(Contribution)) == InstanceHolder0511.Get(_club)) {
-                    ComboTextSetter.Set(ClubSelector, (SlotState)ResourceBinaryReader.ReadInt32(15100));
-                    PlayerLabel.Content = ContractSelector.Get(StateSlot053.Get(Contribution));
+            if (Contribution != StateSlot100.Owner) {
+                StatusLabel.Content = Contribution.Player.Name;
+                if (Contribution.PayingClub.Id == _club.Id) {
+                    ClubSelector.SelectedValue = (SlotState)ResourceBinaryReader.ReadInt32(15100);
+                    PlayerLabel.Content = Contribution.ReceivingClub.Name;
                 } else {
-                    ComboTextSetter.Set(ClubSelector, (SlotState)ResourceBinaryReader.ReadInt32(15104));
-                    PlayerLabel.Content = ContractSelector.Get(CameraSlot.Get(Contribution));
+                    ClubSelector.SelectedValue = (SlotState)ResourceBinaryReader.ReadInt32(15104);
+                    PlayerLabel.Content = Contribution.PayingClub.Name;
                 }
-                int value = ContributionValueGetter.Get(Contribution);
+                int value = Contribution.Value;
                 DateTextBox.Text = value.ToString();
-                ContributionLabel.Visibility = VisibilityConverter.Convert(ResourceBinaryReader.ReadInt32(15108) != 0);
-                DateTime date = InstanceHolder372.Get(Contribution);
-                AmountTextBox.Text = date.ToString(ResourceStringReader.ReadString(53060), DefaultHolder33.Get(ResourceStringReader.ReadString(139)));
+                ContributionLabel.Visibility = ResourceBinaryReader.ReadInt32(15108) != 0 ? Visibility.Visible : Visibility.Collapsed;
+                DateTime date = Contribution.Date;
+                AmountTextBox.Text = date.ToString(ResourceStringReader.ReadString(53060), new CultureInfo(ResourceStringReader.ReadString(139)));
             }
         }
         
         public void ApplyChanges() {
             DateTime date;
-            if (DateTime.TryParse(AmountTextBox.Text, DefaultHolder33.Get(ResourceStringReader.ReadString(139)), (DateTimeStyles)ResourceBinaryReader.ReadInt32(15112), out date)) {
-                ContributionDateSetter.Set(Contribution, date);
+            if (DateTime.TryParse(AmountTextBox.Text, new CultureInfo(ResourceStringReader.ReadString(139)), (DateTimeStyles)ResourceBinaryReader.ReadInt32(15112), out date)) {
+                Contribution.Date = date;
             }
             int value;
             if (int.TryParse(DateTextBox.Text, out value)) {
-                ContributionValueSetter.Set(Contribution, value);
+                Contribution.Value = value;
             }
-            if (BaseObjectInequality.AreDifferent(_selectedPlayer, StateSlot100.Owner)) {
-                ContributionPlayerSetter.Set(Contribution, _selectedPlayer);
+            if (_selectedPlayer != StateSlot100.Owner) {
+                Contribution.Player = _selectedPlayer;
             }
             Club otherClub = GetCounterpartClub();
-            if ((int)(SlotState)SlotHolder104.Get(ClubSelector) == ResourceBinaryReader.ReadInt32(15120)) {
-                Holder130.Set(Contribution, _club);
-                SingletonHolder1162.Set(Contribution, otherClub);
+            if ((int)(SlotState)ClubSelector.SelectedValue == ResourceBinaryReader.ReadInt32(15120)) {
+                Contribution.PayingClub = _club;
+                Contribution.ReceivingClub = otherClub;
             } else {
-                Holder130.Set(Contribution, otherClub);
-                SingletonHolder1162.Set(Contribution, _club);
+                Contribution.PayingClub = otherClub;
+                Contribution.ReceivingClub = _club;
             }
         }
         
         private Club GetCounterpartClub() {
-            if (BaseObjectInequality.AreDifferent(_selectedClub, StateSlot100.Owner)) {
+            if (_selectedClub != StateSlot100.Owner) {
                 return _selectedClub;
             }
-            if (InstanceHolder0511.Get(CameraSlot.Get(Contribution)) == InstanceHolder0511.Get(_club)) {
-                return StateSlot053.Get(Contribution);
+            if (Contribution.PayingClub.Id == _club.Id) {
+                return Contribution.ReceivingClub;
             }
-            return CameraSlot.Get(Contribution);
+            return Contribution.PayingClub;
         }
         
         /// <summary>

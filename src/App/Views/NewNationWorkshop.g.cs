@@ -4,9 +4,9 @@ namespace App.Views {
         // Methods
         private void PopulateNations()
         {
-            System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string,int>> pairs = SingletonHolder010.GetPairs();
-            SingletonHolder882.SetItemsSource(NationComboBox, SequenceHolder.Sequence);
-            CanvasHolder.Refresh(SharedInstanceHolder80.GetItems(NationComboBox));
+            System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string,int>> pairs = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, int>>();
+            NationComboBox.ItemsSource = SequenceHolder.Sequence;
+            NationComboBox.Items.Clear();
             System.Windows.Controls.ComboBox comboBox = NationComboBox;
             System.Collections.Generic.List<Norvatec.Framework.GameObjects.Nation> nations = ((HostView)System.Windows.Window.GetWindow(this)).Nations;
             System.Func<Norvatec.Framework.GameObjects.Nation,string> nameSelector = NationNameCache.NationNameSelector;
@@ -16,9 +16,9 @@ namespace App.Views {
                 NationNameCache.NationNameSelector = nameSelector;
             }
 
-            SingletonHolder882.SetItemsSource(comboBox, System.Linq.Enumerable.ToList<Norvatec.Framework.GameObjects.Nation>(System.Linq.Enumerable.OrderBy<Norvatec.Framework.GameObjects.Nation,string>(nations, nameSelector)));
-            Holder0842.SetDisplayPath(NationComboBox, ResourceStringReader.ReadString(54333));
-            ComboBoxDefaults.SetValuePath(NationComboBox, ResourceStringReader.ReadString(43441));
+            comboBox.ItemsSource = System.Linq.Enumerable.ToList<Norvatec.Framework.GameObjects.Nation>(System.Linq.Enumerable.OrderBy<Norvatec.Framework.GameObjects.Nation,string>(nations, nameSelector));
+            NationComboBox.DisplayMemberPath = ResourceStringReader.ReadString(54333);
+            NationComboBox.SelectedValuePath = ResourceStringReader.ReadString(43441);
         }
         
         internal override int TrackId {
@@ -28,12 +28,11 @@ namespace App.Views {
 
         private void btnFavorites_Changed(object sender, System.Windows.RoutedEventArgs e)
         {
-            Norvatec.Framework.Managers.FavoritesManager favoritesManager = ManagerFactory.GetFavoritesManager();
-            System.Nullable<bool> isChecked = SharedSlot91.GetIsChecked(FavoritesToggle);
-            if (NullableBoolRef.IsTrue(ref isChecked))
-                StaticHolder053.AddFavorite(favoritesManager, InstanceHolder0511.GetNationId(CurrentStaff),
-                    ResourceStringReader.ReadString(356), PersonNameReader.GetName(CurrentStaff));
-            else FavoriteRemover.RemoveFavorite(favoritesManager, InstanceHolder0511.GetNationId(CurrentStaff), ResourceStringReader.ReadString(356));
+            Norvatec.Framework.Managers.FavoritesManager favoritesManager = Norvatec.Framework.Managers.FavoritesManager.GetManager();
+            System.Nullable<bool> isChecked = FavoritesToggle.IsChecked;
+            if (isChecked.GetValueOrDefault())
+                favoritesManager.AddFavorite(CurrentStaff.Id, ResourceStringReader.ReadString(356), CurrentStaff.Name);
+            else favoritesManager.RemoveFavorite(CurrentStaff.Id, ResourceStringReader.ReadString(356));
         }
     }
 }

@@ -20,15 +20,15 @@ namespace App.Views {
         private void ScrollBar_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e) {
             var suffix = string.Empty;
             // The cast truncates the scroll bar's double value, e.g. 4.9 becomes 4.
-            _backup = (int)SierraHolder.Call(ArrowScrollBar);
-            if ((int)InstanceHolder953.Invoke(this) == ResourceBinaryReader.ReadInt32(44244)) {
+            _backup = (int)ArrowScrollBar.Value;
+            if ((int)this.IncrementType == ResourceBinaryReader.ReadInt32(44244)) {
                 suffix = ResourceStringReader.ReadString(4707);
-            } else if ((int)InstanceHolder953.Invoke(this) == ResourceBinaryReader.ReadInt32(44248)) {
+            } else if ((int)this.IncrementType == ResourceBinaryReader.ReadInt32(44248)) {
                 suffix = ResourceStringReader.ReadString(145259);
             }
-            StaticHolder072.Call(InputBox, TwoValueFormatter.Invoke(ResourceStringReader.ReadString(145262), suffix, (object)_backup));
+            InputBox.Text = string.Format(ResourceStringReader.ReadString(145262), suffix, (object)_backup);
             // Runs after the new text is set, so the length used is that of the new text.
-            Holder1313.Call(InputBox, KeyLengthProbe.Call(SharedSlot59.Call(InputBox)));
+            InputBox.CaretIndex = InputBox.Text.Length;
 
         }
 
@@ -36,23 +36,23 @@ namespace App.Views {
 
         }
         private void textBox_PreviewKeyUp(object sender, KeyEventArgs e) {
-            if (FurrowHolder.Invoke(SharedSlot59.Call(InputBox), ref _backup)) {
+            if (int.TryParse(InputBox.Text, out _backup)) {
                 // The scroll bar moves only when the text is accepted; otherwise it keeps its old
                 // position.
-                StateSlot087.Call(ArrowScrollBar, _backup);
+                ArrowScrollBar.Value = _backup;
             }
         }
        
         private void textBox_PreviewKeyDown(object sender, KeyEventArgs e) {
             int current;
-            if ((int)InstanceHolder94.Call(e) == ResourceBinaryReader.ReadInt32(44252)) {
+            if ((int)e.Key == ResourceBinaryReader.ReadInt32(44252)) {
                 // The current value is read fresh for each key, so the text typed so far is
                 // included.
-                current = DualHolder135.Invoke(this);
-                StateSlot133.Invoke(this, current + ResourceBinaryReader.ReadInt32(44256));
-            } else if ((int)InstanceHolder94.Call(e) == ResourceBinaryReader.ReadInt32(44260)) {
-                current = DualHolder135.Invoke(this);
-                StateSlot133.Invoke(this, current - ResourceBinaryReader.ReadInt32(44264));
+                current = this.Value;
+                this.Value = current + ResourceBinaryReader.ReadInt32(44256);
+            } else if ((int)e.Key == ResourceBinaryReader.ReadInt32(44260)) {
+                current = this.Value;
+                this.Value = current - ResourceBinaryReader.ReadInt32(44264);
 
             }
         }
@@ -60,42 +60,42 @@ namespace App.Views {
             get {
                 // Re-reads the text on every get, so a Text set without a key-up is still picked
                 // up.
-                FurrowHolder.Invoke(SharedSlot59.Call(InputBox), ref _backup);
+                int.TryParse(InputBox.Text, out _backup);
                 return _backup;
             }
             set {
                 // Field, text and scroll bar are all set from the same value so they agree.
                 _backup = value;
-                StaticHolder072.Call(InputBox, NumberFormatter.Invoke(ref value));
-                StateSlot087.Call(ArrowScrollBar, value);
+                InputBox.Text = value.ToString();
+                ArrowScrollBar.Value = value;
             }
         }
 
         public string Text {
             get {
-                return SharedSlot59.Call(InputBox);
+                return InputBox.Text;
             }
             set {
                 // Bypasses _backup; the next Value get brings it in line with this text.
-                StaticHolder072.Call(InputBox, value);
+                InputBox.Text = value;
             }
         }
 
         public int Maximum {
             get {
-                return (int)DraftHolder.Call(ArrowScrollBar);
+                return (int)ArrowScrollBar.Maximum;
             }
             set {
-                InstanceHolder068.Call(ArrowScrollBar, value);
+                ArrowScrollBar.Maximum = value;
             }
         }
 
         public int Minimum {
             get {
-                return (int)MinimumReader.Call(ArrowScrollBar);
+                return (int)ArrowScrollBar.Minimum;
             }
             set {
-                PrizeHolder.Call(ArrowScrollBar, value);
+                ArrowScrollBar.Minimum = value;
             }
         }
 
@@ -103,9 +103,9 @@ namespace App.Views {
             get {
                 // The two character checks run only when the text passes this length test.
                 // Otherwise the default state is returned.
-                if (KeyLengthProbe.Call(SharedSlot59.Call(InputBox)) > ResourceBinaryReader.ReadInt32(44268)) {
-                    if (SharedSlot44.Call(SharedSlot59.Call(InputBox), ResourceBinaryReader.ReadInt32(44272)) == ResourceBinaryReader.ReadInt32(44276)) return (ItemState)ResourceBinaryReader.ReadInt32(44280);
-                    if (SharedSlot44.Call(SharedSlot59.Call(InputBox), ResourceBinaryReader.ReadInt32(44284)) == ResourceBinaryReader.ReadInt32(44288)) return (ItemState)ResourceBinaryReader.ReadInt32(44292);
+                if (InputBox.Text.Length > ResourceBinaryReader.ReadInt32(44268)) {
+                    if (InputBox.Text[ResourceBinaryReader.ReadInt32(44272)] == ResourceBinaryReader.ReadInt32(44276)) return (ItemState)ResourceBinaryReader.ReadInt32(44280);
+                    if (InputBox.Text[ResourceBinaryReader.ReadInt32(44284)] == ResourceBinaryReader.ReadInt32(44288)) return (ItemState)ResourceBinaryReader.ReadInt32(44292);
                 }
                 return (ItemState)ResourceBinaryReader.ReadInt32(44296);
             }
@@ -113,11 +113,11 @@ namespace App.Views {
 
         public Visibility ArrowsVisibility {
             get {
-                return InstanceHolder115.Call(ArrowScrollBar);
+                return ArrowScrollBar.Visibility;
             }
             set {
                 // Only the arrows are hidden; the text box stays visible.
-                VisibilitySetter.Call(ArrowScrollBar, value);
+                ArrowScrollBar.Visibility = value;
             }
         }
 

@@ -56,8 +56,7 @@ namespace App.Views
             if (_selectedNationId != ResourceBinaryReader.ReadInt32(16400))
             {
                 // The nation is looked up in the database that belongs to this control's owner.
-                TargetObject.Nation = NationLookup.Find(_selectedNationId,
-                    InstanceHolder1214.GetDatabase(SlotHolder93.GetOwner(this)));
+                TargetObject.Nation = _selectedNationId.GetObject<Nation>(((IPageHost)Window.GetWindow(this)).GameContext);
 
                 byte level;
                 // Text that is not a whole number from 0 to 255 leaves Level unchanged. The bar is

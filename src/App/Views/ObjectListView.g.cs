@@ -32,11 +32,11 @@ namespace App.Views {
                 return;
             }
             System.Windows.Data.CollectionViewSource source = new System.Windows.Data.CollectionViewSource();
-            source.Source = HolderType075.GetSource(this.currentCategory);
+            source.Source = this.currentCategory.Get("Source");
             source.GroupDescriptions.Add(new System.Windows.Data.PropertyGroupDescription(ResourceStringReader.ReadString(68184)));
             source.SortDescriptions.Add(new System.ComponentModel.SortDescription(ResourceStringReader.ReadString(68184), (System.ComponentModel.ListSortDirection)ResourceBinaryReader.ReadInt32(18620)));
             this.ItemList.ItemsSource = source.View;
-            this.StatusText.Text = InstanceHolder813.GetTitle(this.currentCategory);
+            this.StatusText.Text = System.Convert.ToString(this.currentCategory.Get("Title"));
         }
         
         /// <summary>

@@ -5,9 +5,6 @@ namespace App.Views
 {
     internal sealed class DateParser
     {
-        internal static bool Call(string text, IFormatProvider provider, DateTimeStyles styles, ref DateTime result) { return DateTime.TryParse(text, provider, styles, out result); }
-
-        internal static bool Execute(string text, IFormatProvider provider, DateTimeStyles styles, ref DateTime result) { return DateTime.TryParse(text, provider, styles, out result); }
 
         internal static bool TryParse(string text, IFormatProvider provider, DateTimeStyles styles, out DateTime result) { return DateTime.TryParse(text, provider, styles, out result); }
     }

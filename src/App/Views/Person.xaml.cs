@@ -13,7 +13,7 @@ namespace App.Views
         /// </summary>
         private bool isStaffName(Staff s)
         {
-            return ReflectionHelpers.IsRegexMatch(InstanceHolder1134.Get(s), SharedSlot59.Get(StaffNameBox));
+            return ReflectionHelpers.IsRegexMatch(s.Name, StaffNameBox.Text);
         }
 
         /// <summary>
@@ -27,58 +27,58 @@ namespace App.Views
             // The lower bound is tested first, so if the lower control is set above the upper one,
             // any value under the lower control takes the first branch and the upper control is
             // never read.
-            return SingletonHolder672.Get(s) < DualHolder135.Get(StaffRange01Min)
+            return s.Age < StaffRange01Min.Value
                 ? ResourceBinaryReader.ReadInt32(10724) != 0
-                : (SingletonHolder672.Get(s) > DualHolder135.Get(StaffRange01Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10720);
+                : (s.Age > StaffRange01Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10720);
         }
 
         private bool isStaffInRange2(Staff s)
         {
-            return HolderType083.Get(s) < DualHolder135.Get(StaffRange02Min)
+            return (byte)s.TransferValue < StaffRange02Min.Value
                 ? ResourceBinaryReader.ReadInt32(10732) != 0
-                : (HolderType083.Get(s) > DualHolder135.Get(StaffRange02Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10728);
+                : ((byte)s.TransferValue > StaffRange02Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10728);
         }
 
         private bool isStaffInRange3(Staff s)
         {
-            return StaffMoraleSource.Get(s) < DualHolder135.Get(StaffRange03Min)
+            return (byte)s.Morale < StaffRange03Min.Value
                 ? ResourceBinaryReader.ReadInt32(10740) != 0
-                : (StaffMoraleSource.Get(s) > DualHolder135.Get(StaffRange03Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10736);
+                : ((byte)s.Morale > StaffRange03Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10736);
         }
 
         private bool isStaffInRange4(Staff s)
         {
-            return BenchHolder.Get(s) < DualHolder135.Get(StaffRange04Min)
+            return (short)s.ROLE < StaffRange04Min.Value
                 ? ResourceBinaryReader.ReadInt32(10748) != 0
-                : (BenchHolder.Get(s) > DualHolder135.Get(StaffRange04Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10744);
+                : ((short)s.ROLE > StaffRange04Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10744);
         }
 
         private bool isStaffInRange5(Staff s)
         {
-            return InstanceHolder1010.Get(s) < DualHolder135.Get(StaffRange05Min)
+            return (short)s.Availability < StaffRange05Min.Value
                 ? ResourceBinaryReader.ReadInt32(10756) != 0
-                : (InstanceHolder1010.Get(s) > DualHolder135.Get(StaffRange05Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10752);
+                : ((short)s.Availability > StaffRange05Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10752);
         }
 
         private bool isStaffInRange6(Staff s)
         {
-            return InstanceHolder222.Get(s) < DualHolder135.Get(StaffRange06Min)
+            return (short)s.Attributes < StaffRange06Min.Value
                 ? ResourceBinaryReader.ReadInt32(10764) != 0
-                : (InstanceHolder222.Get(s) > DualHolder135.Get(StaffRange06Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10760);
+                : ((short)s.Attributes > StaffRange06Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10760);
         }
 
         private bool isStaffInRange7(Staff s)
         {
-            return InstanceHolder005.Get(s) < DualHolder135.Get(StaffRange07Min)
+            return (byte)s.CurrentAbility < StaffRange07Min.Value
                 ? ResourceBinaryReader.ReadInt32(10772) != 0
-                : (InstanceHolder005.Get(s) > DualHolder135.Get(StaffRange07Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10768);
+                : ((byte)s.CurrentAbility > StaffRange07Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10768);
         }
 
         private bool isStaffInRange8(Staff s)
         {
-            return Holder057.Get(s) < DualHolder135.Get(StaffRange08Min)
+            return (byte)s.PotentialAbility < StaffRange08Min.Value
                 ? ResourceBinaryReader.ReadInt32(10780) != 0
-                : (Holder057.Get(s) > DualHolder135.Get(StaffRange08Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10776);
+                : ((byte)s.PotentialAbility > StaffRange08Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10776);
         }
 
         /// <summary>
@@ -89,9 +89,9 @@ namespace App.Views
         /// </summary>
         private bool isStaffInRange9(Staff s)
         {
-            return Holder057.Get(s) - InstanceHolder005.Get(s) < DualHolder135.Get(StaffRange09Min)
+            return (byte)s.PotentialAbility - (byte)s.CurrentAbility < StaffRange09Min.Value
                 ? ResourceBinaryReader.ReadInt32(10788) != 0
-                : (Holder057.Get(s) - InstanceHolder005.Get(s) > DualHolder135.Get(StaffRange09Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10784);
+                : ((byte)s.PotentialAbility - (byte)s.CurrentAbility > StaffRange09Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10784);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace App.Views
         /// </summary>
         private bool isLeague(League l)
         {
-            return ObjectIdentityChecker.AreIdentical(l.Nation, ageFilter);
+            return object.ReferenceEquals(l.Nation, ageFilter);
         }
 
         /// <summary>
@@ -109,65 +109,65 @@ namespace App.Views
         /// </summary>
         private bool isStaffInRange10(Staff s)
         {
-            return SharedInstanceHolder027.Get(s) < DualHolder135.Get(StaffRange10Min)
+            return (byte)s.Arrivals < StaffRange10Min.Value
                 ? ResourceBinaryReader.ReadInt32(10804) != 0
-                : (SharedInstanceHolder027.Get(s) > DualHolder135.Get(StaffRange10Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10800);
+                : ((byte)s.Arrivals > StaffRange10Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10800);
         }
 
         private bool isStaffInRange11(Staff s)
         {
-            return SharedInstanceHolder027.Get(s) < DualHolder135.Get(StaffRange11Min)
+            return (byte)s.Arrivals < StaffRange11Min.Value
                 ? ResourceBinaryReader.ReadInt32(10812) != 0
-                : (SharedInstanceHolder027.Get(s) > DualHolder135.Get(StaffRange11Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10808);
+                : ((byte)s.Arrivals > StaffRange11Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10808);
         }
 
         private bool isStaffInRange12(Staff s)
         {
-            return InstanceHolder1142.Get(s) < DualHolder135.Get(StaffRange12Min)
+            return (byte)s.Consistency < StaffRange12Min.Value
                 ? ResourceBinaryReader.ReadInt32(10820) != 0
-                : (InstanceHolder1142.Get(s) > DualHolder135.Get(StaffRange12Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10816);
+                : ((byte)s.Consistency > StaffRange12Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10816);
         }
 
         private bool isStaffInRange13(Staff s)
         {
-            return StaffDisciplineSource.Get(s) < DualHolder135.Get(StaffRange13Min)
+            return (byte)s.StaffMentalAttributes.Level_Of_Discipline < StaffRange13Min.Value
                 ? ResourceBinaryReader.ReadInt32(10828) != 0
-                : (StaffDisciplineSource.Get(s) > DualHolder135.Get(StaffRange13Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10824);
+                : ((byte)s.StaffMentalAttributes.Level_Of_Discipline > StaffRange13Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10824);
         }
 
         private bool isStaffInRange14(Staff s)
         {
-            return InstanceHolder232.Get(s) < DualHolder135.Get(StaffRange14Min)
+            return (byte)s.HitsTheBall < StaffRange14Min.Value
                 ? ResourceBinaryReader.ReadInt32(10836) != 0
-                : (InstanceHolder232.Get(s) > DualHolder135.Get(StaffRange14Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10832);
+                : ((byte)s.HitsTheBall > StaffRange14Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10832);
         }
 
         private bool isStaffInRange15(Staff s)
         {
-            return InstanceHolder882.Get(s) < DualHolder135.Get(StaffRange15Min)
+            return (byte)s.CoachingRating < StaffRange15Min.Value
                 ? ResourceBinaryReader.ReadInt32(10844) != 0
-                : (InstanceHolder882.Get(s) > DualHolder135.Get(StaffRange15Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10840);
+                : ((byte)s.CoachingRating > StaffRange15Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10840);
         }
 
         private bool isStaffInRange16(Staff s)
         {
-            return InstanceHolder963.Get(s) < DualHolder135.Get(StaffRange16Min)
+            return (byte)s.ScoutingRating < StaffRange16Min.Value
                 ? ResourceBinaryReader.ReadInt32(10852) != 0
-                : (InstanceHolder963.Get(s) > DualHolder135.Get(StaffRange16Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10848);
+                : ((byte)s.ScoutingRating > StaffRange16Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10848);
         }
 
         private bool isStaffInRange17(Staff s)
         {
-            return SharedSlot18.Get(s) < DualHolder135.Get(StaffRange17Min)
+            return (byte)s.MedicalRating < StaffRange17Min.Value
                 ? ResourceBinaryReader.ReadInt32(10860) != 0
-                : (SharedSlot18.Get(s) > DualHolder135.Get(StaffRange17Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10856);
+                : ((byte)s.MedicalRating > StaffRange17Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10856);
         }
 
         private bool isStaffInRange18(Staff s)
         {
-            return Holder0962.Get(s) < DualHolder135.Get(StaffRange18Min)
+            return (byte)s.FitnessRating < StaffRange18Min.Value
                 ? ResourceBinaryReader.ReadInt32(10868) != 0
-                : (Holder0962.Get(s) > DualHolder135.Get(StaffRange18Max) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10864);
+                : ((byte)s.FitnessRating > StaffRange18Max.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10864);
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace App.Views
         /// </summary>
         private bool isPlayerName(Player p)
         {
-            return ReflectionHelpers.IsRegexMatch(InstanceHolder1134.Get(p), SharedSlot59.Get(NameBox));
+            return ReflectionHelpers.IsRegexMatch(p.Name, NameBox.Text);
         }
 
         /// <summary>
@@ -185,44 +185,44 @@ namespace App.Views
         /// </summary>
         private bool isPlayerInRange1(Player p)
         {
-            return SingletonHolder672.Get(p) < DualHolder135.Get(HomeSlotCard)
+            return p.Age < HomeSlotCard.Value
                 ? ResourceBinaryReader.ReadInt32(10876) != 0
-                : (SingletonHolder672.Get(p) > DualHolder135.Get(AwaySlotCard) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10872);
+                : (p.Age > AwaySlotCard.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10872);
         }
 
         private bool isPlayerInRange2(Player p)
         {
-            return HolderType083.Get(p) < DualHolder135.Get(GoalkeeperCard)
+            return (byte)p.TransferValue < GoalkeeperCard.Value
                 ? ResourceBinaryReader.ReadInt32(10884) != 0
-                : (HolderType083.Get(p) > DualHolder135.Get(DefenderCard) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10880);
+                : ((byte)p.TransferValue > DefenderCard.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10880);
         }
 
         private bool isPlayerInRange3(Player p)
         {
-            return StaffMoraleSource.Get(p) < DualHolder135.Get(MidfielderCard)
+            return (byte)p.Morale < MidfielderCard.Value
                 ? ResourceBinaryReader.ReadInt32(10892) != 0
-                : (StaffMoraleSource.Get(p) > DualHolder135.Get(ForwardCard) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10888);
+                : ((byte)p.Morale > ForwardCard.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10888);
         }
 
         private bool isPlayerInRange4(Player p)
         {
-            return MapleHolder.Get(p) < DualHolder135.Get(StarterCard)
+            return (short)p.Bonus < StarterCard.Value
                 ? ResourceBinaryReader.ReadInt32(10900) != 0
-                : (MapleHolder.Get(p) > DualHolder135.Get(SubstituteCard) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10896);
+                : ((short)p.Bonus > SubstituteCard.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10896);
         }
 
         private bool isPlayerInRange5(Player p)
         {
-            return SingletonHolder942.Get(p) < DualHolder135.Get(ReserveCard)
+            return (short)p.PotentialAbility < ReserveCard.Value
                 ? ResourceBinaryReader.ReadInt32(10908) != 0
-                : (SingletonHolder942.Get(p) > DualHolder135.Get(YouthCard) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10904);
+                : ((short)p.PotentialAbility > YouthCard.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10904);
         }
 
         private bool isPlayerInRange6(Player p)
         {
-            return InstanceHolder89.Get(p) < DualHolder135.Get(LoanCard)
+            return (short)p.FormRating < LoanCard.Value
                 ? ResourceBinaryReader.ReadInt32(10916) != 0
-                : (InstanceHolder89.Get(p) > DualHolder135.Get(InjuredCard) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10912);
+                : ((short)p.FormRating > InjuredCard.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10912);
         }
     }
 }

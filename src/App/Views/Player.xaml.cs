@@ -41,7 +41,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorInfo result = ErrorLogger.Log(StateSlot123.Invoke(ex));
+                ErrorInfo result = ErrorLogger.Log(ex.Message);
             }
             finally
             {
@@ -84,7 +84,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(StateSlot123.Invoke(ex));
+                ErrorLogger.Log(ex.Message);
             }
             finally
             {
@@ -99,7 +99,7 @@ namespace App.Views
                 {
                     SByte i;
                     SByte j;
-                    if (InstanceHolder912.Invoke(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(24552))
+                    if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(24552))
                     {
                         i = (SByte)ResourceBinaryReader.ReadInt32(24556);
                         j = (SByte)ResourceBinaryReader.ReadInt32(24560);
@@ -127,7 +127,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorInfo result = ErrorLogger.Log(StateSlot123.Invoke(ex));
+                ErrorInfo result = ErrorLogger.Log(ex.Message);
             }
             finally
             {
@@ -142,7 +142,7 @@ namespace App.Views
                 {
                     SByte i;
                     SByte j;
-                    if (InstanceHolder912.Invoke(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(24728))
+                    if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(24728))
                     {
                         i = (SByte)ResourceBinaryReader.ReadInt32(24732);
                         j = (SByte)ResourceBinaryReader.ReadInt32(24736);
@@ -167,7 +167,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(StateSlot123.Invoke(ex));
+                ErrorLogger.Log(ex.Message);
             }
             finally
             {
@@ -182,7 +182,7 @@ namespace App.Views
                 {
                     SByte i;
                     SByte j;
-                    if (InstanceHolder912.Invoke(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(24904))
+                    if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(24904))
                     {
                         i = (SByte)ResourceBinaryReader.ReadInt32(24908);
                         j = (SByte)ResourceBinaryReader.ReadInt32(24912);
@@ -208,7 +208,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                ErrorLogger.Log(StateSlot123.Invoke(ex));
+                ErrorLogger.Log(ex.Message);
             }
             finally
             {

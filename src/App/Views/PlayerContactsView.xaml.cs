@@ -64,7 +64,7 @@ namespace App.Views
 				var countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36548);
 				// Only an exact match on the season start takes the first level. Every other
 				// season start takes the second.
-				if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(36552))
+				if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(36552))
 				{
 					countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36556);
 				}
@@ -115,7 +115,7 @@ namespace App.Views
 			try
 			{
 				var countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36600);
-				if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(36604))
+				if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(36604))
 				{
 					countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36608);
 				}
@@ -154,7 +154,7 @@ namespace App.Views
 			try
 			{
 				var countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36652);
-				if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(36656))
+				if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(36656))
 				{
 					countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36660);
 				}
@@ -193,7 +193,7 @@ namespace App.Views
 			try
 			{
 				var countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36704);
-				if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(36708))
+				if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(36708))
 				{
 					countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36712);
 				}
@@ -233,7 +233,7 @@ namespace App.Views
 			try
 			{
 				var countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36756);
-				if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(36760))
+				if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(36760))
 				{
 					countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36764);
 				}
@@ -274,7 +274,7 @@ namespace App.Views
 			try
 			{
 				var countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36808);
-				if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(36812))
+				if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(36812))
 				{
 					countryReputation = (sbyte)ResourceBinaryReader.ReadInt32(36816);
 				}

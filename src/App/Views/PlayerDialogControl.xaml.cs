@@ -23,7 +23,7 @@ namespace App.Views
 
                     // The level depends on whether the season start equals a stored value. Either
                     // branch replaces the value read just above.
-                    if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(25000))
+                    if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(25000))
                     {
                         cn = (sbyte)ResourceBinaryReader.ReadInt32(25004);
                     }
@@ -47,7 +47,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                var bl = ErrorLogger.Show(StateSlot123.GetMessage(ex));
+                var bl = ErrorLogger.Show(ex.Message);
             }
             finally
             {
@@ -67,7 +67,7 @@ namespace App.Views
 
                     // This works the same way as the poor button, but every value comes from its
                     // own stored slot.
-                    if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(25064))
+                    if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(25064))
                     {
                         cn = (sbyte)ResourceBinaryReader.ReadInt32(25068);
                     }
@@ -89,7 +89,7 @@ namespace App.Views
             }
             catch (Exception ex)
             {
-                var bl = ErrorLogger.Show(StateSlot123.GetMessage(ex));
+                var bl = ErrorLogger.Show(ex.Message);
             }
             finally
             {
@@ -105,7 +105,7 @@ namespace App.Views
             {
                 var msg = StringLocalizer.GetString(ResourceStringReader.ReadString(91131));
 
-                var r = InstanceHolder33.IsConfirmed(ErrorLogger.Show(StringLocalizer.GetString(ResourceStringReader.ReadString(91222)), msg, (ErrorSeverity)ResourceBinaryReader.ReadInt32(25208)));
+                var r = ErrorLogger.Show(StringLocalizer.GetString(ResourceStringReader.ReadString(91222)), msg, (ErrorSeverity)ResourceBinaryReader.ReadInt32(25208)).Accept;
 
                 // The dialog result is turned into 0 or 1 and compared with a stored value. Only
                 // an exact match cancels; any other result goes on to set the history start.
@@ -115,7 +115,7 @@ namespace App.Views
             // message always follows it.
             HistoryIO.SetHistoryStart(this.CurrentPlayer);
 
-            MsgBox.OK(SingletonHolder028.GetOwner(this), StringLocalizer.GetString(ResourceStringReader.ReadString(39264)));
+            MsgBox.OK((MainWindow)Window.GetWindow(this), StringLocalizer.GetString(ResourceStringReader.ReadString(39264)));
         }
 
         private void btnRegUEFA_click(object sender, RoutedEventArgs e)
@@ -130,7 +130,7 @@ namespace App.Views
             {
                 // Only this handler also logs the exception. The three below only show a message.
                 ErrorLogger.Show(ResourceStringReader.ReadString(967), ResourceStringReader.ReadString(91301), (ErrorSeverity)ResourceBinaryReader.ReadInt32(25216));
-                Slot77.Error(ErrorCategories.Default, ex);
+                ErrorCategories.Default.Error(ex);
             }
         }
 

@@ -23,7 +23,7 @@ namespace App.Views
 
             /// <summary>A player without a contract holds no bonus or clause.</summary>
             private static bool HasClause(Player player, Predicate<BonusAndClause> rule)
-                => HasContractChecker.Invoke(player) && Holder21.Invoke(player).BonusesAndClauses.Exists(rule);
+                => player.HasContract && player.Contract.BonusesAndClauses.Exists(rule);
         }
     }
 }

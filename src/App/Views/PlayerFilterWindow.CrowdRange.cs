@@ -22,7 +22,7 @@ namespace App.Views
         {
             try
             {
-                Stadium stadium = InstanceHolder924.GetStadium(team);
+                Stadium stadium = team.Stadium;
                 int width = StadiumCapacity.GetCapacity(stadium);
 
 				// Both bounds are inclusive, so a capacity equal to minimum or maximum passes. If

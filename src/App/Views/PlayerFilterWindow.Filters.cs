@@ -15,7 +15,7 @@ namespace App.Views
 				// MinCount. Its result must equal a flag read from the resource table. Every other
 				// player gets a second resource-read value rather than false, so that table
 				// decides whether such players are kept.
-				int num = ((HasContractChecker.Get(player) && BonusAndClauseCountReader.Get(Holder21.Get(player)) >= Holder122.Read(ref this.MinCount)) ? ((((BonusAndClauseCountReader.Get(Holder21.Get(player)) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47008)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47012));
+				int num = ((player.HasContract && player.Contract.BonusesAndClauses.Count >= this.MinCount.GetValueOrDefault()) ? ((((player.Contract.BonusesAndClauses.Count > this.MaxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47008)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47012));
 				return num != 0;
 			}
 
@@ -23,19 +23,19 @@ namespace App.Views
 			{
 				// default(BonusAndClauseType) is the enum's zero value. Only that type is
 				// range-checked, and every other type falls back to a resource-read value.
-				int num = ((HolderType001.Get(bonus) == default(Norvatec.Framework.GameObjects.BonusAndClauseType) && SharedSlot51.Get(bonus) >= Holder122.Read(ref this.MinCount)) ? ((((SharedSlot51.Get(bonus) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47020)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47024));
+				int num = ((bonus.Type == default(Norvatec.Framework.GameObjects.BonusAndClauseType) && bonus.Value >= this.MinCount.GetValueOrDefault()) ? ((((bonus.Value > this.MaxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47020)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47024));
 				return num != 0;
 			}
 
 			internal bool HasBonusOfTypeTwo(Norvatec.Framework.GameObjects.BonusAndClause bonus)
 			{
-				int num = (((int)HolderType001.Get(bonus) == ResourceBinaryReader.ReadInt32(47032) && SharedSlot51.Get(bonus) >= Holder122.Read(ref this.MinCount)) ? ((((SharedSlot51.Get(bonus) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47036)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47040));
+				int num = (((int)bonus.Type == ResourceBinaryReader.ReadInt32(47032) && bonus.Value >= this.MinCount.GetValueOrDefault()) ? ((((bonus.Value > this.MaxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47036)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47040));
 				return num != 0;
 			}
 
 			internal bool HasBonusOfTypeThree(Norvatec.Framework.GameObjects.BonusAndClause bonus)
 			{
-				int num = (((int)HolderType001.Get(bonus) == ResourceBinaryReader.ReadInt32(47048) && SharedSlot51.Get(bonus) >= Holder122.Read(ref this.MinCount)) ? ((((SharedSlot51.Get(bonus) > Holder122.Read(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47052)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47056));
+				int num = (((int)bonus.Type == ResourceBinaryReader.ReadInt32(47048) && bonus.Value >= this.MinCount.GetValueOrDefault()) ? ((((bonus.Value > this.MaxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47052)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47056));
 				return num != 0;
 			}
 
@@ -43,17 +43,17 @@ namespace App.Views
 			{
 				// Exact match against Limit rather than a range. It applies only to the one type
 				// read from the table; other types take a resource-read value.
-				return ((((int)HolderType001.Get(bonus) != ResourceBinaryReader.ReadInt32(47064)) ? ResourceBinaryReader.ReadInt32(47068) : ((SharedSlot51.Get(bonus) == this.Limit) ? 1 : 0)) != 0);
+				return ((((int)bonus.Type != ResourceBinaryReader.ReadInt32(47064)) ? ResourceBinaryReader.ReadInt32(47068) : ((bonus.Value == this.Limit) ? 1 : 0)) != 0);
 			}
 
 			internal bool BonusValueIsOther(Norvatec.Framework.GameObjects.BonusAndClause bonus)
 			{
-				return ((((int)HolderType001.Get(bonus) != ResourceBinaryReader.ReadInt32(47076)) ? ResourceBinaryReader.ReadInt32(47080) : ((SharedSlot51.Get(bonus) == this.Limit) ? 1 : 0)) != 0);
+				return ((((int)bonus.Type != ResourceBinaryReader.ReadInt32(47076)) ? ResourceBinaryReader.ReadInt32(47080) : ((bonus.Value == this.Limit) ? 1 : 0)) != 0);
 			}
 
 			internal bool BonusValueIsThird(Norvatec.Framework.GameObjects.BonusAndClause bonus)
 			{
-				return ((((int)HolderType001.Get(bonus) != ResourceBinaryReader.ReadInt32(47088)) ? ResourceBinaryReader.ReadInt32(47092) : ((SharedSlot51.Get(bonus) == this.Limit) ? 1 : 0)) != 0);
+				return ((((int)bonus.Type != ResourceBinaryReader.ReadInt32(47088)) ? ResourceBinaryReader.ReadInt32(47092) : ((bonus.Value == this.Limit) ? 1 : 0)) != 0);
 			}
 		}
 
@@ -65,7 +65,7 @@ namespace App.Views
 			{
 				// Only players passing HasContractChecker are compared; the rest take a
 				// resource-read value.
-				return (((!HasContractChecker.Get(player)) ? ResourceBinaryReader.ReadInt32(47096) : ((TeamStatusReader.Get(Holder21.Get(player)) == TeamStatusKeyReader.Read(ref this.StatusEntry)) ? 1 : 0)) != 0);
+				return (((!player.HasContract) ? ResourceBinaryReader.ReadInt32(47096) : ((player.Contract.TeamStatus == this.StatusEntry.Key) ? 1 : 0)) != 0);
 			}
 		}
 
@@ -79,7 +79,7 @@ namespace App.Views
 			{
 				// The rating comes from the scouting data, not the player's own attributes. This
 				// filter is bounded by MinFitness and MaxFitness.
-				return bonusFilter.Owner.IsPositionRatingWithinRange(Norvatec.Framework.Scouting.Scout.GetPositionalRating(ScoutDataReader.Read(player), SlotHolder33.Read(ref this.PositionEntry)), DualHolder135.Get(bonusFilter.Owner.MinFitness), DualHolder135.Get(bonusFilter.Owner.MaxFitness), ResourceBinaryReader.ReadInt32(47100) != 0);
+				return bonusFilter.Owner.IsPositionRatingWithinRange(Norvatec.Framework.Scouting.Scout.GetPositionalRating(new Norvatec.Framework.GameObjects.PlayerStatic(player), this.PositionEntry.Key), bonusFilter.Owner.MinFitness.Value, bonusFilter.Owner.MaxFitness.Value, ResourceBinaryReader.ReadInt32(47100) != 0);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace App.Views
 			{
 				// Same scouted rating as the position filter, but bounded by MinMorale and
 				// MaxMorale.
-				return bonusFilter.Owner.IsPositionRatingWithinRange(Norvatec.Framework.Scouting.Scout.GetPositionalRating(ScoutDataReader.Read(player), SlotHolder33.Read(ref this.RangePositionEntry)), DualHolder135.Get(bonusFilter.Owner.MinMorale), DualHolder135.Get(bonusFilter.Owner.MaxMorale), ResourceBinaryReader.ReadInt32(47104) != 0);
+				return bonusFilter.Owner.IsPositionRatingWithinRange(Norvatec.Framework.Scouting.Scout.GetPositionalRating(new Norvatec.Framework.GameObjects.PlayerStatic(player), this.RangePositionEntry.Key), bonusFilter.Owner.MinMorale.Value, bonusFilter.Owner.MaxMorale.Value, ResourceBinaryReader.ReadInt32(47104) != 0);
 			}
 		}
 
@@ -103,11 +103,11 @@ namespace App.Views
 
 			internal bool IsPlayerCheckedBonus(Norvatec.Framework.GameObjects.Player player)
 			{
-				bool isSet = player.IsFlagSet((int)Holder1033.Get(this.bonusCheckBox));
-				bool? isChecked = SharedSlot91.Get(this.bonusCheckBox);
+				bool isSet = player.IsFlagSet((int)this.bonusCheckBox.Tag);
+				bool? isChecked = this.bonusCheckBox.IsChecked;
 				// The flag must equal the box state, so the box picks between flag set and flag
 				// clear. It does not switch the test on or off.
-				return isSet == NullableBoolRef.Read(ref isChecked);
+				return isSet == isChecked.GetValueOrDefault();
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace App.Views
 				// The nation comparison runs only when ClubNationReader's result differs from
 				// StateSlot100.Owner; other clubs take a resource-read value. The nations are
 				// compared by InstanceHolder0511's value, not by reference.
-				return (((!BaseObjectInequality.AreDifferent(ClubNationReader.Get(club), StateSlot100.Owner)) ? ResourceBinaryReader.ReadInt32(47108) : ((InstanceHolder0511.Get(ClubNationReader.Get(club)) == InstanceHolder0511.Get(this.nation)) ? 1 : 0)) != 0);
+				return (((!(club.Nation != StateSlot100.Owner)) ? ResourceBinaryReader.ReadInt32(47108) : ((club.Nation.Id == this.nation.Id) ? 1 : 0)) != 0);
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace App.Views
 			internal bool IsClubStatusMatch(Norvatec.Framework.GameObjects.Club club)
 			{
 				// Unlike the other club filters, this test has no precondition or fallback.
-				return ClubStatusReader.Get(club) == DefaultValueHolder007.Read(ref this.StatusEntry);
+				return club.Status == this.StatusEntry.Key;
 			}
 		}
 
@@ -143,7 +143,7 @@ namespace App.Views
 			{
 				// Stadiums are matched by Handle identity against the team at a fixed,
 				// resource-read index in the club's team list.
-				return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject)stadium).Handle, ((Norvatec.Framework.GameObjects.BaseObject)InstanceHolder924.Get(((IndexedCollection<Norvatec.Framework.GameObjects.Team>)ClubTeamsReader.Get(this.club))[ResourceBinaryReader.ReadInt32(47120)])).Handle);
+				return object.ReferenceEquals(((Norvatec.Framework.GameObjects.BaseObject)stadium).Handle, ((Norvatec.Framework.GameObjects.BaseObject)((IndexedCollection<Norvatec.Framework.GameObjects.Team>)this.club.Teams)[ResourceBinaryReader.ReadInt32(47120)].Stadium).Handle);
 			}
 		}
 
@@ -159,25 +159,25 @@ namespace App.Views
 				// ClubToObject's result differs from StateSlot100.Owner; every other club takes a
 				// resource-read value. The other three range tests below differ only in the value
 				// they read.
-				int num = ((BaseObjectInequality.AreDifferent(ClubToObject.Get(club), StateSlot100.Owner) && SingletonHolder21.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((SingletonHolder21.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47124)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47128));
+				int num = ((ClubToObject.Get(club) != StateSlot100.Owner && ((Norvatec.Framework.GameObjects.Club)ClubToObject.Get(club)).Reputation >= this.minCount.GetValueOrDefault()) ? ((((((Norvatec.Framework.GameObjects.Club)ClubToObject.Get(club)).Reputation > this.maxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47124)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47128));
 				return num != 0;
 			}
 
 			internal bool IsClubRangeTwo(Norvatec.Framework.GameObjects.Club club)
 			{
-				int num = ((BaseObjectInequality.AreDifferent(ClubToObject.Get(club), StateSlot100.Owner) && ClubValueReader2.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((ClubValueReader2.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47132)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47136));
+				int num = ((ClubToObject.Get(club) != StateSlot100.Owner && ((Norvatec.Framework.GameObjects.Club)ClubToObject.Get(club)).Division >= this.minCount.GetValueOrDefault()) ? ((((((Norvatec.Framework.GameObjects.Club)ClubToObject.Get(club)).Division > this.maxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47132)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47136));
 				return num != 0;
 			}
 
 			internal bool IsClubRangeThree(Norvatec.Framework.GameObjects.Club club)
 			{
-				int num = ((BaseObjectInequality.AreDifferent(ClubToObject.Get(club), StateSlot100.Owner) && InstanceHolder1212.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((InstanceHolder1212.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47140)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47144));
+				int num = ((ClubToObject.Get(club) != StateSlot100.Owner && ((Norvatec.Framework.GameObjects.Club)ClubToObject.Get(club)).Squad >= this.minCount.GetValueOrDefault()) ? ((((((Norvatec.Framework.GameObjects.Club)ClubToObject.Get(club)).Squad > this.maxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47140)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47144));
 				return num != 0;
 			}
 
 			internal bool IsClubRangeFour(Norvatec.Framework.GameObjects.Club club)
 			{
-				int num = ((BaseObjectInequality.AreDifferent(ClubToObject.Get(club), StateSlot100.Owner) && ClubValueReader4.Get(ClubToObject.Get(club)) >= Holder122.Read(ref this.minCount)) ? ((((ClubValueReader4.Get(ClubToObject.Get(club)) > Holder122.Read(ref this.maxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47148)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47152));
+				int num = ((ClubToObject.Get(club) != StateSlot100.Owner && ((Norvatec.Framework.GameObjects.Club)ClubToObject.Get(club)).Games >= this.minCount.GetValueOrDefault()) ? ((((((Norvatec.Framework.GameObjects.Club)ClubToObject.Get(club)).Games > this.maxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47148)) ? 1 : 0) : ResourceBinaryReader.ReadInt32(47152));
 				return num != 0;
 			}
 		}
@@ -196,37 +196,37 @@ namespace App.Views
 			/// </summary>
 			internal bool MatchesScoutAttributeA(Norvatec.Framework.GameObjects.Player player)
 			{
-				return Owner.IsWithinRange(StaticHolder101.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+				return Owner.IsWithinRange((sbyte)player.TechnicalAttributes.Dribbling, this.LowerBound, this.MaxLevel);
 			}
 
 			internal bool MatchesScoutAttributeB(Norvatec.Framework.GameObjects.Player player)
 			{
-				return Owner.IsWithinRange(SingletonHolder134.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+				return Owner.IsWithinRange((sbyte)player.TechnicalAttributes.Passing, this.LowerBound, this.MaxLevel);
 			}
 
 			internal bool MatchesScoutAttributeC(Norvatec.Framework.GameObjects.Player player)
 			{
-				return Owner.IsWithinRange(InstanceHolder039.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+				return Owner.IsWithinRange((sbyte)player.TechnicalAttributes.Shooting, this.LowerBound, this.MaxLevel);
 			}
 
 			internal bool MatchesScoutAttributeD(Norvatec.Framework.GameObjects.Player player)
 			{
-				return Owner.IsWithinRange(AttributeReaderD.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+				return Owner.IsWithinRange((sbyte)player.TechnicalAttributes.Defending, this.LowerBound, this.MaxLevel);
 			}
 
 			internal bool MatchesScoutAttributeE(Norvatec.Framework.GameObjects.Player player)
 			{
-				return Owner.IsWithinRange(AttributeReaderE.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+				return Owner.IsWithinRange((sbyte)player.TechnicalAttributes.Heading, this.LowerBound, this.MaxLevel);
 			}
 
 			internal bool MatchesScoutAttributeF(Norvatec.Framework.GameObjects.Player player)
 			{
-				return Owner.IsWithinRange(BlendSlot.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+				return Owner.IsWithinRange((sbyte)player.TechnicalAttributes.Stamina, this.LowerBound, this.MaxLevel);
 			}
 
 			internal bool MatchesScoutAttributeG(Norvatec.Framework.GameObjects.Player player)
 			{
-				return Owner.IsWithinRange(TechnicalValueReader1.Get(InstanceHolder131.Get(player)), this.LowerBound, this.MaxLevel);
+				return Owner.IsWithinRange((sbyte)player.TechnicalAttributes.Defending, this.LowerBound, this.MaxLevel);
 			}
 		}
 	}

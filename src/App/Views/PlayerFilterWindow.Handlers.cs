@@ -12,82 +12,82 @@ namespace App.Views {
                 // Holder21 is read only after HasContractChecker passes, and every rule in this
                 // class keeps that order. A staff member who fails the check falls through to the
                 // stored default at the end.
-                if (HasContractChecker.Invoke(staff)) {
-                    System.DateTime date = StaticHolder022.Invoke(Holder21.Invoke(staff));
-                    System.TimeSpan span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
+                if (staff.HasContract) {
+                    System.DateTime date = staff.Contract.EndDate;
+                    System.TimeSpan span = date.Subtract(ClockSource.GetCurrent().CurrentDate);
                     // The span has to pass two thresholds from the resource table. First it must
                     // exceed one of them. Then its comparison with the second is matched against a
                     // stored flag, so both bounds and the flag together decide the result.
-                    if (SharedHolder27.Apply(ref span) > ResourceBinaryReader.ReadInt32(46840)) {
-                        date = StaticHolder022.Invoke(Holder21.Invoke(staff));
-                        span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
-                        return ((SharedHolder27.Apply(ref span) > ResourceBinaryReader.ReadInt32(46844) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46848));
+                    if (span.Days > ResourceBinaryReader.ReadInt32(46840)) {
+                        date = staff.Contract.EndDate;
+                        span = date.Subtract(ClockSource.GetCurrent().CurrentDate);
+                        return ((span.Days > ResourceBinaryReader.ReadInt32(46844) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46848));
                     }
                 }
                 return (ResourceBinaryReader.ReadInt32(46852) != 0);
             }
             
             internal bool IsPlayerEligible(Norvatec.Framework.GameObjects.Player player) {
-                return (SharedInstanceHolder76.Invoke(player));
+                return (player.HasFutureContract);
             }
             
             internal bool IsAgreementSigned(Norvatec.Framework.GameObjects.NationAgreement agreement) {
                 // IsAgreementPending reads the same value and differs only in the stored code it
                 // matches.
-                return (Holder79.Invoke(StaticHolder1182.Invoke(agreement)) == ResourceBinaryReader.ReadInt32(46860));
+                return (agreement.Agreement.Id == ResourceBinaryReader.ReadInt32(46860));
             }
             
             internal bool HasAnyAgreedNation(Norvatec.Framework.GameObjects.Player player) {
                 // The predicate is built once and cached in NationFilter, so filtering a long list
                 // does not allocate a new delegate for each player.
-                return BaseObjectInequality.AreDifferent(InstanceHolder036.Invoke(Holder096.Invoke(player), ((NationFilter == null) ? (NationFilter = new System.Predicate<Norvatec.Framework.GameObjects.Nation>(Instance.IsAgreedNation)) : NationFilter)), StateSlot100.Owner);
+                return player.GetNations().Find((NationFilter == null) ? (NationFilter = new System.Predicate<Norvatec.Framework.GameObjects.Nation>(Instance.IsAgreedNation)) : NationFilter) != StateSlot100.Owner;
             }
             
             internal bool IsAgreementPending(Norvatec.Framework.GameObjects.NationAgreement agreement) {
-                return (Holder79.Invoke(StaticHolder1182.Invoke(agreement)) == ResourceBinaryReader.ReadInt32(46868));
+                return (agreement.Agreement.Id == ResourceBinaryReader.ReadInt32(46868));
             }
             
             internal bool IsPlayerQualified(Norvatec.Framework.GameObjects.Player player) {
-                return (StaffChecks.Invoke(player));
+                return (player.Club != null);
             }
             
             internal bool IsPlayerFlagged(Norvatec.Framework.GameObjects.Player player) {
-                return ((HasContractChecker.Invoke(player) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46872));
+                return ((player.HasContract ? 1 : 0) == ResourceBinaryReader.ReadInt32(46872));
             }
             
             internal bool IsPlayerInDateRange(Norvatec.Framework.GameObjects.Player player) {
-                if (HasContractChecker.Invoke(player)) {
-                    System.DateTime date = StaticHolder022.Invoke(Holder21.Invoke(player));
+                if (player.HasContract) {
+                    System.DateTime date = player.Contract.EndDate;
                     // The dates are compared by tick count. The date variable is reused to hold
                     // the current game date for the second reading.
-                    long ticks = SingletonHolder030.Apply(ref date);
+                    long ticks = date.Ticks;
                     date = ClockSource.GetCurrent().CurrentDate;
-                    return ((ticks > SingletonHolder030.Apply(ref date) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46876));
+                    return ((ticks > date.Ticks ? 1 : 0) == ResourceBinaryReader.ReadInt32(46876));
                 }
                 return (ResourceBinaryReader.ReadInt32(46880) != 0);
             }
             
             internal bool IsPlayerWithinWindow(Norvatec.Framework.GameObjects.Player player) {
-                if (HasContractChecker.Invoke(player)) {
-                    System.DateTime date = StaticHolder022.Invoke(Holder21.Invoke(player));
-                    System.TimeSpan span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
-                    if (SharedHolder27.Apply(ref span) > ResourceBinaryReader.ReadInt32(46884)) {
-                        date = StaticHolder022.Invoke(Holder21.Invoke(player));
-                        span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
-                        return ((SharedHolder27.Apply(ref span) > ResourceBinaryReader.ReadInt32(46888) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46892));
+                if (player.HasContract) {
+                    System.DateTime date = player.Contract.EndDate;
+                    System.TimeSpan span = date.Subtract(ClockSource.GetCurrent().CurrentDate);
+                    if (span.Days > ResourceBinaryReader.ReadInt32(46884)) {
+                        date = player.Contract.EndDate;
+                        span = date.Subtract(ClockSource.GetCurrent().CurrentDate);
+                        return ((span.Days > ResourceBinaryReader.ReadInt32(46888) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46892));
                     }
                 }
                 return (ResourceBinaryReader.ReadInt32(46896) != 0);
             }
             
             internal bool IsPlayerRecent(Norvatec.Framework.GameObjects.Player player) {
-                if (HasContractChecker.Invoke(player)) {
-                    System.DateTime date = StaticHolder022.Invoke(Holder21.Invoke(player));
-                    System.TimeSpan span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
-                    if (SharedHolder27.Apply(ref span) > ResourceBinaryReader.ReadInt32(46900)) {
-                        date = StaticHolder022.Invoke(Holder21.Invoke(player));
-                        span = MedicalHolder.Apply(ref date, ClockSource.GetCurrent().CurrentDate);
-                        return ((SharedHolder27.Apply(ref span) > ResourceBinaryReader.ReadInt32(46904) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46908));
+                if (player.HasContract) {
+                    System.DateTime date = player.Contract.EndDate;
+                    System.TimeSpan span = date.Subtract(ClockSource.GetCurrent().CurrentDate);
+                    if (span.Days > ResourceBinaryReader.ReadInt32(46900)) {
+                        date = player.Contract.EndDate;
+                        span = date.Subtract(ClockSource.GetCurrent().CurrentDate);
+                        return ((span.Days > ResourceBinaryReader.ReadInt32(46904) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46908));
                     }
                 }
                 return (ResourceBinaryReader.ReadInt32(46912) != 0);
@@ -99,25 +99,25 @@ namespace App.Views {
                 // who fails that check gets the stored fallback as it is. IsPlayerOnLeave and
                 // IsPlayerOnContract have the same shape and differ only in the code and fallback
                 // they read.
-                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46920) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46916) ? 1 : 0) != 0);
+                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46920) : player.Contract.ContractType == ResourceBinaryReader.ReadInt32(46916) ? 1 : 0) != 0);
             }
             
             internal bool IsPlayerOnLeave(Norvatec.Framework.GameObjects.Player player) {
-                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46928) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46924) ? 1 : 0) != 0);
+                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46928) : player.Contract.ContractType == ResourceBinaryReader.ReadInt32(46924) ? 1 : 0) != 0);
             }
             
             internal bool IsPlayerOnContract(Norvatec.Framework.GameObjects.Player player) {
-                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46936) : LeagueRuleHolder.Invoke(Holder21.Invoke(player)) == ResourceBinaryReader.ReadInt32(46932) ? 1 : 0) != 0);
+                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46936) : player.Contract.ContractType == ResourceBinaryReader.ReadInt32(46932) ? 1 : 0) != 0);
             }
             
             internal bool IsPlayerInDivision(Norvatec.Framework.GameObjects.Player player) {
                 // StateCode is tested against two codes in turn. A match on the first returns a
                 // stored value, and the second code is never checked.
-                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46952) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).StateCode == ResourceBinaryReader.ReadInt32(46940) ? ResourceBinaryReader.ReadInt32(46948) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).StateCode == ResourceBinaryReader.ReadInt32(46944) ? 1 : 0))) != 0);
+                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46952) : ((int)player.Contract.State.StateCode == ResourceBinaryReader.ReadInt32(46940) ? ResourceBinaryReader.ReadInt32(46948) : ((int)player.Contract.State.StateCode == ResourceBinaryReader.ReadInt32(46944) ? 1 : 0))) != 0);
             }
             
             internal bool IsPlayerInTeam(Norvatec.Framework.GameObjects.Player player) {
-                return ((!HasContractChecker.Invoke(player) ? ResourceBinaryReader.ReadInt32(46960) : ((int)PlayerStateHolder.Invoke(Holder21.Invoke(player)).TeamCode == ResourceBinaryReader.ReadInt32(46956) ? 1 : 0)) != 0);
+                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46960) : ((int)player.Contract.State.TeamCode == ResourceBinaryReader.ReadInt32(46956) ? 1 : 0)) != 0);
             }
         }
         
@@ -132,7 +132,7 @@ namespace App.Views {
                 // Nations are compared by the InstanceHolder0511 value of each, not by reference.
                 // A staff nation that fails the StateSlot100.Owner check gets the stored fallback
                 // without its key being read.
-                return ((!BaseObjectInequality.AreDifferent(SharedInstanceHolder14.Invoke(staff), StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46964) : (InstanceHolder0511.Invoke(SharedInstanceHolder14.Invoke(staff)) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
+                return ((!(staff.Nation != StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46964) : (staff.Nation.Id == this.Nation.Id ? 1 : 0)) != 0);
             }
         }
         
@@ -144,7 +144,7 @@ namespace App.Views {
             }
             
             internal bool MatchesSex(Norvatec.Framework.GameObjects.Staff staff) {
-                return (StaticHolder114.Invoke(staff) == this.Sex);
+                return (staff.Sex == this.Sex);
             }
         }
         
@@ -160,7 +160,7 @@ namespace App.Views {
                 // once. Otherwise the job from Holder21 is compared instead, but only when
                 // HasContractChecker passes and Holder21 differs from StateSlot100.Owner. In every other
                 // case the result is a second stored value.
-                return ((StaticHolder014.Invoke(staff) != KeyValueHolder.Apply(ref this.JobEntry)) ? (HasContractChecker.Invoke(staff) && BaseObjectInequality.AreDifferent(Holder21.Invoke(staff), StateSlot100.Owner) ? SharedInstanceHolder04.Invoke(Holder21.Invoke(staff)) == KeyValueHolder.Apply(ref this.JobEntry) ? 1 : 0 : ResourceBinaryReader.ReadInt32(46968)) : ResourceBinaryReader.ReadInt32(46972)) != 0;
+                return ((staff.Job.Type != this.JobEntry.Key) ? (staff.HasContract && staff.Contract != (object)StateSlot100.Owner ? (JobType)staff.Contract.JobType == this.JobEntry.Key ? 1 : 0 : ResourceBinaryReader.ReadInt32(46968)) : ResourceBinaryReader.ReadInt32(46972)) != 0;
             }
         }
         
@@ -178,7 +178,7 @@ namespace App.Views {
                 // member gets the stored fallback. The lower bound is inclusive, while the upper
                 // test is a strict greater-than, so an age equal to MaxAge does not count as above
                 // it.
-                return ((HasContractChecker.Invoke(staff) && (AgeHolder.Invoke(Holder21.Invoke(staff)) >= Holder122.Apply(ref this.MinAge))) ? ((AgeHolder.Invoke(Holder21.Invoke(staff)) > Holder122.Apply(ref this.MaxAge) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46976) ? 1 : 0) : ResourceBinaryReader.ReadInt32(46980)) != 0;
+                return ((staff.HasContract && (staff.Contract.Age >= this.MinAge.GetValueOrDefault())) ? ((staff.Contract.Age > this.MaxAge.GetValueOrDefault() ? 1 : 0) == ResourceBinaryReader.ReadInt32(46976) ? 1 : 0) : ResourceBinaryReader.ReadInt32(46980)) != 0;
             }
         }
         
@@ -198,15 +198,15 @@ namespace App.Views {
             internal bool HasNation(Norvatec.Framework.GameObjects.Player player) {
                 // This uses the same caching as NationFilter: the delegate bound to this instance
                 // is created on first use and kept in NationMatcher.
-                return InstanceHolder078.Invoke(Holder096.Invoke(player), ((this.NationMatcher == null) ? (this.NationMatcher = new System.Predicate<Norvatec.Framework.GameObjects.Nation>(this.IsSameNation)) : this.NationMatcher));
+                return player.GetNations().Exists((this.NationMatcher == null) ? (this.NationMatcher = new System.Predicate<Norvatec.Framework.GameObjects.Nation>(this.IsSameNation)) : this.NationMatcher);
             }
             
             internal bool IsSameNation(Norvatec.Framework.GameObjects.Nation nation) {
-                return ((!BaseObjectInequality.AreDifferent(nation, StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46984) : (InstanceHolder0511.Invoke(nation) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
+                return ((!(nation != StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46984) : (nation.Id == this.Nation.Id ? 1 : 0)) != 0);
             }
             
             internal bool HasNationMember(Norvatec.Framework.GameObjects.Player player) {
-                return ((!BaseObjectInequality.AreDifferent(SharedInstanceHolder14.Invoke(player), StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46988) : (InstanceHolder0511.Invoke(SharedInstanceHolder14.Invoke(player)) == InstanceHolder0511.Invoke(this.Nation) ? 1 : 0)) != 0);
+                return ((!(player.Nation != StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46988) : (player.Nation.Id == this.Nation.Id ? 1 : 0)) != 0);
             }
         }
         
@@ -250,13 +250,13 @@ namespace App.Views {
             internal bool IsInClauseRange(Norvatec.Framework.GameObjects.Player player) {
                 // Both clause-count tests share MinCount and MaxCount. A count below the minimum
                 // goes straight to a stored value before the maximum is looked at.
-                return ((StaticHolder056.Invoke(player) < Holder122.Apply(ref this.MinCount)) ? ResourceBinaryReader.ReadInt32(46996) : ((StaticHolder056.Invoke(player) > Holder122.Apply(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46992) ? 1 : 0) != 0;
+                return ((StaticHolder056.Invoke(player) < this.MinCount.GetValueOrDefault()) ? ResourceBinaryReader.ReadInt32(46996) : ((StaticHolder056.Invoke(player) > this.MaxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(46992) ? 1 : 0) != 0;
             }
             
             internal bool IsInOtherClauseRange(Norvatec.Framework.GameObjects.Player player) {
                 // This is the same bounds test as IsInClauseRange, applied to the count from
                 // InstanceHolder111 instead of StaticHolder056.
-                return ((InstanceHolder111.Invoke(player) < Holder122.Apply(ref this.MinCount)) ? ResourceBinaryReader.ReadInt32(47004) : ((InstanceHolder111.Invoke(player) > Holder122.Apply(ref this.MaxCount)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47000) ? 1 : 0) != 0;
+                return ((InstanceHolder111.Invoke(player) < this.MinCount.GetValueOrDefault()) ? ResourceBinaryReader.ReadInt32(47004) : ((InstanceHolder111.Invoke(player) > this.MaxCount.GetValueOrDefault()) ? 1 : 0) == ResourceBinaryReader.ReadInt32(47000) ? 1 : 0) != 0;
             }
         }
     }

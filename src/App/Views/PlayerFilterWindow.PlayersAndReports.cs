@@ -40,8 +40,8 @@ namespace App.Views
             {
                 // The accessor is invoked once for each bound, so the rating is read twice per
                 // check.
-                if (((InstanceHolder444.Invoke(rating) > max) 
-                            || (InstanceHolder444.Invoke(rating) < min)))
+                if ((((int)rating.Goalkeeper > max) 
+                            || ((int)rating.Goalkeeper < min)))
                 {
                     return false;
                 }
@@ -52,8 +52,8 @@ namespace App.Views
             }
             else
             {
-                if (((SingletonHolder106.Invoke(rating) > max) 
-                            || (SingletonHolder106.Invoke(rating) < min)))
+                if ((((int)rating.OutOfPosition > max) 
+                            || ((int)rating.OutOfPosition < min)))
                 {
                     return false;
                 }
@@ -71,8 +71,8 @@ namespace App.Views
         {
             if (primary)
             {
-                if (((RatingAccessor.Invoke(rating) > max) 
-                            || (RatingAccessor.Invoke(rating) < min)))
+                if ((((int)rating.Current > max) 
+                            || ((int)rating.Current < min)))
                 {
                     return false;
                 }
@@ -83,8 +83,8 @@ namespace App.Views
             }
             else
             {
-                if (((Holder034.Invoke(rating) > max) 
-                            || (Holder034.Invoke(rating) < min)))
+                if ((((int)rating.Potential > max) 
+                            || ((int)rating.Potential < min)))
                 {
                     return false;
                 }
@@ -169,19 +169,19 @@ namespace App.Views
             ApplyPlayerRule(context, GridThreeSpinner11, GridThreeSpinner12, level, context.MatchesPlayerRule46, ref players);
             ApplyPlayerRule(context, GridThreeSpinner13, GridThreeSpinner14, level, context.MatchesPlayerRule47, ref players);
             if (NameBox.Text.Length != 0)
-                players = ListFilter.Apply(players, isPlayerName);
+                players = players.FindAll(isPlayerName);
             if (IsPairSet(HomeSlotCard, AwaySlotCard, level))
-                players = ListFilter.Apply(players, isPlayerInRange1);
+                players = players.FindAll(isPlayerInRange1);
             if (IsPairSet(GoalkeeperCard, DefenderCard, level))
-                players = ListFilter.Apply(players, isPlayerInRange2);
+                players = players.FindAll(isPlayerInRange2);
             if (IsPairSet(MidfielderCard, ForwardCard, level))
-                players = ListFilter.Apply(players, isPlayerInRange3);
+                players = players.FindAll(isPlayerInRange3);
             if (IsPairSet(StarterCard, SubstituteCard, level))
-                players = ListFilter.Apply(players, isPlayerInRange4);
+                players = players.FindAll(isPlayerInRange4);
             if (IsPairSet(ReserveCard, YouthCard, level))
-                players = ListFilter.Apply(players, isPlayerInRange5);
+                players = players.FindAll(isPlayerInRange5);
             if (IsPairSet(LoanCard, InjuredCard, level))
-                players = ListFilter.Apply(players, isPlayerInRange6);
+                players = players.FindAll(isPlayerInRange6);
             if (IsPairSet(MinStrength, MaxStrength, level))
                 players = players.FindAll(player => !IsStrengthOutsideBounds(player));
             if (IsPairSet(MinStamina, MaxStamina, level))
@@ -192,11 +192,11 @@ namespace App.Views
             // or the player's own rating when none is picked; the morale pair likewise with the
             // position picked in RosterFilterSelect.
             if (IsPairSet(MinFitness, MaxFitness, level))
-                players = ListFilter.Apply(players, FirstPositionBox.SelectedIndex > 0
+                players = players.FindAll(FirstPositionBox.SelectedIndex > 0
                     ? new PositionFilter { PositionEntry = (KeyValuePair<EnumPlayerPositions, string>)FirstPositionBox.SelectedItem, bonusFilter = clauses }.MatchesScoutPosition
                     : new Predicate<Player>(IsFitnessInRange));
             if (IsPairSet(MinMorale, MaxMorale, level))
-                players = ListFilter.Apply(players, RosterFilterSelect.SelectedIndex > 0
+                players = players.FindAll(RosterFilterSelect.SelectedIndex > 0
                     ? new PositionRangeFilter { RangePositionEntry = (KeyValuePair<EnumPlayerPositions, string>)RosterFilterSelect.SelectedItem, bonusFilter = clauses }.MatchesScoutRangePosition
                     : new Predicate<Player>(IsMoraleInRange));
             // The formation panel's counts: a position whose count is not 0 keeps the players
@@ -220,31 +220,31 @@ namespace App.Views
             foreach (CheckBox box in PlayerList.Items)
             {
                 if (box.IsChecked.HasValue)
-                    players = ListFilter.Apply(players, new CheckBoxFilter { bonusCheckBox = box }.IsPlayerCheckedBonus);
+                    players = players.FindAll(new CheckBoxFilter { bonusCheckBox = box }.IsPlayerCheckedBonus);
             }
             if (CitySelect.SelectedIndex > 0)
-                players = ListFilter.Apply(players, new NationListFilter { Nation = (Nation)CitySelect.SelectedItem }.HasNation);
+                players = players.FindAll(new NationListFilter { Nation = (Nation)CitySelect.SelectedItem }.HasNation);
             if (RosterPositionSelect.SelectedIndex > 0)
-                players = ListFilter.Apply(players, new NationListFilter { Nation = (Nation)RosterPositionSelect.SelectedItem }.HasNationMember);
+                players = players.FindAll(new NationListFilter { Nation = (Nation)RosterPositionSelect.SelectedItem }.HasNationMember);
             // The check boxes beside the nation pick the contract, nationality and club tests.
             if (ActiveCheck.IsChecked == true)
-                players = ListFilter.Apply(players, Handlers.Instance.IsPlayerEligible);
+                players = players.FindAll(Handlers.Instance.IsPlayerEligible);
             if (YouthCheck.IsChecked == true)
-                players = ListFilter.Apply(players, Handlers.Instance.HasAnyAgreedNation);
+                players = players.FindAll(Handlers.Instance.HasAnyAgreedNation);
             if (RelegationCheck.IsChecked == true)
-                players = ListFilter.Apply(players, Handlers.Instance.IsPlayerQualified);
+                players = players.FindAll(Handlers.Instance.IsPlayerQualified);
             // The contract drop-downs: each entry after the blank one picks its test, in order.
             Predicate<Player>[] contractTests = { Handlers.Instance.IsPlayerFlagged, Handlers.Instance.IsPlayerInDateRange, Handlers.Instance.IsPlayerWithinWindow, Handlers.Instance.IsPlayerRecent };
             if (ClauseTypeSelect.SelectedIndex > 0)
-                players = ListFilter.Apply(players, contractTests[ClauseTypeSelect.SelectedIndex - 1]);
+                players = players.FindAll(contractTests[ClauseTypeSelect.SelectedIndex - 1]);
             Predicate<Player>[] stateTests = { Handlers.Instance.IsPlayerUnassigned, Handlers.Instance.IsPlayerOnLeave, Handlers.Instance.IsPlayerOnContract };
             if (ClauseScopeSelect.SelectedIndex > 0)
-                players = ListFilter.Apply(players, stateTests[ClauseScopeSelect.SelectedIndex - 1]);
+                players = players.FindAll(stateTests[ClauseScopeSelect.SelectedIndex - 1]);
             Predicate<Player>[] teamTests = { Handlers.Instance.IsPlayerInDivision, Handlers.Instance.IsPlayerInTeam };
             if (ClauseApplySelectOne.SelectedIndex > 0)
-                players = ListFilter.Apply(players, teamTests[ClauseApplySelectOne.SelectedIndex - 1]);
+                players = players.FindAll(teamTests[ClauseApplySelectOne.SelectedIndex - 1]);
             if (ClauseApplySelectTwo.SelectedIndex > 0)
-                players = ListFilter.Apply(players, new TeamStatusFilter { StatusEntry = (KeyValuePair<TeamStatus, string>)ClauseApplySelectTwo.SelectedItem }.IsTeamStatusMatch);
+                players = players.FindAll(new TeamStatusFilter { StatusEntry = (KeyValuePair<TeamStatus, string>)ClauseApplySelectTwo.SelectedItem }.IsTeamStatusMatch);
             // The Roster tab's clause boxes: three count ranges, each a pair of boxes; then each
             // ticked check box runs its bonus rule, the first three over the pair of boxes beside
             // it, the last three over the one box beside it.
@@ -272,7 +272,7 @@ namespace App.Views
         private void ApplyRoleRule(sbyte count, Predicate<Player> exact, Predicate<Player> below, ref List<Player> players)
         {
             if (count != 0)
-                players = ListFilter.Apply(players, RoleCheck.IsChecked == true ? exact : below);
+                players = players.FindAll(RoleCheck.IsChecked == true ? exact : below);
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace App.Views
             {
                 clauses.MinCount = low;
                 clauses.MaxCount = high;
-                players = ListFilter.Apply(players, rule);
+                players = players.FindAll(rule);
             }
         }
 
@@ -300,7 +300,7 @@ namespace App.Views
             if (int.TryParse(box.Text, out limit))
             {
                 clauses.Limit = limit;
-                players = ListFilter.Apply(players, rule);
+                players = players.FindAll(rule);
             }
         }
 
@@ -310,10 +310,10 @@ namespace App.Views
         /// </summary>
         private void ApplyPlayerRule(ConditionContext context, NumericSpinner min, NumericSpinner max, sbyte level, Predicate<Player> rule, ref List<Player> players)
         {
-            context.LowerBound = DualHolder135.GetValue(min);
-            context.MaxLevel = DualHolder135.GetValue(max);
+            context.LowerBound = min.Value;
+            context.MaxLevel = max.Value;
             if (IsPairSet(min, max, level))
-                players = ListFilter.Apply(players, rule);
+                players = players.FindAll(rule);
         }
         
         private void button1_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -328,142 +328,142 @@ namespace App.Views
             {
                 // Cancelling here keeps the window open so the panels can be hidden first. The
                 // close is finished later from the queued callback.
-                StaticHolder075.Invoke(e, true);
-                VisibilitySetter.Invoke(this.rowStatusPanel, System.Windows.Visibility.Hidden);
-                VisibilitySetter.Invoke(this.noticeBlock, System.Windows.Visibility.Hidden);
-                VisibilitySetter.Invoke(this.HeaderPicker, System.Windows.Visibility.Hidden);
+                e.Cancel = true;
+                this.rowStatusPanel.Visibility = System.Windows.Visibility.Hidden;
+                this.noticeBlock.Visibility = System.Windows.Visibility.Hidden;
+                this.HeaderPicker.Visibility = System.Windows.Visibility.Hidden;
                 // ResolveHost is queued at ApplicationIdle, so it runs only after pending layout
                 // and rendering are done and the hidden panels have gone from the screen. It is
                 // handed ObjectHolder01.Value as its argument.
-                System.Windows.Threading.DispatcherOperation operation = DispatcherInvoker.Invoke(SharedHolder101.Invoke(TokenHolder.Call()), System.Windows.Threading.DispatcherPriority.ApplicationIdle, new System.Windows.Threading.DispatcherOperationCallback(ResolveHost), ObjectHolder01.Value);
+                System.Windows.Threading.DispatcherOperation operation = Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.ApplicationIdle, new System.Windows.Threading.DispatcherOperationCallback(ResolveHost), ObjectHolder01.Value);
             }
         }
         
         private void ExportScoutingReport(string path)
         {
-            System.Xml.XmlDocument document = SharedSlot15.Call();
-            System.Xml.XmlNode declaration = Holder070.Invoke(document, InstanceHolder593.Invoke(document, "", ResourceStringReader.ReadString(36682), ""));
-            System.Xml.XmlElement root = XmlElementCreator.Invoke(document);
-            System.Xml.XmlElement variables = InletHolder.Invoke(document, ResourceStringReader.ReadString(18715));
-            System.Xml.XmlElement section = InletHolder.Invoke(document, ResourceStringReader.ReadString(36707));
-            System.Collections.IEnumerator detailsEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.DetailsGrid));
+            System.Xml.XmlDocument document = new XmlDocument();
+            System.Xml.XmlNode declaration = document.AppendChild(document.CreateElement("", ResourceStringReader.ReadString(36682), ""));
+            System.Xml.XmlElement root = document.DocumentElement;
+            System.Xml.XmlElement variables = document.CreateElement(ResourceStringReader.ReadString(18715));
+            System.Xml.XmlElement section = document.CreateElement(ResourceStringReader.ReadString(36707));
+            System.Collections.IEnumerator detailsEnumerator = ((IEnumerable)this.DetailsGrid.Children).GetEnumerator();
             System.Windows.Controls.GroupBox detailsBox;
             try
             {
                 // This for loop works as a foreach. The body casts the current child to a
                 // GroupBox, then the increment clause appends that box's values under section. The
                 // integer key comes from resources and differs for each grid.
-                for (; StaticHolder1112.Invoke(detailsEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10356), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(detailsBox)), ref document, ref section))
+                for (; detailsEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10356), (DependencyObject)detailsBox.Content, ref document, ref section))
                 {
-                    detailsBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(detailsEnumerator));
+                    detailsBox = (GroupBox)detailsEnumerator.Current;
                 }
             }
             finally
             {
                 // As with foreach, the enumerator is disposed only when it implements IDisposable,
                 // and this runs even if AppendGroupValues throws.
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(detailsEnumerator);
+                System.IDisposable disposable = (object)detailsEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
             // The filled section is attached to variables before section points at a new element.
             // Swapping these two steps would lose the details group.
-            System.Xml.XmlNode appendedDetails = Holder070.Invoke(variables, section);
-            section = InletHolder.Invoke(document, ResourceStringReader.ReadString(36722));
-            System.Collections.IEnumerator rosterEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.RosterGrid));
+            System.Xml.XmlNode appendedDetails = variables.AppendChild(section);
+            section = document.CreateElement(ResourceStringReader.ReadString(36722));
+            System.Collections.IEnumerator rosterEnumerator = ((IEnumerable)this.RosterGrid.Children).GetEnumerator();
             System.Windows.Controls.GroupBox rosterBox;
             try
             {
-                for (; StaticHolder1112.Invoke(rosterEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10360), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(rosterBox)), ref document, ref section))
+                for (; rosterEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10360), (DependencyObject)rosterBox.Content, ref document, ref section))
                 {
-                    rosterBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(rosterEnumerator));
+                    rosterBox = (GroupBox)rosterEnumerator.Current;
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(rosterEnumerator);
+                System.IDisposable disposable = (object)rosterEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
-            System.Xml.XmlNode appendedRoster = Holder070.Invoke(variables, section);
-            section = InletHolder.Invoke(document, ResourceStringReader.ReadString(14160));
-            System.Collections.IEnumerator clauseEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGrid));
+            System.Xml.XmlNode appendedRoster = variables.AppendChild(section);
+            section = document.CreateElement(ResourceStringReader.ReadString(14160));
+            System.Collections.IEnumerator clauseEnumerator = ((IEnumerable)this.ClauseApplyGrid.Children).GetEnumerator();
             System.Windows.Controls.GroupBox clauseBox;
             try
             {
-                for (; StaticHolder1112.Invoke(clauseEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10364), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(clauseBox)), ref document, ref section))
+                for (; clauseEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10364), (DependencyObject)clauseBox.Content, ref document, ref section))
                 {
-                    clauseBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(clauseEnumerator));
+                    clauseBox = (GroupBox)clauseEnumerator.Current;
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(clauseEnumerator);
+                System.IDisposable disposable = (object)clauseEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
             // The clause section is not attached until all three clause grids have been walked, so
             // ClauseApplyGrid, ClauseApplyGridTwo and ClauseApplyGridThree share one element.
-            System.Collections.IEnumerator clauseTwoEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGridTwo));
+            System.Collections.IEnumerator clauseTwoEnumerator = ((IEnumerable)this.ClauseApplyGridTwo.Children).GetEnumerator();
             System.Windows.Controls.GroupBox clauseTwoBox;
             try
             {
-                for (; StaticHolder1112.Invoke(clauseTwoEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10368), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(clauseTwoBox)), ref document, ref section))
+                for (; clauseTwoEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10368), (DependencyObject)clauseTwoBox.Content, ref document, ref section))
                 {
-                    clauseTwoBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(clauseTwoEnumerator));
+                    clauseTwoBox = (GroupBox)clauseTwoEnumerator.Current;
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(clauseTwoEnumerator);
+                System.IDisposable disposable = (object)clauseTwoEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
-            System.Collections.IEnumerator clauseThreeEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.ClauseApplyGridThree));
+            System.Collections.IEnumerator clauseThreeEnumerator = ((IEnumerable)this.ClauseApplyGridThree.Children).GetEnumerator();
             System.Windows.Controls.GroupBox clauseThreeBox;
             try
             {
-                for (; StaticHolder1112.Invoke(clauseThreeEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10372), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(clauseThreeBox)), ref document, ref section))
+                for (; clauseThreeEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10372), (DependencyObject)clauseThreeBox.Content, ref document, ref section))
                 {
-                    clauseThreeBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(clauseThreeEnumerator));
+                    clauseThreeBox = (GroupBox)clauseThreeEnumerator.Current;
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(clauseThreeEnumerator);
+                System.IDisposable disposable = (object)clauseThreeEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
-            System.Xml.XmlNode appendedClauses = Holder070.Invoke(variables, section);
-            section = InletHolder.Invoke(document, ResourceStringReader.ReadString(36739));
+            System.Xml.XmlNode appendedClauses = variables.AppendChild(section);
+            section = document.CreateElement(ResourceStringReader.ReadString(36739));
             // Every check box in PlayerList becomes its own element under one section. Slot16 on
             // that box gives the element's name.
-            System.Collections.IEnumerator playerEnumerator = HolderType034.Invoke(SharedInstanceHolder80.GetItems(this.PlayerList));
+            System.Collections.IEnumerator playerEnumerator = ((IEnumerable)this.PlayerList.Items).GetEnumerator();
             try
             {
-                for (; StaticHolder1112.Invoke(playerEnumerator); )
+                for (; playerEnumerator.MoveNext(); )
                 {
-                    System.Windows.Controls.CheckBox checkBox = CheckBoxCast.CastToCheckBox(InstanceHolder932.Invoke(playerEnumerator));
-                    System.Xml.XmlElement element = InletHolder.Invoke(document, Slot16.Invoke(checkBox));
-                    bool? isChecked = SharedSlot91.Invoke(checkBox);
+                    System.Windows.Controls.CheckBox checkBox = (CheckBox)playerEnumerator.Current;
+                    System.Xml.XmlElement element = document.CreateElement(checkBox.Name);
+                    bool? isChecked = checkBox.IsChecked;
                     int hasState;
                     // hasState is read from resources in both branches. Only its low byte is
                     // tested below, so a value whose lowest byte is zero is treated as having no
                     // state.
-                    if (Holder12.Call(ref isChecked))
+                    if (isChecked.HasValue)
                     {
-                        isChecked = SharedSlot91.Invoke(checkBox);
-                        NullableBoolRef.Call(ref isChecked);
+                        isChecked = checkBox.IsChecked;
+                        isChecked.GetValueOrDefault();
                         hasState = ResourceBinaryReader.ReadInt32(10376);
                     }
                     else
@@ -476,117 +476,117 @@ namespace App.Views
                         string attributeName = ResourceStringReader.ReadString(393);
                         // The check state is read from the box again rather than reused from the
                         // earlier copy, and is written to the attribute as text.
-                        isChecked = SharedSlot91.Invoke(checkBox);
-                        AttributeSetter.Invoke(target, attributeName, NullableBoolRef.Call(ref isChecked).ToString() ?? "");
+                        isChecked = checkBox.IsChecked;
+                        target.SetAttribute(attributeName, isChecked.GetValueOrDefault().ToString() ?? "");
                     }
                     else
                     {
                         // With no state the attribute is still written, as an empty string, so
                         // every player element carries it.
-                        AttributeSetter.Invoke(element, ResourceStringReader.ReadString(393), "");
+                        element.SetAttribute(ResourceStringReader.ReadString(393), "");
                     }
-                    System.Xml.XmlNode appendedPlayer = Holder070.Invoke(section, element);
+                    System.Xml.XmlNode appendedPlayer = section.AppendChild(element);
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(playerEnumerator);
+                System.IDisposable disposable = (object)playerEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
-            System.Xml.XmlNode appendedPlayers = Holder070.Invoke(variables, section);
+            System.Xml.XmlNode appendedPlayers = variables.AppendChild(section);
             // variables is attached to root only after all four sections are in place.
-            Holder070.Invoke(root, variables);
-            XmlSaver.Invoke(document, path);
+            root.AppendChild(variables);
+            document.Save(path);
         }
         
         private void ExportSummaryReport(string path)
         {
-            System.Xml.XmlDocument document = SharedSlot15.Call();
-            System.Xml.XmlNode declaration = Holder070.Invoke(document, InstanceHolder593.Invoke(document, "", ResourceStringReader.ReadString(36682), ""));
-            System.Xml.XmlElement root = XmlElementCreator.Invoke(document);
+            System.Xml.XmlDocument document = new XmlDocument();
+            System.Xml.XmlNode declaration = document.AppendChild(document.CreateElement("", ResourceStringReader.ReadString(36682), ""));
+            System.Xml.XmlElement root = document.DocumentElement;
             // The document is built the same way as in ExportScoutingReport. Only the name of the
             // variables element and the grids walked differ.
-            System.Xml.XmlElement variables = InletHolder.Invoke(document, ResourceStringReader.ReadString(18730));
-            System.Xml.XmlElement section = InletHolder.Invoke(document, ResourceStringReader.ReadString(36707));
-            System.Collections.IEnumerator goalkeepingEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.goalkeepingGrid));
+            System.Xml.XmlElement variables = document.CreateElement(ResourceStringReader.ReadString(18730));
+            System.Xml.XmlElement section = document.CreateElement(ResourceStringReader.ReadString(36707));
+            System.Collections.IEnumerator goalkeepingEnumerator = ((IEnumerable)this.goalkeepingGrid.Children).GetEnumerator();
             System.Windows.Controls.GroupBox goalkeepingBox;
             try
             {
-                for (; StaticHolder1112.Invoke(goalkeepingEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10384), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(goalkeepingBox)), ref document, ref section))
+                for (; goalkeepingEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10384), (DependencyObject)goalkeepingBox.Content, ref document, ref section))
                 {
-                    goalkeepingBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(goalkeepingEnumerator));
+                    goalkeepingBox = (GroupBox)goalkeepingEnumerator.Current;
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(goalkeepingEnumerator);
+                System.IDisposable disposable = (object)goalkeepingEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
-            System.Xml.XmlNode appendedGoalkeeping = Holder070.Invoke(variables, section);
+            System.Xml.XmlNode appendedGoalkeeping = variables.AppendChild(section);
             // This reads the same resource string as the clause section of the scouting export.
-            section = InletHolder.Invoke(document, ResourceStringReader.ReadString(14160));
+            section = document.CreateElement(ResourceStringReader.ReadString(14160));
             // defendingGrid, passingGrid and shootingGrid all write into this one section, which
             // is attached once after the shooting loop.
-            System.Collections.IEnumerator defendingEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.defendingGrid));
+            System.Collections.IEnumerator defendingEnumerator = ((IEnumerable)this.defendingGrid.Children).GetEnumerator();
             System.Windows.Controls.GroupBox defendingBox;
             try
             {
-                for (; StaticHolder1112.Invoke(defendingEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10388), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(defendingBox)), ref document, ref section))
+                for (; defendingEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10388), (DependencyObject)defendingBox.Content, ref document, ref section))
                 {
-                    defendingBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(defendingEnumerator));
+                    defendingBox = (GroupBox)defendingEnumerator.Current;
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(defendingEnumerator);
+                System.IDisposable disposable = (object)defendingEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
-            System.Collections.IEnumerator passingEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.passingGrid));
+            System.Collections.IEnumerator passingEnumerator = ((IEnumerable)this.passingGrid.Children).GetEnumerator();
             System.Windows.Controls.GroupBox passingBox;
             try
             {
-                for (; StaticHolder1112.Invoke(passingEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10392), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(passingBox)), ref document, ref section))
+                for (; passingEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10392), (DependencyObject)passingBox.Content, ref document, ref section))
                 {
-                    passingBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(passingEnumerator));
+                    passingBox = (GroupBox)passingEnumerator.Current;
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(passingEnumerator);
+                System.IDisposable disposable = (object)passingEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
-            System.Collections.IEnumerator shootingEnumerator = EnumeratorGetter.Invoke(StaticHolder1272.Invoke(this.shootingGrid));
+            System.Collections.IEnumerator shootingEnumerator = ((IEnumerable)this.shootingGrid.Children).GetEnumerator();
             try
             {
                 System.Windows.Controls.GroupBox shootingBox;
-                for (; StaticHolder1112.Invoke(shootingEnumerator); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10396), DependencyObjectCaster.CastToDependencyObject(StaticHolder0362.Invoke(shootingBox)), ref document, ref section))
+                for (; shootingEnumerator.MoveNext(); this.AppendGroupValues(ResourceBinaryReader.ReadInt32(10396), (DependencyObject)shootingBox.Content, ref document, ref section))
                 {
-                    shootingBox = GroupBoxCast.CastToGroupBox(InstanceHolder932.Invoke(shootingEnumerator));
+                    shootingBox = (GroupBox)shootingEnumerator.Current;
                 }
             }
             finally
             {
-                System.IDisposable disposable = DisposableTryCasts.TryAsDisposable(shootingEnumerator);
+                System.IDisposable disposable = (object)shootingEnumerator as IDisposable;
                 if ((disposable != null))
                 {
-                    UvSlot.Invoke(disposable);
+                    disposable.Dispose();
                 }
             }
-            System.Xml.XmlNode appendedOutfield = Holder070.Invoke(variables, section);
-            System.Xml.XmlNode appendedVariables = Holder070.Invoke(root, variables);
-            XmlSaver.Invoke(document, path);
+            System.Xml.XmlNode appendedOutfield = variables.AppendChild(section);
+            System.Xml.XmlNode appendedVariables = root.AppendChild(variables);
+            document.Save(path);
         }
     }
 }

@@ -12,18 +12,18 @@ namespace App.Views
     /// converted through DualHolder135 on every call, so edits to them apply to the next check.
     /// </summary>
     private bool IsStrengthOutsideBounds(Player player)
-      => (InstanceHolder342.Invoke(player) < DualHolder135.Invoke(MinStrength)
+      => ((short)player.Morale < MinStrength.Value
           ? ResourceBinaryReader.ReadInt32(10924)
-          : ((InstanceHolder342.Invoke(player) > DualHolder135.Invoke(MaxStrength) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10920) ? 1 : 0)) != 0;
+          : (((short)player.Morale > MaxStrength.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10920) ? 1 : 0)) != 0;
 
 
     /// <summary>
     /// Same shape as the strength check, with its own pair of stored ints.
     /// </summary>
     private bool IsStaminaOutsideBounds(Player player)
-      => (Holder31.Invoke(player) < DualHolder135.Invoke(MinStamina)
+      => ((short)player.Fitness < MinStamina.Value
           ? ResourceBinaryReader.ReadInt32(10932)
-          : ((Holder31.Invoke(player) > DualHolder135.Invoke(MaxStamina) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10928) ? 1 : 0)) != 0;
+          : (((short)player.Fitness > MaxStamina.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10928) ? 1 : 0)) != 0;
 
 
     /// <summary>
@@ -31,9 +31,9 @@ namespace App.Views
     /// MinSpeed and MaxSpeed. The difference goes negative when the second reading is larger.
     /// </summary>
     private bool IsSpeedGapExceeded(Player player)
-      => (Holder31.Invoke(player) - InstanceHolder342.Invoke(player) < DualHolder135.Invoke(MinSpeed)
+      => ((short)player.Fitness - (short)player.Morale < MinSpeed.Value
           ? ResourceBinaryReader.ReadInt32(10940)
-          : ((Holder31.Invoke(player) - InstanceHolder342.Invoke(player) > DualHolder135.Invoke(MaxSpeed) ? 1 : 0) == ResourceBinaryReader.ReadInt32(10936) ? 1 : 0)) != 0;
+          : (((short)player.Fitness - (short)player.Morale > MaxSpeed.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(10936) ? 1 : 0)) != 0;
 
     #endregion
 
@@ -45,123 +45,123 @@ namespace App.Views
     /// selects. The other half matches only exact equality with the same Role constant.
     /// </summary>
     private bool IsBelowGoalkeeper(Player player)
-      => (SharedSlot129.Invoke(InstanceHolder234.Invoke(player)) < Role.FcCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10944);
+      => ((sbyte)player.Positions.FC < Role.FcCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10944);
 
 
     private bool IsGoalkeeper(Player player)
-      => SharedSlot129.Invoke(InstanceHolder234.Invoke(player)) == Role.FcCount;
+      => (sbyte)player.Positions.FC == Role.FcCount;
 
 
     private bool IsBelowDefender(Player player)
-      => (AMPositionReader.Invoke(InstanceHolder234.Invoke(player)) < Role.AmCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10948);
+      => ((sbyte)player.Positions.AM < Role.AmCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10948);
 
 
     private bool IsDefender(Player player)
-      => AMPositionReader.Invoke(InstanceHolder234.Invoke(player)) == Role.AmCount;
+      => (sbyte)player.Positions.AM == Role.AmCount;
 
 
     private bool IsBelowMidfielder(Player player)
-      => (InstanceHolder1032.Invoke(InstanceHolder234.Invoke(player)) < Role.AmlCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10952);
+      => ((sbyte)player.Positions.AML < Role.AmlCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10952);
 
 
     private bool IsMidfielder(Player player)
-      => InstanceHolder1032.Invoke(InstanceHolder234.Invoke(player)) == Role.AmlCount;
+      => (sbyte)player.Positions.AML == Role.AmlCount;
 
 
     private bool IsBelowWinger(Player player)
-      => (HolderType022.Invoke(InstanceHolder234.Invoke(player)) < Role.AmrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10956);
+      => ((sbyte)player.Positions.AMR < Role.AmrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10956);
 
 
     private bool IsWinger(Player player)
-      => HolderType022.Invoke(InstanceHolder234.Invoke(player)) == Role.AmrCount;
+      => (sbyte)player.Positions.AMR == Role.AmrCount;
 
 
     private bool IsBelowStriker(Player player)
-      => (MCPositionReader.Invoke(InstanceHolder234.Invoke(player)) < Role.McCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10960);
+      => ((sbyte)player.Positions.MC < Role.McCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10960);
 
 
     private bool IsStriker(Player player)
-      => MCPositionReader.Invoke(InstanceHolder234.Invoke(player)) == Role.McCount;
+      => (sbyte)player.Positions.MC == Role.McCount;
 
 
     private bool IsBelowSweeper(Player player)
-      => (SingletonHolder0510.Invoke(InstanceHolder234.Invoke(player)) < Role.MlCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10964);
+      => ((sbyte)player.Positions.ML < Role.MlCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10964);
 
 
     private bool IsSweeper(Player player)
-      => SingletonHolder0510.Invoke(InstanceHolder234.Invoke(player)) == Role.MlCount;
+      => (sbyte)player.Positions.ML == Role.MlCount;
 
 
     private bool IsBelowCaptain(Player player)
-      => (InstanceHolder183.Invoke(InstanceHolder234.Invoke(player)) < Role.MrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10968);
+      => ((sbyte)player.Positions.MR < Role.MrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10968);
 
 
     private bool IsCaptain(Player player)
-      => InstanceHolder183.Invoke(InstanceHolder234.Invoke(player)) == Role.MrCount;
+      => (sbyte)player.Positions.MR == Role.MrCount;
 
 
     private bool IsBelowSubstitute(Player player)
-      => (SharedInstanceHolder007.Invoke(InstanceHolder234.Invoke(player)) < Role.DmcCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10972);
+      => ((sbyte)player.Positions.DM < Role.DmcCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10972);
 
 
     private bool IsSubstitute(Player player)
-      => SharedInstanceHolder007.Invoke(InstanceHolder234.Invoke(player)) == Role.DmcCount;
+      => (sbyte)player.Positions.DM == Role.DmcCount;
 
 
     private bool IsBelowCoach(Player player)
-      => (SharedSlot97.Invoke(InstanceHolder234.Invoke(player)) < Role.WblCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10976);
+      => ((sbyte)player.Positions.WBL < Role.WblCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10976);
 
 
     private bool IsCoach(Player player)
-      => SharedSlot97.Invoke(InstanceHolder234.Invoke(player)) == Role.WblCount;
+      => (sbyte)player.Positions.WBL == Role.WblCount;
 
 
     private bool IsBelowScout(Player player)
-      => (StateSlot084.Invoke(InstanceHolder234.Invoke(player)) < Role.WbrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10980);
+      => ((sbyte)player.Positions.WBR < Role.WbrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10980);
 
 
     private bool IsScout(Player player)
-      => StateSlot084.Invoke(InstanceHolder234.Invoke(player)) == Role.WbrCount;
+      => (sbyte)player.Positions.WBR == Role.WbrCount;
 
 
     private bool IsBelowInjured(Player player)
-      => (DCPositionReader.Invoke(InstanceHolder234.Invoke(player)) < Role.DcCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10984);
+      => ((sbyte)player.Positions.DC < Role.DcCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10984);
 
 
     private bool IsInjured(Player player)
-      => DCPositionReader.Invoke(InstanceHolder234.Invoke(player)) == Role.DcCount;
+      => (sbyte)player.Positions.DC == Role.DcCount;
 
 
     private bool IsBelowSuspended(Player player)
-      => (FranchiseHolder.Invoke(InstanceHolder234.Invoke(player)) < Role.DlCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10988);
+      => ((sbyte)player.Positions.DL < Role.DlCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10988);
 
 
     private bool IsSuspended(Player player)
-      => FranchiseHolder.Invoke(InstanceHolder234.Invoke(player)) == Role.DlCount;
+      => (sbyte)player.Positions.DL == Role.DlCount;
 
 
     private bool IsBelowLoanee(Player player)
-      => (DRPositionReader.Invoke(InstanceHolder234.Invoke(player)) < Role.DrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10992);
+      => ((sbyte)player.Positions.DR < Role.DrCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10992);
 
 
     private bool IsLoanee(Player player)
-      => DRPositionReader.Invoke(InstanceHolder234.Invoke(player)) == Role.DrCount;
+      => (sbyte)player.Positions.DR == Role.DrCount;
 
 
     private bool IsBelowYouth(Player player)
-      => (SingletonHolder111.Invoke(InstanceHolder234.Invoke(player)) < Role.SwCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10996);
+      => ((sbyte)player.Positions.SW < Role.SwCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(10996);
 
 
     private bool IsYouth(Player player)
-      => SingletonHolder111.Invoke(InstanceHolder234.Invoke(player)) == Role.SwCount;
+      => (sbyte)player.Positions.SW == Role.SwCount;
 
 
     private bool IsBelowVeteran(Player player)
-      => (CardHolder.Invoke(InstanceHolder234.Invoke(player)) < Role.GkCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(11000);
+      => ((sbyte)player.Positions.GK < Role.GkCount ? 1 : 0) == ResourceBinaryReader.ReadInt32(11000);
 
 
     private bool IsVeteran(Player player)
-      => CardHolder.Invoke(InstanceHolder234.Invoke(player)) == Role.GkCount;
+      => (sbyte)player.Positions.GK == Role.GkCount;
 
     #endregion
 
@@ -171,7 +171,7 @@ namespace App.Views
     /// Uses ObjectIdentityChecker rather than Equals, like the upper-rank check.
     /// </summary>
     private bool IsLeagueWithinLowerRank(League league)
-      => ObjectIdentityChecker.AreIdentical(league.Context, LowerRank);
+      => object.ReferenceEquals(league.Context, LowerRank);
 
 
     private bool IsOnSelectedClub(Player player)
@@ -183,11 +183,11 @@ namespace App.Views
     /// flag. The flag is true for any nonzero stored int.
     /// </summary>
     private bool IsFitnessInRange(Player player)
-      => IsPlayerRatingWithinRange(SlotHolder69.Invoke(player), DualHolder135.Invoke(MinFitness), DualHolder135.Invoke(MaxFitness), ResourceBinaryReader.ReadInt32(11016) != 0);
+      => IsPlayerRatingWithinRange(player.Rating, MinFitness.Value, MaxFitness.Value, ResourceBinaryReader.ReadInt32(11016) != 0);
 
 
     private bool IsMoraleInRange(Player player)
-      => IsPlayerRatingWithinRange(SlotHolder69.Invoke(player), DualHolder135.Invoke(MinMorale), DualHolder135.Invoke(MaxMorale), ResourceBinaryReader.ReadInt32(11020) != 0);
+      => IsPlayerRatingWithinRange(player.Rating, MinMorale.Value, MaxMorale.Value, ResourceBinaryReader.ReadInt32(11020) != 0);
 
 
     /// <summary>
@@ -195,7 +195,7 @@ namespace App.Views
     /// next club tested.
     /// </summary>
     private bool ClubNameMatches(Club club)
-      => ReflectionHelpers.IsRegexMatch(ClubNameReader.Invoke(club), SharedSlot59.Invoke(ClauseApplyBoxTwo));
+      => ReflectionHelpers.IsRegexMatch(club.Name, ClauseApplyBoxTwo.Text);
 
 
     /// <summary>
@@ -203,13 +203,13 @@ namespace App.Views
     /// above test giving 0.
     /// </summary>
     private bool IsBudgetOutsideCap(Club club)
-      => (SingletonHolder029.Invoke(club) < DualHolder135.Invoke(BudgetCap)
+      => (club.Finances.Balance < BudgetCap.Value
           ? ResourceBinaryReader.ReadInt32(11028)
-          : ((SingletonHolder029.Invoke(club) > DualHolder135.Invoke(BudgetCap) ? 1 : 0) == ResourceBinaryReader.ReadInt32(11024) ? 1 : 0)) != 0;
+          : ((club.Finances.Balance > BudgetCap.Value ? 1 : 0) == ResourceBinaryReader.ReadInt32(11024) ? 1 : 0)) != 0;
 
 
     private bool IsLeagueWithinUpperRank(League league)
-      => ObjectIdentityChecker.AreIdentical(league.Context, UpperRank);
+      => object.ReferenceEquals(league.Context, UpperRank);
 
     #endregion
   }

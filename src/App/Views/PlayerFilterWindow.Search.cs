@@ -72,60 +72,60 @@ namespace App.Views
             // The name and ranges of the Staff tab's first grid run before the rules whose pairs
             // fill its other grids (FilterStaff).
             if (StaffNameBox.Text.Length != 0)
-                staff = ListFilter.Apply(staff, isStaffName);
+                staff = staff.FindAll(isStaffName);
             if (IsPairSet(StaffRange01Min, StaffRange01Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange1);
+                staff = staff.FindAll(isStaffInRange1);
             if (IsPairSet(StaffRange02Min, StaffRange02Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange2);
+                staff = staff.FindAll(isStaffInRange2);
             if (IsPairSet(StaffRange03Min, StaffRange03Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange3);
+                staff = staff.FindAll(isStaffInRange3);
             if (IsPairSet(StaffRange04Min, StaffRange04Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange4);
+                staff = staff.FindAll(isStaffInRange4);
             if (IsPairSet(StaffRange05Min, StaffRange05Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange5);
+                staff = staff.FindAll(isStaffInRange5);
             if (IsPairSet(StaffRange06Min, StaffRange06Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange6);
+                staff = staff.FindAll(isStaffInRange6);
             if (IsPairSet(StaffRange07Min, StaffRange07Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange7);
+                staff = staff.FindAll(isStaffInRange7);
             if (IsPairSet(StaffRange08Min, StaffRange08Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange8);
+                staff = staff.FindAll(isStaffInRange8);
             if (IsPairSet(StaffRange09Min, StaffRange09Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange9);
+                staff = staff.FindAll(isStaffInRange9);
             if (IsPairSet(StaffRange10Min, StaffRange10Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange10);
+                staff = staff.FindAll(isStaffInRange10);
             if (IsPairSet(StaffRange11Min, StaffRange11Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange11);
+                staff = staff.FindAll(isStaffInRange11);
             if (IsPairSet(StaffRange12Min, StaffRange12Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange12);
+                staff = staff.FindAll(isStaffInRange12);
             if (IsPairSet(StaffRange13Min, StaffRange13Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange13);
+                staff = staff.FindAll(isStaffInRange13);
             if (IsPairSet(StaffRange14Min, StaffRange14Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange14);
+                staff = staff.FindAll(isStaffInRange14);
             if (IsPairSet(StaffRange15Min, StaffRange15Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange15);
+                staff = staff.FindAll(isStaffInRange15);
             if (IsPairSet(StaffRange16Min, StaffRange16Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange16);
+                staff = staff.FindAll(isStaffInRange16);
             if (IsPairSet(StaffRange17Min, StaffRange17Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange17);
+                staff = staff.FindAll(isStaffInRange17);
             if (IsPairSet(StaffRange18Min, StaffRange18Max, 0))
-                staff = ListFilter.Apply(staff, isStaffInRange18);
+                staff = staff.FindAll(isStaffInRange18);
             FilterStaff(ref staff);
             // The nation, job and sex inputs test nothing while blank (index 0, the sex box null);
             // the age test needs both of its boxes.
             if (TertiarySortBox.SelectedIndex > 0)
-                staff = ListFilter.Apply(staff, new NationFilter2 { Nation = (Nation)TertiarySortBox.SelectedItem }.MatchesNation);
+                staff = staff.FindAll(new NationFilter2 { Nation = (Nation)TertiarySortBox.SelectedItem }.MatchesNation);
             if (promotionCheckBox.IsChecked.HasValue)
-                staff = ListFilter.Apply(staff, new SexFilter { Sex = promotionCheckBox.IsChecked.Value ? PersonSex.Female : PersonSex.Male }.MatchesSex);
+                staff = staff.FindAll(new SexFilter { Sex = promotionCheckBox.IsChecked.Value ? PersonSex.Female : PersonSex.Male }.MatchesSex);
             if (JobTypeComboBox.SelectedIndex > 0)
-                staff = ListFilter.Apply(staff, new JobFilter { JobEntry = (KeyValuePair<JobType, string>)JobTypeComboBox.SelectedItem }.MatchesJob);
+                staff = staff.FindAll(new JobFilter { JobEntry = (KeyValuePair<JobType, string>)JobTypeComboBox.SelectedItem }.MatchesJob);
             int minAge, maxAge;
             if (int.TryParse(JobTextBoxOne.Text, out minAge) && int.TryParse(JobTextBoxTwo.Text, out maxAge))
-                staff = ListFilter.Apply(staff, new AgeRangeFilter { MinAge = minAge, MaxAge = maxAge }.IsWithinAgeRange);
+                staff = staff.FindAll(new AgeRangeFilter { MinAge = minAge, MaxAge = maxAge }.IsWithinAgeRange);
             // The contract drop-down: each entry after the blank one picks its test, in order, as
             // the player tab's ClauseTypeSelect does.
             Predicate<Staff>[] contractTests = { Handlers.Instance.IsStaffFlagged, Handlers.Instance.HasBirthdayPassed, Handlers.Instance.HasAgeBeyondLimit, Handlers.Instance.IsWithinStaffWindow };
             if (SessionComboBox.SelectedIndex > 0)
-                staff = ListFilter.Apply(staff, contractTests[SessionComboBox.SelectedIndex - 1]);
+                staff = staff.FindAll(contractTests[SessionComboBox.SelectedIndex - 1]);
             FoundStaff = staff;
             Close();
         }
@@ -136,7 +136,7 @@ namespace App.Views
         /// </summary>
         private static bool IsPairSet(NumericSpinner min, NumericSpinner max, int level)
         {
-            return DualHolder135.GetValue(min) != 0 || DualHolder135.GetValue(max) != level;
+            return min.Value != 0 || max.Value != level;
         }
 
         /// <summary>
@@ -169,39 +169,39 @@ namespace App.Views
                                                         && !IsBelowLowerCapacityBound(club)
                                                         && !IsNationNotMatching(club)).ToList();
             if (ClauseApplyBoxTwo.Text.Length != 0)
-                clubs = ListFilter.Apply(clubs, ClubNameMatches);
-            if (DualHolder135.GetValue(BudgetCap) != 0)
+                clubs = clubs.FindAll(ClubNameMatches);
+            if (BudgetCap.Value != 0)
                 clubs = clubs.FindAll(club => !IsBudgetOutsideCap(club));
             if (IsPairSet(ClauseApplyCardTwentySix, ClauseApplyCardTwentySeven, 0))
-                clubs = ListFilter.Apply(clubs, IsRatingInRange);
+                clubs = clubs.FindAll(IsRatingInRange);
             if (IsPairSet(ClauseApplyCardTwentyEight, ClauseApplyCardTwentyNine, 0))
-                clubs = ListFilter.Apply(clubs, HasActiveRegistration);
+                clubs = clubs.FindAll(HasActiveRegistration);
             if (ClauseApplySelectFour.SelectedIndex > 0)
-                clubs = ListFilter.Apply(clubs, new ClubStatusFilter { StatusEntry = (KeyValuePair<ClubStatus, string>)ClauseApplySelectFour.SelectedItem }.IsClubStatusMatch);
+                clubs = clubs.FindAll(new ClubStatusFilter { StatusEntry = (KeyValuePair<ClubStatus, string>)ClauseApplySelectFour.SelectedItem }.IsClubStatusMatch);
             if (ClauseApplySelectThree.SelectedIndex > 0)
-                clubs = ListFilter.Apply(clubs, new NationFilter { nation = (Nation)ClauseApplySelectThree.SelectedItem }.IsClubNationMatch);
+                clubs = clubs.FindAll(new NationFilter { nation = (Nation)ClauseApplySelectThree.SelectedItem }.IsClubNationMatch);
             // The four pairs of boxes below the capacity spinners bound the club's ranges, each
             // when both of its boxes hold a whole number.
             ClubRangeFilter ranges = new ClubRangeFilter();
             if (SetClubRange(ranges, ClauseApplyBoxFour, ClauseApplyBoxFive))
-                clubs = ListFilter.Apply(clubs, ranges.IsClubRangeOne);
+                clubs = clubs.FindAll(ranges.IsClubRangeOne);
             if (SetClubRange(ranges, ClauseApplyBoxSix, ClauseApplyBoxSeven))
-                clubs = ListFilter.Apply(clubs, ranges.IsClubRangeTwo);
+                clubs = clubs.FindAll(ranges.IsClubRangeTwo);
             if (SetClubRange(ranges, ClauseApplyBoxEight, ClauseApplyBoxNine))
-                clubs = ListFilter.Apply(clubs, ranges.IsClubRangeThree);
+                clubs = clubs.FindAll(ranges.IsClubRangeThree);
             if (SetClubRange(ranges, ClauseApplyBoxTen, ClauseApplyBoxEleven))
-                clubs = ListFilter.Apply(clubs, ranges.IsClubRangeFour);
+                clubs = clubs.FindAll(ranges.IsClubRangeFour);
             // The capacity pair bounds the stadium of the club's team that StadiumFilter takes, as
             // the game lists it (IsCapacityOutOfRange) and as the team holds it (IsCrowdAllowed); a
             // club whose stadium is not in the game has no capacity to bound.
             if (IsPairSet(ClauseApplyCardFortySeven, ClauseApplyCardFortyEight, 0))
             {
-                int minCapacity = DualHolder135.GetValue(ClauseApplyCardFortySeven);
-                int maxCapacity = DualHolder135.GetValue(ClauseApplyCardFortyEight);
+                int minCapacity = ClauseApplyCardFortySeven.Value;
+                int maxCapacity = ClauseApplyCardFortyEight.Value;
                 clubs = clubs.FindAll(club =>
                 {
                     Stadium stadium = game.Stadiums.Find(new StadiumFilter { club = club }.IsStadiumOfClub);
-                    return stadium != null && !IsCapacityOutOfRange(stadium) && IsCrowdAllowed(ClubTeamsReader.Get(club)[ResourceBinaryReader.ReadInt32(47120)], minCapacity, maxCapacity);
+                    return stadium != null && !IsCapacityOutOfRange(stadium) && IsCrowdAllowed(club.Teams[ResourceBinaryReader.ReadInt32(47120)], minCapacity, maxCapacity);
                 });
             }
             FoundClubs = clubs;

@@ -27,31 +27,31 @@ namespace App.Views {
             internal bool MatchesFilter01(Norvatec.Framework.GameObjects.Staff staff) {
                 // There is no null check here; the staff argument goes straight into
                 // InstanceHolder904. Filters 01 to 07 all read their value from that object.
-                return this.Owner.IsWithinRange(FieldHolder.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.CoachingAttributes.Level, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter02(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(EddyHolder.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.CoachingAttributes.Motivation, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter03(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(Holder063.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.CoachingAttributes.PreferedFormation4_1_4_1, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter04(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(InstanceHolder702.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.CoachingAttributes.PreferedFormation4_2_3_1, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter05(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(SingletonHolder89.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.CoachingAttributes.PreferedFormation4_4_2, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter06(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(Holder039.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.CoachingAttributes.PreferedFormation4_4_3, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter07(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(InstanceHolder12.Invoke(InstanceHolder904.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.CoachingAttributes.PreferedFormation4_5_1, this.MinLevel, this.MaxLevel);
             }
             
             /// <summary>
@@ -59,37 +59,37 @@ namespace App.Views {
             /// staff member instead of from InstanceHolder904.
             /// </summary>
             internal bool MatchesFilter08(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(PersonalityValueReader1.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.Adaptability, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter09(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(SharedInstanceHolder006.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.Ambition, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter10(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(SlotHolder95.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.ControversyType, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter11(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(SharedInstanceHolder116.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.Loyalty, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter12(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(SingletonHolder1103.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.Pressure, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter13(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(InstanceHolder0712.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.ProfessionalType, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter14(Norvatec.Framework.GameObjects.Staff staff) {
-                return this.Owner.IsWithinRange(SingletonHolder015.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.Sportsmanship, this.MinLevel, this.MaxLevel);
             }
             
             internal bool MatchesFilter15(Norvatec.Framework.GameObjects.Staff staff) {
                 // This is the last filter of the StateSlot029 group. A new filter here has to pass
                 // the same MinLevel and MaxLevel to keep the shared range.
-                return this.Owner.IsWithinRange(TemperamentReader.Invoke(StateSlot029.Invoke(staff)), this.MinLevel, this.MaxLevel);
+                return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.Temperament, this.MinLevel, this.MaxLevel);
             }
         }
     }

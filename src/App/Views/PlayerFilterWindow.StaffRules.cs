@@ -364,147 +364,147 @@ namespace App.Views
 
             internal bool StaffFilterRule11(Staff staff)
             {
-                return Owner.IsWithinRange(InjuryReportHolder.Invoke(Holder0152.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.RolesAttributes.Command, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule12(Staff staff)
             {
-                return Owner.IsWithinRange(StateSlot124.Invoke(GeyserHolder.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.NonTacticalAttributes.Judging_Ability, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule13(Staff staff)
             {
-                return Owner.IsWithinRange(SingletonHolder59.Invoke(GeyserHolder.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.NonTacticalAttributes.Judging_Potential, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule14(Staff staff)
             {
-                return Owner.IsWithinRange(NonTacticalRatingReaderTwo.Invoke(GeyserHolder.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.NonTacticalAttributes.The_Ability_and_Potential_to_judge_other_players, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule15(Staff staff)
             {
-                return Owner.IsWithinRange(ImpactSlot.Invoke(GeyserHolder.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.NonTacticalAttributes.Working_with_Youngsters, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule16(Staff staff)
             {
-                return Owner.IsWithinRange(CoachRatingReaderOne.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Aerials, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule17(Staff staff)
             {
-                return Owner.IsWithinRange(Holder023.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Defending, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule18(Staff staff)
             {
-                return Owner.IsWithinRange(SingletonHolder1173.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Heading, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule19(Staff staff)
             {
-                return Owner.IsWithinRange(SingletonHolder003.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Jumping, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule20(Staff staff)
             {
-                return Owner.IsWithinRange(SingletonHolder622.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Long_Passes, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule21(Staff staff)
             {
-                return Owner.IsWithinRange(Holder077.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Pace, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule22(Staff staff)
             {
-                return Owner.IsWithinRange(InstanceHolder423.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Passing, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule23(Staff staff)
             {
-                return Owner.IsWithinRange(StaticHolder037.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Positioning, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule24(Staff staff)
             {
-                return Owner.IsWithinRange(SingletonHolder602.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Set_Pieces_Ability, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule25(Staff staff)
             {
-                return Owner.IsWithinRange(Holder124.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Short_Passing, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule26(Staff staff)
             {
-                return Owner.IsWithinRange(InstanceHolder72.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Stamina, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule27(Staff staff)
             {
-                return Owner.IsWithinRange(SingletonHolder652.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Strength, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule28(Staff staff)
             {
-                return Owner.IsWithinRange(CoachRatingReaderThirteen.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Tackling, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule29(Staff staff)
             {
-                return Owner.IsWithinRange(Holder0062.Invoke(StaticHolder0812.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachTacticalAttributes.Technique, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule30(Staff staff)
             {
-                return Owner.IsWithinRange(StaffMentalRatingReaderOne.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.StaffMentalAttributes.Adaptability, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule31(Staff staff)
             {
-                return Owner.IsWithinRange(StaticHolder089.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.StaffMentalAttributes.Determination, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule32(Staff staff)
             {
-                return Owner.IsWithinRange(Slot22.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.StaffMentalAttributes.Discipline, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule33(Staff staff)
             {
-                return Owner.IsWithinRange(MentalValueReader1.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.StaffMentalAttributes.Level_Of_Determination, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule34(Staff staff)
             {
-                return Owner.IsWithinRange(Holder138.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.StaffMentalAttributes.Level_Of_Discipline, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule35(Staff staff)
             {
-                return Owner.IsWithinRange(HolderType002.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.StaffMentalAttributes.Man_Management, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule36(Staff staff)
             {
-                return Owner.IsWithinRange(MotivatingReader.Invoke(InstanceHolder116.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.StaffMentalAttributes.Motivating, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule37(Staff staff)
             {
-                return Owner.IsWithinRange(SingletonHolder062.Invoke(InstanceHolder904.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachingAttributes.BestFormation, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule38(Staff staff)
             {
-                return Owner.IsWithinRange(CoachingValueReader2.Invoke(InstanceHolder904.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachingAttributes.Discipline, MinLevel, MaxLevel);
             }
 
             internal bool StaffFilterRule39(Staff staff)
             {
-                return Owner.IsWithinRange(SharedSlot52.Invoke(InstanceHolder904.Invoke(staff)), MinLevel, MaxLevel);
+                return Owner.IsWithinRange((sbyte)staff.CoachingAttributes.Judgement, MinLevel, MaxLevel);
             }
         }
 

@@ -131,7 +131,7 @@ namespace App.Views
 
         internal void InitializeWindow()
         {
-            WindowHelper.Initialize(this);
+            this.Show();
             ApplyOptionStates();
         }
 

@@ -13,7 +13,7 @@ namespace App.Views
             {
                 Staff target = staff;
                 PlayerFilterWindow2 page = Page;
-                byte current = InstanceHolder882.Invoke(staff);
+                byte current = (byte)staff.CoachingRating;
                 // In the default unchecked context this cast keeps only the low byte, so a Level
                 // of 300 becomes 44 rather than failing.
                 byte level = (byte)Level;
@@ -21,44 +21,44 @@ namespace App.Views
                 // The limit starts with no value and goes to NullableIntResetter by ref before
                 // AdvanceValue reads it.
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Holder131.Invoke(target, page.AdvanceValue(current, level, filter, limit));
+                limit = null;
+                target.CoachingRating = page.AdvanceValue(current, level, filter, limit);
             }
 
             internal void ApplyScoutingRating(Staff staff)
             {
                 Staff target = staff;
                 PlayerFilterWindow2 page = Page;
-                byte current = InstanceHolder963.Invoke(staff);
+                byte current = (byte)staff.ScoutingRating;
                 byte level = (byte)Level;
                 ItemState filter = Filter;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder62.Invoke(target, page.AdvanceValue(current, level, filter, limit));
+                limit = null;
+                target.ScoutingRating = page.AdvanceValue(current, level, filter, limit);
             }
 
             internal void ApplyMedicalRating(Staff staff)
             {
                 Staff target = staff;
                 PlayerFilterWindow2 page = Page;
-                byte current = SharedSlot18.Invoke(staff);
+                byte current = (byte)staff.MedicalRating;
                 byte level = (byte)Level;
                 ItemState filter = Filter;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SharedSlot27.Invoke(target, page.AdvanceValue(current, level, filter, limit));
+                limit = null;
+                target.MedicalRating = page.AdvanceValue(current, level, filter, limit);
             }
 
             internal void ApplyFitnessRating(Staff staff)
             {
                 Staff target = staff;
                 PlayerFilterWindow2 page = Page;
-                byte current = Holder0962.Invoke(staff);
+                byte current = (byte)staff.FitnessRating;
                 byte level = (byte)Level;
                 ItemState filter = Filter;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder22.Invoke(target, page.AdvanceValue(current, level, filter, limit));
+                limit = null;
+                target.FitnessRating = page.AdvanceValue(current, level, filter, limit);
             }
         }
 
@@ -74,7 +74,7 @@ namespace App.Views
             {
             }
 
-            internal void SetSex(Staff staff) => Holder09.Invoke(staff, Sex);
+            internal void SetSex(Staff staff) => staff.Sex = Sex;
         }
 
         [Serializable]
@@ -90,17 +90,17 @@ namespace App.Views
             /// <summary>
             /// Created once through ActionsFactory and shared through this static field.
             /// </summary>
-            public static readonly PlayerFilterWindow2.StaffPlayerActions Instance = ActionsFactory.Call();
+            public static readonly PlayerFilterWindow2.StaffPlayerActions Instance = new PlayerFilterWindow2.StaffPlayerActions();
 
             public StaffPlayerActions()
             {
             }
 
-            internal void SetStaffRole(Staff staff) => HolderType127.Invoke(staff, Holder057.Invoke(staff));
+            internal void SetStaffRole(Staff staff) => staff.CurrentAbility = (byte)staff.PotentialAbility;
 
-            internal void SetPlayerRole(Player player) => MoraleWriter.Invoke(player, Holder31.Invoke(player));
+            internal void SetPlayerRole(Player player) => player.Morale = (short)player.Fitness;
 
-            internal bool IsPlayerEligible(Player player) => HasContractChecker.Invoke(player);
+            internal bool IsPlayerEligible(Player player) => player.HasContract;
         }
 
         private sealed class BirthDateContext
@@ -118,7 +118,7 @@ namespace App.Views
             /// outside 1 to 9999, so Year 2001, Month 2, Day 29 stops the update for the player
             /// whose birth date is being set.
             /// </summary>
-            internal void SetBirthDate(Player player) => StaticHolder0272.Invoke(player, new DateTime(Year, Month, Day));
+            internal void SetBirthDate(Player player) => player.DateOfBirth = new DateTime(Year, Month, Day);
         }
 
         /// <summary>
@@ -141,42 +141,42 @@ namespace App.Views
             /// Unlike the staff and attribute setters, these setters give AdvanceValue a cap read
             /// through ResourceBinaryReader instead of a limit passed through NullableIntResetter.
             /// </summary>
-            internal void SetTrainingScore(Player player) => InstanceHolder162.Invoke(player, Page.AdvanceValue((sbyte)SingletonHolder672.Invoke(player), (sbyte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47168))));
+            internal void SetTrainingScore(Player player) => player.TrainingScore = Page.AdvanceValue((sbyte)player.Age, (sbyte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47168)));
 
             /// <summary>
             /// The nation name is matched against Text through TextMatcher.
             /// </summary>
-            internal bool HasNationName(Nation nation) => TextMatcher.Call(SingletonHolder852.Invoke(nation), Text);
+            internal bool HasNationName(Nation nation) => nation.Name.Contains(Text);
 
-            internal void SetTransferValue(Player player) => TransferValueWriter.Invoke(player, Page.AdvanceValue(HolderType083.Invoke(player), (byte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47172))));
+            internal void SetTransferValue(Player player) => player.TransferValue = Page.AdvanceValue((byte)player.TransferValue, (byte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47172)));
 
-            internal void SetAgeRating(Player player) => TerrainSlot.Invoke(player, Page.AdvanceValue(StaffMoraleSource.Invoke(player), (byte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47176))));
+            internal void SetAgeRating(Player player) => player.Morale = Page.AdvanceValue((byte)player.Morale, (byte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47176)));
 
             /// <summary>
             /// The step is not Skill but the value DualHolder135 gives for the page's PhysicalStat,
             /// cast to short; the next three setters follow the same pattern with their own stat.
             /// </summary>
-            internal void SetBonus(Player player) => SharedInstanceHolder019.Invoke(player, Page.AdvanceValue(MapleHolder.Invoke(player), (short)DualHolder135.Invoke(Page.PhysicalStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47180))));
+            internal void SetBonus(Player player) => player.Bonus = Page.AdvanceValue((short)player.Bonus, (short)Page.PhysicalStat.Value, Mode, new int?(ResourceBinaryReader.ReadInt32(47180)));
 
-            internal void SetPotential(Player player) => PotentialWriter.Invoke(player, Page.AdvanceValue(SingletonHolder942.Invoke(player), (short)DualHolder135.Invoke(Page.StaminaStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47184))));
+            internal void SetPotential(Player player) => player.PotentialAbility = Page.AdvanceValue((short)player.PotentialAbility, (short)Page.StaminaStat.Value, Mode, new int?(ResourceBinaryReader.ReadInt32(47184)));
 
-            internal void SetFormRating(Player player) => InstanceHolder120.Invoke(player, Page.AdvanceValue(InstanceHolder89.Invoke(player), (short)DualHolder135.Invoke(Page.StrengthStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47188))));
+            internal void SetFormRating(Player player) => player.FormRating = Page.AdvanceValue((short)player.FormRating, (short)Page.StrengthStat.Value, Mode, new int?(ResourceBinaryReader.ReadInt32(47188)));
 
-            internal void SetMoraleRating(Player player) => MoraleWriter.Invoke(player, Page.AdvanceValue(InstanceHolder342.Invoke(player), (short)DualHolder135.Invoke(Page.MoraleStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47192))));
+            internal void SetMoraleRating(Player player) => player.Morale = Page.AdvanceValue((short)player.Morale, (short)Page.MoraleStat.Value, Mode, new int?(ResourceBinaryReader.ReadInt32(47192)));
 
-            internal void SetFitness(Player player) => InstanceHolder1173.Invoke(player, Page.AdvanceValue(Holder31.Invoke(player), (short)DualHolder135.Invoke(Page.FitnessStat), Mode, new int?(ResourceBinaryReader.ReadInt32(47196))));
+            internal void SetFitness(Player player) => player.Fitness = Page.AdvanceValue((short)player.Fitness, (short)Page.FitnessStat.Value, Mode, new int?(ResourceBinaryReader.ReadInt32(47196)));
 
             /// <summary>
             /// Number is passed by ref, so what Holder122.Call leaves in it carries over to the
             /// next player.
             /// </summary>
-            internal void SetNumber(Player player) => SingletonHolder892.Invoke(player, Holder122.Call(ref Number));
+            internal void SetNumber(Player player) => player.Number = Number.GetValueOrDefault();
 
             /// <summary>
             /// The number is written to the object Holder21 returns for the player, not to the
             /// player itself.
             /// </summary>
-            internal void SetNumberFromClub(Player player) => HolderType035.Invoke(Holder21.Invoke(player), Holder122.Call(ref Number));
+            internal void SetNumberFromClub(Player player) => player.Contract.SquadNumber = Number.GetValueOrDefault();
         }
 
         private sealed class NationContext
@@ -187,7 +187,7 @@ namespace App.Views
             {
             }
 
-            internal void SetNation(Player player) => InstanceHolder1243.Invoke(player, Nation);
+            internal void SetNation(Player player) => player.Nation = Nation;
         }
 
         private sealed class PlayerToggleContext
@@ -203,11 +203,11 @@ namespace App.Views
                 Player target = player;
                 // The flag index comes from the toggle itself, so one method serves every flag
                 // check box.
-                int flag = (int)Holder1033.Invoke(Toggle);
+                int flag = (int)Toggle.Tag;
                 // IsChecked on a WPF check box is a bool? and is null in the indeterminate state,
                 // so it goes through NullableBoolRef rather than being used directly.
-                bool? isChecked = SharedSlot91.Invoke(Toggle);
-                target.SetFlag(flag, NullableBoolRef.Call(ref isChecked));
+                bool? isChecked = Toggle.IsChecked;
+                target.SetFlag(flag, isChecked.GetValueOrDefault());
             }
         }
 
@@ -221,7 +221,7 @@ namespace App.Views
 
             internal void CheckClubName(Club club)
             {
-                ReflectionHelpers.IsRegexMatch(SingletonHolder852.Invoke(ClubNationReader.Invoke(club)), Text);
+                ReflectionHelpers.IsRegexMatch(club.Nation.Name, Text);
             }
         }
 
@@ -236,7 +236,7 @@ namespace App.Views
             /// <summary>
             /// Only the status held in StatusEntry is passed on, through DefaultValueHolder007.
             /// </summary>
-            internal void SetClubStatus(Club club) => ClubStatusWriter.Invoke(club, DefaultValueHolder007.Call(ref StatusEntry));
+            internal void SetClubStatus(Club club) => club.Status = StatusEntry.Key;
         }
 
         private sealed partial class AttributeUpdateState
@@ -253,76 +253,76 @@ namespace App.Views
             {
                 // The new value is written to the attributes object, not the player; the current
                 // value is read through a second InstanceHolder131 call.
-                TechnicalAttributes attributes = InstanceHolder131.Invoke(player);
+                TechnicalAttributes attributes = player.TechnicalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = StaticHolder101.Invoke(InstanceHolder131.Invoke(player));
+                sbyte current = (sbyte)player.TechnicalAttributes.Dribbling;
                 // The cast to sbyte wraps outside -128 to 127, so a Rating of 200 reaches
                 // AdvanceValue as -56.
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SharedInstanceHolder137.Invoke(attributes, owner.AdvanceValue(current, rating, adjustment, limit));
+                limit = null;
+                attributes.Dribbling = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
             internal void ApplyPassing(Player player)
             {
-                TechnicalAttributes attributes = InstanceHolder131.Invoke(player);
+                TechnicalAttributes attributes = player.TechnicalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SingletonHolder134.Invoke(InstanceHolder131.Invoke(player));
+                sbyte current = (sbyte)player.TechnicalAttributes.Passing;
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder070.Invoke(attributes, owner.AdvanceValue(current, rating, adjustment, limit));
+                limit = null;
+                attributes.Passing = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
             internal void ApplyShooting(Player player)
             {
-                TechnicalAttributes attributes = InstanceHolder131.Invoke(player);
+                TechnicalAttributes attributes = player.TechnicalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = InstanceHolder039.Invoke(InstanceHolder131.Invoke(player));
+                sbyte current = (sbyte)player.TechnicalAttributes.Shooting;
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                OrbitSlot.Invoke(attributes, owner.AdvanceValue(current, rating, adjustment, limit));
+                limit = null;
+                attributes.Shooting = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
             internal void ApplyDefending(Player player)
             {
-                TechnicalAttributes attributes = InstanceHolder131.Invoke(player);
+                TechnicalAttributes attributes = player.TechnicalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = DefendingReader.Invoke(InstanceHolder131.Invoke(player));
+                sbyte current = (sbyte)player.TechnicalAttributes.Defending;
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                GarnetHolder.Invoke(attributes, owner.AdvanceValue(current, rating, adjustment, limit));
+                limit = null;
+                attributes.Defending = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
             internal void ApplyHeading(Player player)
             {
-                TechnicalAttributes attributes = InstanceHolder131.Invoke(player);
+                TechnicalAttributes attributes = player.TechnicalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = HeadingReader.Invoke(InstanceHolder131.Invoke(player));
+                sbyte current = (sbyte)player.TechnicalAttributes.Heading;
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                ImageCache2.Invoke(attributes, owner.AdvanceValue(current, rating, adjustment, limit));
+                limit = null;
+                attributes.Heading = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
             internal void ApplyStamina(Player player)
             {
-                TechnicalAttributes attributes = InstanceHolder131.Invoke(player);
+                TechnicalAttributes attributes = player.TechnicalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = BlendSlot.Invoke(InstanceHolder131.Invoke(player));
+                sbyte current = (sbyte)player.TechnicalAttributes.Stamina;
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                StaminaWriter.Invoke(attributes, owner.AdvanceValue(current, rating, adjustment, limit));
+                limit = null;
+                attributes.Stamina = owner.AdvanceValue(current, rating, adjustment, limit);
             }
         }
     }

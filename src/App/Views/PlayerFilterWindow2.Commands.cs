@@ -88,10 +88,10 @@ namespace App.Views
             ActionContext context = new ActionContext();
             context.Page = this;
             System.Action<NumericSpinner, System.Action<Staff>> apply = (box, setter) => {
-                context.Level = DualHolder135.Invoke(box);
-                context.Filter = InstanceHolder953.Invoke(box);
+                context.Level = box.Value;
+                context.Filter = box.IncrementType;
                 if (context.Level != 0)
-                    Holder29.Invoke(targets, setter);
+                    targets.ForEach(setter);
             };
             apply(StaffRating, context.ApplyFilter);
             apply(StaffStat1, context.RecordStat01);
@@ -112,12 +112,12 @@ namespace App.Views
             apply(StaffSkill2, context.ApplyFitnessRating);
 
             if (StaffActiveCheck.IsChecked == true)
-                Holder29.Invoke(targets, StaffPlayerActions.StaffAction ?? (StaffPlayerActions.StaffAction = StaffPlayerActions.Instance.SetStaffRole));
+                targets.ForEach(StaffPlayerActions.StaffAction ?? (StaffPlayerActions.StaffAction = StaffPlayerActions.Instance.SetStaffRole));
             if (StaffContractCheck.IsChecked.HasValue)
             {
                 PlayerSexContext sex = new PlayerSexContext();
                 sex.Sex = StaffContractCheck.IsChecked.Value ? PersonSex.Female : PersonSex.Male;
-                Holder29.Invoke(targets, sex.SetSex);
+                targets.ForEach(sex.SetSex);
             }
         }
 
@@ -154,7 +154,7 @@ namespace App.Views
 
         private void ApplyClubValue(NumericSpinner box, System.Action<Club> setter)
         {
-            if (DualHolder135.Invoke(box) != 0)
+            if (box.Value != 0)
                 clubs.ForEach(setter);
         }
 

@@ -53,7 +53,7 @@ namespace App.Views
                 : ClubCodeLabel;
             decimal amount;
             bool isAmount = box.Text.Length == 0 || decimal.TryParse(box.Text, NumberStyles.Currency, CultureInfo.CurrentCulture, out amount);
-            label.Visibility = VisibilityConverter.FromBool(!isAmount);
+            label.Visibility = !isAmount ? Visibility.Visible : Visibility.Collapsed;
         }
     }
 }

@@ -18,9 +18,9 @@ namespace App.Views
                 // The attributes object that takes the write is fetched before the new value is
                 // worked out. The current value is then read through a second fetch from the same
                 // staff.
-                StaffMentalAttributes attributes = InstanceHolder116.Invoke(staff);
+                StaffMentalAttributes attributes = staff.StaffMentalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = MentalValueReader1.Invoke(InstanceHolder116.Invoke(staff));
+                sbyte current = (sbyte)staff.StaffMentalAttributes.Level_Of_Determination;
                 // If Rating holds an integer wider than sbyte, this unchecked cast wraps any value
                 // outside -128 to 127, so 130 becomes -126 before AdvanceValue sees it.
                 sbyte rating = (sbyte)Rating;
@@ -28,10 +28,10 @@ namespace App.Views
                 // The null here is not what AdvanceValue receives. The limit is passed by
                 // reference, so the call gets whatever ResetNullableInt leaves in it.
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
+                limit = null;
                 // AdvanceValue runs on the owner window captured above, and its result goes to the
                 // object fetched at the start of the method.
-                CleatHolder.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                attributes.Level_Of_Determination = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -40,14 +40,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyMentalAttribute2(Staff staff)
             {
-                StaffMentalAttributes attributes = InstanceHolder116.Invoke(staff);
+                StaffMentalAttributes attributes = staff.StaffMentalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = Holder138.Invoke(InstanceHolder116.Invoke(staff));
+                sbyte current = (sbyte)staff.StaffMentalAttributes.Level_Of_Discipline;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SharedSlot17.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Level_Of_Discipline = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -56,14 +56,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyMentalAttribute3(Staff staff)
             {
-                StaffMentalAttributes attributes = InstanceHolder116.Invoke(staff);
+                StaffMentalAttributes attributes = staff.StaffMentalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = HolderType002.Invoke(InstanceHolder116.Invoke(staff));
+                sbyte current = (sbyte)staff.StaffMentalAttributes.Man_Management;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder018.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Man_Management = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -72,14 +72,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyMentalAttribute4(Staff staff)
             {
-                StaffMentalAttributes attributes = InstanceHolder116.Invoke(staff);
+                StaffMentalAttributes attributes = staff.StaffMentalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = MotivatingReader.Invoke(InstanceHolder116.Invoke(staff));
+                sbyte current = (sbyte)staff.StaffMentalAttributes.Motivating;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                MentalResultWriter4.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Motivating = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -91,14 +91,14 @@ namespace App.Views
             {
                 // The fetch for the write comes before the rating and state are read, just as in
                 // the mental handlers.
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SingletonHolder062.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.BestFormation;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                CoachingResultWriter1.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.BestFormation = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -106,14 +106,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute2(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = CoachingValueReader2.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.Discipline;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                CoachingResultWriter2.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Discipline = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -121,14 +121,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute3(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SharedSlot52.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.Judgement;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                CoachingResultWriter3.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Judgement = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -136,14 +136,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute4(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = FieldHolder.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.Level;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Holder007.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Level = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -151,14 +151,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute5(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = EddyHolder.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.Motivation;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                CoachingResultWriter5.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Motivation = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -166,14 +166,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute6(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = Holder063.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.PreferedFormation4_1_4_1;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                HeadlineHolder.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.PreferedFormation4_1_4_1 = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -181,14 +181,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute7(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = InstanceHolder702.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.PreferedFormation4_2_3_1;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder34.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.PreferedFormation4_2_3_1 = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -196,14 +196,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute8(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SingletonHolder89.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.PreferedFormation4_4_2;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder612.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.PreferedFormation4_4_2 = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -211,14 +211,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute9(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = Holder039.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.PreferedFormation4_4_3;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder1143.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.PreferedFormation4_4_3 = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -226,14 +226,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachingAttribute10(Staff staff)
             {
-                CoachingAttributes attributes = InstanceHolder904.Invoke(staff);
+                CoachingAttributes attributes = staff.CoachingAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = InstanceHolder12.Invoke(InstanceHolder904.Invoke(staff));
+                sbyte current = (sbyte)staff.CoachingAttributes.PreferedFormation4_5_1;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SharedInstanceHolder42.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.PreferedFormation4_5_1 = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -243,14 +243,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyPersonalityAttribute1(Staff staff)
             {
-                PersonalityAttributes attributes = StateSlot029.Invoke(staff);
+                PersonalityAttributes attributes = staff.PersonalityAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = PersonalityValueReader1.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = (sbyte)staff.PersonalityAttributes.Adaptability;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder11.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Adaptability = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -258,14 +258,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyPersonalityAttribute2(Staff staff)
             {
-                PersonalityAttributes attributes = StateSlot029.Invoke(staff);
+                PersonalityAttributes attributes = staff.PersonalityAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SharedInstanceHolder006.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = (sbyte)staff.PersonalityAttributes.Ambition;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder072.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Ambition = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -273,14 +273,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyPersonalityAttribute3(Staff staff)
             {
-                PersonalityAttributes attributes = StateSlot029.Invoke(staff);
+                PersonalityAttributes attributes = staff.PersonalityAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SlotHolder95.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = (sbyte)staff.PersonalityAttributes.ControversyType;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SharedSlot111.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.ControversyType = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -288,14 +288,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyPersonalityAttribute4(Staff staff)
             {
-                PersonalityAttributes attributes = StateSlot029.Invoke(staff);
+                PersonalityAttributes attributes = staff.PersonalityAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SharedInstanceHolder116.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = (sbyte)staff.PersonalityAttributes.Loyalty;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Holder094.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Loyalty = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -303,14 +303,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyPersonalityAttribute5(Staff staff)
             {
-                PersonalityAttributes attributes = StateSlot029.Invoke(staff);
+                PersonalityAttributes attributes = staff.PersonalityAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SingletonHolder1103.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = (sbyte)staff.PersonalityAttributes.Pressure;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Holder34.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Pressure = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -318,14 +318,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyPersonalityAttribute6(Staff staff)
             {
-                PersonalityAttributes attributes = StateSlot029.Invoke(staff);
+                PersonalityAttributes attributes = staff.PersonalityAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = InstanceHolder0712.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = (sbyte)staff.PersonalityAttributes.ProfessionalType;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Holder1432.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.ProfessionalType = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -333,14 +333,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyPersonalityAttribute7(Staff staff)
             {
-                PersonalityAttributes attributes = StateSlot029.Invoke(staff);
+                PersonalityAttributes attributes = staff.PersonalityAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = SingletonHolder015.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = (sbyte)staff.PersonalityAttributes.Sportsmanship;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                DossierHolder.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Sportsmanship = owner.AdvanceValue(current, rating, state, limit);
             }
 
             /// <summary>
@@ -348,14 +348,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyPersonalityAttribute8(Staff staff)
             {
-                PersonalityAttributes attributes = StateSlot029.Invoke(staff);
+                PersonalityAttributes attributes = staff.PersonalityAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                sbyte current = TemperamentReader.Invoke(StateSlot029.Invoke(staff));
+                sbyte current = (sbyte)staff.PersonalityAttributes.Temperament;
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Holder091.Invoke(attributes, owner.AdvanceValue(current, rating, state, limit));
+                limit = null;
+                attributes.Temperament = owner.AdvanceValue(current, rating, state, limit);
             }
         }
     }

@@ -18,9 +18,9 @@ namespace App.Views
             {
                 // The group is fetched here as the write target and fetched again for the read
                 // below. Both come from the same staff argument.
-                RolesAttributes attributes = Holder0152.Invoke(staff);
+                RolesAttributes attributes = staff.RolesAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = InjuryReportHolder.Invoke(Holder0152.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.RolesAttributes.Command;
                 // The rating is narrowed to sbyte, the same width as the stored attribute value
                 // passed alongside it.
                 sbyte rating = (sbyte)Rating;
@@ -28,10 +28,10 @@ namespace App.Views
                 // The limit starts with no value and is passed by reference, so ResetNullableInt
                 // decides what AdvanceValue receives. Nothing else in this handler sets it.
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
+                limit = null;
                 // All arguments are evaluated before the writer runs. If AdvanceValue throws, the
                 // writer is never reached for this staff member.
-                SharedSlot64.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                attributes.Command = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -39,14 +39,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyNonTacticalAttributesOne(Staff staff)
             {
-                NonTacticalAttributes attributes = GeyserHolder.Invoke(staff);
+                NonTacticalAttributes attributes = staff.NonTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = StateSlot124.Invoke(GeyserHolder.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.NonTacticalAttributes.Judging_Ability;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                NookHolder.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Judging_Ability = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -55,14 +55,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyNonTacticalAttributesTwo(Staff staff)
             {
-                NonTacticalAttributes attributes = GeyserHolder.Invoke(staff);
+                NonTacticalAttributes attributes = staff.NonTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = SingletonHolder59.Invoke(GeyserHolder.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.NonTacticalAttributes.Judging_Potential;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                StaticHolder060.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Judging_Potential = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -71,14 +71,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyNonTacticalAttributesThree(Staff staff)
             {
-                NonTacticalAttributes attributes = GeyserHolder.Invoke(staff);
+                NonTacticalAttributes attributes = staff.NonTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = NonTacticalRatingReaderTwo.Invoke(GeyserHolder.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.NonTacticalAttributes.The_Ability_and_Potential_to_judge_other_players;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                InstanceHolder523.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.The_Ability_and_Potential_to_judge_other_players = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -87,14 +87,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyNonTacticalAttributesFour(Staff staff)
             {
-                NonTacticalAttributes attributes = GeyserHolder.Invoke(staff);
+                NonTacticalAttributes attributes = staff.NonTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = ImpactSlot.Invoke(GeyserHolder.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.NonTacticalAttributes.Working_with_Youngsters;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                InstanceHolder22.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Working_with_Youngsters = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -104,14 +104,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesOne(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = CoachRatingReaderOne.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Aerials;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                InstanceHolder113.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Aerials = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -119,14 +119,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesTwo(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = Holder023.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Defending;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SharedInstanceHolder55.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Defending = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -134,14 +134,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesThree(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = SingletonHolder1173.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Heading;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                InstanceHolder1352.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Heading = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -149,14 +149,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesFour(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = SingletonHolder003.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Jumping;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                PhysicsSlot.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Jumping = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -164,14 +164,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesFive(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = SingletonHolder622.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Long_Passes;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                StaticHolder1202.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Long_Passes = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -179,14 +179,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesSix(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = Holder077.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Pace;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                HolderType074.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Pace = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -194,14 +194,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesSeven(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = InstanceHolder423.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Passing;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Holder1252.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Passing = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -209,14 +209,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesEight(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = StaticHolder037.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Positioning;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder832.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Positioning = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -224,14 +224,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesNine(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = SingletonHolder602.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Set_Pieces_Ability;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder1252.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Set_Pieces_Ability = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -239,14 +239,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesTen(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = Holder124.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Short_Passing;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder31.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Short_Passing = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -254,14 +254,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesEleven(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = InstanceHolder72.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Stamina;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Holder093.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Stamina = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -269,14 +269,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesTwelve(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = SingletonHolder652.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Strength;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                DivisionHolder.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Strength = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -284,14 +284,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesThirteen(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = CoachRatingReaderThirteen.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Tackling;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                KestrelHolder.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Tackling = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -299,14 +299,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyCoachTacticalAttributesFourteen(Staff staff)
             {
-                CoachTacticalAttributes attributes = StaticHolder0812.Invoke(staff);
+                CoachTacticalAttributes attributes = staff.CoachTacticalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = Holder0062.Invoke(StaticHolder0812.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.CoachTacticalAttributes.Technique;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                Slot73.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Technique = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -315,14 +315,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyStaffMentalAttributesOne(Staff staff)
             {
-                StaffMentalAttributes attributes = InstanceHolder116.Invoke(staff);
+                StaffMentalAttributes attributes = staff.StaffMentalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = StaffMentalRatingReaderOne.Invoke(InstanceHolder116.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.StaffMentalAttributes.Adaptability;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SharedInstanceHolder009.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Adaptability = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -330,14 +330,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyStaffMentalAttributesTwo(Staff staff)
             {
-                StaffMentalAttributes attributes = InstanceHolder116.Invoke(staff);
+                StaffMentalAttributes attributes = staff.StaffMentalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = StaticHolder089.Invoke(InstanceHolder116.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.StaffMentalAttributes.Determination;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                SingletonHolder049.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Determination = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
             /// <summary>
@@ -345,14 +345,14 @@ namespace App.Views
             /// </summary>
             internal void ApplyStaffMentalAttributesThree(Staff staff)
             {
-                StaffMentalAttributes attributes = InstanceHolder116.Invoke(staff);
+                StaffMentalAttributes attributes = staff.StaffMentalAttributes;
                 PlayerFilterWindow2 owner = this.Owner;
-                sbyte currentValue = Slot22.Invoke(InstanceHolder116.Invoke(staff));
+                sbyte currentValue = (sbyte)staff.StaffMentalAttributes.Discipline;
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                NullableIntResetter.ResetNullableInt(ref limit);
-                StaffMentalAttributesWriterThree.Invoke(attributes, owner.AdvanceValue(currentValue, rating, filter, limit));
+                limit = null;
+                attributes.Discipline = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
         }
     }

@@ -7,8 +7,8 @@ namespace App.Views
     {
         public PlayerHeader() : base()
         {
-            DefaultHolder93.Call(this);
-            SingletonHolder1163.Call(this, ResourceBinaryReader.ReadInt32(18524) != 0);
+            this.InitializeComponent();
+            this.TopVisible = ResourceBinaryReader.ReadInt32(18524) != 0;
         }
 
         /// <summary>
@@ -19,12 +19,12 @@ namespace App.Views
         {
             get
             {
-                return CastToString.AsString(StaticHolder0362.Invoke(BottomLabel));
+                return BottomLabel.Content as string;
             }
             set
             {
-                SharedHolder130.SetContent(BottomLabel, value);
-                SharedHolder130.SetContent(TopLabel, value);
+                BottomLabel.Content = value;
+                TopLabel.Content = value;
             }
         }
 
@@ -36,13 +36,13 @@ namespace App.Views
                 // earlier call. This property has no getter.
                 if (value)
                 {
-                    VisibilitySetter.Invoke(TopLabel, (Visibility)(byte)ResourceBinaryReader.ReadInt32(18492));
-                    VisibilitySetter.Invoke(BottomLabel, (Visibility)(byte)ResourceBinaryReader.ReadInt32(18496));
+                    TopLabel.Visibility = (Visibility)(byte)ResourceBinaryReader.ReadInt32(18492);
+                    BottomLabel.Visibility = (Visibility)(byte)ResourceBinaryReader.ReadInt32(18496);
                 }
                 else
                 {
-                    VisibilitySetter.Invoke(BottomLabel, (Visibility)(byte)ResourceBinaryReader.ReadInt32(18500));
-                    VisibilitySetter.Invoke(TopLabel, (Visibility)(byte)ResourceBinaryReader.ReadInt32(18504));
+                    BottomLabel.Visibility = (Visibility)(byte)ResourceBinaryReader.ReadInt32(18500);
+                    TopLabel.Visibility = (Visibility)(byte)ResourceBinaryReader.ReadInt32(18504);
                 }
             }
         }

@@ -16,9 +16,9 @@ namespace App.Views
 
         public PlayerListControl() : base()
         {
-            LagoonHolder.Call(this);
+            this.InitializeComponent();
             // Double-clicking the list runs listItem_Click.
-            ClickBinder.AddClickHandler(PlayerList, System.Windows.Controls.Control.MouseDoubleClickEvent, new System.Windows.RoutedEventHandler(listItem_Click));
+            PlayerList.AddHandler(System.Windows.Controls.Control.MouseDoubleClickEvent, new System.Windows.RoutedEventHandler(listItem_Click));
             ReflectionHelpers.AddCopyIdMenu(PlayerList, MenuCopyID_Click);
         }
 
@@ -31,54 +31,54 @@ namespace App.Views
             // The casts to object make this a reference comparison, so any == overload on
             // EntryType is not used.
             if ((object)currentShortlist == (object)RuleSetHolder.Value) return;
-            List<int> playerIds = SharedHolder119.Invoke(currentShortlist);
+            List<int> playerIds = (List<int>)currentShortlist.Get("ids");
             // Each player in the game context is matched by its id against the shortlist's id
             // list.
-            System.Collections.Generic.List<Norvatec.Framework.GameObjects.Player> players = StateSlot094.Invoke(((GameContext2)SingletonHolder014.Call()).Players, player => Holder86.Invoke(playerIds, InstanceHolder0511.Invoke(player)));
-            SingletonHolder882.Invoke(PlayerList, players);
-            VisibilitySetter.Invoke(StatusText, (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(18528));
-            Holder43.Invoke(StatusText, InstanceHolder813.Invoke(currentShortlist));
+            System.Collections.Generic.List<Norvatec.Framework.GameObjects.Player> players = ((GameContext2)Context.CurrentGame).Players.FindAll(player => playerIds.Contains(player.Id));
+            PlayerList.ItemsSource = players;
+            StatusText.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(18528);
+            StatusText.Text = System.Convert.ToString(currentShortlist.Get("Title"));
         }
 
         private void SetupColumns()
         {
-            InstanceHolder73.Invoke(InstanceHolder472.Invoke(PlayerColumns));
+            PlayerColumns.Columns.Clear();
             // The stored column list is reused only when it exists and its count is above the
             // threshold. Otherwise the defaults below replace it.
-            if ((byte)(PennantHolder.Invoke(Assets.SeasonStart) == null ? ResourceBinaryReader.ReadInt32(18536) : (uint)SingletonHolder139.Invoke(PennantHolder.Invoke(Assets.SeasonStart)) > (uint)ResourceBinaryReader.ReadInt32(18532) ? 1 : 0) != 0)
+            if ((byte)(Assets.SeasonStart.PlayerColumns == null ? ResourceBinaryReader.ReadInt32(18536) : (uint)Assets.SeasonStart.PlayerColumns.Count > (uint)ResourceBinaryReader.ReadInt32(18532) ? 1 : 0) != 0)
             {
                 ApplyColumns();
                 return;
             }
             // A new list is created first, so the defaults are not appended to an old list. The
             // ten names go in the order written.
-            InstanceHolder108.Invoke(Assets.SeasonStart, ColumnListFactory.Call());
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(38734));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(39003));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(485));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(490));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(38761));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(393));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(404));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(67968));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(39050));
-            Slot68.Invoke(PennantHolder.Invoke(Assets.SeasonStart), ResourceStringReader.ReadString(39101));
-            InstanceHolder633.Invoke(Assets.SeasonStart);
+            Assets.SeasonStart.PlayerColumns = new List<string>();
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(38734));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(39003));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(485));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(490));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(38761));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(393));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(404));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(67968));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(39050));
+            Assets.SeasonStart.PlayerColumns.Add(ResourceStringReader.ReadString(39101));
+            Assets.SeasonStart.Save();
             ApplyColumns();
         }
 
         private void MenuCopyID_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // Acts only when the selection exists and its count is above the threshold.
-            if ((byte)(HolderType088.Invoke(PlayerList) == null ? ResourceBinaryReader.ReadInt32(18596) : InstanceHolder049.Invoke(HolderType088.Invoke(PlayerList)) > ResourceBinaryReader.ReadInt32(18592) ? 1 : 0) != 0)
+            if ((byte)(PlayerList.SelectedItems == null ? ResourceBinaryReader.ReadInt32(18596) : PlayerList.SelectedItems.Count > ResourceBinaryReader.ReadInt32(18592) ? 1 : 0) != 0)
             {
-                System.Collections.IList selectedItems = HolderType088.Invoke(PlayerList);
+                System.Collections.IList selectedItems = PlayerList.SelectedItems;
                 System.Collections.Generic.IEnumerable<Norvatec.Framework.GameObjects.Person> people = System.Linq.Enumerable.Cast<Norvatec.Framework.GameObjects.Person>((System.Collections.IEnumerable)selectedItems);
-                string ids = DefaultHolder04.Call(ResourceStringReader.ReadString(39351), System.Linq.Enumerable.Select<Norvatec.Framework.GameObjects.Person, string>(people, person =>
+                string ids = string.Join(ResourceStringReader.ReadString(39351), System.Linq.Enumerable.Select<Norvatec.Framework.GameObjects.Person, string>(people, person =>
                 {
                     // A local copy is needed because IdFormatter takes the id by ref.
-                    int id = InstanceHolder0511.Invoke(person);
-                    return IdFormatter.Call(ref id);
+                    int id = person.Id;
+                    return id.ToString();
                 }));
                 ReflectionHelpers.CopyToClipboard(ids);
             }

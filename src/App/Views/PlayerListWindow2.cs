@@ -26,7 +26,7 @@ namespace App.Views
 
         public PlayerListWindow2(Shortlist shortlist)
         {
-            Holder035.Call(this);
+            this.InitializeComponent();
             EventOnItemPressed = null;
             shortlistManager = ShortlistManager.GetMenuEntries(ClockSource.Current());
             this.shortlist = shortlist;
@@ -35,7 +35,7 @@ namespace App.Views
             ReflectionHelpers.AddShortlistMenu(listPlayers, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             // Loading starts from the constructor only when the context status equals the stored
             // value; otherwise nothing is loaded here.
-            if ((int)ContextStatus.Invoke(ClockSource.Current()) == ResourceBinaryReader.ReadInt32(36088))
+            if ((int)ClockSource.Current().Status == ResourceBinaryReader.ReadInt32(36088))
             {
                 AutoLoad();
             }
@@ -105,15 +105,11 @@ namespace App.Views
         {
             // The list is filled only inside this dispatcher callback, never directly, so the
             // players reach the control through the dispatcher whichever thread calls this.
-            DispatchHolder.Invoke(
-                SharedHolder101.Invoke(TokenHolder.Call()),
-                (DispatcherPriority)ResourceBinaryReader.ReadInt32(35736),
-                new DispatcherOperationCallback(arg =>
+            Application.Current.Dispatcher.Invoke((DispatcherPriority)ResourceBinaryReader.ReadInt32(35736), new DispatcherOperationCallback(arg =>
                 {
-                    SingletonHolder882.Invoke(listPlayers, players);
+                    listPlayers.ItemsSource = players;
                     return ObjectHolder01.Value;
-                }),
-                ObjectHolder01.Value);
+                }), ObjectHolder01.Value);
         }
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -121,20 +117,20 @@ namespace App.Views
             OnComplete(EventArgs.Empty);
             // Complete is raised first; then the group box gets one visibility when the shortlist
             // has players and the other when it is empty.
-            if (SharedInstanceHolder012.Invoke(shortlist).Any())
-                VisibilitySetter.Invoke(groupShortlist, (Visibility)ResourceBinaryReader.ReadInt32(35740));
+            if (shortlist.Players.Any())
+                groupShortlist.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(35740);
             else
-                VisibilitySetter.Invoke(groupShortlist, (Visibility)ResourceBinaryReader.ReadInt32(35744));
+                groupShortlist.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(35744);
         }
 
         public void StartLoading()
         {
-            BackgroundWorker worker = StaticHolder0202.Call();
+            BackgroundWorker worker = new BackgroundWorker();
             // Both handlers are attached before the worker is started, so they are in place for
             // the whole run.
-            DoWorkHandlerBinder.Invoke(worker, new DoWorkEventHandler(worker_DoWork));
-            InstanceHolder454.Invoke(worker, new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted));
-            WorkerRunner.Invoke(worker);
+            worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
+            worker.RunWorkerAsync();
         }
 
         public void ResetLoadedFlag()
@@ -146,19 +142,15 @@ namespace App.Views
         {
             // Writes the fields rather than the properties, so no ProgressChanged fires before the
             // progress window exists to hear it.
-            title = InstanceHolder092.Call(ResourceStringReader.ReadString(126411), MenuItemFactory.GetName(shortlist));
+            title = string.Concat(ResourceStringReader.ReadString(126411), MenuItemFactory.GetName(shortlist));
             currentText = ResourceStringReader.ReadString(126428);
             ProgressWindow window = new ProgressWindow(this);
-            SingletonHolder1042.Invoke(window);
+            ((Window)window).ShowDialog();
         }
 
         private void UpdateHeader()
         {
-            DispatchHolder.Invoke(
-                SharedHolder101.Invoke(TokenHolder.Call()),
-                (DispatcherPriority)ResourceBinaryReader.ReadInt32(35836),
-                new DispatcherOperationCallback(SetGroupHeader),
-                ObjectHolder01.Value);
+            Application.Current.Dispatcher.Invoke((DispatcherPriority)ResourceBinaryReader.ReadInt32(35836), new DispatcherOperationCallback(SetGroupHeader), ObjectHolder01.Value);
         }
 
         private void MenuClearListShortlist_Click(object sender, RoutedEventArgs e)
@@ -178,7 +170,7 @@ namespace App.Views
                 // The field must be set first, because the header callback queued by UpdateHeader
                 // reads shortlist when it runs.
                 shortlist = loaded;
-                ShowPlayers(SharedInstanceHolder012.Invoke(shortlist));
+                ShowPlayers(shortlist.Players);
                 UpdateHeader();
                 // Current is set before the menu is rebuilt so the rebuilt menu reflects the newly
                 // opened name.
@@ -215,19 +207,19 @@ namespace App.Views
         {
             // A null selection is decided by a stored value; otherwise the selection count must
             // exceed a stored threshold.
-            if ((HolderType088.Invoke(listPlayers) == null
+            if ((listPlayers.SelectedItems == null
                     ? ResourceBinaryReader.ReadInt32(35908)
-                    : (InstanceHolder049.Invoke(HolderType088.Invoke(listPlayers)) > ResourceBinaryReader.ReadInt32(35904) ? 1 : 0)) != 0)
+                    : (listPlayers.SelectedItems.Count > ResourceBinaryReader.ReadInt32(35904) ? 1 : 0)) != 0)
             {
-                IList selectedItems = HolderType088.Invoke(listPlayers);
+                IList selectedItems = listPlayers.SelectedItems;
                 // Cast is lazy, so a selected item that is not a Person throws only when the IDs
                 // are enumerated in the join below.
                 IEnumerable<Person> persons = selectedItems.Cast<Person>();
-                string ids = DefaultHolder04.Call(ResourceStringReader.ReadString(39351), persons.Select(person =>
+                string ids = string.Join(ResourceStringReader.ReadString(39351), persons.Select(person =>
                 {
                     // Copied into a local because the formatter takes the ID by ref.
-                    int id = InstanceHolder0511.Invoke(person);
-                    return IdFormatter.Call(ref id);
+                    int id = person.Id;
+                    return id.ToString();
                 }));
                 ReflectionHelpers.CopyToClipboard(ids);
             }
@@ -237,61 +229,61 @@ namespace App.Views
         {
             // The previous header and direction go in and the new ones come back through out into
             // the same fields, so the next click sees this click's state.
-            ReflectionHelpers.HandleColumnHeaderClick(sender, e, lastHeaderClicked, lastDirection, ListViewCaster.CastToListView(sender), out lastHeaderClicked, out lastDirection);
+            ReflectionHelpers.HandleColumnHeaderClick(sender, e, lastHeaderClicked, lastDirection, (ListView)sender, out lastHeaderClicked, out lastDirection);
         }
 
         private void SortList(string sortBy, ListSortDirection direction, object sender)
         {
             try
             {
-                ListView listView = ListViewCaster.CastToListView(sender);
+                ListView listView = (ListView)sender;
                 // One direction sorts by the bare name; the other sorts by the name with a suffix
                 // appended.
                 if ((int)direction == ResourceBinaryReader.ReadInt32(36008))
-                    SingletonHolder882.Invoke(listView, KayakHolder.Call(InstanceHolder653.Call(SingletonHolder040.Invoke(listView)), sortBy, ObjectArrayHolder.Values));
+                    listView.ItemsSource = KayakHolder.OrderBy(Queryable.AsQueryable(listView.ItemsSource), sortBy, ObjectArrayHolder.Values);
                 else
-                    SingletonHolder882.Invoke(listView, KayakHolder.Call(InstanceHolder653.Call(SingletonHolder040.Invoke(listView)), InstanceHolder092.Call(sortBy, ResourceStringReader.ReadString(84834)), ObjectArrayHolder.Values));
+                    listView.ItemsSource = KayakHolder.OrderBy(Queryable.AsQueryable(listView.ItemsSource), string.Concat(sortBy, ResourceStringReader.ReadString(84834)), ObjectArrayHolder.Values);
             }
             catch (Exception ex)
             {
                 // Sort failures are logged under Views and not rethrown.
-                Slot77.Invoke(ErrorCategories.Views, ex);
+                ErrorCategories.Views.Error(ex);
             }
         }
 
         private void lblText2_Click(object sender, RoutedEventArgs e)
         {
-            KeypadView item = KeypadViewCast.ToKeypadView(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
+            KeypadView item = (KeypadView)(object)((object)((Button)sender).Parent as Grid).Parent;
             // Raised only when someone subscribes; lblText2 sends primaryKey, lblClub sends
             // secondaryKey.
             if (EventOnItemPressed != null)
-                ItemPressedRaiser.Invoke(EventOnItemPressed, new KeyValuePair<LoadContext, char>(PairKeyReader.Call(ref item.primaryKey), InstanceHolder099.Call(ref item.primaryKey)));
+                EventOnItemPressed(new KeyValuePair<LoadContext, char>(item.primaryKey.Key, item.primaryKey.Value));
         }
 
         private void lblClub_Click(object sender, RoutedEventArgs e)
         {
-            KeypadView item = KeypadViewCast.ToKeypadView(Slot51.Invoke(CastToGrid.AsGrid(Slot51.Invoke(ButtonCaster.CastToButton(sender)))));
+            KeypadView item = (KeypadView)(object)((object)((Button)sender).Parent as Grid).Parent;
             if (EventOnItemPressed != null)
-                ItemPressedRaiser.Invoke(EventOnItemPressed, new KeyValuePair<LoadContext, char>(PairKeyReader.Call(ref item.secondaryKey), InstanceHolder099.Call(ref item.secondaryKey)));
+                EventOnItemPressed(new KeyValuePair<LoadContext, char>(item.secondaryKey.Key, item.secondaryKey.Value));
         }
 
         private object SetGroupHeader(object arg)
         {
             GroupBox groupBox = groupShortlist;
-            object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(36048));
+            object[] parts = new object[ResourceBinaryReader.ReadInt32(36048)];
             parts[ResourceBinaryReader.ReadInt32(36052)] = ResourceText.Get(ResourceStringReader.ReadString(6319));
             parts[ResourceBinaryReader.ReadInt32(36056)] = ResourceStringReader.ReadString(6376);
             parts[ResourceBinaryReader.ReadInt32(36060)] = MenuItemFactory.GetName(shortlist);
             parts[ResourceBinaryReader.ReadInt32(36064)] = ResourceStringReader.ReadString(28014);
             // This slot is computed from the current shortlist's players at the moment the
             // callback runs.
-            parts[ResourceBinaryReader.ReadInt32(36068)] = PlayerCountReader.Invoke(SharedInstanceHolder012.Invoke(shortlist));
+            parts[ResourceBinaryReader.ReadInt32(36068)] = shortlist.Players.Count;
             parts[ResourceBinaryReader.ReadInt32(36072)] = ResourceStringReader.ReadString(4704);
             parts[ResourceBinaryReader.ReadInt32(36076)] = ResourceText.Get(ResourceStringReader.ReadString(127114));
             parts[ResourceBinaryReader.ReadInt32(36080)] = ResourceStringReader.ReadString(16328);
             // The header is built from the slots in index order, so moving a slot changes the
             // text.
-            HeaderSetter.Invoke(groupBox, Holder88.Call(parts));
+            groupBox.Header = string.Concat(parts);
             return ObjectHolder01.Value;
         }
 

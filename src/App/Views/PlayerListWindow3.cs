@@ -28,7 +28,7 @@ namespace App.Views {
             EventOnItemPressed = null;
             // The sorter is installed in the constructor, so it is already in place before Load or
             // ResetPlayers fills the list.
-            DefaultHolder71.SetSorter(PlayersList, new PlayerColumnComparer());
+            ListViewSorter.SetComparer(PlayersList, new PlayerColumnComparer());
             ReflectionHelpers.AddCopyIdMenu(PlayersList, MenuCopyID_Click);
             ReflectionHelpers.AddShortlistMenu(PlayersList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
             // This hook keeps the saved column order in step with the grid whenever its columns
@@ -39,10 +39,10 @@ namespace App.Views {
             if ((int)e.Action == ResourceBinaryReader.ReadInt32(22796)) {
                 // Only the one action code read here updates the saved order, using the old and
                 // new starting indexes from the event. Other column changes leave it as it is.
-                ReflectionHelpers.RotateListRange(SharedSlot74.GetColumnOrder(Assets.SeasonStart), StateSlot101.GetOldStartingIndex(e), HolderType081.GetNewStartingIndex(e));
+                ReflectionHelpers.RotateListRange(Assets.SeasonStart.PlayerColumnOrder, e.OldStartingIndex, e.NewStartingIndex);
                 // The order is saved right after each matching change, so it does not depend on
                 // any later save.
-                InstanceHolder633.Save(Assets.SeasonStart);
+                Assets.SeasonStart.Save();
             }
         }
 
@@ -51,11 +51,11 @@ namespace App.Views {
             // The grid is hidden first and shown again below only when matching players are found.
             // A club with none leaves the view hidden.
             LayoutGrid.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(22804);
-            club = ClubResolver.ResolveClub(ptr, InstanceHolder1214.GetDataContext(SingletonHolder028.GetOwner(this)));
-            int clubId = ClubIdReader.GetClubId(club);
+            club = ptr.GetObject<Club>(((MainWindow)Window.GetWindow(this)).GameContext);
+            int clubId = club.Id;
             // The club ID is read once, outside the predicate, rather than once for every player
             // tested.
-            players = StateSlot094.FindAll(((GameContext2)InstanceHolder1214.GetDataContext(SingletonHolder028.GetOwner(this))).Players, new Predicate<Player>(player => player.IsAtClub(clubId)));
+            players = ((GameContext2)((MainWindow)Window.GetWindow(this)).GameContext).Players.FindAll(new Predicate<Player>(player => player.IsAtClub(clubId)));
             // This guards against FindAll returning null as well as an empty result.
             if (players != null && players.Count > ResourceBinaryReader.ReadInt32(22808)) {
                 PopulatePlayers();
@@ -67,8 +67,8 @@ namespace App.Views {
             // subscribe again.
             EventOnItemPressed = null;
             players = PlayerListHolder19.Players;
-            SingletonHolder882.SetItemsSource(PlayersList, SequenceHolder.Sequence);
-            CanvasHolder.Refresh(SharedInstanceHolder80.GetItems(PlayersList));
+            PlayersList.ItemsSource = SequenceHolder.Sequence;
+            PlayersList.Items.Clear();
         }
         private void button1_Click(object sender, RoutedEventArgs e) {
 
@@ -83,16 +83,16 @@ namespace App.Views {
         private void lblText2_Click(object sender, RoutedEventArgs e) {
             // This relies on the clicked button sitting in a Grid whose parent is the KeypadView.
             // If that nesting changes, this cast no longer reaches the view.
-            KeypadView view = KeypadViewCast.ToKeypadView(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
+            KeypadView view = (KeypadView)(object)((object)((Button)sender).Parent as Grid).Parent;
             // There may be no subscriber, for example right after ResetPlayers clears the event.
             if ((EventOnItemPressed != null)) 
-                EventOnItemPressed(new KeyValuePair<LoadContext, char>(KeyReader.GetKey(ref view.primaryKey), InstanceHolder099.GetFirstChar(ref view.primaryKey)));
+                EventOnItemPressed(new KeyValuePair<LoadContext, char>(view.primaryKey.Key, view.primaryKey.Value));
         }
 
         private void lblClub_Click(object sender, RoutedEventArgs e) {
-            KeypadView view = KeypadViewCast.ToKeypadView(Slot51.GetParent(CastToGrid.AsGrid(Slot51.GetParent(ButtonCaster.CastToButton(sender)))));
+            KeypadView view = (KeypadView)(object)((object)((Button)sender).Parent as Grid).Parent;
             if ((EventOnItemPressed != null)) 
-                EventOnItemPressed(new KeyValuePair<LoadContext, char>(KeyReader.GetKey(ref view.secondaryKey), InstanceHolder099.GetFirstChar(ref view.secondaryKey)));
+                EventOnItemPressed(new KeyValuePair<LoadContext, char>(view.secondaryKey.Key, view.secondaryKey.Value));
         }
 
         private void MenuPlayerApplyCommand(object sender, RoutedEventArgs e) {
@@ -126,16 +126,16 @@ namespace App.Views {
                 // One direction passes the tag unchanged. Any other direction appends a resource
                 // suffix to the same tag before calling the ordering helper.
                 if (((int)sortDirection == ResourceBinaryReader.ReadInt32(23004))) {
-                    SingletonHolder882.SetItemsSource(pVW, KayakHolder.OrderBy(InstanceHolder653.AsQueryable(SingletonHolder040.GetItemsSource(pVW)), tag, ObjectArrayHolder.Values));
+                    pVW.ItemsSource = System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(Queryable.AsQueryable(pVW.ItemsSource), tag, ObjectArrayHolder.Values ?? new object[0]);
 
                 }
                 else {
-                    SingletonHolder882.SetItemsSource(pVW, KayakHolder.OrderBy(InstanceHolder653.AsQueryable(SingletonHolder040.GetItemsSource(pVW)), tag + ResourceStringReader.ReadString(84834), ObjectArrayHolder.Values));
+                    pVW.ItemsSource = System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(Queryable.AsQueryable(pVW.ItemsSource), tag + ResourceStringReader.ReadString(84834), ObjectArrayHolder.Values ?? new object[0]);
 
                 }
             }
             catch (System.Exception ex) {
-                Slot77.LogError(ErrorCategories.Sorting, ex);
+                ErrorCategories.Sorting.Error(ex);
             }
         }
 

@@ -20,8 +20,8 @@ namespace App.Views
           (System.ComponentModel.ListSortDirection)ResourceBinaryReader.ReadInt32(32572);
 
         public PlayerListWindow4() {
-            InitHolder.Call(this);
-            InstanceHolder73.Invoke(InstanceHolder472.Invoke(playerGrid));
+            this.InitializeComponent();
+            playerGrid.Columns.Clear();
             ReflectionHelpers.AddCopyIdMenu(playerList, MenuCopyID_Click);
             ReflectionHelpers.AddShortlistMenu(playerList, MenuAddToNewShortlist_Click, MenuAddToExistingShortlist_Click, MenuPlayerAddToShortList);
         }
@@ -40,61 +40,45 @@ namespace App.Views
 
         private void BuildColumns()
         {
-            InstanceHolder73.Invoke(InstanceHolder472.Invoke(playerGrid));
+            playerGrid.Columns.Clear();
             AddStandardColumns();
             System.Windows.Controls.GridViewColumn column =
-              GridViewColumnFactory.Call();
-            SharedInstanceHolder011.Invoke(column,
-                                           ResourceText.Translate(ResourceStringReader.ReadString(116106)));
-            DisplayMemberBindingSetter.Invoke(column,
-                             SingletonHolder432.Call(ResourceStringReader.ReadString(38734)));
-            InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
-                                     column);
+              new System.Windows.Controls.GridViewColumn();
+            column.Header = ResourceText.Translate(ResourceStringReader.ReadString(116106));
+            column.DisplayMemberBinding = new System.Windows.Data.Binding(ResourceStringReader.ReadString(38734));
+            playerGrid.Columns.Add(column);
 
             column
               =
-              GridViewColumnFactory.Call();
-            SharedInstanceHolder011.Invoke(column,
-                                           ResourceText.Translate(ResourceStringReader.ReadString(102981)));
-            DisplayMemberBindingSetter.Invoke(column,
-                             SingletonHolder432.Call(ResourceStringReader.ReadString(38761)));
-            InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
-                                     column);
+              new System.Windows.Controls.GridViewColumn();
+            column.Header = ResourceText.Translate(ResourceStringReader.ReadString(102981));
+            column.DisplayMemberBinding = new System.Windows.Data.Binding(ResourceStringReader.ReadString(38761));
+            playerGrid.Columns.Add(column);
 
             column
               =
-              GridViewColumnFactory.Call();
-            SharedInstanceHolder011.Invoke(column,
-                                           ResourceText.Translate(ResourceStringReader.ReadString(103060)));
-            DisplayMemberBindingSetter.Invoke(column,
-                             SingletonHolder432.Call(ResourceStringReader.ReadString(31850)));
-            InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
-                                     column);
+              new System.Windows.Controls.GridViewColumn();
+            column.Header = ResourceText.Translate(ResourceStringReader.ReadString(103060));
+            column.DisplayMemberBinding = new System.Windows.Data.Binding(ResourceStringReader.ReadString(31850));
+            playerGrid.Columns.Add(column);
 
             column
               =
-              GridViewColumnFactory.Call();
-            SharedInstanceHolder011.Invoke(column,
-                                           ResourceText.Translate(ResourceStringReader.ReadString(116201)));
-            DisplayMemberBindingSetter.Invoke(column,
-                             SingletonHolder432.Call(ResourceStringReader.ReadString(38768)));
-            InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
-                                     column);
+              new System.Windows.Controls.GridViewColumn();
+            column.Header = ResourceText.Translate(ResourceStringReader.ReadString(116201));
+            column.DisplayMemberBinding = new System.Windows.Data.Binding(ResourceStringReader.ReadString(38768));
+            playerGrid.Columns.Add(column);
 
             column
               =
-              GridViewColumnFactory.Call();
-            SharedInstanceHolder011.Invoke(column,
-                                           ResourceText.Translate(ResourceStringReader.ReadString(116286)));
+              new System.Windows.Controls.GridViewColumn();
+            column.Header = ResourceText.Translate(ResourceStringReader.ReadString(116286));
 
             System.Windows.Data.Binding binding =
-              SingletonHolder432.Call(ResourceStringReader.ReadString(116377));
-            BindingSourceSetter.Invoke(binding,
-                                       ResourceStringReader.ReadString(93090));
-            DisplayMemberBindingSetter.Invoke(column,
-                             binding);
-            InstanceHolder584.Invoke(InstanceHolder472.Invoke(playerGrid),
-                                     column);
+              new System.Windows.Data.Binding(ResourceStringReader.ReadString(116377));
+            binding.StringFormat = ResourceStringReader.ReadString(93090);
+            column.DisplayMemberBinding = binding;
+            playerGrid.Columns.Add(column);
         }
 
         private void button1_Click(object sender, System.Windows.RoutedEventArgs e)
@@ -104,27 +88,24 @@ namespace App.Views
         {
             players = StaticHolder1072.People;
 
-            SingletonHolder882.Invoke(playerList,
-                                      SequenceHolder.Sequence);
-            players = ChampionHolder.Call();
+            playerList.ItemsSource = SequenceHolder.Sequence;
+            players = new System.Collections.Generic.List<Norvatec.Framework.GameObjects.Person>();
             BuildColumns();
 
             int count = ResourceBinaryReader.ReadInt32(32528);
 
             System.Collections.Generic.List<Norvatec.Framework.GameObjects.Retire>.Enumerator retirements =
-              Holder019.Invoke(((GameContext2)ObjectAccessor.Call(this)).Retirements);
+              ((GameContext2)System.Windows.Window.GetWindow(this).DataContext).Retirements.GetEnumerator();
             try
             {
-                while (RetireEnumeratorMover.Call(ref retirements))
+                while (retirements.MoveNext())
                 {
-                    Norvatec.Framework.GameObjects.Retire retire = StaticHolder0492.Call(ref retirements);
+                    Norvatec.Framework.GameObjects.Retire retire = retirements.Current;
                     count = count + ResourceBinaryReader.ReadInt32(32532);
 
-                    if (BaseObjectInequality.AreDifferent(StaticHolder061.Invoke(retire),
-                                                    StateSlot100.Owner))
+                    if (retire.Player != StateSlot100.Owner)
                     {
-                        SingletonHolder050.Invoke(players,
-                                                  StaticHolder061.Invoke(retire));
+                        players.Add(retire.Player);
                     }
                     if (count > ResourceBinaryReader.ReadInt32(32536))
                     {
@@ -137,8 +118,7 @@ namespace App.Views
                 retirements.Dispose();
             }
 
-            SingletonHolder882.Invoke(playerList,
-                                      players);
+            playerList.ItemsSource = players;
         }
 
         private void list1_SelectionChanged(object sender,
@@ -170,19 +150,18 @@ namespace App.Views
         private
         void MenuCopyID_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            if ((HolderType088.Invoke(playerList) == null
+            if ((playerList.SelectedItems == null
                    ? ResourceBinaryReader.ReadInt32(32548)
-                   : InstanceHolder049.Invoke(HolderType088.Invoke(playerList)))
+                   : playerList.SelectedItems.Count)
                 > ResourceBinaryReader.ReadInt32(32544)
               ) {
                 System.Collections.IList selected =
-                  HolderType088.Invoke(playerList);
+                  playerList.SelectedItems;
                 System.Collections.Generic.IEnumerable<Norvatec.Framework.GameObjects.Person> people =
                   System.Linq.Enumerable
                     .Cast<Norvatec.Framework.GameObjects.Person>((System.Collections.IEnumerable)selected);
                 System.String ids =
-                  DefaultHolder04.Call(ResourceStringReader.ReadString(39351),
-                                       System.Linq
+                  string.Join(ResourceStringReader.ReadString(39351), System.Linq
                                          .Enumerable
                                          .Select<Norvatec.Framework.GameObjects.Person, string
                                                  >(people,
@@ -283,15 +262,14 @@ namespace App.Views
             PlayerListWindow4.NameSelector
               Instance
               =
-              JettyHolder.Call();
+              new PlayerListWindow4.NameSelector();
 
             internal string SelectName(Norvatec.Framework.GameObjects.Person person)
             {
                 System.Int32 id =
-                  InstanceHolder0511.Invoke(person);
+                  person.Id;
                 return
-                  IntFormatter.Call(ref
-                                    id);
+                  id.ToString();
             }
         }
     }

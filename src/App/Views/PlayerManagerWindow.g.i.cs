@@ -71,7 +71,7 @@ namespace App.Views {
         }
         
         public override void Load(LoadContext context) {
-            _player = PlayerFactory.Invoke(context, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this)));
+            _player = context.GetObject<Player>(((MainWindow)Window.GetWindow(this)).GameContext);
 
             populateEditor();
         }

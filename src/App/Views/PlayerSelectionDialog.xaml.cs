@@ -38,29 +38,29 @@ namespace App.Views
 
         public void ApplyOptionStates()
         {
-            ClauseApplyLabel.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyValueLabel.Visibility = VisibilityConverter.ToVisibility(false);
-            OptionLabel03.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseNoteLabel.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyDateLabel.Visibility = VisibilityConverter.ToVisibility(false);
-            OptionLabel06.Visibility = VisibilityConverter.ToVisibility(false);
-            OptionLabel07.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseTitleLabel.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyNoteLabel.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyEndTitle.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyStartLabel.Visibility = VisibilityConverter.ToVisibility(false);
-            OptionLabel12.Visibility = VisibilityConverter.ToVisibility(false);
+            ClauseApplyLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyValueLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            OptionLabel03.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseNoteLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyDateLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            OptionLabel06.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            OptionLabel07.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseTitleLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyNoteLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyEndTitle.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyStartLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            OptionLabel12.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
 
-            OptionLabel13.Visibility = VisibilityConverter.ToVisibility(false);
-            OptionLabel14.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyLabelSixtyEight.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyLabelSixtyNine.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyLabelSeventyOne.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyLabelSeventyTwo.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyLabelSeventyFour.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyLabelSeventyFive.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyLabelSeventySeven.Visibility = VisibilityConverter.ToVisibility(false);
-            ClauseApplyLabelSeventyEight.Visibility = VisibilityConverter.ToVisibility(false);
+            OptionLabel13.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            OptionLabel14.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabelSixtyEight.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabelSixtyNine.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabelSeventyOne.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabelSeventyTwo.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabelSeventyFour.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabelSeventyFive.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabelSeventySeven.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabelSeventyEight.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
         }
 
         #region Events handlers

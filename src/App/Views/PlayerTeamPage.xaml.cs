@@ -35,18 +35,18 @@ namespace App.Views {
         private bool isContentLoaded;
 
         public PlayerTeamPage() {
-            StaticHolder117.c7b3d4b8209eb30b9e9eaccddd3480ffd(this);
+            this.InitializeComponent();
         }
 
         public override void Load(LoadContext ptr) {
             PlayerTeamPage.PageContextScope scope = new PlayerTeamPage.PageContextScope();
             scope.Context = ptr;
 
-            if (BaseObjectEqualityChecker.AreEqual(SingletonHolder110.cefe06c18297b69e4778931c3a18900a9(((GameContext2)ObjectAccessor.GetHost(this)).AllPlayerStaffs, new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(scope.IsContextPlayerStaff)), StateSlot100.Owner)) {
-                player = PlayerFactory.Invoke(scope.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
+            if (((GameContext2)Window.GetWindow(this).DataContext).AllPlayerStaffs.Find(new System.Predicate<Norvatec.Framework.GameObjects.PlayerStaff>(scope.IsContextPlayerStaff)) == StateSlot100.Owner) {
+                player = scope.Context.GetObject<Norvatec.Framework.GameObjects.Player>(((MainWindow)Window.GetWindow(this)).GameContext);
             }
             else {
-                player = ContractHolder2.c7b3d4b8209eb30b9e9eaccddd3480ffd(scope.Context, InstanceHolder1214.cefe06c18297b69e4778931c3a18900a9(SingletonHolder028.c7b3d4b8209eb30b9e9eaccddd3480ffd(this)));
+                player = scope.Context.GetObject<Norvatec.Framework.GameObjects.PlayerStaff>(((MainWindow)Window.GetWindow(this)).GameContext);
             }
 
             RefreshTeam();
@@ -54,23 +54,23 @@ namespace App.Views {
 
         private void RefreshTeam() {
             selectedTeam = TeamHolder.Team;
-            Norvatec.Framework.GameObjects.Team currentTeam = ObjectEqualityChecker.AreEqual(PlayerTeamAddress.Invoke(player), ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(18912))) ? TeamLookup.Get(PlayerTeamAddress.Invoke(player), ((Norvatec.Framework.GameObjects.BaseObject)player).GameContext) : TeamHolder.Team;
-            HeaderSetter.SetHeader(TeamGroupBox, ResourceText.TranslateKey(ResourceStringReader.ReadString(6604)));
-            HolderType118.cefe06c18297b69e4778931c3a18900a9(TeamGroupBox, ResourceBinaryReader.ReadInt32(18916) != 0);
-            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel, BaseObjectInequality.AreDifferent(currentTeam, StateSlot100.Owner) ? SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(InstanceHolder1111.cefe06c18297b69e4778931c3a18900a9(currentTeam)) : ResourceStringReader.ReadString(4707));
-            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(ErrorLabel, string.Empty);
-            SharedHolder130.cefe06c18297b69e4778931c3a18900a9(PlayerNameLabel, PersonNameReader.Get(player));
+            Norvatec.Framework.GameObjects.Team currentTeam = object.Equals(player.TeamPointer, (LoadContext)ResourceBinaryReader.ReadInt32(18912)) ? player.TeamPointer.GetObject<Norvatec.Framework.GameObjects.Team>(((Norvatec.Framework.GameObjects.BaseObject)player).GameContext) : TeamHolder.Team;
+            TeamGroupBox.Header = ResourceText.TranslateKey(ResourceStringReader.ReadString(6604));
+            TeamGroupBox.IsEnabled = ResourceBinaryReader.ReadInt32(18916) != 0;
+            TeamStatusLabel.Content = currentTeam != StateSlot100.Owner ? currentTeam.Club.Name : ResourceStringReader.ReadString(4707);
+            ErrorLabel.Content = string.Empty;
+            PlayerNameLabel.Content = player.Name;
         }
 
         public override string Save() {
-            if (BaseObjectEqualityChecker.AreEqual(selectedTeam, StateSlot100.Owner)) {
+            if (selectedTeam == StateSlot100.Owner) {
                 return "";
             }
 
             BackupPayload changeTeamAction = new BackupPayload(player, selectedTeam);
             changeTeamAction.CreateChangeTeam();
             Norvatec.Framework.Managers.BackupManager backupManager = Norvatec.Framework.Managers.BackupManager.GetManager();
-            backupManager.QueueChange(string.Format(ResourceStringReader.ReadString(72340), PersonNameReader.Get(player), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(TeamStatusLabel), StaticHolder0362.cefe06c18297b69e4778931c3a18900a9(ErrorLabel)));
+            backupManager.QueueChange(string.Format(ResourceStringReader.ReadString(72340), player.Name, TeamStatusLabel.Content, ErrorLabel.Content));
             backupManager.BackUpSave(ClockSource.CurrentGame().SaveDirectory, ClockSource.CurrentGame().SaveName);
             RefreshTeam();
             return ResourceText.TranslateKey(ResourceStringReader.ReadString(71963));
@@ -155,7 +155,7 @@ namespace App.Views {
             }
 
             internal bool IsContextPlayerStaff(Norvatec.Framework.GameObjects.PlayerStaff staff) {
-                return ObjectIdentityChecker.AreIdentical(((Norvatec.Framework.GameObjects.BaseObject)(staff)).ObjectAddress, this.Context);
+                return object.ReferenceEquals(((Norvatec.Framework.GameObjects.BaseObject)(staff)).ObjectAddress, this.Context);
             }
         }
     }

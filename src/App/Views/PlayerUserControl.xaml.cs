@@ -22,7 +22,7 @@ namespace App.Views
             switch (connectionId)
             {
                 case 1:
-                    RootPage = FormBindingsCaster.CastToFormBindings(target);
+                    RootPage = (FormBindings)target;
                     break;
                 case 2:
                     MainGrid = (Grid)target;

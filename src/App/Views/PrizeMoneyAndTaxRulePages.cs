@@ -38,14 +38,14 @@ namespace App.Views {
         }
 
         public override void Load(LoadContext ptr) {
-            league = SharedSlot36.Invoke(ptr, InstanceHolder1214.Apply(SingletonHolder028.Invoke(this)));
+            league = ptr.GetObject<League>(((MainWindow)Window.GetWindow(this)).GameContext);
             prizeGroupBox.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(19228);
             byte? d = null;
             init(d);
         }
 
         private void init(byte? selection) {
-            List<CompetitionStagePrizeMoneyItem> d = StateSlot033.Apply(league);
+            List<CompetitionStagePrizeMoneyItem> d = league.PrizeMoney;
             if (d != null && d.Count > 0) {
                 prizeGrid.IsEnabled = false;
                 SetupColumns(prizeGrid);
@@ -56,7 +56,7 @@ namespace App.Views {
         private void SetupColumns(DataGrid grid) {
             grid.Columns.Clear();
             grid.Columns.Add(CreateColumn(ResourceStringReader.ReadString(73655), ResourceBinaryReader.ReadInt32(19244), "", ResourceBinaryReader.ReadInt32(19248) != 0));
-            grid.Columns.Add(CreateColumn(ResourceStringReader.ReadString(73672), ResourceBinaryReader.ReadInt32(19252), Holder93.Invoke(ResourceStringReader.ReadString(73683), VisibilityConverter.Convert(ResourceBinaryReader.ReadInt32(19256) != 0)), ResourceBinaryReader.ReadInt32(19260) != 0));
+            grid.Columns.Add(CreateColumn(ResourceStringReader.ReadString(73672), ResourceBinaryReader.ReadInt32(19252), Holder93.Invoke(ResourceStringReader.ReadString(73683), ResourceBinaryReader.ReadInt32(19256) != 0 ? Visibility.Visible : Visibility.Collapsed), ResourceBinaryReader.ReadInt32(19260) != 0));
         }
 
         private DataGridColumn CreateColumn(string propertyName, int? width, string columnName = "", bool checkReadOnly = true) {
@@ -83,7 +83,7 @@ namespace App.Views {
             if (k == "") {
                 k = ResourceText.GetFallbackString(propertyName);
             }
-            Holder0322.Apply(column, columnName);
+            column.Header = columnName;
             return column;
         }
 
@@ -162,12 +162,12 @@ namespace App.Views {
 
         public override void Load(LoadContext ptr) {
             try {
-                nation = NationLookup.Invoke(ptr, InstanceHolder1214.Apply(SingletonHolder028.Invoke(this)));
-                taxRules = TaxRuleSlot.Apply(nation);
-                taxGrid.ItemsSource = TaxRuleSlot.Apply(nation);
+                nation = ptr.GetObject<Nation>(((MainWindow)Window.GetWindow(this)).GameContext);
+                taxRules = nation.TaxRules;
+                taxGrid.ItemsSource = nation.TaxRules;
             } catch (Exception d) {
-                ErrorInfo errorInfo = ErrorLogger.AskUser(StateSlot123.Apply(d));
-                Slot77.Apply(ErrorCategories.Error, d);
+                ErrorInfo errorInfo = ErrorLogger.AskUser(d.Message);
+                ErrorCategories.Error.Error(d);
             }
         }
 

@@ -101,29 +101,29 @@ namespace App.Views
 
         public override void Load(LoadContext context)
         {
-            player = PlayerFactory.Invoke(context, InstanceHolder1214.Call(SingletonHolder028.Invoke(this)));
+            player = context.GetObject<Player>(((MainWindow)Window.GetWindow(this)).GameContext);
             OnSourceChanged(context, Tag);
         }
 
         private void InitiizeColorGraph()
         {
             _colors = new List<Brush>();
-            _colors.Add(new SolidColorBrush(StaticHolder065.Invoke()));
-            _colors.Add(new SolidColorBrush(ColorHolder02.Invoke()));
-            _colors.Add(new SolidColorBrush(LedgerHolder.Invoke()));
-            _colors.Add(new SolidColorBrush(Slot60.Invoke()));
-            _colors.Add(new SolidColorBrush(ColorHolder05.Invoke()));
-            _colors.Add(new SolidColorBrush(SlotHolder117.Invoke()));
-            _colors.Add(new SolidColorBrush(InstanceHolder273.Invoke()));
-            _colors.Add(new SolidColorBrush(ColorHolder08.Invoke()));
-            _colors.Add(new SolidColorBrush(ColorHolder09.Invoke()));
-            _colors.Add(new SolidColorBrush(Holder1132.Invoke()));
-            _colors.Add(new SolidColorBrush(ColorHolder11.Invoke()));
-            _colors.Add(new SolidColorBrush(DefaultHolder28.Invoke()));
-            _colors.Add(new SolidColorBrush(SharedSlot13.Invoke()));
-            _colors.Add(new SolidColorBrush(SingletonHolder92.Invoke()));
-            _colors.Add(new SolidColorBrush(SingletonHolder75.Invoke()));
-            _colors.Add(new SolidColorBrush(SharedSlot45.Invoke()));
+            _colors.Add(new SolidColorBrush(Colors.Red));
+            _colors.Add(new SolidColorBrush(Colors.Blue));
+            _colors.Add(new SolidColorBrush(Colors.Green));
+            _colors.Add(new SolidColorBrush(Colors.Orange));
+            _colors.Add(new SolidColorBrush(Colors.Purple));
+            _colors.Add(new SolidColorBrush(Colors.Brown));
+            _colors.Add(new SolidColorBrush(Colors.Magenta));
+            _colors.Add(new SolidColorBrush(Colors.Teal));
+            _colors.Add(new SolidColorBrush(Colors.Gold));
+            _colors.Add(new SolidColorBrush(Colors.Navy));
+            _colors.Add(new SolidColorBrush(Colors.Olive));
+            _colors.Add(new SolidColorBrush(Colors.Maroon));
+            _colors.Add(new SolidColorBrush(Colors.DeepPink));
+            _colors.Add(new SolidColorBrush(Colors.SteelBlue));
+            _colors.Add(new SolidColorBrush(Colors.YellowGreen));
+            _colors.Add(new SolidColorBrush(Colors.Gray));
         }
 
         public override string Save()

@@ -86,10 +86,10 @@ namespace App.Views {
             PlayerContractContext contract = new PlayerContractContext();
             contract.Page = this;
             Action<NumericSpinner, Action<Player>> apply = (box, setter) => {
-                contract.Skill = DualHolder135.Invoke(box);
-                contract.Mode = InstanceHolder953.Invoke(box);
+                contract.Skill = box.Value;
+                contract.Mode = box.IncrementType;
                 if (contract.Skill != 0)
-                    PlayerDispatcher.Invoke(targets, setter);
+                    targets.ForEach(setter);
             };
             apply(OverallStat, contract.SetTrainingScore);
             apply(PaceStat, contract.SetTransferValue);
@@ -107,8 +107,8 @@ namespace App.Views {
             {
                 contract.Number = number;
                 Predicate<Player> hasContract = StaffPlayerActions.PlayerFilter ?? (StaffPlayerActions.PlayerFilter = StaffPlayerActions.Instance.IsPlayerEligible);
-                PlayerDispatcher.Invoke(targets.FindAll(hasContract), contract.SetNumberFromClub);
-                PlayerDispatcher.Invoke(targets.FindAll(player => !hasContract(player)), contract.SetNumber);
+                targets.FindAll(hasContract).ForEach(contract.SetNumberFromClub);
+                targets.FindAll(player => !hasContract(player)).ForEach(contract.SetNumber);
             }
 
             // The nation named in the nation list.
@@ -117,22 +117,22 @@ namespace App.Views {
             {
                 NationContext nation = new NationContext();
                 nation.Nation = ((GameContext2)DataContext).Nations.Find(contract.HasNationName);
-                PlayerDispatcher.Invoke(targets, nation.SetNation);
+                targets.ForEach(nation.SetNation);
             }
 
             if (CaptainCheck.IsChecked == true)
-                PlayerDispatcher.Invoke(targets, StaffPlayerActions.PlayerAction ?? (StaffPlayerActions.PlayerAction = StaffPlayerActions.Instance.SetPlayerRole));
+                targets.ForEach(StaffPlayerActions.PlayerAction ?? (StaffPlayerActions.PlayerAction = StaffPlayerActions.Instance.SetPlayerRole));
             if (InjuredCheck.IsChecked.HasValue)
             {
                 PlayerToggleContext toggle = new PlayerToggleContext();
                 toggle.Toggle = InjuredCheck;
-                PlayerDispatcher.Invoke(targets, toggle.ApplyToggleState);
+                targets.ForEach(toggle.ApplyToggleState);
             }
 
             // The position counts of the formation panel.
             Action<sbyte, Action<Player>> position = (count, setter) => {
                 if (count != 0)
-                    PlayerDispatcher.Invoke(targets, setter);
+                    targets.ForEach(setter);
             };
             position(Commands.FcCount, ApplyCommand01);
             position(Commands.AmCount, ApplyCommand02);

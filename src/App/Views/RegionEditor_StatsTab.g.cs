@@ -37,10 +37,10 @@ namespace App.Views {
         
         private bool isContentLoaded;
         
-        private LoadContext context = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(29788));
+        private LoadContext context = (LoadContext)ResourceBinaryReader.ReadInt32(29788);
         
         public RegionSettingsPage() {
-            SlotHolder56.InitializeView(this);
+            this.InitializeComponent();
         }
         
         internal override int TrackId {
@@ -51,26 +51,26 @@ namespace App.Views {
         
         public override void Load(LoadContext ptr) {
             this.PopulateNations();
-            this.region = DefaultHolder120.ResolveRegion(ptr, InstanceHolder1214.GetValue(SingletonHolder028.GetValue(this)));
+            this.region = ptr.GetObject<LocalRegion>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
             try {
-                this.context = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(29736));
-                StaticHolder072.SetText(this.StatusBox, SingletonHolder922.ToText((object)InstanceHolder0511.GetValue(this.region)));
-                StaticHolder072.SetText(this.NotesBox, InstanceHolder95.GetValue(this.region));
-                if (BaseObjectInequality.AreDifferent(SingletonHolder026.GetValue(this.region), StateSlot100.Owner)) {
-                    SharedHolder130.SetContent(this.LanguageLinkButton, DisplayTextHolder.GetValue(SingletonHolder026.GetValue(this.region)));
-                    Slot03.SetMenuItemTag(this.LanguageLinkButton, SingletonHolder026.GetValue(this.region));
+                this.context = (LoadContext)ResourceBinaryReader.ReadInt32(29736);
+                this.StatusBox.Text = ((object)this.region.Id).ToString();
+                this.NotesBox.Text = this.region.Name;
+                if (this.region.Language != StateSlot100.Owner) {
+                    this.LanguageLinkButton.Content = this.region.Language.Name;
+                    this.LanguageLinkButton.Tag = this.region.Language;
                 }
-                StaticHolder0082.Assign(this.RegionNameBox, this.region);
+                this.RegionNameBox.DataContext = this.region;
                 System.Windows.Controls.TextBox nameBox = this.RegionNameBox;
                 System.Windows.DependencyProperty textProperty = System.Windows.Controls.TextBox.TextProperty;
-                System.Windows.Data.Binding binding = SingletonHolder432.CreateBinding(ResourceStringReader.ReadString(107472));
-                SlotHolder16.SetUpdateSourceTrigger(binding, (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(29740));
-                SharedInstanceHolder17.SetBinding(nameBox, textProperty, binding);
-                if (BaseObjectInequality.AreDifferent(NationAccessor.GetValue(this.region), StateSlot100.Owner)) {
-                    ComboTextSetter.SetText(this.NationComboBox, (object)InstanceHolder0511.GetValue(NationAccessor.GetValue(this.region)));
+                System.Windows.Data.Binding binding = new System.Windows.Data.Binding(ResourceStringReader.ReadString(107472));
+                binding.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(29740);
+                nameBox.SetBinding(textProperty, binding);
+                if (this.region.Nation != StateSlot100.Owner) {
+                    this.NationComboBox.SelectedValue = (object)this.region.Nation.Id;
                 }
                 else {
-                    ComboTextSetter.SetText(this.NationComboBox, ObjectHolder01.Value);
+                    this.NationComboBox.SelectedValue = ObjectHolder01.Value;
                 }
             }
             catch (System.Exception) {
@@ -78,13 +78,13 @@ namespace App.Views {
         }
         
         private void PopulateNations() {
-            SingletonHolder882.SetItemsSource(this.NationComboBox, SequenceHolder.Sequence);
-            CanvasHolder.Clear(SharedInstanceHolder80.GetItems(this.NationComboBox));
+            this.NationComboBox.ItemsSource = SequenceHolder.Sequence;
+            this.NationComboBox.Items.Clear();
             System.Windows.Controls.ComboBox nationBox = this.NationComboBox;
-            System.Collections.Generic.List<Nation> nations = ((GameContext2)ObjectAccessor.GetValue(this)).Nations;
-            SingletonHolder882.SetItemsSource(nationBox, nations.OrderBy(nation => SingletonHolder852.GetName(nation)).ToList());
-            Holder0842.SetMemberPath(this.NationComboBox, ResourceStringReader.ReadString(54333));
-            ComboBoxDefaults.ApplyPath(this.NationComboBox, ResourceStringReader.ReadString(43441));
+            System.Collections.Generic.List<Nation> nations = ((GameContext2)System.Windows.Window.GetWindow(this).DataContext).Nations;
+            nationBox.ItemsSource = nations.OrderBy(nation => nation.Name).ToList();
+            this.NationComboBox.DisplayMemberPath = ResourceStringReader.ReadString(54333);
+            this.NationComboBox.SelectedValuePath = ResourceStringReader.ReadString(43441);
         }
         
         [System.Diagnostics.DebuggerNonUserCode]

@@ -32,39 +32,17 @@ namespace App.Views
         /// </summary>
         internal static void LoadBrushes()
         {
-            ThemeBrushes.BackgroundBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51232)));
-            ThemeBrushes.ForegroundBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51287)));
-            ThemeBrushes.BorderBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51348)));
-            ThemeBrushes.AccentBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51405)));
-            ThemeBrushes.HighlightBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51472)));
-            ThemeBrushes.PressedBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51535)));
-            ThemeBrushes.HoverBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51574)));
-            ThemeBrushes.DisabledBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51605)));
-            ThemeBrushes.SelectionBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51642)));
-            ThemeBrushes.SeparatorBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51675)));
-            ThemeBrushes.FocusBrush = CastToSolidColorBrush.AsSolidColorBrush(
-                StaticHolder0622.FindResource(
-                    TokenHolder.GetCurrent(), ResourceStringReader.ReadString(51716)));
+            ThemeBrushes.BackgroundBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51232)) as SolidColorBrush;
+            ThemeBrushes.ForegroundBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51287)) as SolidColorBrush;
+            ThemeBrushes.BorderBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51348)) as SolidColorBrush;
+            ThemeBrushes.AccentBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51405)) as SolidColorBrush;
+            ThemeBrushes.HighlightBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51472)) as SolidColorBrush;
+            ThemeBrushes.PressedBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51535)) as SolidColorBrush;
+            ThemeBrushes.HoverBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51574)) as SolidColorBrush;
+            ThemeBrushes.DisabledBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51605)) as SolidColorBrush;
+            ThemeBrushes.SelectionBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51642)) as SolidColorBrush;
+            ThemeBrushes.SeparatorBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51675)) as SolidColorBrush;
+            ThemeBrushes.FocusBrush = Application.Current.FindResource(ResourceStringReader.ReadString(51716)) as SolidColorBrush;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace App.Views
 
         private bool isContentLoaded;
 
-        public RetirementEditor() { FitnessHolder.Call(this); }
+        public RetirementEditor() { this.InitializeComponent(); }
 
         internal override int TrackId {
             get {
@@ -35,33 +35,25 @@ namespace App.Views
         {
             person
               =
-              StaticHolder1122.Call(ptr,
-                                    InstanceHolder1214.Invoke(SingletonHolder028.Call(this)));
+              ptr.GetObject<Norvatec.Framework.GameObjects.Person>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
 
             try
             {
-                if (BaseObjectEqualityChecker.AreEqual(InstanceHolder59.Invoke(person),
-                                                       StateSlot100.Owner))
+                if (person.Retire == (object)StateSlot100.Owner)
                 {
-                    VisibilitySetter.Invoke(retirementGroup,
-                                            (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32448));
+                    retirementGroup.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32448);
                     return;
                 }
 
                 retire
                   =
-                  InstanceHolder59.Invoke(person);
-                VisibilitySetter.Invoke(retirementGroup,
-                                        (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32452));
+                  person.Retire;
+                retirementGroup.Visibility = (System.Windows.Visibility)(byte)ResourceBinaryReader.ReadInt32(32452);
                 System.Windows.Controls.TextBox dateBox = retirementDateBox;
-                System.DateTime retireDate = Slot39.Invoke(retire);
-                retireDate = Holder071.Call(ref retireDate);
-                StaticHolder072.Invoke(dateBox,
-                                       MatchHolder.Call(ref retireDate,
-                                                        ResourceStringReader.ReadString(53060),
-                                                        DefaultHolder33.Call(ResourceStringReader.ReadString(139))));
-                SharedHolder130.SetContent(personLabel,
-                                           PersonNameReader.Invoke(person));
+                System.DateTime retireDate = retire.RetirementDate;
+                retireDate = retireDate.Date;
+                dateBox.Text = retireDate.ToString(ResourceStringReader.ReadString(53060), new System.Globalization.CultureInfo(ResourceStringReader.ReadString(139)));
+                personLabel.Content = person.Name;
             }
             catch (System.Exception)
             {}
@@ -73,31 +65,22 @@ namespace App.Views
                                         this);
 
             System.DateTime retireDate = default (System.DateTime);
-            if (DateParser.Call(SharedSlot59.Invoke(retirementDateBox),
-                                DefaultHolder33.Call(ResourceStringReader.ReadString(139)),
-                                (System.Globalization.DateTimeStyles)ResourceBinaryReader.ReadInt32(32460),
-                                ref retireDate))
+            if (System.DateTime.TryParse(retirementDateBox.Text, new System.Globalization.CultureInfo(ResourceStringReader.ReadString(139)), (System.Globalization.DateTimeStyles)ResourceBinaryReader.ReadInt32(32460), out retireDate))
             {
-                RetireDateSetter.Invoke(retire,
-                                        retireDate);
-                SharedInstanceHolder124.Invoke(retire,
-                                               InstanceHolder140.Invoke(person));
+                retire.RetirementDate = retireDate;
+                retire.Age = person.Age;
             }
             else
             {
-                Holder076.Invoke(person,
-                                 ResourceBinaryReader.ReadInt32(32464) != 0);
+                person.IsRetiring = ResourceBinaryReader.ReadInt32(32464) != 0;
 
-                RetireDateSetter.Invoke(retire,
-                                        new System.DateTime(ResourceBinaryReader.ReadInt32(32468),
+                retire.RetirementDate = new System.DateTime(ResourceBinaryReader.ReadInt32(32468),
                                                             ResourceBinaryReader.ReadInt32(32472),
-                                                            ResourceBinaryReader.ReadInt32(32476)));
-                SingletonHolder013.Invoke(retire,
-                                          new System.DateTime(ResourceBinaryReader.ReadInt32(32480),
+                                                            ResourceBinaryReader.ReadInt32(32476));
+                retire.AnnouncedDate = new System.DateTime(ResourceBinaryReader.ReadInt32(32480),
                                                               ResourceBinaryReader.ReadInt32(32484),
-                                                              ResourceBinaryReader.ReadInt32(32488)));
-                SharedInstanceHolder124.Invoke(retire,
-                                               ResourceBinaryReader.ReadInt32(32492));
+                                                              ResourceBinaryReader.ReadInt32(32488));
+                retire.Age = ResourceBinaryReader.ReadInt32(32492);
             }
             // The retirement is an object of its own (the tab's record is the person).
             Norvatec.Framework.GameObjects.GameObjectManager.WriteObject(retire);

@@ -4,7 +4,6 @@ namespace App.Views
 {
     internal sealed class WorkerRunner
     {
-        internal static void Invoke(BackgroundWorker worker) { worker.RunWorkerAsync(); }
         internal static void Run(BackgroundWorker worker) { worker.RunWorkerAsync(); }
     }
 }

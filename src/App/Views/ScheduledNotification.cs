@@ -91,7 +91,7 @@ namespace App.Views {
 		public string EventTypeTranslated {
 			// Builds the lookup key from the enum name, so a value named X is looked up as
 			// EventType_X_Text.
-			get { return ResourceText.GetSystem(StaticHolder0802.FormatString("EventType_", EventType.ToString(), "_Text"), BubbleSlot.ToDisplayText(EventType.ToString())); }
+			get { return ResourceText.GetSystem(string.Concat("EventType_", EventType.ToString(), "_Text"), BubbleSlot.ToDisplayText(EventType.ToString())); }
 		}
 
 		public bool Subscribed {

@@ -316,10 +316,7 @@ namespace App.Views {
 		private bool IsSelectedStaff( 
 			global::Norvatec.Framework.GameObjects.Staff staff)
 		{
-			return global::App.Views.ObjectIdentityChecker.AreIdentical(
-				staff.Id, 
-				(global::App.Views.LoadContext) SelectedId
-			);
+			return object.ReferenceEquals(staff.Id, (global::App.Views.LoadContext) SelectedId);
 		}
 		public enum SearchKind : int
 		{

@@ -17,7 +17,7 @@ namespace App.Views
         {
             // The title is the version of the assembly returned by
             // DefaultValueHolder018.GetAssembly().
-            return HolderType007.Convert(CrowdSlot.GetVersion(Slot128.GetName(DefaultValueHolder018.GetAssembly())));
+            return System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 
         
@@ -29,7 +29,7 @@ namespace App.Views
         /// <param name="args"></param>
         private void RestoreScalingFactor(object sender, MouseButtonEventArgs args)
         {
-            StateSlot087.SetValue(SliderCasts.AsSlider(sender), ResourceBinaryReader.ReadDouble(3620));
+            (sender as Slider).Value = ResourceBinaryReader.ReadDouble(3620);
         }
 
 
@@ -38,8 +38,8 @@ namespace App.Views
         /// </summary>
         public String StatusText
         {
-            get { return StringCast.TryCastToString(StaticHolder0362.GetContent(StatusLabel)); }
-            set { SharedHolder130.SetContent(StatusLabel, value); }
+            get { return StatusLabel.Content as string; }
+            set { StatusLabel.Content = value; }
         }
         #endregion
         // Methods
@@ -56,7 +56,7 @@ namespace App.Views
             try
             {
                 Uri resourcesUri = UriHolder.Address;
-                var languageDictionary = DictionaryFactory.Create();
+                var languageDictionary = new ResourceDictionary();
                 Uri extraUri1 = UriHolder.Address;
                 Uri extraUri2 = UriHolder.Address;
                 Uri extraUri3 = UriHolder.Address;
@@ -68,22 +68,22 @@ namespace App.Views
 
                 if (addExtraDictionaries)
                 {
-                    extraDictionary1 = DictionaryFactory.Create();
-                    extraDictionary2 = DictionaryFactory.Create();
-                    extraDictionary3 = DictionaryFactory.Create();
-                    extraDictionary4 = DictionaryFactory.Create();
+                    extraDictionary1 = new ResourceDictionary();
+                    extraDictionary2 = new ResourceDictionary();
+                    extraDictionary3 = new ResourceDictionary();
+                    extraDictionary4 = new ResourceDictionary();
                     // The first assignment that throws skips the rest, so any later extra
                     // dictionaries get no source, yet all four are still merged below.
                     try
                     {
-                        extraUri1 = Slot40.CreateUri(ResourceStringReader.ReadString(5478), (UriKind)ResourceBinaryReader.ReadInt32(3676));
-                        DictionarySource.Assign(extraDictionary1, extraUri1);
-                        extraUri2 = Slot40.CreateUri(ResourceStringReader.ReadString(5543), (UriKind)ResourceBinaryReader.ReadInt32(3680));
-                        DictionarySource.Assign(extraDictionary2, extraUri2);
-                        extraUri3 = Slot40.CreateUri(ResourceStringReader.ReadString(5600), (UriKind)ResourceBinaryReader.ReadInt32(3684));
-                        DictionarySource.Assign(extraDictionary3, extraUri3);
-                        extraUri4 = Slot40.CreateUri(ResourceStringReader.ReadString(5691), (UriKind)ResourceBinaryReader.ReadInt32(3688));
-                        DictionarySource.Assign(extraDictionary4, extraUri4);
+                        extraUri1 = new Uri(ResourceStringReader.ReadString(5478), (UriKind)ResourceBinaryReader.ReadInt32(3676));
+                        extraDictionary1.Source = extraUri1;
+                        extraUri2 = new Uri(ResourceStringReader.ReadString(5543), (UriKind)ResourceBinaryReader.ReadInt32(3680));
+                        extraDictionary2.Source = extraUri2;
+                        extraUri3 = new Uri(ResourceStringReader.ReadString(5600), (UriKind)ResourceBinaryReader.ReadInt32(3684));
+                        extraDictionary3.Source = extraUri3;
+                        extraUri4 = new Uri(ResourceStringReader.ReadString(5691), (UriKind)ResourceBinaryReader.ReadInt32(3688));
+                        extraDictionary4.Source = extraUri4;
                     }
                     catch (Exception)
                     {
@@ -95,14 +95,14 @@ namespace App.Views
                 // here, so it reaches the outer handler and nothing is merged.
                 try
                 {
-                    resourcesUri = Slot40.CreateUri(StaticHolder0802.FormatString(ResourceStringReader.ReadString(5752), Holder024.GetLanguage(Assets.SeasonStart), ResourceStringReader.ReadString(5813)), (UriKind)ResourceBinaryReader.ReadInt32(3692));
-                    DictionarySource.Assign(languageDictionary, resourcesUri);
+                    resourcesUri = new Uri(string.Concat(ResourceStringReader.ReadString(5752), Assets.SeasonStart.Language, ResourceStringReader.ReadString(5813)), (UriKind)ResourceBinaryReader.ReadInt32(3692));
+                    languageDictionary.Source = resourcesUri;
                 }
                 catch (Exception)
                 {
-                    SingletonHolder031.SetLanguage(Assets.SeasonStart, ResourceStringReader.ReadString(752));
-                    resourcesUri = Slot40.CreateUri(StaticHolder0802.FormatString(ResourceStringReader.ReadString(5752), Holder024.GetLanguage(Assets.SeasonStart), ResourceStringReader.ReadString(5813)), (UriKind)ResourceBinaryReader.ReadInt32(3696));
-                    DictionarySource.Assign(languageDictionary, resourcesUri);
+                    Assets.SeasonStart.Language = ResourceStringReader.ReadString(752);
+                    resourcesUri = new Uri(string.Concat(ResourceStringReader.ReadString(5752), Assets.SeasonStart.Language, ResourceStringReader.ReadString(5813)), (UriKind)ResourceBinaryReader.ReadInt32(3696));
+                    languageDictionary.Source = resourcesUri;
                 }
 
                 // Receives the language dictionary whichever path loaded it, before the dictionary
@@ -114,41 +114,41 @@ namespace App.Views
                 // keys, so the extras override the language entries.
                 if (addExtraDictionaries)
                 {
-                    DictionaryListClear.Run(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())));
+                    ((System.Collections.Generic.ICollection<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).Clear();
 
-                    DictionaryListAdd.Run(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())), languageDictionary);
-                    DictionaryListAdd.Run(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())), extraDictionary1);
-                    DictionaryListAdd.Run(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())), extraDictionary2);
-                    DictionaryListAdd.Run(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())), extraDictionary3);
-                    DictionaryListAdd.Run(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())), extraDictionary4);
+                    ((System.Collections.Generic.ICollection<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).Add(languageDictionary);
+                    ((System.Collections.Generic.ICollection<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).Add(extraDictionary1);
+                    ((System.Collections.Generic.ICollection<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).Add(extraDictionary2);
+                    ((System.Collections.Generic.ICollection<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).Add(extraDictionary3);
+                    ((System.Collections.Generic.ICollection<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).Add(extraDictionary4);
                 }
                 else
                 {
                     // Removes only the first merged dictionary whose source contains the marker
                     // string, then appends the new language dictionary. The break stops the loop
                     // right after RemoveAt, so the shifted indexes are never read.
-                    for (int i = ResourceBinaryReader.ReadInt32(3700); i < Holder133.Count(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication()))); i += ResourceBinaryReader.ReadInt32(3708))
+                    for (int i = ResourceBinaryReader.ReadInt32(3700); i < ((System.Collections.Generic.ICollection<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).Count; i += ResourceBinaryReader.ReadInt32(3708))
                     {
-                        var mergedDictionary = SingletonHolder078.ItemAt(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())), i);
+                        var mergedDictionary = ((System.Collections.Generic.IList<ResourceDictionary>)Application.Current.Resources.MergedDictionaries)[i];
 
-                        if (Holder009.Contains(HolderType007.Convert(AtlasHolder.GetSource(mergedDictionary)), ResourceStringReader.ReadString(767)))
+                        if (mergedDictionary.Source.ToString().Contains(ResourceStringReader.ReadString(767)))
                         {
-                            DictionaryListRemoveAt.Run(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())), i);
+                            ((System.Collections.Generic.IList<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).RemoveAt(i);
                             break;
                         }
                     }
 
-                    DictionaryListAdd.Run(InstanceHolder503.GetMergedDictionaries(ObjectWrapper.GetResources(TokenHolder.GetApplication())), languageDictionary);
+                    ((System.Collections.Generic.ICollection<ResourceDictionary>)Application.Current.Resources.MergedDictionaries).Add(languageDictionary);
                 }
 
                 // Runs after the merge so that FindResource, which climbs to the application
                 // resources, sees the newly loaded dictionaries.
-                tabStyle = StyleCast.CastToStyle(SharedSlot107.FindResource(this, ResourceStringReader.ReadString(5834)));
+                tabStyle = (Style)this.FindResource(ResourceStringReader.ReadString(5834));
                 ThemeBrushes.LoadBrushes();
             }
             catch (Exception e)
             {
-                ErrorReporter.Report(ErrorCategories.General, ResourceStringReader.ReadString(5871), e);
+                ErrorCategories.General.Error(ResourceStringReader.ReadString(5871), e);
             }
         }
 
@@ -166,12 +166,12 @@ namespace App.Views
                 int currentFactor = ResourceBinaryReader.ReadInt32(3716);
                 // The zoom text is written back only when it parses as an integer; otherwise it is
                 // left as it is.
-                if (FurrowHolder.TryParse(CastToString.AsString(StaticHolder0362.GetContent(ZoomButton)), ref currentFactor)) SharedHolder130.SetContent(ZoomButton, SingletonHolder922.ToContent((Object)currentFactor));
+                if (int.TryParse(ZoomButton.Content as string, out currentFactor)) ZoomButton.Content = ((Object)currentFactor).ToString();
             }
             else if (scalingFactor < ResourceBinaryReader.ReadInt32(3720))
-                SharedHolder130.SetContent(ZoomButton, "");
+                ZoomButton.Content = "";
             else
-                SharedHolder130.SetContent(ZoomButton, SingletonHolder922.ToContent((Object)scalingFactor));
+                ZoomButton.Content = ((Object)scalingFactor).ToString();
         }
 
 
@@ -189,15 +189,15 @@ namespace App.Views
                 // Otherwise the existing instance is cleared in place, so anything holding that
                 // reference sees it empty.
                 if (pageEntries == ItemListHolder.Current)
-                    pageEntries = EntryListFactory.Create();
+                    pageEntries = new System.Collections.Generic.List<EditorControlBase>();
                 else
-                    RumbleSlot.Clear(pageEntries);
+                    pageEntries.Clear();
 
-                SharedHolder130.SetContent(titleLabel, ResourceStringReader.ReadString(5892));
+                titleLabel.Content = ResourceStringReader.ReadString(5892);
 
                 // The tabs are cleared before InitializeTabs so that calling this again does not
                 // duplicate them.
-                CanvasHolder.Clear(SharedInstanceHolder80.GetItems(MainTabs));
+                MainTabs.Items.Clear();
 
                 InitializeTabs();
 
@@ -207,8 +207,8 @@ namespace App.Views
             }
             catch (Exception e)
             {
-                ErrorInfo entry = ErrorLogger.CreateEntry(StateSlot123.Wrap(e));
-                ErrorReporter.Report(ErrorCategories.General, ResourceStringReader.ReadString(5969), e);
+                ErrorInfo entry = ErrorLogger.CreateEntry(e.Message);
+                ErrorCategories.General.Error(ResourceStringReader.ReadString(5969), e);
             }
         }
 
@@ -225,12 +225,12 @@ namespace App.Views
         public IItemCollection GetSearchPage()
         {
             PlayerListWindow searchPage = new PlayerListWindow();
-            IconTabItem searchTab; IconTabItem tabItem = new IconTabItem(); HeaderSetter.SetHeader(tabItem, ResourceText.Get(ResourceStringReader.ReadString(6234))); SharedHolder130.SetContent(tabItem, searchPage); Holder03.SetIcon(tabItem, IconTabItem.IconSearch); searchTab = tabItem;
+            IconTabItem searchTab; IconTabItem tabItem = new IconTabItem(); tabItem.Header = ResourceText.Get(ResourceStringReader.ReadString(6234)); tabItem.Content = searchPage; tabItem.Icon = IconTabItem.IconSearch; searchTab = tabItem;
 
             
 
-            int tabIndex = SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), searchTab);
-            InstanceHolder1211.SetSelectedItem(MainTabs, searchTab);
+            int tabIndex = MainTabs.Items.Add(searchTab);
+            MainTabs.SelectedItem = searchTab;
 
             return searchPage;
         }
@@ -247,14 +247,14 @@ namespace App.Views
         public void AddSearchTab(Shortlist shortlist)
         {
             PlayerListWindow2 newTabitem = new PlayerListWindow2(shortlist);
-            ClosableTabItem newTabitemContainer; ClosableTabItem tabItem = new ClosableTabItem(); HeaderSetter.SetHeader(tabItem, StaticHolder0802.FormatString(ResourceText.Get(ResourceStringReader.ReadString(6319)), ResourceStringReader.ReadString(6376), MenuItemFactory.GetTitle(shortlist))); SharedHolder130.SetContent(tabItem, newTabitem); InstanceHolder242.SetImageKind(tabItem, (ClosableTabItem.TabImageKind)ResourceBinaryReader.ReadInt32(3820)); newTabitemContainer = tabItem;
+            ClosableTabItem newTabitemContainer; ClosableTabItem tabItem = new ClosableTabItem(); tabItem.Header = string.Concat(ResourceText.Get(ResourceStringReader.ReadString(6319)), ResourceStringReader.ReadString(6376), MenuItemFactory.GetTitle(shortlist)); tabItem.Content = newTabitem; tabItem.TabImage = (ClosableTabItem.TabImageKind)ResourceBinaryReader.ReadInt32(3820); newTabitemContainer = tabItem;
             
-            SharedSlot41.IndexOfItem(SharedInstanceHolder80.GetItems(MainTabs), newTabitemContainer);
+            MainTabs.Items.Add(newTabitemContainer);
 
             // Progress starts before the tab is selected.
             newTabitem.BeginProgress();
 
-            InstanceHolder1211.SetSelectedItem(MainTabs, newTabitemContainer);
+            MainTabs.SelectedItem = newTabitemContainer;
 
             
         }

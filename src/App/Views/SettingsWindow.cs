@@ -322,7 +322,7 @@ namespace App.Views {
             Assets.SeasonStart.WindowHeight = ResourceBinaryReader.ReadDouble(41820);
             Assets.SeasonStart.Save();
 
-            this.DataContext = ReferencedTypeFactory01.CreateReferencedType01(ResourceBinaryReader.ReadInt32(41828));
+            this.DataContext = (LoadContext)ResourceBinaryReader.ReadInt32(41828);
             // Assigned after Save, so the main window receives the skin and language values as
             // they stand after the reset.
             System.Windows.Application.Current.MainWindow.Tag = Assets.SeasonStart.Skin;

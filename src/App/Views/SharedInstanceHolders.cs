@@ -3,7 +3,6 @@ namespace App.Views
 {
     internal sealed class SharedInstanceHolder48
     {
-        internal static Exception Create(string message) { return new Exception(message); }
 
         internal static Exception Invoke(string message) { return new Exception(message); }
     }

@@ -172,12 +172,4 @@ namespace App.Views
         [XmlElement("Player")]
         public List<int> PlayerIds { get; set; } = new List<int>();
     }
-
-    internal sealed class ManagerFactory
-    {
-        internal static Norvatec.Framework.Managers.FavoritesManager GetFavoritesManager()
-        {
-            return Norvatec.Framework.Managers.FavoritesManager.GetManager();
-        }
-    }
 }

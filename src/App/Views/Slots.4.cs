@@ -10,8 +10,6 @@ namespace App.Views
     internal sealed class CrowdSlot
     {
         internal static Version GetVersion(AssemblyName name) { return name.Version; }
-
-        internal static Version Invoke(AssemblyName name) { return name.Version; }
     }
 
     internal sealed class DialogSlot
@@ -24,10 +22,5 @@ namespace App.Views
         internal static void Attach(UIElement element, TextCompositionEventHandler handler) { element.PreviewTextInput += handler; }
 
         internal static void cefe06c18297b69e4778931c3a18900a9(UIElement element, TextCompositionEventHandler handler) { element.PreviewTextInput += handler; }
-    }
-
-    internal sealed class GlowSlot
-    {
-        internal static void SetStatusCode(OutgoingWebResponseContext response, HttpStatusCode statusCode) { response.StatusCode = statusCode; }
     }
 }

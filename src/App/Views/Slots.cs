@@ -5,8 +5,6 @@ namespace App.Views
     {
         internal static System.Reflection.AssemblyName GetName(System.Reflection.Assembly assembly) { return assembly.GetName(); }
 
-        internal static System.Reflection.AssemblyName Invoke(System.Reflection.Assembly assembly) { return assembly.GetName(); }
-
         internal static System.Reflection.AssemblyName Call(System.Reflection.Assembly assembly) { return assembly.GetName(); }
     }
 }

@@ -7,9 +7,4 @@ namespace App.Views
     {
         internal static void Attach(FrameworkElement element, DependencyPropertyChangedEventHandler handler) { element.DataContextChanged += handler; }
     }
-
-    internal sealed class DictionarySource
-    {
-        internal static void Assign(ResourceDictionary dictionary, Uri source) { dictionary.Source = source; }
-    }
 }

@@ -27,7 +27,7 @@ namespace App.Views
             this.InitializeComponent();
 
             // Insert code required on object creation below this point.
-            StaticHolder0082.Invoke(this, this);
+            this.DataContext = this;
         }
 
         #endregion Constructors
@@ -108,10 +108,10 @@ namespace App.Views
             // Only the first relation is compared with the owner; if it is the owner, nothing
             // happens.
             var relation = _relations.FirstOrDefault();
-            if (BaseObjectInequality.AreDifferent(relation, StateSlot100.Owner))
+            if (relation != StateSlot100.Owner)
             {
                 _relations.GetContext(relation);
-                InstanceHolder1062.Invoke(this, _context);
+                this.Tag = _context;
             }
         }
 

@@ -25,9 +25,9 @@ namespace App.Views {
             try
             {
                 // The last argument is true when the stored resource value is nonzero.
-                FillTree(Type.GetTypeFromHandle(PlayerTypeHandleProvider.GetPlayerTypeHandle()), AvailableTeamTree, ResourceBinaryReader.ReadInt32(37988) != 0);
-                FillTree(Type.GetTypeFromHandle(TypeHandleHelper08.StaffTypeHandle()), AvailableStaffTree, ResourceBinaryReader.ReadInt32(37992) != 0);
-                FillTree(Type.GetTypeFromHandle(ClubTypeHandleProvider.GetTypeHandle()), AvailableClubTree, ResourceBinaryReader.ReadInt32(37996) != 0);
+                FillTree(typeof(Norvatec.Framework.GameObjects.Player), AvailableTeamTree, ResourceBinaryReader.ReadInt32(37988) != 0);
+                FillTree(typeof(Norvatec.Framework.GameObjects.Staff), AvailableStaffTree, ResourceBinaryReader.ReadInt32(37992) != 0);
+                FillTree(typeof(Norvatec.Framework.GameObjects.Club), AvailableClubTree, ResourceBinaryReader.ReadInt32(37996) != 0);
                 UpdateLabels();
             }
             catch (Exception ex)

@@ -24,9 +24,9 @@ namespace App.Views
             // loads see initialised brushes and state.
             this.assignmentState = SingletonHolder472.Value;
             this.matchFound = ResourceBinaryReader.ReadInt32(21580) != 0;
-            this.primaryBrush = new SolidColorBrush(SingletonHolder61.Call((byte)ResourceBinaryReader.ReadInt32(21584), (byte)ResourceBinaryReader.ReadInt32(21588), (byte)ResourceBinaryReader.ReadInt32(21592), (byte)ResourceBinaryReader.ReadInt32(21596)));
-            this.highlightBrush = new SolidColorBrush(SingletonHolder61.Call((byte)ResourceBinaryReader.ReadInt32(21600), (byte)ResourceBinaryReader.ReadInt32(21604), (byte)ResourceBinaryReader.ReadInt32(21608), (byte)ResourceBinaryReader.ReadInt32(21612)));
-            this.secondaryBrush = new SolidColorBrush(SingletonHolder61.Call((byte)ResourceBinaryReader.ReadInt32(21616), (byte)ResourceBinaryReader.ReadInt32(21620), (byte)ResourceBinaryReader.ReadInt32(21624), (byte)ResourceBinaryReader.ReadInt32(21628)));
+            this.primaryBrush = new SolidColorBrush(Color.FromArgb((byte)ResourceBinaryReader.ReadInt32(21584), (byte)ResourceBinaryReader.ReadInt32(21588), (byte)ResourceBinaryReader.ReadInt32(21592), (byte)ResourceBinaryReader.ReadInt32(21596)));
+            this.highlightBrush = new SolidColorBrush(Color.FromArgb((byte)ResourceBinaryReader.ReadInt32(21600), (byte)ResourceBinaryReader.ReadInt32(21604), (byte)ResourceBinaryReader.ReadInt32(21608), (byte)ResourceBinaryReader.ReadInt32(21612)));
+            this.secondaryBrush = new SolidColorBrush(Color.FromArgb((byte)ResourceBinaryReader.ReadInt32(21616), (byte)ResourceBinaryReader.ReadInt32(21620), (byte)ResourceBinaryReader.ReadInt32(21624), (byte)ResourceBinaryReader.ReadInt32(21628)));
             InitializeComponent();
         }
 
@@ -42,26 +42,26 @@ namespace App.Views
         public override void Load(LoadContext ptr)
         {
             this.matchFound = ResourceBinaryReader.ReadInt32(20556) != 0;
-            StaticHolder072.Invoke(this.SearchTextBox, string.Empty);
-            VisibilitySetter.Invoke(this.SearchGroup, (Visibility)ResourceBinaryReader.ReadInt32(20560));
-            VisibilitySetter.Invoke(this.AlternateGroup, (Visibility)ResourceBinaryReader.ReadInt32(20564));
-            VisibilitySetter.Invoke(this.SecondaryStaffCheckBox, (Visibility)ResourceBinaryReader.ReadInt32(20568));
-            VisibilitySetter.Invoke(this.PrimaryStaffCheckBox, (Visibility)ResourceBinaryReader.ReadInt32(20572));
-            VisibilitySetter.Invoke(this.DetailsGroup, (Visibility)ResourceBinaryReader.ReadInt32(20576));
+            this.SearchTextBox.Text = string.Empty;
+            this.SearchGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20560);
+            this.AlternateGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20564);
+            this.SecondaryStaffCheckBox.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20568);
+            this.PrimaryStaffCheckBox.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20572);
+            this.DetailsGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20576);
             // A fresh state is created on every load, so nothing from the previously shown item
             // carries over.
             this.assignmentState = new AssignmentState();
             this.loadFlag = ResourceBinaryReader.ReadInt32(20580) != 0;
-            var host = (GameContext2)ObjectAccessor.Call(this);
+            var host = (GameContext2)Window.GetWindow(this).DataContext;
             // The primary staff member is chosen by pointer identity with ptr, not by value
             // equality.
-            this.assignmentState.PrimaryStaff = InstanceHolder69.Invoke(host.StaffMembers, new Predicate<Staff>(staff => ObjectIdentityChecker.AreIdentical(staff.Pointer, ptr)));
+            this.assignmentState.PrimaryStaff = InstanceHolder69.Invoke(host.StaffMembers, new Predicate<Staff>(staff => object.ReferenceEquals(staff.Pointer, ptr)));
             // This must run before the selected-staff branch, because it resets the backgrounds
             // and visibility of all four comparison groups.
             LoadPrimaryStaff();
-            if (BaseObjectEqualityChecker.AreEqual(this.assignmentState.SelectedStaff, StateSlot100.Owner))
+            if (this.assignmentState.SelectedStaff == StateSlot100.Owner)
             {
-                SharedHolder130.SetContent(this.StatusLabel, string.Empty);
+                this.StatusLabel.Content = string.Empty;
             }
             else
             {
@@ -77,60 +77,60 @@ namespace App.Views
             var primary = this.assignmentState.PrimaryStaff;
             // Highlights from a previous comparison are cleared before the new staff member's
             // values are shown.
-            Holder44.Invoke(this.PrimaryStaffGroup, BrushCache.Value);
-            Holder44.Invoke(this.DetailsGroup, BrushCache.Value);
-            Holder44.Invoke(this.SecondaryStaffGroup, BrushCache.Value);
-            Holder44.Invoke(this.AlternateGroup, BrushCache.Value);
-            VisibilitySetter.Invoke(this.SecondaryStaffGroup, (Visibility)ResourceBinaryReader.ReadInt32(20584));
-            VisibilitySetter.Invoke(this.PrimaryStaffGroup, (Visibility)ResourceBinaryReader.ReadInt32(20588));
+            this.PrimaryStaffGroup.Background = BrushCache.Value;
+            this.DetailsGroup.Background = BrushCache.Value;
+            this.SecondaryStaffGroup.Background = BrushCache.Value;
+            this.AlternateGroup.Background = BrushCache.Value;
+            this.SecondaryStaffGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20584);
+            this.PrimaryStaffGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20588);
             // The background and visibility resets above run before this early exit, so they apply
             // on both paths.
-            if (!BaseObjectInequality.AreDifferent(primary, StateSlot100.Owner))
+            if (!(primary != StateSlot100.Owner))
             {
                 return;
             }
-            SharedHolder130.SetContent(this.HeaderValueLabel, PersonNameReader.Invoke(primary));
-            if (SharedSlot09.Invoke(primary))
+            this.HeaderValueLabel.Content = primary.Name;
+            if (primary.NationalTeam != null)
             {
                 // The staff member's own nation: the model holds no nation of the national team itself.
-                SharedHolder130.SetContent(this.PrimaryStaffValueLabel, SingletonHolder852.Invoke(StaticHolder123.Invoke(primary)));
-                SharedHolder130.SetContent(this.PrimaryStaffRoleValueLabel, Holder014.Invoke(primary));
-                VisibilitySetter.Invoke(this.PrimaryStaffGroup, (Visibility)ResourceBinaryReader.ReadInt32(20592));
+                this.PrimaryStaffValueLabel.Content = primary.Nation.Name;
+                this.PrimaryStaffRoleValueLabel.Content = primary.NationalTeamRole;
+                this.PrimaryStaffGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20592);
             }
-            if (HasContractChecker.Invoke(primary))
+            if (primary.HasContract)
             {
                 // SecondaryStaffGroup shows a second set of the primary member's fields, not
                 // another staff member.
-                SharedHolder130.SetContent(this.SecondaryStaffRoleValueLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.Invoke(Holder21.Invoke(primary))));
-                SharedHolder130.SetContent(this.SecondaryStaffRoleLabel, ValeHolder.Invoke(primary));
-                VisibilitySetter.Invoke(this.SecondaryStaffGroup, (Visibility)ResourceBinaryReader.ReadInt32(20596));
+                this.SecondaryStaffRoleValueLabel.Content = primary.Contract.Club.Name;
+                this.SecondaryStaffRoleLabel.Content = primary.ClubRole;
+                this.SecondaryStaffGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20596);
             }
         }
 
         private void LoadSelectedStaff()
         {
             var selected = this.assignmentState.SelectedStaff;
-            VisibilitySetter.Invoke(this.DetailsGroup, (Visibility)ResourceBinaryReader.ReadInt32(20600));
-            VisibilitySetter.Invoke(this.AlternateGroup, (Visibility)ResourceBinaryReader.ReadInt32(20604));
+            this.DetailsGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20600);
+            this.AlternateGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20604);
             // The status is cleared before the early exit, so a previous member's name is not left
             // showing.
-            SharedHolder130.SetContent(this.StatusLabel, string.Empty);
-            if (!BaseObjectInequality.AreDifferent(selected, StateSlot100.Owner))
+            this.StatusLabel.Content = string.Empty;
+            if (!(selected != StateSlot100.Owner))
             {
                 return;
             }
-            SharedHolder130.SetContent(this.StatusLabel, PersonNameReader.Invoke(selected));
-            if (SharedSlot09.Invoke(selected))
+            this.StatusLabel.Content = selected.Name;
+            if (selected.NationalTeam != null)
             {
-                SharedHolder130.SetContent(this.DetailsValueLabel, SingletonHolder852.Invoke(StaticHolder123.Invoke(selected)));
-                SharedHolder130.SetContent(this.DetailsRoleValueLabel, Holder014.Invoke(selected));
-                VisibilitySetter.Invoke(this.DetailsGroup, (Visibility)ResourceBinaryReader.ReadInt32(20608));
+                this.DetailsValueLabel.Content = selected.Nation.Name;
+                this.DetailsRoleValueLabel.Content = selected.NationalTeamRole;
+                this.DetailsGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20608);
             }
-            if (HasContractChecker.Invoke(selected))
+            if (selected.HasContract)
             {
-                SharedHolder130.SetContent(this.AlternateValueLabel, SingletonHolder852.cefe06c18297b69e4778931c3a18900a9(Slot34.Invoke(Holder21.Invoke(selected))));
-                SharedHolder130.SetContent(this.AlternateRoleValueLabel, ValeHolder.Invoke(selected));
-                VisibilitySetter.Invoke(this.AlternateGroup, (Visibility)ResourceBinaryReader.ReadInt32(20612));
+                this.AlternateValueLabel.Content = selected.Contract.Club.Name;
+                this.AlternateRoleValueLabel.Content = selected.ClubRole;
+                this.AlternateGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(20612);
             }
         }
 
@@ -164,67 +164,67 @@ namespace App.Views
             {
                 // The two groups not taking part in this comparison go back to the default brush,
                 // so a highlight left by an earlier branch does not linger.
-                Holder44.Invoke(this.PrimaryStaffGroup, BrushCache.Value);
-                Holder44.Invoke(this.DetailsGroup, BrushCache.Value);
-                if (StateSlot052.Call(ValeHolder.Invoke(primary), ValeHolder.Invoke(selected)))
+                this.PrimaryStaffGroup.Background = BrushCache.Value;
+                this.DetailsGroup.Background = BrushCache.Value;
+                if (string.Equals(primary.ClubRole, selected.ClubRole))
                 {
-                    StaticHolder072.Invoke(this.SearchTextBox, ResourceText.Get(ResourceStringReader.ReadString(41169)));
-                    Holder44.Invoke(this.SecondaryStaffGroup, this.highlightBrush);
-                    Holder44.Invoke(this.AlternateGroup, this.highlightBrush);
+                    this.SearchTextBox.Text = ResourceText.Get(ResourceStringReader.ReadString(41169));
+                    this.SecondaryStaffGroup.Background = this.highlightBrush;
+                    this.AlternateGroup.Background = this.highlightBrush;
                     this.matchFound = ResourceBinaryReader.ReadInt32(21328) != 0;
                 }
             }
             else if (((int)this.assignmentState.Mode != ResourceBinaryReader.ReadInt32(21332) ? ResourceBinaryReader.ReadInt32(21340) : (kind == ResourceBinaryReader.ReadInt32(21336) ? 1 : 0)) != 0)
             {
-                Holder44.Invoke(this.SecondaryStaffGroup, BrushCache.Value);
-                Holder44.Invoke(this.AlternateGroup, BrushCache.Value);
-                if (StateSlot052.Call(Holder014.Invoke(primary), Holder014.Invoke(selected)))
+                this.SecondaryStaffGroup.Background = BrushCache.Value;
+                this.AlternateGroup.Background = BrushCache.Value;
+                if (string.Equals(primary.NationalTeamRole, selected.NationalTeamRole))
                 {
-                    StaticHolder072.Invoke(this.SearchTextBox, ResourceText.Get(ResourceStringReader.ReadString(41169)));
-                    Holder44.Invoke(this.PrimaryStaffGroup, this.highlightBrush);
-                    Holder44.Invoke(this.DetailsGroup, this.highlightBrush);
+                    this.SearchTextBox.Text = ResourceText.Get(ResourceStringReader.ReadString(41169));
+                    this.PrimaryStaffGroup.Background = this.highlightBrush;
+                    this.DetailsGroup.Background = this.highlightBrush;
                     this.matchFound = ResourceBinaryReader.ReadInt32(21344) != 0;
                 }
             }
             else if ((this.assignmentState.Mode != default(AssignmentMode) ? ResourceBinaryReader.ReadInt32(21352) : (kind == ResourceBinaryReader.ReadInt32(21348) ? 1 : 0)) != 0)
             {
-                Holder44.Invoke(this.PrimaryStaffGroup, BrushCache.Value);
-                Holder44.Invoke(this.AlternateGroup, BrushCache.Value);
+                this.PrimaryStaffGroup.Background = BrushCache.Value;
+                this.AlternateGroup.Background = BrushCache.Value;
                 // This is a cross comparison: the primary's ValeHolder value against the selected
                 // member's Holder014 value. That is why SecondaryStaffGroup and DetailsGroup are
                 // highlighted, not a matching pair.
-                if (StateSlot052.Call(ValeHolder.Invoke(primary), Holder014.Invoke(selected)))
+                if (string.Equals(primary.ClubRole, selected.NationalTeamRole))
                 {
-                    StaticHolder072.Invoke(this.SearchTextBox, ResourceText.Get(ResourceStringReader.ReadString(41169)));
-                    Holder44.Invoke(this.SecondaryStaffGroup, this.highlightBrush);
-                    Holder44.Invoke(this.DetailsGroup, this.highlightBrush);
+                    this.SearchTextBox.Text = ResourceText.Get(ResourceStringReader.ReadString(41169));
+                    this.SecondaryStaffGroup.Background = this.highlightBrush;
+                    this.DetailsGroup.Background = this.highlightBrush;
                     this.matchFound = ResourceBinaryReader.ReadInt32(21356) != 0;
                 }
             }
             else if (((int)this.assignmentState.Mode != ResourceBinaryReader.ReadInt32(21360) ? ResourceBinaryReader.ReadInt32(21368) : (kind == ResourceBinaryReader.ReadInt32(21364) ? 1 : 0)) != 0)
             {
-                Holder44.Invoke(this.DetailsGroup, BrushCache.Value);
-                Holder44.Invoke(this.SecondaryStaffGroup, BrushCache.Value);
+                this.DetailsGroup.Background = BrushCache.Value;
+                this.SecondaryStaffGroup.Background = BrushCache.Value;
                 // This is the mirror of the previous cross comparison, so AlternateGroup and
                 // PrimaryStaffGroup are highlighted.
-                if (StateSlot052.Call(ValeHolder.Invoke(selected), Holder014.Invoke(primary)))
+                if (string.Equals(selected.ClubRole, primary.NationalTeamRole))
                 {
-                    StaticHolder072.Invoke(this.SearchTextBox, ResourceText.Get(ResourceStringReader.ReadString(41169)));
-                    Holder44.Invoke(this.AlternateGroup, this.highlightBrush);
-                    Holder44.Invoke(this.PrimaryStaffGroup, this.highlightBrush);
+                    this.SearchTextBox.Text = ResourceText.Get(ResourceStringReader.ReadString(41169));
+                    this.AlternateGroup.Background = this.highlightBrush;
+                    this.PrimaryStaffGroup.Background = this.highlightBrush;
                     this.matchFound = ResourceBinaryReader.ReadInt32(21372) != 0;
                 }
             }
             else if (((int)this.assignmentState.Mode != ResourceBinaryReader.ReadInt32(21376) ? ResourceBinaryReader.ReadInt32(21384) : (kind == ResourceBinaryReader.ReadInt32(21380) ? 1 : 0)) != 0)
             {
-                StaticHolder072.Invoke(this.SearchTextBox, ResourceText.Get(ResourceStringReader.ReadString(79721)));
+                this.SearchTextBox.Text = ResourceText.Get(ResourceStringReader.ReadString(79721));
             }
 
             // The search box is never cleared here, so text set by an earlier match still counts
             // toward this length test. Only Load empties it.
-            if (KeyLengthProbe.Invoke(SharedSlot59.Invoke(this.SearchTextBox)) > ResourceBinaryReader.ReadInt32(21388))
+            if (this.SearchTextBox.Text.Length > ResourceBinaryReader.ReadInt32(21388))
             {
-                VisibilitySetter.Invoke(this.SearchGroup, (Visibility)ResourceBinaryReader.ReadInt32(21392));
+                this.SearchGroup.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(21392);
             }
         }
 

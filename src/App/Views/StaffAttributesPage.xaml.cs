@@ -58,7 +58,7 @@ namespace App.Views
 
         private void LoadNations()
         {
-            List<KeyValuePair<string, int>> listCommention = Common.GetListCommention();
+            List<KeyValuePair<string, int>> listCommention = Norvatec.FmApplication.DatabaseHandler.CountriesNamesIDs();
             // ItemsSource is cleared before Items.Clear because WPF throws
             // InvalidOperationException when Items is changed while ItemsSource is in use.
             this.NationComboBox.ItemsSource = null;
@@ -377,7 +377,7 @@ namespace App.Views
 
         private void btnFavorites_Changed(object sender, RoutedEventArgs e)
         {
-            FavoritesManager favorites = Solution.GetFavorites();
+            FavoritesManager favorites = FavoritesManager.Instance;
             bool? isChecked = this.FavoritesToggle.IsChecked;
             // A null IsChecked counts as unchecked and removes the entry. The same handler serves
             // both Checked and Unchecked.

@@ -287,7 +287,7 @@ namespace App.Views
                 var LegendValue = (sbyte)20;
 
                 // OnValue depends on whether the SeasonStart value equals a stored constant.
-                if (InstanceHolder912.GetValue(Assets.SeasonStart) == ResourceBinaryReader.ReadInt32(36504))
+                if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(36504))
                 {
                     // Narrowing to sbyte keeps the value only if it lies between -128 and 127.
                     OnValue = (sbyte)ResourceBinaryReader.ReadInt32(36508);

@@ -62,13 +62,13 @@ namespace App.Views
             // Assigns playerStaff from the search on every call. When that result equals
             // StateSlot100.Owner, the staff member comes from Slot52 with the load pointer;
             // otherwise it is derived from the matched entry.
-            if (BaseObjectEqualityChecker.AreEqual(this.playerStaff = SingletonHolder110.Apply(((GameContext2)ObjectAccessor.Invoke(this)).PlayerStaffs, new Predicate<PlayerStaff>(lookup.MatchesPlayer)), StateSlot100.Owner))
+            if ((this.playerStaff = ((GameContext2)Window.GetWindow(this).DataContext).PlayerStaffs.Find(new Predicate<PlayerStaff>(lookup.MatchesPlayer))) == StateSlot100.Owner)
             {
-                this.currentStaff = Slot52.Invoke(lookup.Pointer, InstanceHolder1214.Apply(SingletonHolder028.Invoke(this)));
+                this.currentStaff = lookup.Pointer.GetObject<Staff>(((MainWindow)Window.GetWindow(this)).GameContext);
             }
             else
             {
-                this.currentStaff = Holder1023.Apply(this.playerStaff);
+                this.currentStaff = this.playerStaff.Staff;
             }
             this.LoadImages();
         }
@@ -84,7 +84,7 @@ namespace App.Views
             // A made-up example: folder "Images" and part "42" give
             // "Images/PlayerImage/42/Others/Staff_PhotoWhite.jpg". string.Concat turns a null part
             // into an empty string, which yields "PlayerImage//Others".
-            object[] objArray1 = new object[] { imageFolder, @"/PlayerImage/", InstanceHolder963.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray1 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.ScoutingRating, @"/Others/Staff_PhotoWhite.jpg" };
             // UriKind.Relative makes the Uri constructor throw UriFormatException if the
             // concatenated path is absolute.
             item.UriSource = new Uri(string.Concat(objArray1), UriKind.Relative);
@@ -95,56 +95,56 @@ namespace App.Views
             source = new BitmapImage();
             source.BeginInit();
             BitmapImage bitmapImage1 = source;
-            object[] objArray2 = new object[] { imageFolder, @"/PlayerImage/", InstanceHolder232.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray2 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.HitsTheBall, @"/Others/Staff_PhotoWhite.jpg" };
             bitmapImage1.UriSource = new Uri(string.Concat(objArray2), UriKind.Relative);
             this.Thumb5.Source = source;
             source.EndInit();
             source = new BitmapImage();
             source.BeginInit();
             BitmapImage bitmapImage2 = source;
-            object[] objArray3 = new object[] { imageFolder, @"/PlayerImage/", InstanceHolder882.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray3 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.CoachingRating, @"/Others/Staff_PhotoWhite.jpg" };
             bitmapImage2.UriSource = new Uri(string.Concat(objArray3), UriKind.Relative);
             this.Thumb6.Source = source;
             source.EndInit();
             source = new BitmapImage();
             source.BeginInit();
             BitmapImage bitmapImage3 = source;
-            object[] objArray4 = new object[] { imageFolder, @"/PlayerImage/", InstanceHolder1142.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray4 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.Consistency, @"/Others/Staff_PhotoWhite.jpg" };
             bitmapImage3.UriSource = new Uri(string.Concat(objArray4), UriKind.Relative);
             this.Thumb3.Source = source;
             source.EndInit();
             source = new BitmapImage();
             source.BeginInit();
             BitmapImage bitmapImage4 = source;
-            object[] objArray5 = new object[] { imageFolder, @"/PlayerImage/", Holder0962.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray5 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.FitnessRating, @"/Others/Staff_PhotoWhite.jpg" };
             bitmapImage4.UriSource = new Uri(string.Concat(objArray5), UriKind.Relative);
             this.Thumb9.Source = source;
             source.EndInit();
             source = new BitmapImage();
             source.BeginInit();
             BitmapImage bitmapImage5 = source;
-            object[] objArray6 = new object[] { imageFolder, @"/PlayerImage/", SharedSlot18.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray6 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.MedicalRating, @"/Others/Staff_PhotoWhite.jpg" };
             bitmapImage5.UriSource = new Uri(string.Concat(objArray6), UriKind.Relative);
             this.Thumb8.Source = source;
             source.EndInit();
             source = new BitmapImage();
             source.BeginInit();
             BitmapImage bitmapImage6 = source;
-            object[] objArray7 = new object[] { imageFolder, @"/PlayerImage/", SharedInstanceHolder027.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray7 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.Arrivals, @"/Others/Staff_PhotoWhite.jpg" };
             bitmapImage6.UriSource = new Uri(string.Concat(objArray7), UriKind.Relative);
             this.Thumb1.Source = source;
             source.EndInit();
             source = new BitmapImage();
             source.BeginInit();
             BitmapImage bitmapImage7 = source;
-            object[] objArray8 = new object[] { imageFolder, @"/PlayerImage/", SharedInstanceHolder027.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray8 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.Arrivals, @"/Others/Staff_PhotoWhite.jpg" };
             bitmapImage7.UriSource = new Uri(string.Concat(objArray8), UriKind.Relative);
             this.Thumb2.Source = source;
             source.EndInit();
             source = new BitmapImage();
             source.BeginInit();
             BitmapImage bitmapImage8 = source;
-            object[] objArray9 = new object[] { imageFolder, @"/PlayerImage/", StaffDisciplineSource.Apply(this.currentStaff), @"/Others/Staff_PhotoWhite.jpg" };
+            object[] objArray9 = new object[] { imageFolder, @"/PlayerImage/", (byte)this.currentStaff.StaffMentalAttributes.Level_Of_Discipline, @"/Others/Staff_PhotoWhite.jpg" };
             bitmapImage8.UriSource = new Uri(string.Concat(objArray9), UriKind.Relative);
             this.Thumb4.Source = source;
             source.EndInit();
@@ -239,7 +239,7 @@ namespace App.Views
             {
                 // Matches by identity between the entry's Address and the load pointer, not by
                 // value equality.
-                return ObjectIdentityChecker.AreIdentical(q.Address, this.Pointer);
+                return object.ReferenceEquals(q.Address, this.Pointer);
             }
         }
     }

@@ -52,7 +52,7 @@ namespace App.Views
             this.currentStaff = ((HostView)this.ParentOfParent).StaffList.Find(staffData => staffData.Pointer == ptr);
             if (this.currentStaff == null)
             {
-                this.currentStaff = PersonManager.getPerson(ptr, this.Info.Database);
+                this.currentStaff = ptr.GetObject<Staff>(this.Info.Database);
             }
 
             try
@@ -70,7 +70,7 @@ namespace App.Views
                     this.startDateTextBox.Text = date.ToString(Constants.Ui_DateFormat, CultureInfo.GetCultureInfoByIetfLanguageTag(StaffResources.Ui_Culture));
                     date = this.currentStaff.Contract.EndDate;
                     this.endDateTextBox.Text = date.ToString(Constants.Ui_DateFormat, CultureInfo.GetCultureInfoByIetfLanguageTag(StaffResources.Ui_Culture));
-                    this.statusLabel.Visibility = VisibilityConverter.Convert(ResourceBinaryReader.ReadInt32(36152) != 0);
+                    this.statusLabel.Visibility = ResourceBinaryReader.ReadInt32(36152) != 0 ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
                     // The number binding's path is resolved against the contract, not the staff
                     // member.
                     this.numberTextBox.DataContext = this.currentStaff.Contract;

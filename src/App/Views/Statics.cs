@@ -32,37 +32,6 @@ namespace App.Views
         }
     }
 
-    /// <summary>Date helpers.</summary>
-    internal static class CommonFunctions
-    {
-        /// <summary>
-        /// The date as the number the euro coefficient seasons are counted in: its year (the editor
-        /// shows "year-1 / year" season labels; a day number is the other reading).
-        /// </summary>
-        internal static int ConvertDateTimeToInt(ref DateTime date)
-        {
-            return date.Year;
-        }
-    }
-
-    /// <summary>The nations of the loaded game, for the pages' nation lists.</summary>
-    internal static class Common
-    {
-        internal static List<KeyValuePair<string, int>> GetListCommention()
-        {
-            return Norvatec.FmApplication.DatabaseHandler.CountriesNamesIDs();
-        }
-    }
-
-    /// <summary>The program's managers, as the pages reach them.</summary>
-    internal static class Solution
-    {
-        internal static FavoritesManager GetFavorites()
-        {
-            return FavoritesManager.Instance;
-        }
-    }
-
     /// <summary>What the user has selected for the editor pages.</summary>
     internal sealed class Selection
     {
@@ -74,18 +43,6 @@ namespace App.Views
     internal static class MOOMessages
     {
         internal const string ERR_LOADING_DLG = "The dialog could not be loaded.";
-    }
-
-    /// <summary>Starts a task on a task factory.</summary>
-    internal sealed class TaskStarter
-    {
-        internal static Task StartNew(TaskFactory factory, Action action) { return factory.StartNew(action); }
-    }
-
-    /// <summary>Enumerator of a season list.</summary>
-    internal sealed class SeasonListEnumerator
-    {
-        internal static List<Season>.Enumerator GetEnumerator(List<Season> seasons) { return seasons.GetEnumerator(); }
     }
 
     /// <summary>The text helpers the pages call on strings.</summary>

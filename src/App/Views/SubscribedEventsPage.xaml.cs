@@ -338,13 +338,13 @@ namespace App.Views
         {
             // When the ResignFocus result matches the stored value, the reset stops before
             // anything is saved.
-            if ((SingletonHolder028.GetOwner(this).ResignFocus() ? 1 : 0) == ResourceBinaryReader.ReadInt32(42732)) return;
+            if ((((MainWindow)Window.GetWindow(this)).ResignFocus() ? 1 : 0) == ResourceBinaryReader.ReadInt32(42732)) return;
             SaveSubscription(currentNotification, ResourceBinaryReader.ReadInt32(42736) != 0);
         }
 
         private void btnAddCondition_Click(object sender, RoutedEventArgs e)
         {
-            if ((SingletonHolder028.GetOwner(this).ResignFocus() ? 1 : 0) == ResourceBinaryReader.ReadInt32(42740)) return;
+            if ((((MainWindow)Window.GetWindow(this)).ResignFocus() ? 1 : 0) == ResourceBinaryReader.ReadInt32(42740)) return;
             conditionsList.Items.Add(new ConditionEditor());
             hasChanges = ResourceBinaryReader.ReadInt32(42744) != 0;
         }

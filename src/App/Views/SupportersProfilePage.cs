@@ -30,7 +30,7 @@ namespace App.Views {
         try {
             
                 // Connect to Object(s)
-                this.dummyDataSource = ((Norvatec.Framework.GameObjects.SupportersProfile)(ProfileProxy.ExpandPointer(ptr, InstanceHolder1214.Invoke(SingletonHolder028.Invoke(this)))));
+                this.dummyDataSource = ((Norvatec.Framework.GameObjects.SupportersProfile)(ptr.GetObject<SupportersProfile>(((MainWindow)Window.GetWindow(this)).GameContext)));
                 
                 // Setup Object Bindings
                 this.AddressBox.DataContext = this.dummyDataSource;

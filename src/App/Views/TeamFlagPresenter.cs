@@ -29,24 +29,21 @@ namespace App.Views
                 {
                     flagImage = new System.Windows.Controls.Image();
                     System.Windows.Media.Imaging.BitmapImage bitmap = new System.Windows.Media.Imaging.BitmapImage();
-                    StaticHolder073.Invoke(bitmap);
+                    bitmap.BeginInit();
                     System.Windows.Media.Imaging.BitmapImage target = bitmap;
                     // The path joins fixed strings with the season-start asset value and a value
                     // taken from the club, so each club gets its own path.
-                    object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(26884));
+                    object[] parts = new object[ResourceBinaryReader.ReadInt32(26884)];
 
                     parts[ResourceBinaryReader.ReadInt32(26888)] = ResourceStringReader.ReadString(5752);
-                    parts[ResourceBinaryReader.ReadInt32(26892)] = Holder024.Invoke
-                        (Assets.SeasonStart);
+                    parts[ResourceBinaryReader.ReadInt32(26892)] = Assets.SeasonStart.Language;
                     parts[ResourceBinaryReader.ReadInt32(26896)] = ResourceStringReader.ReadString(27798);
-                    parts[ResourceBinaryReader.ReadInt32(26900)] = InstanceHolder0511.Invoke
-                        (ClubNationReader.Invoke(team));
+                    parts[ResourceBinaryReader.ReadInt32(26900)] = team.Nation.Id;
                     parts[ResourceBinaryReader.ReadInt32(26904)] = ResourceStringReader.ReadString(27853);
-                    BitmapSourceAssigner.Invoke
-                        (target, new System.Uri(Holder88.Invoke(parts), (System.UriKind)
-                        ResourceBinaryReader.ReadInt32(26908)));
-                    SharedSlot67.Invoke(bitmap);
-                    KnobSlot.Invoke(flagImage, bitmap);
+                    target.UriSource = new System.Uri(string.Concat(parts), (System.UriKind)
+                        ResourceBinaryReader.ReadInt32(26908));
+                    bitmap.EndInit();
+                    flagImage.Source = bitmap;
                 }
                 catch (System.Exception)
                 {
@@ -54,9 +51,8 @@ namespace App.Views
             }
             catch (System.Exception ex)
             {
-                LogEntry entry = ErrorLogger.Log(StateSlot123.Invoke(ex));
-                Slot77.Invoke
-                    (ErrorCategories.Unexpected, ex);
+                LogEntry entry = ErrorLogger.Log(ex.Message);
+                ErrorCategories.Unexpected.Error(ex);
             }
         }
 
@@ -96,12 +92,12 @@ namespace App.Views
         {
             get
             {
-                return Holder056.Invoke(flagImage);
+                return flagImage.Source;
             }
 
             set
             {
-                KnobSlot.Invoke(flagImage, value);
+                flagImage.Source = value;
             }
         }
     }

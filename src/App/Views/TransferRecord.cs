@@ -15,8 +15,8 @@ namespace App.Views
     
         internal TransferRecord(Norvatec.Framework.GameObjects.TransferInfo transferInfo, Norvatec.Framework.GameObjects.TransferDate transferDate)
         {
-            SingletonHolder1310.Invoke(this, transferInfo);
-            TransferDateSetter.Invoke(this, transferDate);
+            this.Info = transferInfo;
+            this.Date = transferDate;
         }
         internal Norvatec.Framework.GameObjects.TransferInfo Info
         {

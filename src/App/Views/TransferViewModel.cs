@@ -15,7 +15,7 @@ namespace App.Views
 		{
 			stateFlag = ResourceBinaryReader.ReadInt32(33164) != 0;
 			player = sourcePlayer;
-			transfer= SharedInstanceHolder72.Invoke(sourcePlayer);
+			transfer= sourcePlayer.Transfer;
 		    stateFlag = ResourceBinaryReader.ReadInt32(33168)!= 0;
 			BindFields();
             stateFlag = ResourceBinaryReader.ReadInt32(33172) != 0;
@@ -37,22 +37,22 @@ namespace App.Views
         /// </summary>
         internal void BindFields()
         {
-                OnyxHolder.Invoke(this, PersonNameReader.Invoke(player));
+                this.DisplayedName = player.Name;
 
-            Holder1223.Invoke(this, ((BaseObject)player).ObjectAddress);
+            this.PlayerAdd = ((BaseObject)player).ObjectAddress;
 
             // This chain and the next differ only in the step applied right after
             // SharedInstanceHolder50; keep the rest of the two chains matched.
-            Holder16.Invoke(this, HolderType007.Invoke(ContractSelector.Invoke(InstanceHolder1111.Invoke(Holder0522.Invoke(SharedInstanceHolder50.Invoke(transfer))))));
+            this.SellerTeam = transfer.Info.FromTeam.Club.Name.ToString();
 
-            BuyerTeamSetter.Invoke(this, HolderType007.Invoke(ContractSelector.Invoke(InstanceHolder1111.Invoke(InstanceHolder06.Invoke(SharedInstanceHolder50.Invoke(transfer))))));
+            this.BuyerTeam = transfer.Info.ToTeam.Club.Name.ToString();
 
-            SharedInstanceHolder59.Invoke(this, FeeSelectorChain.Invoke(WeatherHolder2.Invoke(transfer)));
+            this.Value = transfer.Info.TransferFee;
 
-            StateSlot039.Invoke(this, InstanceHolder1184.Invoke(SharedInstanceHolder50.Invoke(transfer)));
+            this.Date = transfer.Info.Date;
 
             // ToString throws NullReferenceException if the inner call returns null.
-            HolderType010.Invoke(this, TransferTypeReader.Invoke(SharedInstanceHolder50.Invoke(transfer)).ToString());
+            this.TransferType = transfer.Info.Type.ToString();
         }
 
         public string DisplayedName

@@ -29,11 +29,11 @@ namespace App.Views
                 Player p;
                 // A pointer that matches no PlayerStaff of the host is built with PlayerFactory; a
                 // matching one is built with ContractHolder2.
-                if (((HostView)ObjectAccessor.GetHost(this)).PlayerStaffs.Find((PlayerStaff s)
+                if (((HostView)Window.GetWindow(this).DataContext).PlayerStaffs.Find((PlayerStaff s)
 					=> s.Pointer == ptr) == null)
-                    p = PlayerFactory.Create(ptr, SingletonHolder028.GetGame(this).Adapter);
+                    p = ptr.GetObject<Player>(((MainWindow)Window.GetWindow(this)).Adapter);
                 else
-                    p = ContractHolder2.Create(ptr, SingletonHolder028.GetGame(this).Adapter);
+                    p = ptr.GetObject<PlayerStaff>(((MainWindow)Window.GetWindow(this)).Adapter);
                 PlayerPositionalRating r = new PlayerPositionalRating();
                 // Positions are set up only when still null, so later loads reuse them.
                 if (Scout.GeneralPositions == null)

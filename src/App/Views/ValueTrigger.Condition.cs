@@ -181,21 +181,21 @@ namespace App.Views {
         /// Otherwise the converted number is returned boxed.
         /// </summary>
         private object ToIntegerOrNull(object value) {
-            IConvertible convertible = ConvertibleCast.CastToIConvertible(value);
-            int number = SingletonHolder063.c7b3d4b8209eb30b9e9eaccddd3480ffd(convertible);
+            IConvertible convertible = (IConvertible)value;
+            int number = Convert.ToInt32(convertible);
             if ((Convert.ToDouble(convertible) == Convert.ToDouble(number) ? 1 : 0) == ResourceBinaryReader.ReadInt32(42956)) return null;
             else return number;
         }
 
         public override string ToString() {
-            object[] parts = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(42960));
+            object[] parts = new object[ResourceBinaryReader.ReadInt32(42960)];
             parts[ResourceBinaryReader.ReadInt32(42964)] = ResourceStringReader.ReadString(141539);
             parts[ResourceBinaryReader.ReadInt32(42968)] = ObjectID;
             parts[ResourceBinaryReader.ReadInt32(42972)] = ResourceStringReader.ReadString(28014);
-            parts[ResourceBinaryReader.ReadInt32(42976)] = HolderType007.cefe06c18297b69e4778931c3a18900a9(PropertyFullPath);
+            parts[ResourceBinaryReader.ReadInt32(42976)] = PropertyFullPath.ToString();
             parts[ResourceBinaryReader.ReadInt32(42980)] = ResourceStringReader.ReadString(141548);
             parts[ResourceBinaryReader.ReadInt32(42984)] = PropertyValue;
-            return Holder88.c7b3d4b8209eb30b9e9eaccddd3480ffd(parts);
+            return string.Concat(parts);
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace App.Views {
                     source = InstanceHolder69.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).AllStaff, new Predicate<Norvatec.Framework.GameObjects.Staff>(IsMatchingStaff));
                     break;
                 case 2:
-                    source = SingletonHolder034.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).AllClubs, new Predicate<Norvatec.Framework.GameObjects.Club>(IsMatchingClub));
+                    source = ((GameContext2)Database).AllClubs.Find(new Predicate<Norvatec.Framework.GameObjects.Club>(IsMatchingClub));
                     break;
             }
 
@@ -234,12 +234,12 @@ namespace App.Views {
             if (source == null) return ResourceBinaryReader.ReadInt32(42996) != 0;
             // owner is the object that actually holds the property named by the path. It is stored
             // as _target, so it may differ from source.
-            property = BaseObjectCaster2.CastToBaseObject(source).PropertyAtPath(PropertyFullPath, out owner);
+            property = ((Norvatec.Framework.GameObjects.BaseObject)source).PropertyAtPath(PropertyFullPath, out owner);
             if ((property == null)) return ResourceBinaryReader.ReadInt32(43000) != 0;
             _target = owner;
             _propertyInfo = property;
             ObjectName = NameOf(source);
-            ObjectType = InstanceHolder823.cefe06c18297b69e4778931c3a18900a9(source);
+            ObjectType = source.GetType();
             PropertyIntName = ReflectionHelpers.PropertyNameFromPath(PropertyFullPath, "");
             return ResourceBinaryReader.ReadInt32(43004) != 0;
         }

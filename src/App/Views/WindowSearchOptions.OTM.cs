@@ -17,21 +17,20 @@ namespace App.Views
         {
             // Each value is a stored integer turned into a bool?: any non-zero value gives true,
             // zero gives false, and it is never null.
-            InstanceHolder042.Invoke(
-                ExactMatchCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5468) != 0));
-            InstanceHolder042.Invoke(CaseSensitiveCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5472) != 0));
-            InstanceHolder042.Invoke(WholeWordCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5476) != 0));
-            InstanceHolder042.Invoke(RegexCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5480) != 0));
-            InstanceHolder042.Invoke(IncludeHiddenCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5484) != 0));
-            InstanceHolder042.Invoke(IncludeArchivedCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5488) != 0));
-            InstanceHolder042.Invoke(SearchTitlesCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5492) != 0));
-            InstanceHolder042.Invoke(SearchBodyCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5496) != 0));
-            InstanceHolder042.Invoke(SearchTagsCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5500) != 0));
-            InstanceHolder042.Invoke(SearchAuthorCheckBox, new bool?(ResourceBinaryReader.ReadInt32(5504) != 0));
+            ExactMatchCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5468) != 0);
+            CaseSensitiveCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5472) != 0);
+            WholeWordCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5476) != 0);
+            RegexCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5480) != 0);
+            IncludeHiddenCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5484) != 0);
+            IncludeArchivedCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5488) != 0);
+            SearchTitlesCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5492) != 0);
+            SearchBodyCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5496) != 0);
+            SearchTagsCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5500) != 0);
+            SearchAuthorCheckBox.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(5504) != 0);
             // Must follow all ten assignments; saving earlier would store some checkboxes before
             // they were reset.
             SaveCheckBoxSettings();
-            InstanceHolder633.Invoke(Assets.SeasonStart);
+            Assets.SeasonStart.Save();
         }
         /// <summary>
         /// Chooses between two paths by comparing one integer from dataStore with two stored
@@ -42,54 +41,42 @@ namespace App.Views
         {
             try
             {
-                if ((int) SharedInstanceHolder105.Invoke(dataStore) ==
+                if ((int) dataStore.Status ==
                     ResourceBinaryReader.ReadInt32(5508))
                 {
-                    WindowFlagHolder.Call(this, ResourceBinaryReader.ReadInt32(5512) != 0);
+                    this.gameLoaded = ResourceBinaryReader.ReadInt32(5512) != 0;
                     OpenSecondaryView();
                 }
-                else if ((int) SharedInstanceHolder105.Invoke(dataStore) ==
+                else if ((int) dataStore.Status ==
                          ResourceBinaryReader.ReadInt32(5516))
                 {
                     string filePath = ResourceStringReader.ReadString(967);
                     // The array size and every index come from stored integers. An index outside
                     // that size throws IndexOutOfRangeException, which the outer catch reports.
-                    string[] args = StringArrayFactory.NewStringArray(ResourceBinaryReader.ReadInt32(5520));
+                    string[] args = new string[ResourceBinaryReader.ReadInt32(5520)];
                     args[ResourceBinaryReader.ReadInt32(5524)] = ResourceStringReader.ReadString(16293);
-                    args[ResourceBinaryReader.ReadInt32(5528)] = HolderType007.Invoke(
-                        CrowdSlot.Invoke(
-                            Slot128.Invoke(
-                                DefaultValueHolder018.Call())));
+                    args[ResourceBinaryReader.ReadInt32(5528)] = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
                     args[ResourceBinaryReader.ReadInt32(5532)] = ResourceStringReader.ReadString(21712);
-                    args[ResourceBinaryReader.ReadInt32(5536)] = SharedHolder16.Call();
+                    args[ResourceBinaryReader.ReadInt32(5536)] = Assets.SeasonStart.LastCheckedVersion;
                     args[ResourceBinaryReader.ReadInt32(5540)] = ResourceStringReader.ReadString(21821);
                     // The helper is started only when InstanceHolder33 returns true for the result
                     // of the message; otherwise nothing further happens.
-                    if (InstanceHolder33.Invoke(
-                        ErrorLogger.ShowMessage(filePath,
-                            SharedInstanceHolder36.Call(args),
-                            StaticHolder1292.Text)))
+                    if (ErrorLogger.ShowMessage(filePath,
+                            string.Concat(args),
+                            StaticHolder1292.Text).Accept)
                     {
-                        SharedHolder14.Call(this);
+                        this.Save();
                         // The last argument subtracts a stored offset from what InstanceHolder032
                         // returns, so a result smaller than that offset gives a negative value.
-                        string configFilePath = HolderType050.Invoke(
-                            SingletonHolder032.Call(),
-                            ResourceBinaryReader.ReadInt32(5544),
-                            InstanceHolder032.Invoke(
-                                SingletonHolder032.Call(), (char) ResourceBinaryReader.ReadInt32(5548),
-                                ResourceBinaryReader.ReadInt32(5552)) - ResourceBinaryReader.ReadInt32(5556));
+                        string configFilePath = Environment.CommandLine.Substring(ResourceBinaryReader.ReadInt32(5544), Environment.CommandLine.IndexOf((char) ResourceBinaryReader.ReadInt32(5548), ResourceBinaryReader.ReadInt32(5552)) - ResourceBinaryReader.ReadInt32(5556));
                         System.Diagnostics.ProcessStartInfo processInfo =
-                            SharedInstanceHolder93.Call();
-                        ProcessInfoHolder.Invoke(processInfo,
-                            ResourceStringReader.ReadString(
-                                21942));
-                        RosterBoardHolder.Invoke(processInfo,
-                            configFilePath);
-                        System.Diagnostics.Process process = ProcessStarter.Call(processInfo);
-                        StateSlot080.Call(this);
-                        InstanceHolder0811.Invoke(
-                            TokenHolder.Call());
+                            new System.Diagnostics.ProcessStartInfo();
+                        processInfo.FileName = ResourceStringReader.ReadString(
+                                21942);
+                        processInfo.Arguments = configFilePath;
+                        System.Diagnostics.Process process = System.Diagnostics.Process.Start(processInfo);
+                        this.Close();
+                        Application.Current.Shutdown();
                     }
                 }
                 else
@@ -103,9 +90,7 @@ namespace App.Views
             }
             catch (Exception exception)
             {
-                ErrorReporter.Invoke(
-                    ErrorCategories.UserInterface,
-                    ResourceStringReader.ReadString(
+                ErrorCategories.UserInterface.Error(ResourceStringReader.ReadString(
                         22135), exception);
             }
         }
@@ -120,29 +105,24 @@ namespace App.Views
                 // When the check on TitleLabel matches the stored value, the method queues itself
                 // again through StaticHolder018 and returns, so the labels are only written by
                 // that later call. This lets the background worker call it directly.
-                if ((DispatcherAccessHolder.Invoke(
-                        SharedHolder101.Invoke(TitleLabel)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(5560))
+                if ((TitleLabel.Dispatcher.CheckAccess() ? 1 : 0) == ResourceBinaryReader.ReadInt32(5560))
                 {
-                    StaticHolder018.Invoke(
-                        SharedHolder101.Call(this),
-                        new MainWindow.NotifyHandler(RefreshUserLabels),
-                        ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(5564)));
+                    this.Dispatcher.BeginInvoke(new MainWindow.NotifyHandler(RefreshUserLabels), new object[ResourceBinaryReader.ReadInt32(5564)]);
                     return;
                 }
-                if (DefaultHolder17.Call(this))
+                if (this.IsReady())
                 {
                     // When the store is unavailable, only TitleLabel is changed, to a fixed text.
                     if (dataStore.IsUnavailable)
-                        SharedHolder130.SetContent(TitleLabel,
-                            ResourceStringReader.ReadString(
-                                22194));
+                        TitleLabel.Content = ResourceStringReader.ReadString(
+                                22194);
                     else
                     {
                         Label lblNewMessageCounter1 = TitleLabel;
                         // Twelve slots are filled: serviceAddress, a fixed string, then the game
                         // date and four counts, each preceded by a translated caption. Holder88
                         // turns the whole array into the label content.
-                        object[] objArray1 = ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(5568));
+                        object[] objArray1 = new object[ResourceBinaryReader.ReadInt32(5568)];
                         objArray1[ResourceBinaryReader.ReadInt32(5572)] = serviceAddress;
                         objArray1[ResourceBinaryReader.ReadInt32(5576)] = ResourceStringReader.ReadString(6376);
                         objArray1[ResourceBinaryReader.ReadInt32(5580)] = ResourceText.Translate(
@@ -154,45 +134,36 @@ namespace App.Views
                         // SlotHolder66 is called and cast to GameContext2 for each count. A
                         // failing cast ends the update in the empty catch.
                         objArray1[ResourceBinaryReader.ReadInt32(5592)] = (object)
-                            PlayerCountReader.Invoke(
-                                ((GameContext2)
-                                    SlotHolder66.Call(this))
-                                    .Players);
+                            ((GameContext2)
+                                    this.GameContext)
+                                    .Players.Count;
                         objArray1[ResourceBinaryReader.ReadInt32(5596)] = ResourceText.Translate(
                             ResourceStringReader.ReadString(22421));
                         objArray1[ResourceBinaryReader.ReadInt32(5600)] = (object)
-                            DamageSlot.Invoke(
-                                ((GameContext2)
-                                    SlotHolder66.Call(this))
-                                    .SecondCount);
+                            ((GameContext2)
+                                    this.GameContext)
+                                    .SecondCount.ToString();
                         objArray1[ResourceBinaryReader.ReadInt32(5604)] = ResourceText.Translate(
                             ResourceStringReader.ReadString(22488));
                         objArray1[ResourceBinaryReader.ReadInt32(5608)] = (object)
-                            InstanceHolder109.Invoke(
-                                ((GameContext2)
-                                    SlotHolder66.Call(this))
-                                    .ThirdCount);
+                            ((GameContext2)
+                                    this.GameContext)
+                                    .ThirdCount.ToString();
                         objArray1[ResourceBinaryReader.ReadInt32(5612)] = ResourceText.Translate(
                             ResourceStringReader.ReadString(22555));
                         objArray1[ResourceBinaryReader.ReadInt32(5616)] = (object)
-                            DamageSlot.Invoke(
-                                ((GameContext2)
-                                    SlotHolder66.Call(this))
-                                    .FourthCount);
-                        SharedHolder130.SetContent(
-                            lblNewMessageCounter1, Holder88.Call(objArray1));
+                            ((GameContext2)
+                                    this.GameContext)
+                                    .FourthCount.ToString();
+                        lblNewMessageCounter1.Content = string.Concat(objArray1);
                     }
                 }
                 else
                 {
                     // When DefaultHolder17 is false, all three labels are emptied.
-                    SharedHolder130.SetContent(
-                        TitleLabel, "");
-                    SharedHolder130.SetContent(
-                        StatusLabel2,
-                        "");
-                    SharedHolder130.SetContent(
-                        StatusLabel, "");
+                    TitleLabel.Content = "";
+                    StatusLabel2.Content = "";
+                    StatusLabel.Content = "";
                 }
             }
             catch (Exception)
@@ -208,35 +179,32 @@ namespace App.Views
             try
             {
                 // Nothing is refreshed when the status equals the stored value.
-                if ((int) GameContextCast.Invoke(SingletonHolder05.Invoke(SlotHolder66.Call(this))).Status ==
+                if ((int) ((GameContext)(object)(GameContext2)this.GameContext).Status ==
                     ResourceBinaryReader.ReadInt32(5620))
                 {
                     return;
                 }
                 int milliseconds = ResourceBinaryReader.ReadInt32(5624);
-                DateTime checkTime = Slot13.Invoke(SystemTime.Now);
-                milliseconds = SingletonHolder1043.Call(this);
-                checkTime = Slot13.Invoke(SystemTime.Now);
-                while (DefaultHolder17.Call(this))
+                DateTime checkTime = SystemTime.Now();
+                milliseconds = this.IdleTimeout;
+                checkTime = SystemTime.Now();
+                while (this.IsReady())
                 {
                     try
                     {
-                        DateTime currentTime = SingletonHolder127.Call();
-                        TimeSpan elapsed = MedicalHolder.Call(ref currentTime, checkTime);
+                        DateTime currentTime = DateTime.Now;
+                        TimeSpan elapsed = currentTime.Subtract(checkTime);
                         // The bool is compared as 0 or 1 with a stored value. checkTime is reset
                         // before the refresh, so the next interval counts from the start of this
                         // refresh.
-                        if ((DefaultValueHolder017.Call(ref elapsed) < ResourceBinaryReader.ReadInt32(5628) ? 1 : 0) ==
+                        if ((elapsed.TotalSeconds < ResourceBinaryReader.ReadInt32(5628) ? 1 : 0) ==
                             ResourceBinaryReader.ReadInt32(5632))
                         {
-                            checkTime = Slot13.Invoke(SystemTime.Now);
+                            checkTime = SystemTime.Now();
                             // The refresh comes before the label update is queued, so the labels
                             // show the new figures.
                             dataStore.Refresh(ResourceBinaryReader.ReadInt32(5636) != 0);
-                            object result = StaticHolder018.Invoke(
-                                SharedHolder101.Call(this),
-                                new MainWindow.NotifyHandler(RefreshUserLabels),
-                                ObjectArrayFactory.NewObjectArray(ResourceBinaryReader.ReadInt32(5640)));
+                            object result = this.Dispatcher.BeginInvoke(new MainWindow.NotifyHandler(RefreshUserLabels), new object[ResourceBinaryReader.ReadInt32(5640)]);
                         }
                     }
                     catch
@@ -248,11 +216,11 @@ namespace App.Views
                     if ((IsIdleFor(milliseconds, ResourceBinaryReader.ReadInt32(5644) != 0) ? 1 : 0) ==
                         ResourceBinaryReader.ReadInt32(5648))
                     {
-                        WindowFlagHolder.Call(this, ResourceBinaryReader.ReadInt32(5652) != 0);
+                        this.gameLoaded = ResourceBinaryReader.ReadInt32(5652) != 0;
                         RefreshUserLabels();
                         return;
                     }
-                    InstanceHolder1163.Call(ResourceBinaryReader.ReadInt32(5656));
+                    System.Threading.Thread.Sleep(ResourceBinaryReader.ReadInt32(5656));
                 }
             }
             catch (Exception ex)
@@ -263,9 +231,7 @@ namespace App.Views
                     ResourceStringReader.ReadString(22624),
                     ResourceStringReader.ReadString(6004),
                     StaticHolder1292.Text);
-                ErrorReporter.Invoke(
-                    ErrorCategories.UserInterface,
-                    ResourceStringReader.ReadString(
+                ErrorCategories.UserInterface.Error(ResourceStringReader.ReadString(
                         22677), ex);
             }
         }

@@ -12,7 +12,7 @@ namespace App.Views {
         List<int> _wonderKids;
         public WonderKidsFinder() {
             _wonderKids = VelvetHolder.Ids;
-            RecurrenceBinder.Invoke(this, ResourceBinaryReader.ReadInt32(44204) != 0);
+            this.IsRecurrent = ResourceBinaryReader.ReadInt32(44204) != 0;
             _wonderKids = LoadWonderKids();
         }
 
@@ -35,24 +35,24 @@ namespace App.Views {
         public override EntryType NextOccurrence() {
             // Every early exit returns the shared RuleSetHolder.Value rather than building an
             // entry.
-            if (!StaticHolder0592.Invoke(this) ? ResourceBinaryReader.ReadInt32(44180) != 0 : (SharedHolder022.Invoke(this) ? 1 : 0) == ResourceBinaryReader.ReadInt32(44176)) return RuleSetHolder.Value;
-            else if ((StaticHolder0832.Invoke(this) ? 1 : 0) == ResourceBinaryReader.ReadInt32(44184)) return RuleSetHolder.Value;
+            if (!this.FiredOnce ? ResourceBinaryReader.ReadInt32(44180) != 0 : (this.IsRecurrent ? 1 : 0) == ResourceBinaryReader.ReadInt32(44176)) return RuleSetHolder.Value;
+            else if ((this.Subscribed ? 1 : 0) == ResourceBinaryReader.ReadInt32(44184)) return RuleSetHolder.Value;
             else {
                 var ids = LoadWonderKids();
                 // Reference comparison: only that exact list instance ends here, not a different
                 // list with the same ids.
                 if (ids == VelvetHolder.Ids) return RuleSetHolder.Value;
                 else {
-                    var found = YarrowHolder.Call(ids, new Predicate<int>(IsCandidate));
-                    if (found == null ? ResourceBinaryReader.ReadInt32(44192) != 0 : InstanceHolder1152.Call(found) > ResourceBinaryReader.ReadInt32(44188)) {
+                    var found = ids.FindAll(new Predicate<int>(IsCandidate));
+                    if (found == null ? ResourceBinaryReader.ReadInt32(44192) != 0 : found.Count > ResourceBinaryReader.ReadInt32(44188)) {
 
                         // The found ids are merged before the entry is built, so the entry carries
                         // every id reported so far. Distinct keeps repeats out of the list.
-                        OptionSlot.Call(_wonderKids, found);
+                        _wonderKids.AddRange(found);
                         _wonderKids = _wonderKids.Distinct().ToList();
                         
-                        var entry = CreateEntry(InstanceHolder1152.Call(found));
-                        IdListWriter.Call(entry, _wonderKids);
+                        var entry = CreateEntry(found.Count);
+                        entry.Set("ids", _wonderKids);
                         return entry;
                     }
                     else return RuleSetHolder.Value;                           
@@ -65,18 +65,18 @@ namespace App.Views {
 
             var entry = new EntryType();
 
-            ClipSlot.Call(entry, StartDateReader.Invoke(this));
+            entry.Set("date", this.Date);
 
             // The template is localized first and the count substituted afterwards, so the number
             // itself never goes through localization.
             string message = ResourceText.Localize(ResourceStringReader.ReadString(144910));
-            message = StateSlot117.Call(message, ResourceStringReader.ReadString(138702), SingletonHolder922.Invoke(count));                
-            MessageWriter.Call(entry, message);
+            message = message.Replace(ResourceStringReader.ReadString(138702), count.ToString());                
+            entry.Set("Title", message);
 
-            FlagWriter.Call(entry, ResourceBinaryReader.ReadInt32(44196) != 0);
-            SharedInstanceHolder91.Call(entry, this);
-            StateSlot023.Call(entry, SharedSlot24.Invoke(this));
-            LinkWriter.Call(entry, SlotHolder10.Invoke(this));
+            entry.Set("positive", ResourceBinaryReader.ReadInt32(44196) != 0);
+            entry.Set("evt", this);
+            entry.Set("Type", (int)this.EventType);
+            entry.Set("Link", this.EventID);
 
             return entry;
         }                  
@@ -84,16 +84,16 @@ namespace App.Views {
 
         public override string Description {
             get {
-                var date = StartDateReader.Invoke(this);
-                string dateText = InstanceHolder872.Invoke(ref date);
+                var date = this.Date;
+                string dateText = date.ToShortDateString();
                 string stateText = "";
-                if (StaticHolder0832.Invoke(this)) stateText = ResourceText.Localize(ResourceStringReader.ReadString(142274));
+                if (this.Subscribed) stateText = ResourceText.Localize(ResourceStringReader.ReadString(142274));
                 else stateText = ResourceText.Localize(ResourceStringReader.ReadString(142379));
                 
                 string text = ResourceText.Localize(ResourceStringReader.ReadString(145078));
                 // Null texts become empty strings before substitution.
-                text = StateSlot117.Call(text, ResourceStringReader.ReadString(145246), dateText ?? "");
-                text = StateSlot117.Call(text, ResourceStringReader.ReadString(142613), stateText ?? "");
+                text = text.Replace(ResourceStringReader.ReadString(145246), dateText ?? "");
+                text = text.Replace(ResourceStringReader.ReadString(142613), stateText ?? "");
 
 
                 return text;
@@ -118,7 +118,7 @@ namespace App.Views {
         /// Reads _wonderKids at call time, so ids merged by an earlier NextOccurrence change later
         /// results.
         /// </summary>
-        bool IsCandidate(int id) => (Holder86.Call(_wonderKids, id) ? 1 : 0) == ResourceBinaryReader.ReadInt32(44200); 
+        bool IsCandidate(int id) => (_wonderKids.Contains(id) ? 1 : 0) == ResourceBinaryReader.ReadInt32(44200); 
     }
 
 }

@@ -28,17 +28,17 @@ namespace App.Views
         {
             try
             {
-                PlayerStaff staff = ((GameContext2)DataContext).PlayerStaffs.Find(member => ObjectIdentityChecker.AreIdentical(member.Context, ptr));
+                PlayerStaff staff = ((GameContext2)DataContext).PlayerStaffs.Find(member => object.ReferenceEquals(member.Context, ptr));
                 result = staff;
                 // A result equal to StateSlot100.Owner counts as no match and falls through to the
                 // next source.
-                if (BaseObjectEqualityChecker.AreEqual(result, StateSlot100.Owner))
+                if (result == StateSlot100.Owner)
                 {
-                    result = ((GameContext2)DataContext).Players.Find(plr => ObjectIdentityChecker.AreIdentical(plr.Context, ptr));
+                    result = ((GameContext2)DataContext).Players.Find(plr => object.ReferenceEquals(plr.Context, ptr));
                 }
-                if (BaseObjectEqualityChecker.AreEqual(result, StateSlot100.Owner))
+                if (result == StateSlot100.Owner)
                 {
-                    result = PlayerFactory.Create(ptr, DataContext);
+                    result = ptr.GetObject<Player>(DataContext);
                     // When validity as 0 or 1 equals the stored value, PlayerHolder3.Current is
                     // kept and no box is bound.
                     if ((result.IsValid() ? 1 : 0) == ResourceBinaryReader.ReadInt32(39232))
@@ -74,7 +74,7 @@ namespace App.Views
             {
                 // Boxes bound before a failure keep their bindings.
                 ErrorLogger.Log(y.ToString());
-                ErrorReporter.Report(ErrorCategories.View, ResourceStringReader.ReadString(130491), y);
+                ErrorCategories.View.Error(ResourceStringReader.ReadString(130491), y);
             }
         }
 

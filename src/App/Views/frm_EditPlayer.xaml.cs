@@ -16,7 +16,7 @@ namespace App.Views {
         private bool isContentLoaded;
 
         public PlayerStaffPage() {
-            Holder1253.Invoke(this);
+            this.InitializeComponent();
         }
 
         internal System.Windows.Controls.GroupBox staffGroupBox;
@@ -40,18 +40,18 @@ namespace App.Views {
 
             // Both branches wrap the same pointer with the same context argument. The staff-list
             // lookup only decides which factory builds the player.
-            player = BaseObjectEqualityChecker.AreEqual(SingletonHolder110.Call(((GameContext2)ObjectAccessor.Invoke(this)).Staff, staff => ObjectIdentityChecker.AreIdentical(((global::Norvatec.Framework.GameObjects.BaseObject)staff).Pointer, ptr)), StateSlot100.Owner)
-                    ? PlayerFactory.Invoke(ptr, InstanceHolder1214.Call(SingletonHolder028.Invoke(this)))
-                    : ContractHolder2.Invoke(ptr, InstanceHolder1214.Call(SingletonHolder028.Invoke(this)));
+            player = ((GameContext2)System.Windows.Window.GetWindow(this).DataContext).Staff.Find(staff => object.ReferenceEquals(((global::Norvatec.Framework.GameObjects.BaseObject)staff).Pointer, ptr)) == StateSlot100.Owner
+                    ? ptr.GetObject<Norvatec.Framework.GameObjects.Player>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext)
+                    : ptr.GetObject<Norvatec.Framework.GameObjects.PlayerStaff>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
 
             //  Load up data
-            ApplyMask(InstanceHolder089.Call(player));
+            ApplyMask(player.Flags);
         }
 
         public override string Save() {
             // The mask is rebuilt from every box on each save, so every bit is written whether or
             // not the user changed it.
-            Holder0912.Call(player, BuildMask());
+            player.Flags = BuildMask();
 
             return ResourceText.Get(ResourceStringReader.ReadString(122063));
         }
@@ -61,43 +61,43 @@ namespace App.Views {
         /// </summary>
         public void ApplyMask(long mask) {
             //  Pull out byte[] for permissions
-            byte[] d = Holder0422.Invoke(mask);
+            byte[] d = System.BitConverter.GetBytes(mask);
             //  Create BitArray
-            System.Collections.BitArray e = HolderType125.Invoke(d);
+            System.Collections.BitArray e = new System.Collections.BitArray(d);
 
             //  Perform loop
-            for (int k = ResourceBinaryReader.ReadInt32(34964); k < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); k += ResourceBinaryReader.ReadInt32(34980)) {
+            for (int k = ResourceBinaryReader.ReadInt32(34964); k < staffListBox.Items.Count; k += ResourceBinaryReader.ReadInt32(34980)) {
                 //  Pull CheckBox
-                global::System.Windows.Controls.CheckBox r = CheckBoxCast.CastToCheckBox(ItemCollectionIndexer.Call(SharedInstanceHolder80.GetItems(staffListBox), k));
+                global::System.Windows.Controls.CheckBox r = (System.Windows.Controls.CheckBox)staffListBox.Items[k];
                 // Each box carries its own role number, and that number less a fixed offset is its
                 // bit. The order of the boxes in the list therefore does not matter.
-                int t = (int)Holder1033.Call(r);
+                int t = (int)r.Tag;
 
                 //  Check if BitArray has X
-                if (HolderType077.Call(e, t - ResourceBinaryReader.ReadInt32(34968))) {
+                if (e.Get(t - ResourceBinaryReader.ReadInt32(34968))) {
                     //  Enable
-                    InstanceHolder042.Call(r, new bool?(ResourceBinaryReader.ReadInt32(34972) != 0));
+                    r.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(34972) != 0);
                 } else //  Disable
                     {
                     // A clear bit unticks the box explicitly, so loading a different mask leaves
                     // no stale ticks behind.
-                    InstanceHolder042.Call(r, new bool?(ResourceBinaryReader.ReadInt32(34976) != 0));
+                    r.IsChecked = new bool?(ResourceBinaryReader.ReadInt32(34976) != 0);
                 }
             }
         }
 
         private void btnSelectAll_Click(object sender, global::System.Windows.RoutedEventArgs e) {
             // This only changes the boxes. Nothing reaches the player until Save builds the mask.
-            for (int d = ResourceBinaryReader.ReadInt32(34984); d < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); d += ResourceBinaryReader.ReadInt32(34992)) //  Set every CheckBox
+            for (int d = ResourceBinaryReader.ReadInt32(34984); d < staffListBox.Items.Count; d += ResourceBinaryReader.ReadInt32(34992)) //  Set every CheckBox
                  {
-                InstanceHolder042.Call(CheckBoxCast.CastToCheckBox(ItemCollectionIndexer.Call(SharedInstanceHolder80.GetItems(staffListBox), d)), new bool?(ResourceBinaryReader.ReadInt32(34988) != 0));
+                ((System.Windows.Controls.CheckBox)staffListBox.Items[d]).IsChecked = new bool?(ResourceBinaryReader.ReadInt32(34988) != 0);
             }
         }
 
         private void btnClear_Click(object sender, global::System.Windows.RoutedEventArgs e) {
-            for (int d = ResourceBinaryReader.ReadInt32(34996); d < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); d += ResourceBinaryReader.ReadInt32(35004)) //  Set every CheckBox
+            for (int d = ResourceBinaryReader.ReadInt32(34996); d < staffListBox.Items.Count; d += ResourceBinaryReader.ReadInt32(35004)) //  Set every CheckBox
                  {
-                InstanceHolder042.Call(CheckBoxCast.CastToCheckBox(ItemCollectionIndexer.Call(SharedInstanceHolder80.GetItems(staffListBox), d)), new bool?(ResourceBinaryReader.ReadInt32(35000) != 0));
+                ((System.Windows.Controls.CheckBox)staffListBox.Items[d]).IsChecked = new bool?(ResourceBinaryReader.ReadInt32(35000) != 0);
             }
         }
 
@@ -116,17 +116,17 @@ namespace App.Views {
             #endregion
 
             //  Create BitArray
-            bool[] d = BoolArrayFactory.CreateArray(ResourceBinaryReader.ReadInt32(35008));
+            bool[] d = new bool[ResourceBinaryReader.ReadInt32(35008)];
 
             //  Populate values
-            for (int r = ResourceBinaryReader.ReadInt32(35012); r < BoolArrayCaster.GetLength(d); r += ResourceBinaryReader.ReadInt32(35020)) //  Correct value
+            for (int r = ResourceBinaryReader.ReadInt32(35012); r < d.Length; r += ResourceBinaryReader.ReadInt32(35020)) //  Correct value
                 d[r] = ResourceBinaryReader.ReadInt32(35016) != 0;
 
             //  Read CheckBoxes
-            for (int y = ResourceBinaryReader.ReadInt32(35024); y < IntComparer.Call(SharedInstanceHolder80.GetItems(staffListBox)); y += ResourceBinaryReader.ReadInt32(35032)) {
+            for (int y = ResourceBinaryReader.ReadInt32(35024); y < staffListBox.Items.Count; y += ResourceBinaryReader.ReadInt32(35032)) {
                 //  Pull CheckBox
-                global::System.Windows.Controls.CheckBox @as = CheckBoxCast.CastToCheckBox(ItemCollectionIndexer.Call(SharedInstanceHolder80.GetItems(staffListBox), y));
-                int bo = (int)Holder1033.Call(@as);
+                global::System.Windows.Controls.CheckBox @as = (System.Windows.Controls.CheckBox)staffListBox.Items[y];
+                int bo = (int)@as.Tag;
                 bool[] bv = d;
                 // The box's number less the offset must fall inside the array, or the assignment
                 // throws. Two boxes with the same number write the same slot, and the later one
@@ -134,15 +134,15 @@ namespace App.Views {
                 int bw = bo - ResourceBinaryReader.ReadInt32(35028);
                 // IsChecked is nullable, and the helper below turns it into the plain bool the
                 // array stores.
-                bool?bp = SharedSlot91.Call(@as);
-                bv[bw] = NullableBoolRef.Invoke(ref bp);
+                bool?bp = @as.IsChecked;
+                bv[bw] = bp.GetValueOrDefault();
             }
 
             //  Convert to array
-            e = Holder37.Invoke(d);
+            e = new System.Collections.BitArray(d);
 
             //  Generate long value
-            k = SingletonHolder392.Invoke(ToByteArray(e), ResourceBinaryReader.ReadInt32(35036));
+            k = ToByteArray(e).GetLongLength(ResourceBinaryReader.ReadInt32(35036));
             //  Return value
 
             return k;
@@ -161,14 +161,14 @@ namespace App.Views {
             // The byte count is the bit count divided by the group size. One more byte is added
             // when the remainder passes the threshold, so a trailing group of bits still has a
             // slot.
-            int d = BitArrayLengthReader.Call(value) / ResourceBinaryReader.ReadInt32(35040); if (BitArrayLengthReader.Call(value) % ResourceBinaryReader.ReadInt32(35044) > ResourceBinaryReader.ReadInt32(35048)) //  Truncated
+            int d = value.Length / ResourceBinaryReader.ReadInt32(35040); if (value.Length % ResourceBinaryReader.ReadInt32(35044) > ResourceBinaryReader.ReadInt32(35048)) //  Truncated
                 {
                 @as = d;
                 d = @as + ResourceBinaryReader.ReadInt32(35052);
             }
 
             //  Create byte array
-            byte[] e = ByteArrayFactory.NewByteArray(d);
+            byte[] e = new byte[d];
 
             // Set static values
             //	Accumulator
@@ -179,9 +179,9 @@ namespace App.Views {
             int t = ResourceBinaryReader.ReadInt32(35064);
 
             //  Iterator
-            for (int x = ResourceBinaryReader.ReadInt32(35068); x < BitArrayLengthReader.Call(value); ) {
+            for (int x = ResourceBinaryReader.ReadInt32(35068); x < value.Length; ) {
                 // True
-                if (HolderType077.Call(value, x)) {
+                if (value.Get(x)) {
                     //  Append to total
                     k += r;
                 }

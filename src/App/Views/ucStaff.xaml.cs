@@ -73,7 +73,7 @@ namespace App.Views
                 ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(37432), AvailabilityGroup);
                 // AddressGroup is saved in this layout only when InstanceHolder115 returns the
                 // expected byte.
-                if ((byte)InstanceHolder115.Invoke(AddressGroup) == ResourceBinaryReader.ReadInt32(37436))
+                if ((byte)AddressGroup.Visibility == ResourceBinaryReader.ReadInt32(37436))
                     ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(37440), AddressGroup);
                 ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(37444), ExtrasGroup);
                 ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(37448), ExperienceGroup);
@@ -87,29 +87,23 @@ namespace App.Views
             // Each name box is compared with the same staff value using its own StringComparison.
             // The box is written through its own setter only when the comparison result equals the
             // expected flag.
-            if ((SharedSlot25.Invoke(SharedSlot59.Invoke(AttributeBox01), HolderType059.Invoke(CurrentStaff),
-                    (StringComparison) ResourceBinaryReader.ReadInt32(37472)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(37476))
-                Holder106.Invoke(CurrentStaff, SharedSlot59.Invoke(AttributeBox01));
-            if ((SharedSlot25.Invoke(SharedSlot59.Invoke(AttributeBox02), HolderType059.Invoke(CurrentStaff),
-                    (StringComparison) ResourceBinaryReader.ReadInt32(37480)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(37484))
-                InstanceHolder992.Invoke(CurrentStaff, SharedSlot59.Invoke(AttributeBox02));
-            if ((SharedSlot25.Invoke(SharedSlot59.Invoke(AttributeBox03), HolderType059.Invoke(CurrentStaff),
-                    (StringComparison) ResourceBinaryReader.ReadInt32(37488)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(37492))
-                InstanceHolder26.Invoke(CurrentStaff, SharedSlot59.Invoke(AttributeBox03));
+            if ((string.Equals(AttributeBox01.Text, CurrentStaff.FirstName, (StringComparison) ResourceBinaryReader.ReadInt32(37472)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(37476))
+                CurrentStaff.FirstName = AttributeBox01.Text;
+            if ((string.Equals(AttributeBox02.Text, CurrentStaff.FirstName, (StringComparison) ResourceBinaryReader.ReadInt32(37480)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(37484))
+                CurrentStaff.LastName = AttributeBox02.Text;
+            if ((string.Equals(AttributeBox03.Text, CurrentStaff.FirstName, (StringComparison) ResourceBinaryReader.ReadInt32(37488)) ? 1 : 0) == ResourceBinaryReader.ReadInt32(37492))
+                CurrentStaff.CommonName = AttributeBox03.Text;
 
-            Holder09.Invoke(CurrentStaff, (PersonSex) SlotHolder104.Invoke(SelectorBox2));
-            QualificationsWriter.Invoke(CurrentStaff,
-                (CoachingQualificationsEnum) SlotHolder104.Invoke(QualificationsComboBox));
+            CurrentStaff.Sex = (PersonSex) SelectorBox2.SelectedValue;
+            CurrentStaff.Qualifications = (CoachingQualificationsEnum) QualificationsComboBox.SelectedValue;
 
             DateTime dt = default(DateTime);
             // The staff date is written only when DateParser.Execute reports success. On a failed
             // parse dt keeps its default and the stored date is left unchanged.
-            if (DateParser.Execute(SharedSlot59.Invoke(AttributeBox08),
-                    DefaultHolder33.Execute(ResourceStringReader.ReadString(139)),
-                    (DateTimeStyles) ResourceBinaryReader.ReadInt32(37496), ref dt))
-                StaticHolder0272.Invoke(CurrentStaff, dt);
+            if (DateTime.TryParse(AttributeBox08.Text, new CultureInfo(ResourceStringReader.ReadString(139)), (DateTimeStyles) ResourceBinaryReader.ReadInt32(37496), out dt))
+                CurrentStaff.DateOfBirth = dt;
 
-            InstanceHolder1243.Invoke(CurrentStaff, NationCaster.CastToNation(SingletonHolder01.Invoke(NationComboBox)));
+            CurrentStaff.Nation = (Nation)NationComboBox.SelectedItem;
 
             // This runs only after every write above, so the record stays as it was during the
             // whole save.
@@ -127,32 +121,32 @@ namespace App.Views
         /// </summary>
         private void FirstName_MouseEnter(object sender, MouseEventArgs e)
         {
-            VisibilitySetter.Invoke(ActionButton01, (Visibility) ResourceBinaryReader.ReadInt32(37500));
+            ActionButton01.Visibility = (Visibility) ResourceBinaryReader.ReadInt32(37500);
         }
 
         private void FirstName_MouseLeave(object sender, MouseEventArgs e)
         {
-            VisibilitySetter.Invoke(ActionButton01, (Visibility) ResourceBinaryReader.ReadInt32(37504));
+            ActionButton01.Visibility = (Visibility) ResourceBinaryReader.ReadInt32(37504);
         }
 
         private void LastName_MouseEnter(object sender, MouseEventArgs e)
         {
-            VisibilitySetter.Invoke(ActionButton02, (Visibility) ResourceBinaryReader.ReadInt32(37508));
+            ActionButton02.Visibility = (Visibility) ResourceBinaryReader.ReadInt32(37508);
         }
 
         private void LastName_MouseLeave(object sender, MouseEventArgs e)
         {
-            VisibilitySetter.Invoke(ActionButton02, (Visibility) ResourceBinaryReader.ReadInt32(37512));
+            ActionButton02.Visibility = (Visibility) ResourceBinaryReader.ReadInt32(37512);
         }
 
         private void CommonName_MouseEnter(object sender, MouseEventArgs e)
         {
-            VisibilitySetter.Invoke(ActionButton03, (Visibility) ResourceBinaryReader.ReadInt32(37516));
+            ActionButton03.Visibility = (Visibility) ResourceBinaryReader.ReadInt32(37516);
         }
 
         private void CommonName_MouseLeave(object sender, MouseEventArgs e)
         {
-            VisibilitySetter.Invoke(ActionButton03, (Visibility) ResourceBinaryReader.ReadInt32(37520));
+            ActionButton03.Visibility = (Visibility) ResourceBinaryReader.ReadInt32(37520);
         }
 
         #endregion Events
@@ -195,18 +189,18 @@ namespace App.Views
                 if ((fr.IsFrozen(CurrentStaff) ? 1 : 0) == ResourceBinaryReader.ReadInt32(37616))
                 {
                     fr.Unfreeze(CurrentStaff);
-                    SharedHolder130.SetContent(ActionButton15, ResourceText.Translate(ResourceStringReader.ReadString(77467)));
+                    ActionButton15.Content = ResourceText.Translate(ResourceStringReader.ReadString(77467));
                 }
                 else
                 {
                     fr.Freeze(CurrentStaff, ResourceBinaryReader.ReadInt32(37620) != 0);
-                    SharedHolder130.SetContent(ActionButton15, ResourceText.Translate(ResourceStringReader.ReadString(77552)));
+                    ActionButton15.Content = ResourceText.Translate(ResourceStringReader.ReadString(77552));
                 }
             }
             catch (Exception)
             {
                 // Any failure leaves the button with the same text the freeze branch sets.
-                SharedHolder130.SetContent(ActionButton15, ResourceText.Translate(ResourceStringReader.ReadString(77552)));
+                ActionButton15.Content = ResourceText.Translate(ResourceStringReader.ReadString(77552));
             }
         }
 

@@ -25,13 +25,13 @@ namespace Norvatec.Services
             {
                 // When this inner check fails, no HTTP status is set, so the client only gets the
                 // initial result.
-                if ((int)ContextStatus.GetStatus(Database) == ResourceBinaryReader.GetInt(864))
+                if ((int)Database.Status == ResourceBinaryReader.GetInt(864))
                 {
                     // Check to see if the save file has the id in question.
                     Staff StaffToFreeze = ((GameContext2)Database).Staff.FirstOrDefault(StaffMember => StaffMember.Id == StaffId);
 
                     // Freeze the staff member in question.
-                    if (BaseObjectInequality.AreDifferent(StaffToFreeze, StateSlot100.Owner))
+                    if (StaffToFreeze != StateSlot100.Owner)
                     {
                         Freezer.GetInstance().FreezeStaff(StaffToFreeze);
                         Verification = ResourceBinaryReader.GetInt(868) != 0;
@@ -40,9 +40,9 @@ namespace Norvatec.Services
             }
             else
             {
-                WebOperationContext Context = InstanceHolder009.GetCurrent();
+                WebOperationContext Context = WebOperationContext.Current;
                 // An error status is set only when the outer state check fails.
-                GlowSlot.SetStatusCode(Slot48.GetResponse(Context), (HttpStatusCode)ResourceBinaryReader.GetInt(872));
+                Context.OutgoingResponse.StatusCode = (HttpStatusCode)ResourceBinaryReader.GetInt(872);
             }
             return Verification;
 
@@ -54,12 +54,12 @@ namespace Norvatec.Services
             Boolean Verification = ResourceBinaryReader.GetInt(876) != 0;
             if ((int)ContextProvider.GetInstance().GetState() == ResourceBinaryReader.GetInt(880))
             {
-                if ((int)ContextStatus.GetStatus(Database) == ResourceBinaryReader.GetInt(884))
+                if ((int)Database.Status == ResourceBinaryReader.GetInt(884))
                 {
                     // FirstOrDefault yields null for an unknown id; only the check below stands
                     // between that null and the freezer call.
                     Staff StaffToUnfreeze = ((GameContext2)Database).Staff.FirstOrDefault(StaffMemeber => StaffMemeber.Id == StaffId);
-                    if (BaseObjectInequality.AreDifferent(StaffToUnfreeze, StateSlot100.Owner))
+                    if (StaffToUnfreeze != StateSlot100.Owner)
                     {
                         // An exception here propagates out of the operation and skips the
                         // assignment below.
@@ -70,8 +70,8 @@ namespace Norvatec.Services
             }
             else
             {
-                WebOperationContext Context = InstanceHolder009.GetCurrent();
-                GlowSlot.SetStatusCode(Slot48.GetResponse(Context), (HttpStatusCode)ResourceBinaryReader.GetInt(896));
+                WebOperationContext Context = WebOperationContext.Current;
+                Context.OutgoingResponse.StatusCode = (HttpStatusCode)ResourceBinaryReader.GetInt(896);
             }
             return Verification;
 

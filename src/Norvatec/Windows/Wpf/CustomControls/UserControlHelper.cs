@@ -9,19 +9,19 @@ namespace Norvatec.Windows.Wpf.CustomControls {
 		/// The usr argument is ignored; it exists only so the method can be called as an extension.
 		/// </summary>
 		internal static IPageHost GetMainWindow(this UserControl usr) {
-			return PageHostTryCaster.TryAsPageHost(SharedSlot53.Call(TokenHolder.Invoke()));
+			return (object)Application.Current.MainWindow as IPageHost;
 		}
 		internal static GameContext GetGameContext(this UserControl usr) {
-			return InstanceHolder1214.Call(SlotHolder93.Invoke(usr));
+			return ((IPageHost)Window.GetWindow(usr)).GameContext;
 		}
 		public static void SetPanelToSelectedState(Panel panel,  bool selected, SolidColorBrush defaultColor = null) {
 			SolidColorBrush sbrush;
 			if (selected) {
-				sbrush = BrushFactory.Invoke(SingletonHolder402.Invoke((byte)ResourceBinaryReader.ReadInt32(44208), (byte)ResourceBinaryReader.ReadInt32(44212), (byte)ResourceBinaryReader.ReadInt32(44216)));
+				sbrush = new SolidColorBrush(Color.FromRgb((byte)ResourceBinaryReader.ReadInt32(44208), (byte)ResourceBinaryReader.ReadInt32(44212), (byte)ResourceBinaryReader.ReadInt32(44216)));
 			} else {
-				sbrush = BrushFactory.Invoke(SingletonHolder61.Invoke((byte)ResourceBinaryReader.ReadInt32(44220), (byte)ResourceBinaryReader.ReadInt32(44224), (byte)ResourceBinaryReader.ReadInt32(44228), (byte)ResourceBinaryReader.ReadInt32(44232)));
+				sbrush = new SolidColorBrush(Color.FromArgb((byte)ResourceBinaryReader.ReadInt32(44220), (byte)ResourceBinaryReader.ReadInt32(44224), (byte)ResourceBinaryReader.ReadInt32(44228), (byte)ResourceBinaryReader.ReadInt32(44232)));
 			}
-			BellHolder.Call(panel, sbrush);
+			panel.Background = sbrush;
 		}
 
 		/// <summary>
@@ -33,8 +33,8 @@ namespace Norvatec.Windows.Wpf.CustomControls {
 			if (depObj == DependencyObjectHolder.Current) return null;
 
 
-			for (int i = ResourceBinaryReader.ReadInt32(44236); i < ChildCounter.Invoke(depObj); i += ResourceBinaryReader.ReadInt32(44240)) {
-				var child = Slot07.Invoke(depObj, i);
+			for (int i = ResourceBinaryReader.ReadInt32(44236); i < VisualTreeHelper.GetChildrenCount(depObj); i += ResourceBinaryReader.ReadInt32(44240)) {
+				var child = VisualTreeHelper.GetChild(depObj, i);
 
 				var result = (child as T) ?? GetChildOfType<T>(child);
 				if (result != null) return result;
@@ -47,7 +47,7 @@ namespace Norvatec.Windows.Wpf.CustomControls {
 		/// </summary>
 		public static T FindParent<T>(DependencyObject child) where T : DependencyObject {
 			//get parent item
-			DependencyObject parentObject = StaticHolder082.Invoke(child);
+			DependencyObject parentObject = VisualTreeHelper.GetParent(child);
 
 			//we've reached the end of the tree
 			if (parentObject == DependencyObjectHolder.Current) return null;

@@ -92,16 +92,15 @@ namespace Norvatec.Windows.Wpf.MiniNorvatec
         public override string ToString()
         {
             string text = "";
-            if (Holder009.Contains(this.attributeName, ResourceStringReader.ReadString(16308)))
+            if (this.attributeName.Contains(ResourceStringReader.ReadString(16308)))
             {
-                string key = StateSlot117.Replace(
-                    this.attributeName, ResourceStringReader.ReadString(16308), ResourceStringReader.ReadString(51068));
-                text = ResourceText.Concat(StaticHolder0802.FormatString(ResourceStringReader.ReadString(51071), key, ResourceStringReader.ReadString(9480)), this.attributeName);
+                string key = this.attributeName.Replace(ResourceStringReader.ReadString(16308), ResourceStringReader.ReadString(51068));
+                text = ResourceText.Concat(string.Concat(ResourceStringReader.ReadString(51071), key, ResourceStringReader.ReadString(9480)), this.attributeName);
             }
             else if ((int)this.destinationType == ResourceBinaryReader.ReadInt32(14884))
-                text = ResourceText.Concat(StaticHolder0802.FormatString(ResourceStringReader.ReadString(51116), this.attributeName, ResourceStringReader.ReadString(9480)), this.attributeName);
+                text = ResourceText.Concat(string.Concat(ResourceStringReader.ReadString(51116), this.attributeName, ResourceStringReader.ReadString(9480)), this.attributeName);
             else if ((int)this.destinationType == ResourceBinaryReader.ReadInt32(14888))
-                text = ResourceText.Concat(StaticHolder0802.FormatString(ResourceStringReader.ReadString(51175), this.attributeName, ResourceStringReader.ReadString(9480)), this.attributeName);
+                text = ResourceText.Concat(string.Concat(ResourceStringReader.ReadString(51175), this.attributeName, ResourceStringReader.ReadString(9480)), this.attributeName);
 
             return text;
         }

@@ -29,8 +29,8 @@ namespace Norvatec.Windows.Wpf.MiniNorvatec
         /// <summary>The full path of a layout file: the final name is formatted from the base path and the file name.</summary>
         internal static string PathOf(string fileName)
         {
-            string path = Path.Combine(InstanceHolder672.Invoke(SingletonHolder1352.Invoke()), ResourceStringReader.ReadString(42178));
-            return StaticHolder0802.FormatString(path, ResourceStringReader.ReadString(42199), fileName);
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ResourceStringReader.ReadString(42178));
+            return string.Concat(path, ResourceStringReader.ReadString(42199), fileName);
         }
 
         /// <summary>The positions saved in the file; empty when there is none.</summary>
@@ -52,7 +52,7 @@ namespace Norvatec.Windows.Wpf.MiniNorvatec
         {
             // The folder is created first because StreamWriter throws DirectoryNotFoundException
             // when it is missing. CreateDirectory does nothing if it already exists.
-            Directory.CreateDirectory(Path.Combine(InstanceHolder672.Invoke(SingletonHolder1352.Invoke()), ResourceStringReader.ReadString(42155)));
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ResourceStringReader.ReadString(42155)));
             XmlSerializer serializer = new XmlSerializer(typeof(List<ItemPosition>));
             using (TextWriter tw = new StreamWriter(PathOf(fileName)))
                 serializer.Serialize(tw, positions);

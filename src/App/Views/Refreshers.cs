@@ -1,9 +1,0 @@
-using System.Windows;
-
-namespace App.Views
-{
-    internal sealed class ImageRefresher
-    {
-        internal static void Invoke(Freezable value) { value.Freeze(); }
-    }
-}
