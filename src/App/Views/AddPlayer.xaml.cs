@@ -8,7 +8,7 @@ namespace App.Views {
             // The && chain short-circuits, so the list is indexed and the spinner read only after
             // the team count exceeds the stored threshold. Every later clause calls ClubTeamsReader
             // again rather than keeping one result.
-            if (((IndexedCollection<Team>)club.Teams).Count > ResourceBinaryReader.ReadInt32(11048)
+            if (club.Teams.Count > ResourceBinaryReader.ReadInt32(11048)
                 && (object)club.Teams != null
                 && ((IndexedCollection<Team>)club.Teams)[ResourceBinaryReader.ReadInt32(11052)] != StateSlot100.Owner
                 && ((IndexedCollection<Team>)club.Teams)[ResourceBinaryReader.ReadInt32(11056)].Rating >= ClauseApplyCardTwentySix.Value) {

@@ -34,7 +34,7 @@ namespace App.Views
         /// </summary>
         private void BindCurrentBenefits(int index)
         {
-            IndexedCollection<Affiliation> affiliations = (IndexedCollection<Affiliation>)currentClub.Affiliations;
+            IndexedCollection<Affiliation> affiliations = currentClub.Affiliations;
             if (index < 0 || index >= affiliations.Count)
                 return;
             Affiliation affiliation = affiliations[index];

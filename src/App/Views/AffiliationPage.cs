@@ -68,7 +68,7 @@ namespace App.Views
 
                 // With no affiliations the list is cleared and the method returns here, before any
                 // row is selected.
-                if (((IndexedCollection<Affiliation>)currentClub.Affiliations).Count <= 0)
+                if (currentClub.Affiliations.Count <= 0)
                 {
                     affClubsList.ItemsSource = null;
                     return;
@@ -85,7 +85,7 @@ namespace App.Views
                     {
                         ListAffTypes.Add(new TeamFlagPresenter(aff, Norvatec.Windows.Wpf.Pages.AffType.Coll, aff.AffClub));
                     }
-                    else if (((BaseObject)aff.AffClub).Pointer == ((BaseObject)currentClub).Pointer)
+                    else if (aff.AffClub.Pointer == currentClub.Pointer)
                     {
                         // The club being edited is the affiliated club, so the row shows its parent.
                         ListAffTypes.Add(new TeamFlagPresenter(aff, Norvatec.Windows.Wpf.Pages.AffType.Feed, aff.ParentClub));

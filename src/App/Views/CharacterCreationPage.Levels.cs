@@ -52,7 +52,7 @@ namespace App.Views
         /// </summary>
         private void updatePlayerItemsVisibility(int maximum, GroupBox group, sbyte level, bool enabledOnly)
         {
-            string text = System.Math.Min((int)level, maximum).ToString();
+            string text = System.Math.Min(level, maximum).ToString();
             foreach (TextBox box in AttributeBoxes.Boxes(group))
             {
                 if (enabledOnly && !box.IsEnabled)

@@ -63,7 +63,7 @@ namespace App.Views {
             try {
                 this.primaryContext = (LoadContext)ResourceBinaryReader.ReadInt32(27688);
                 this.secondaryContext = (LoadContext)ResourceBinaryReader.ReadInt32(27692);
-                this.languageTextBox.Text = ((object)this.city.Id).ToString();
+                this.languageTextBox.Text = city.Id.ToString();
                 this.localRegionLinkButton.Content = this.city.LocalRegion.Name;
                 this.weatherLinkButton.Content = this.city.Weather.Name;
                 this.weatherLinkButton.Tag = this.city.Weather;
@@ -93,7 +93,7 @@ namespace App.Views {
                 binding3.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(27708);
                 System.Windows.Data.BindingExpressionBase bindingExpression3 = textboxInstance3.SetBinding(dependencyProperty3, binding3);
                 this.regionComboBox.SelectedIndex = this.city.RegionNumber;
-                this.nationComboBox.SelectedValue = (object)this.city.Nation.Id;
+                this.nationComboBox.SelectedValue = city.Nation.Id;
             }
             catch (System.Exception) {
             }
@@ -128,7 +128,7 @@ namespace App.Views {
             this.nationComboBox.SelectedValuePath = ResourceStringReader.ReadString(43441);
             this.regionComboBox.Items.Clear();
             for (int regionNumber = ResourceBinaryReader.ReadInt32(27732); (regionNumber > ResourceBinaryReader.ReadInt32(27740) ? 1 : 0) == ResourceBinaryReader.ReadInt32(27744); regionNumber = regionNumber + ResourceBinaryReader.ReadInt32(27736)) {
-                int index = this.regionComboBox.Items.Add(ResourceText.Translate(string.Concat(ResourceStringReader.ReadString(101880), (object)regionNumber, ResourceStringReader.ReadString(9480))));
+                int index = this.regionComboBox.Items.Add(ResourceText.Translate(string.Concat(ResourceStringReader.ReadString(101880), regionNumber, ResourceStringReader.ReadString(9480))));
             }
 
         }

@@ -101,7 +101,7 @@ var  status  =  teamEntry.Priority  ;
 var  s2  =  ""  ; 
 // The status is formatted into a text key and looked up. If the check on the result fails, a fixed
 // fallback text replaces it, so s2 always ends up holding one of the two looked-up texts.
-if  ( ! string.Equals(s2  =  ResourceText . Get  ( string.Concat(ResourceStringReader . ReadString  ( 9419 ), ( object )  status, ResourceStringReader . ReadString  ( 9480 ))  , ResourceBinaryReader . ReadInt32  ( 24160 )  !=  0 ), ResourceStringReader . ReadString  ( 9493 ))  )  { 
+if  ( ! string.Equals(s2  =  ResourceText . Get  ( string.Concat(ResourceStringReader . ReadString  ( 9419 ), status, ResourceStringReader . ReadString  ( 9480 ))  , ResourceBinaryReader . ReadInt32  ( 24160 )  !=  0 ), ResourceStringReader . ReadString  ( 9493 ))  )  { 
  s2  =  ResourceText . GetText  ( ResourceStringReader . ReadString  ( 9496 )  )  ; 
  }  
  // The status text is appended only when it is longer than a stored limit. Otherwise the entry

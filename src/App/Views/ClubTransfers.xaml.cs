@@ -31,7 +31,7 @@ namespace App.Views
 
 			// Only transfers whose Club equals the active club are kept. The cast needs this view
 			// hosted in a GameContext2 window, and it runs outside the try.
-			list = ((EntityHandle<TransferInfo>)((GameContext2)GameContext).Transfers).GetDataSet(t => t.Club == _activeClub);
+			list = ((GameContext2)GameContext).Transfers.GetDataSet(t => t.Club == _activeClub);
 			try
 			{
 				initializeGridView();

@@ -179,7 +179,7 @@ namespace App.Views {
             }
             
             internal bool MatchesPlayer(Norvatec.Framework.GameObjects.PlayerStaff staff) {
-                return object.ReferenceEquals(((Norvatec.Framework.GameObjects.BaseObject) (staff)).ObjectAddress, Context);
+                return object.ReferenceEquals(staff.ObjectAddress, Context);
             }
         }
     }

@@ -104,7 +104,7 @@ namespace App.Views {
         private void ShowCurrency() {
             this.CodeBox.Text = this.currentCurrency.Code;
             this.NameBox.Text = this.currentCurrency.Name;
-            this.RateBox.Text = ((object)this.currentCurrency.Rate).ToString();
+            this.RateBox.Text = currentCurrency.Rate.ToString();
         }
         
         private bool HasMatchingCode(Norvatec.Framework.Managers.Currency currency) {

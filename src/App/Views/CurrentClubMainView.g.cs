@@ -62,7 +62,7 @@ namespace App.Views {
             public ActionContext() {
             }
             
-            internal void ApplyFilter(Norvatec.Framework.GameObjects.Staff staff) => staff.TrainingScore = Page.AdvanceValue(((sbyte)(staff.Age)), ((sbyte)(this.Level)), this.Filter, ((System.Nullable<int>)(ResourceBinaryReader.ReadInt32(47160))));
+            internal void ApplyFilter(Norvatec.Framework.GameObjects.Staff staff) => staff.TrainingScore = Page.AdvanceValue(((sbyte)staff.Age), ((sbyte)this.Level), this.Filter, ResourceBinaryReader.ReadInt32(47160));
             
             internal void CheckLabel(Norvatec.Framework.GameObjects.Staff staff) {
                 bool matches = ReflectionHelpers.IsRegexMatch(staff.Nation.Name, this.Label);
@@ -104,14 +104,14 @@ namespace App.Views {
             }
             
             internal void RecordStat06(Norvatec.Framework.GameObjects.Staff staff) {
-                byte current = ((byte)((byte)staff.CurrentAbility));
+                byte current = ((byte)staff.CurrentAbility);
                 System.Nullable<int> limit = null;
                 limit = null;
                 staff.CurrentAbility = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat07(Norvatec.Framework.GameObjects.Staff staff) {
-                byte current = ((byte)((byte)staff.PotentialAbility));
+                byte current = ((byte)staff.PotentialAbility);
                 System.Nullable<int> limit = null;
                 limit = null;
                 staff.PotentialAbility = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);

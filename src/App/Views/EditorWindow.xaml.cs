@@ -24,7 +24,7 @@ namespace App.Views
             bool attached = ContextProvider.Instance.State == ContextState.Attached;
             stateLabel.Content = ContextProvider.Instance.State;
             // Version and date only mean something while a game is attached.
-            gameVersionLabel.Content = attached ? (object)FMVersion.VersionNumber : null;
+            gameVersionLabel.Content = attached ? FMVersion.VersionNumber : null;
             gameDateLabel.Content = attached ? ContextProvider.GetGameDate() : null;
         }
     }

@@ -30,7 +30,7 @@ namespace App.Views
 			/// Assign Context before filtering; each staff member is cast to BaseObject and
 			/// compared against Context with ObjectIdentityChecker.AreIdentical.
 			/// </summary>
-			internal bool IsStaffMatch(Staff staff) => object.ReferenceEquals(((BaseObject) staff).ObjectAddress, Context);
+			internal bool IsStaffMatch(Staff staff) => object.ReferenceEquals(staff.ObjectAddress, Context);
 		}
 
 		/// <summary>

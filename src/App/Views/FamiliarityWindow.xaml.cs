@@ -115,13 +115,13 @@ namespace App.Views
 
             // Int averages come back as double, so nothing is truncated: averages of 10 and 13
             // give 11.5, shown as 2.3.
-            var generalWeights = tactics.Select(f => (int)f.WeightFamiliarity).DefaultIfEmpty().Average() / 5;
-            var generalPosition = tactics.Select(f => (int)f.PostionFamiliarity).DefaultIfEmpty().Average() / 5;
-            var generalDuty = tactics.Select(f => (int)f.DutyFamiliarity).DefaultIfEmpty().Average() / 5;
-            var generalInstructions = tactics.Select(f => (int)f.InstructionFamiliarity).DefaultIfEmpty().Average() / 5;
-            var generalAttributes = tactics.Select(f => (int)f.AttributeFamiliarity).DefaultIfEmpty().Average() / 5;
-            var generalCharacteristics = tactics.Select(f => (int)f.CharacteristicFamiliarity).DefaultIfEmpty().Average() / 5;
-            var generalRating = tactics.Select(f => (int)f.RatingFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalWeights = tactics.Select(f => f.WeightFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalPosition = tactics.Select(f => f.PostionFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalDuty = tactics.Select(f => f.DutyFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalInstructions = tactics.Select(f => f.InstructionFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalAttributes = tactics.Select(f => f.AttributeFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalCharacteristics = tactics.Select(f => f.CharacteristicFamiliarity).DefaultIfEmpty().Average() / 5;
+            var generalRating = tactics.Select(f => f.RatingFamiliarity).DefaultIfEmpty().Average() / 5;
 
             // Each box is bound to its bar before the value is set, so the box text follows the
             // bar.

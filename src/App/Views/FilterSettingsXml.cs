@@ -19,7 +19,7 @@ namespace App.Views
         /// </summary>
         internal static string PickFile(Window owner, bool save)
         {
-            Microsoft.Win32.FileDialog dialog = save ? (Microsoft.Win32.FileDialog)new Microsoft.Win32.SaveFileDialog() : new Microsoft.Win32.OpenFileDialog();
+            Microsoft.Win32.FileDialog dialog = save ? new Microsoft.Win32.SaveFileDialog() : new Microsoft.Win32.OpenFileDialog();
             dialog.DefaultExt = ".xml";
             dialog.Filter = "XML (*.xml)|*.xml";
             return dialog.ShowDialog(owner) == true ? dialog.FileName : null;
@@ -117,7 +117,7 @@ namespace App.Views
             if (toggle != null)
             {
                 bool isChecked;
-                toggle.IsChecked = bool.TryParse(value, out isChecked) ? isChecked : (bool?)null;
+                toggle.IsChecked = bool.TryParse(value, out isChecked) ? isChecked : null;
                 return true;
             }
             Selector selector = control as Selector;

@@ -68,7 +68,7 @@ namespace App.Views
             PlayerInjury _injury = injuries.FirstOrDefault();
 
             if (_injury == StateSlot100.Owner)
-                _injury = ((GameContext2)Game).Players.FirstOrDefault(player => ((EntityHandle<PlayerInjury>)player.InjuryHistory.Injuries).Count > ResourceBinaryReader.ReadInt32(47484))?.InjuryHistory.Injuries.FirstOrDefault();
+                _injury = ((GameContext2)Game).Players.FirstOrDefault(player => player.InjuryHistory.Injuries.Count > ResourceBinaryReader.ReadInt32(47484))?.InjuryHistory.Injuries.FirstOrDefault();
 
             if (_injury == null)
                 return;

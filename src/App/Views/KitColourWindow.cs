@@ -54,7 +54,7 @@ namespace App.Views
                 // The object cast forces a reference check and bypasses any == overload. A null
                 // collection falls back to a stored flag.
                 if ((object)club.Kits != null)
-                    hasKits = ((IndexedCollection<KitAndColours>)club.Kits).Count > ResourceBinaryReader.ReadInt32(28884);
+                    hasKits = club.Kits.Count > ResourceBinaryReader.ReadInt32(28884);
                 else
                     hasKits = ResourceBinaryReader.ReadInt32(28888) != 0;
 
@@ -63,7 +63,7 @@ namespace App.Views
                     // OrderBy is stable, so kits with equal keys keep the club's order. ToList
                     // takes a snapshot, so later changes to the club's collection appear only
                     // after another Load.
-                    kits = ((IEnumerable<KitAndColours>)club.Kits).OrderBy(kit => kit.Kit).ToList();
+                    kits = club.Kits.OrderBy(kit => kit.Kit).ToList();
                     affiliatedClubsList.ItemsSource = kits;
                     // Setting SelectedIndex raises SelectionChanged only when the index changes,
                     // so SelectKit is also called directly. When the event does fire and passes
@@ -114,11 +114,11 @@ namespace App.Views
             // Cleared first so repeated loads do not add duplicate entries.
             itemTypeComboBox.Items.Clear();
 
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28916), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28920), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28924)).ToString())));
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28928), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28932), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28936)).ToString())));
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28940), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28944), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28948)).ToString())));
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28952), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28956), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28960)).ToString())));
-            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28964), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (object)(KitTypes)ResourceBinaryReader.ReadInt32(28968), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28972)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28916), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (KitTypes)ResourceBinaryReader.ReadInt32(28920), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28924)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28928), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (KitTypes)ResourceBinaryReader.ReadInt32(28932), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28936)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28940), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (KitTypes)ResourceBinaryReader.ReadInt32(28944), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28948)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28952), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (KitTypes)ResourceBinaryReader.ReadInt32(28956), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28960)).ToString())));
+            itemTypeComboBox.Items.Add(new KeyValuePair<KitTypes, string>((KitTypes)ResourceBinaryReader.ReadInt32(28964), ResourceText.GetText(string.Concat(ResourceStringReader.ReadString(105608), (KitTypes)ResourceBinaryReader.ReadInt32(28968), ResourceStringReader.ReadString(9480)), ((KitTypes)ResourceBinaryReader.ReadInt32(28972)).ToString())));
 
             // These paths must name members of KeyValuePair, or the binding finds nothing to show
             // or return.

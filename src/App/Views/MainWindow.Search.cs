@@ -45,7 +45,7 @@ namespace App.Views
                 if (this.GameContext.CurrentDate.Year <= ResourceBinaryReader.ReadInt32(6208))
                     s = ResourceStringReader.ReadString(27524);
                 else
-                    s = System.IO.Path.Combine(System.Globalization.CultureInfo.CurrentCulture.Name, ((int)this.GameContext.CurrentDate.Year).ToString().Replace(ResourceStringReader.ReadString(9493), ResourceStringReader.ReadString(4704)));
+                    s = System.IO.Path.Combine(System.Globalization.CultureInfo.CurrentCulture.Name, GameContext.CurrentDate.Year.ToString().Replace(ResourceStringReader.ReadString(9493), ResourceStringReader.ReadString(4704)));
                 string file = s;
                 ConfigBackup.SetPath(file);
             }

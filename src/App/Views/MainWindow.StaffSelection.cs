@@ -25,7 +25,7 @@ namespace App.Views {
             System.Windows.Controls.TabItem x = new System.Windows.Controls.TabItem();
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(6383));
             x.Content = typeof(CharacterCreationPage);
-            x.Tag = (object)e;
+            x.Tag = e;
             bs.Add(x);
             System.Windows.Controls.ItemCollection ca = k.Items;
             // A fresh TabItem must be assigned to x before its header and content are set.
@@ -33,13 +33,13 @@ namespace App.Views {
             x = new System.Windows.Controls.TabItem();
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(8700));
             x.Content = typeof(StaffAttributesPage);
-            x.Tag = (object)e;
+            x.Tag = e;
             ca.Add(x);
             System.Windows.Controls.ItemCollection cg = k.Items;
             x = new System.Windows.Controls.TabItem();
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(8797));
             x.Content = typeof(StaffPage);
-            x.Tag = (object)e;
+            x.Tag = e;
             cg.Add(x);
             // Both tabs in this block rest on the same check. When it fails, neither is created,
             // and every later tab in k sits two places earlier.
@@ -48,20 +48,20 @@ namespace App.Views {
                 x = new System.Windows.Controls.TabItem();
                 x.Header = ResourceText.Localize(ResourceStringReader.ReadString(6474));
                 x.Content = typeof(NameEditorPage2);
-                x.Tag = (object)e;
+                x.Tag = e;
                 int ct = cn.Add(x);
                 System.Windows.Controls.ItemCollection cu = k.Items;
                 x = new System.Windows.Controls.TabItem();
                 x.Header = ResourceText.Localize(ResourceStringReader.ReadString(6559));
                 x.Content = typeof(NameEditorPage);
-                x.Tag = (object)e;
+                x.Tag = e;
                 cu.Add(x);
             }
             System.Windows.Controls.ItemCollection db = k.Items;
             x = new System.Windows.Controls.TabItem();
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(6883));
             x.Content = typeof(PlayerTeamPanel);
-            x.Tag = (object)e;
+            x.Tag = e;
             int di = db.Add(x);
             // This tab is built only when the value from InstanceHolder59 differs from
             // StateSlot100.Owner. Unlike most pages, it is tagged with the person's Details rather
@@ -71,29 +71,29 @@ namespace App.Views {
                 x = new System.Windows.Controls.TabItem();
                 x.Header = ResourceText.Localize(ResourceStringReader.ReadString(7053));
                 x.Content = typeof(RetirementEditor);
-                x.Tag = (object)((Norvatec.Framework.GameObjects.Person)d).Details;
+                x.Tag = d.Details;
                 int dq = dk.Add(x);
             }
             System.Windows.Controls.ItemCollection dr = k.Items;
             x = new System.Windows.Controls.TabItem();
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(7193));
             x.Content = typeof(StaffAssignmentPage);
-            x.Tag = (object)e;
+            x.Tag = e;
             int dz = dr.Add(x);
             System.Windows.Controls.ItemCollection ea = k.Items;
             x = new System.Windows.Controls.TabItem();
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(7280));
             x.Content = typeof(PlayerStaffPage);
-            x.Tag = (object)e;
+            x.Tag = e;
             int eh = ea.Add(x);
             // This tab is added only when the person's state value is strictly greater than the
             // limit read from resources. A value equal to that limit leaves the tab out.
-            if (System.Convert.ToInt32(((Norvatec.Framework.GameObjects.Person)d).State, System.Globalization.CultureInfo.InvariantCulture) > ResourceBinaryReader.ReadInt32(3880)) {
+            if (System.Convert.ToInt32(d.State, System.Globalization.CultureInfo.InvariantCulture) > ResourceBinaryReader.ReadInt32(3880)) {
                 System.Windows.Controls.ItemCollection ek = k.Items;
                 x = new System.Windows.Controls.TabItem();
                 x.Header = ResourceText.Localize(ResourceStringReader.ReadString(7379));
                 x.Content = typeof(SquadAttributesPage);
-                x.Tag = (object)e;
+                x.Tag = e;
                 int es = ek.Add(x);
             }
             System.Windows.Controls.ItemCollection et = k.Items;
@@ -101,7 +101,7 @@ namespace App.Views {
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(7456));
             x.Content = typeof(PersonDetailsPanel);
             // This last page of k is also tagged with Details, not with the context e.
-            x.Tag = (object)((Norvatec.Framework.GameObjects.Person)d).Details;
+            x.Tag = d.Details;
             et.Add(x);
             // The nested control r is filled completely here. Only then is it set as the content
             // of a tab in k.
@@ -112,13 +112,13 @@ namespace App.Views {
             x = new System.Windows.Controls.TabItem();
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(7533));
             x.Content = typeof(PlayerRatingsView);
-            x.Tag = (object)e;
+            x.Tag = e;
             ey.Add(x);
             System.Windows.Controls.ItemCollection fe = r.Items;
             x = new System.Windows.Controls.TabItem();
             x.Header = ResourceText.Localize(ResourceStringReader.ReadString(7628));
             x.Content = typeof(PlayerScoutPage);
-            x.Tag = (object)e;
+            x.Tag = e;
             int fl = fe.Add(x);
             System.Windows.Controls.ItemCollection fm = k.Items;
             // This wrapper tab gets no tag, and its content is the nested control r rather than a

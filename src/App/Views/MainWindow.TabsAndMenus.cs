@@ -181,7 +181,7 @@ namespace App.Views
 
                 titleLabel.Content = nation.Name;
 
-                Club club = ((BaseObject)nation).baseObject.GetObject<Club>(this.GameContext);
+                Club club = nation.baseObject.GetObject<Club>(this.GameContext);
 
                 BuildContextMenu(nation);
 

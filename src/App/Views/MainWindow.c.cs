@@ -49,14 +49,14 @@ namespace App.Views
                 tab.Header = ResourceText.Translate(ResourceStringReader.ReadString(14626));//set the tab header
                 tab.Content = notifications;
                 // Each inner tab gets its own stored tag value so the two can be told apart.
-                tab.Tag = (object)ResourceBinaryReader.ReadInt32(4232);
+                tab.Tag = ResourceBinaryReader.ReadInt32(4232);
                 items.Add(tab); // Add the tab to the tab control
 
                 SubscribedEventsPage events = new SubscribedEventsPage();
                 tab = new TabItem();
                 tab.Header = ResourceText.Translate(ResourceStringReader.ReadString(14725));//set the tab header
                 tab.Content = events;
-                tab.Tag = (object)ResourceBinaryReader.ReadInt32(4236);
+                tab.Tag = ResourceBinaryReader.ReadInt32(4236);
                 tabControl.Items.Add(tab); // Add the tab to the tab control
 
                 IconTabItem document = new IconTabItem();

@@ -14,7 +14,7 @@ namespace App.Views {
                 // Read once and reused as the tag on almost every inner tab. The exceptions are
                 // the tab tagged with a different member of the player, and the outer tab, which
                 // is tagged with the player itself.
-                LoadContext context = ((Norvatec.Framework.GameObjects.BaseObject)state.Player).ObjectAddress;
+                LoadContext context = state.Player.ObjectAddress;
                 System.Windows.Controls.TabControl infoTabs = new System.Windows.Controls.TabControl();
                 infoTabs.Style = tabStyle;
                 // Only the top-level tab control takes this placement. The nested and history
@@ -67,7 +67,7 @@ namespace App.Views {
                 }
                 // The value is cast explicitly before the call. A wrong type or a null here
                 // throws, and the catch then drops the whole page, not just this tab.
-                if (((Norvatec.Framework.GameObjects.BaseObject)state.Player.Transfer).IsLoaded()) {
+                if (state.Player.Transfer.IsLoaded()) {
                     items = infoTabs.Items;
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = ResourceText.Get(ResourceStringReader.ReadString(6796));
@@ -84,7 +84,7 @@ namespace App.Views {
                 // The cast on the context's Transfers throws if the type differs, which again
                 // abandons the whole page. The tab appears only when the predicate matches at
                 // least one transfer.
-                if (((EntityHandle<Norvatec.Framework.GameObjects.TransferInfo>)((GameContext2)this.GameContext).Transfers).Exists(new System.Predicate<Norvatec.Framework.GameObjects.TransferInfo>(state.MatchesTransfer))) {
+                if (((GameContext2)GameContext).Transfers.Exists(new System.Predicate<Norvatec.Framework.GameObjects.TransferInfo>(state.MatchesTransfer))) {
                     items = infoTabs.Items;
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = ResourceText.Get(ResourceStringReader.ReadString(6954));
@@ -99,7 +99,7 @@ namespace App.Views {
                     tab.Content = typeof(RetirementEditor);
                     // Unlike its neighbours, this tab is tagged with a member of the player rather
                     // than the shared context.
-                    tab.Tag = ((Norvatec.Framework.GameObjects.Person)state.Player).PersonAddress;
+                    tab.Tag = state.Player.PersonAddress;
                     items.Add(tab);
                 }
                 items = infoTabs.Items;
@@ -122,7 +122,7 @@ namespace App.Views {
                 items.Add(tab);
                 // The comparison is strict, so a value equal to the threshold does not show the
                 // tab.
-                if (System.Convert.ToInt32(((Norvatec.Framework.GameObjects.Person)state.Player).StateValue, System.Globalization.CultureInfo.InvariantCulture) > ResourceBinaryReader.ReadInt32(3836)) {
+                if (System.Convert.ToInt32(state.Player.StateValue, System.Globalization.CultureInfo.InvariantCulture) > ResourceBinaryReader.ReadInt32(3836)) {
                     items = infoTabs.Items;
                     tab = new System.Windows.Controls.TabItem();
                     tab.Header = ResourceText.Get(ResourceStringReader.ReadString(7379));
@@ -136,7 +136,7 @@ namespace App.Views {
                 tab.Content = typeof(PersonDetailsPanel);
                 // The tag is read from the player again here rather than taken from context,
                 // though both come from the same member.
-                tab.Tag = ((Norvatec.Framework.GameObjects.BaseObject)state.Player).ObjectAddress;
+                tab.Tag = state.Player.ObjectAddress;
                 items.Add(tab);
                 // The nested control is filled completely before the tab that wraps it is added.
                 System.Windows.Controls.TabControl nestedTabs = new System.Windows.Controls.TabControl();

@@ -26,7 +26,7 @@ namespace App.Views {
             } else if ((int)this.IncrementType == ResourceBinaryReader.ReadInt32(44248)) {
                 suffix = ResourceStringReader.ReadString(145259);
             }
-            InputBox.Text = string.Format(ResourceStringReader.ReadString(145262), suffix, (object)_backup);
+            InputBox.Text = string.Format(ResourceStringReader.ReadString(145262), suffix, _backup);
             // Runs after the new text is set, so the length used is that of the new text.
             InputBox.CaretIndex = InputBox.Text.Length;
 

@@ -143,7 +143,7 @@ namespace App.Views
 			{
 				// Stadiums are matched by Handle identity against the team at a fixed,
 				// resource-read index in the club's team list.
-				return object.ReferenceEquals(((Norvatec.Framework.GameObjects.BaseObject)stadium).Handle, ((Norvatec.Framework.GameObjects.BaseObject)((IndexedCollection<Norvatec.Framework.GameObjects.Team>)this.club.Teams)[ResourceBinaryReader.ReadInt32(47120)].Stadium).Handle);
+				return object.ReferenceEquals(stadium.Handle, ((IndexedCollection<Norvatec.Framework.GameObjects.Team>)club.Teams)[ResourceBinaryReader.ReadInt32(47120)].Stadium.Handle);
 			}
 		}
 

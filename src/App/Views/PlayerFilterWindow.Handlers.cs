@@ -113,11 +113,11 @@ namespace App.Views {
             internal bool IsPlayerInDivision(Norvatec.Framework.GameObjects.Player player) {
                 // StateCode is tested against two codes in turn. A match on the first returns a
                 // stored value, and the second code is never checked.
-                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46952) : ((int)player.Contract.State.StateCode == ResourceBinaryReader.ReadInt32(46940) ? ResourceBinaryReader.ReadInt32(46948) : ((int)player.Contract.State.StateCode == ResourceBinaryReader.ReadInt32(46944) ? 1 : 0))) != 0);
+                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46952) : (player.Contract.State.StateCode == ResourceBinaryReader.ReadInt32(46940) ? ResourceBinaryReader.ReadInt32(46948) : (player.Contract.State.StateCode == ResourceBinaryReader.ReadInt32(46944) ? 1 : 0))) != 0);
             }
             
             internal bool IsPlayerInTeam(Norvatec.Framework.GameObjects.Player player) {
-                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46960) : ((int)player.Contract.State.TeamCode == ResourceBinaryReader.ReadInt32(46956) ? 1 : 0)) != 0);
+                return ((!player.HasContract ? ResourceBinaryReader.ReadInt32(46960) : (player.Contract.State.TeamCode == ResourceBinaryReader.ReadInt32(46956) ? 1 : 0)) != 0);
             }
         }
         

@@ -54,7 +54,7 @@ namespace App.Views {
 
         private void RefreshTeam() {
             selectedTeam = TeamHolder.Team;
-            Norvatec.Framework.GameObjects.Team currentTeam = object.Equals(player.TeamPointer, (LoadContext)ResourceBinaryReader.ReadInt32(18912)) ? player.TeamPointer.GetObject<Norvatec.Framework.GameObjects.Team>(((Norvatec.Framework.GameObjects.BaseObject)player).GameContext) : TeamHolder.Team;
+            Norvatec.Framework.GameObjects.Team currentTeam = object.Equals(player.TeamPointer, (LoadContext)ResourceBinaryReader.ReadInt32(18912)) ? player.TeamPointer.GetObject<Norvatec.Framework.GameObjects.Team>(player.GameContext) : TeamHolder.Team;
             TeamGroupBox.Header = ResourceText.TranslateKey(ResourceStringReader.ReadString(6604));
             TeamGroupBox.IsEnabled = ResourceBinaryReader.ReadInt32(18916) != 0;
             TeamStatusLabel.Content = currentTeam != StateSlot100.Owner ? currentTeam.Club.Name : ResourceStringReader.ReadString(4707);
@@ -155,7 +155,7 @@ namespace App.Views {
             }
 
             internal bool IsContextPlayerStaff(Norvatec.Framework.GameObjects.PlayerStaff staff) {
-                return object.ReferenceEquals(((Norvatec.Framework.GameObjects.BaseObject)(staff)).ObjectAddress, this.Context);
+                return object.ReferenceEquals(staff.ObjectAddress, this.Context);
             }
         }
     }

@@ -102,8 +102,8 @@ namespace App.Views {
             // The property list is fetched again for the size, for the loop bound and for each
             // element. names lines up with it only while every call returns the same properties in
             // the same order.
-            string[] names = new string[((int) type.GetProperties().Length)];
-            for (int index = ResourceBinaryReader.ReadInt32(45880); index < (int) type.GetProperties().Length; index += ResourceBinaryReader.ReadInt32(45884)) {
+            string[] names = new string[type.GetProperties().Length];
+            for (int index = ResourceBinaryReader.ReadInt32(45880); index <  type.GetProperties().Length; index += ResourceBinaryReader.ReadInt32(45884)) {
                 System.Reflection.PropertyInfo property = type.GetProperties()[index];
                 names[index] = property.Name;
             }
@@ -232,7 +232,7 @@ namespace App.Views {
             if (state.Types == HolderType041.Value) {
                 return type.GetProperties();
             } else {
-                return System.Linq.Enumerable.ToArray<System.Reflection.PropertyInfo>(System.Linq.Enumerable.Where<System.Reflection.PropertyInfo>((System.Collections.Generic.IEnumerable<System.Reflection.PropertyInfo>) type.GetProperties(), new System.Func<System.Reflection.PropertyInfo, bool>(state.Matches)));
+                return System.Linq.Enumerable.ToArray<System.Reflection.PropertyInfo>(System.Linq.Enumerable.Where<System.Reflection.PropertyInfo>( type.GetProperties(), new System.Func<System.Reflection.PropertyInfo, bool>(state.Matches)));
             }
         }
         /// <summary>
@@ -242,7 +242,7 @@ namespace App.Views {
         private static string GetDisplayName(System.Reflection.PropertyInfo property) {
             string name = property.Name;
             object[] attributes = property.GetCustomAttributes(typeof(Norvatec.Framework.GameObjects.InternationalizedNameAttribute), ResourceBinaryReader.ReadInt32(46388) != 0);
-            for (int index = ResourceBinaryReader.ReadInt32(46392); index < (int) attributes.Length; index += ResourceBinaryReader.ReadInt32(46396)) {
+            for (int index = ResourceBinaryReader.ReadInt32(46392); index <  attributes.Length; index += ResourceBinaryReader.ReadInt32(46396)) {
                 Norvatec.Framework.GameObjects.InternationalizedNameAttribute attribute = (Norvatec.Framework.GameObjects.InternationalizedNameAttribute)attributes[index];
                 name = attribute.Name;
             }
@@ -256,7 +256,7 @@ namespace App.Views {
         private static bool IsShownInGui(System.Reflection.PropertyInfo property) {
             object[] attributes = property.GetCustomAttributes(typeof(Norvatec.Framework.GameObjects.ShowInGUI), ResourceBinaryReader.ReadInt32(46400) != 0);
             object[] items = attributes;
-            for (int index = ResourceBinaryReader.ReadInt32(46404); index < (int) items.Length; index += ResourceBinaryReader.ReadInt32(46416)) {
+            for (int index = ResourceBinaryReader.ReadInt32(46404); index <  items.Length; index += ResourceBinaryReader.ReadInt32(46416)) {
                 Norvatec.Framework.GameObjects.ShowInGUI attribute = (Norvatec.Framework.GameObjects.ShowInGUI)items[index];
                 if ((attribute.Show ? 1 : 0) == ResourceBinaryReader.ReadInt32(46408)) {
                     return ResourceBinaryReader.ReadInt32(46412) != 0;
@@ -303,7 +303,7 @@ namespace App.Views {
             string[] parts = remainingPath.Split(separators);
             // Each segment is looked up on the type of the property before it, so the result is
             // the property named by the last segment.
-            for (int index = ResourceBinaryReader.ReadInt32(46484); index < (int) parts.Length; index += ResourceBinaryReader.ReadInt32(46488)) {
+            for (int index = ResourceBinaryReader.ReadInt32(46484); index <  parts.Length; index += ResourceBinaryReader.ReadInt32(46488)) {
                 string part = parts[index];
                 property = type.GetProperty(part);
                 type = property.PropertyType;

@@ -54,7 +54,7 @@ namespace App.Views {
             this.region = ptr.GetObject<LocalRegion>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
             try {
                 this.context = (LoadContext)ResourceBinaryReader.ReadInt32(29736);
-                this.StatusBox.Text = ((object)this.region.Id).ToString();
+                this.StatusBox.Text = region.Id.ToString();
                 this.NotesBox.Text = this.region.Name;
                 if (this.region.Language != StateSlot100.Owner) {
                     this.LanguageLinkButton.Content = this.region.Language.Name;
@@ -67,7 +67,7 @@ namespace App.Views {
                 binding.UpdateSourceTrigger = (System.Windows.Data.UpdateSourceTrigger)ResourceBinaryReader.ReadInt32(29740);
                 nameBox.SetBinding(textProperty, binding);
                 if (this.region.Nation != StateSlot100.Owner) {
-                    this.NationComboBox.SelectedValue = (object)this.region.Nation.Id;
+                    this.NationComboBox.SelectedValue = region.Nation.Id;
                 }
                 else {
                     this.NationComboBox.SelectedValue = ObjectHolder01.Value;

@@ -84,7 +84,7 @@ namespace App.Views
 
                 BirthPlaceBox.Text = Convert.ToString((object)CurrentOfficial.Id);
 
-                NationBox.SelectedValue = CurrentOfficial.Nation != null ? (object)CurrentOfficial.Nation.Id : null;
+                NationBox.SelectedValue = CurrentOfficial.Nation != null ? CurrentOfficial.Nation.Id : null;
 
                 if (CurrentOfficial.CityOfBirth != null)
                     CityOfBirthBox.Text = CurrentOfficial.CityOfBirth.Name;

@@ -166,12 +166,12 @@ namespace App.Views
                 int currentFactor = ResourceBinaryReader.ReadInt32(3716);
                 // The zoom text is written back only when it parses as an integer; otherwise it is
                 // left as it is.
-                if (int.TryParse(ZoomButton.Content as string, out currentFactor)) ZoomButton.Content = ((Object)currentFactor).ToString();
+                if (int.TryParse(ZoomButton.Content as string, out currentFactor)) ZoomButton.Content = currentFactor.ToString();
             }
             else if (scalingFactor < ResourceBinaryReader.ReadInt32(3720))
                 ZoomButton.Content = "";
             else
-                ZoomButton.Content = ((Object)scalingFactor).ToString();
+                ZoomButton.Content = scalingFactor.ToString();
         }
 
 

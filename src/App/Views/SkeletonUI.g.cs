@@ -18,7 +18,7 @@ namespace App.Views {
                 FirstNameBox.CaretIndex = FirstNameBox.Text.Length;
                 LastNameBox.CaretIndex = LastNameBox.Text.Length;
                 CommonNameBox.CaretIndex = CommonNameBox.Text.Length;
-                ComboBoxLegend.SelectedValue = (object)CurrentStaff.Nation.Id;
+                ComboBoxLegend.SelectedValue = CurrentStaff.Nation.Id;
 
                 DateTime birthDate = CurrentStaff.DateOfBirth;
                 BirthDateBox.Text = birthDate.ToString(ResourceStringReader.ReadString(53060), new System.Globalization.CultureInfo(ResourceStringReader.ReadString(139)));

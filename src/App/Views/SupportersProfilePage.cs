@@ -30,7 +30,7 @@ namespace App.Views {
         try {
             
                 // Connect to Object(s)
-                this.dummyDataSource = ((Norvatec.Framework.GameObjects.SupportersProfile)(ptr.GetObject<SupportersProfile>(((MainWindow)Window.GetWindow(this)).GameContext)));
+                this.dummyDataSource = ptr.GetObject<SupportersProfile>(((MainWindow)Window.GetWindow(this)).GameContext);
                 
                 // Setup Object Bindings
                 this.AddressBox.DataContext = this.dummyDataSource;

@@ -39,7 +39,7 @@ namespace App.Views
         {
                 this.DisplayedName = player.Name;
 
-            this.PlayerAdd = ((BaseObject)player).ObjectAddress;
+            this.PlayerAdd = player.ObjectAddress;
 
             // This chain and the next differ only in the step applied right after
             // SharedInstanceHolder50; keep the rest of the two chains matched.

@@ -46,7 +46,7 @@ namespace App.Views {
         internal void Persist() {
             object initial = ToIntegerOrNull(InitialValue);
             object current = ToIntegerOrNull(PropertyValue);
-            object desired = DesiredValue == null ? (object)0 : ToIntegerOrNull(DesiredValue);
+            object desired = DesiredValue == null ? 0 : ToIntegerOrNull(DesiredValue);
             if (initial != null && current != null && desired != null && IsConditionMet((int)initial, (int)current, (int)desired))
                 FiredOnce = true;
         }

@@ -40,7 +40,7 @@ namespace App.Views {
 
             // Both branches wrap the same pointer with the same context argument. The staff-list
             // lookup only decides which factory builds the player.
-            player = ((GameContext2)System.Windows.Window.GetWindow(this).DataContext).Staff.Find(staff => object.ReferenceEquals(((global::Norvatec.Framework.GameObjects.BaseObject)staff).Pointer, ptr)) == StateSlot100.Owner
+            player = ((GameContext2)System.Windows.Window.GetWindow(this).DataContext).Staff.Find(staff => object.ReferenceEquals(staff.Pointer, ptr)) == StateSlot100.Owner
                     ? ptr.GetObject<Norvatec.Framework.GameObjects.Player>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext)
                     : ptr.GetObject<Norvatec.Framework.GameObjects.PlayerStaff>(((MainWindow)System.Windows.Window.GetWindow(this)).GameContext);
 

@@ -194,7 +194,7 @@ namespace Norvatec.Framework.Managers
             get
             {
                 FavoriteType type;
-                return Enum.TryParse(Type, true, out type) ? type : (FavoriteType?)null;
+                return Enum.TryParse(Type, true, out type) ? type : null;
             }
         }
     }
