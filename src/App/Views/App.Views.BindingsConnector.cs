@@ -106,15 +106,15 @@ namespace App.Views
                 return;
             }
             contentLoaded = (ResourceBinaryReader.ReadInt32(32192) != 0);
-            System.Uri resourceLocater = Slot40.CreateUri(ResourceStringReader.ReadString(115565), (System.UriKind)ResourceBinaryReader.ReadInt32(32196));
-            ComponentLoader.LoadComponent(this, resourceLocater);
+            System.Uri resourceLocater = new System.Uri(ResourceStringReader.ReadString(115565), (System.UriKind)ResourceBinaryReader.ReadInt32(32196));
+            System.Windows.Application.LoadComponent(this, resourceLocater);
         }
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         internal System.Delegate CreateHandler(System.Type delegateType, string handler)
         {
-            return Holder85.CreateDelegate(delegateType, this, handler);
+            return System.Delegate.CreateDelegate(delegateType, this, handler);
         }
     }
 }

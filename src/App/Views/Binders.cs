@@ -3,10 +3,6 @@ using System.Windows;
 
 namespace App.Views
 {
-    internal sealed class ClickBinder
-    {
-        internal static void AddClickHandler(UIElement element, RoutedEvent routedEvent, RoutedEventHandler handler) { element.AddHandler(routedEvent, handler); }
-    }
 
     internal sealed class DoWorkHandlerBinder
     {

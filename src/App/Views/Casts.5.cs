@@ -8,11 +8,6 @@ namespace App.Views
         internal static NumericSpinner AsNumericSpinner(object target) { return (NumericSpinner)target; }
     }
 
-    internal sealed class KitImageControlCast
-    {
-        internal static KitImageControl CastToKitImageControl(object target) { return (KitImageControl)target; }
-    }
-
     internal sealed class IconTabItemCaster
     {
         internal static IconTabItem CastToIconTabItem(object target) { return (IconTabItem)target; }

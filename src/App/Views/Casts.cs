@@ -19,11 +19,6 @@ namespace App.Views
         internal static CheckBox CastToCheckBox(object value) { return (CheckBox)value; }
     }
 
-    internal sealed class GridViewCast
-    {
-        internal static GridView CastToGridView(object value) { return (GridView)value; }
-    }
-
     internal sealed class GroupBoxCast
     {
         internal static GroupBox CastToGroupBox(object value) { return (GroupBox)value; }

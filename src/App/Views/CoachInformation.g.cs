@@ -108,15 +108,15 @@ namespace App.Views {
                 return;
             }
             isContentLoaded = ResourceBinaryReader.ReadInt32(36128) != 0;
-            System.Uri resourceLocater = Slot40.c7b3d4b8209eb30b9e9eaccddd3480ffd(ResourceStringReader.ReadString(127469), ((System.UriKind) (ResourceBinaryReader.ReadInt32(36132))));
-            ComponentLoader.LoadComponent(this, resourceLocater);
+            System.Uri resourceLocater = new Uri(ResourceStringReader.ReadString(127469), (System.UriKind) (ResourceBinaryReader.ReadInt32(36132)));
+            System.Windows.Application.LoadComponent(this, resourceLocater);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         internal System.Delegate CreateDelegate(System.Type delegateType, string handler) {
-            return Holder85.c7b3d4b8209eb30b9e9eaccddd3480ffd(delegateType, this, handler);
+            return Delegate.CreateDelegate(delegateType, this, handler);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -126,47 +126,47 @@ namespace App.Views {
             int d = connectionId;
             switch ((d - ResourceBinaryReader.ReadInt32(36136))) {
                 case 0:
-                    this.nameGroupBox = ((System.Windows.Controls.GroupBox) (GroupBoxCast.CastToGroupBox(target)));
+                    this.nameGroupBox = ((System.Windows.Controls.GroupBox) ((System.Windows.Controls.GroupBox)target));
                     return;
                 case 1:
-                    this.firstNameLabel = ((System.Windows.Controls.Label) (LabelCast.ToLabel(target)));
+                    this.firstNameLabel = ((System.Windows.Controls.Label) ((System.Windows.Controls.Label)target));
                     return;
                 case 2:
-                    this.lastNameLabel = ((System.Windows.Controls.Label) (LabelCast.ToLabel(target)));
+                    this.lastNameLabel = ((System.Windows.Controls.Label) ((System.Windows.Controls.Label)target));
                     return;
                 case 3:
-                    this.idLabel = ((System.Windows.Controls.Label) (LabelCast.ToLabel(target)));
+                    this.idLabel = ((System.Windows.Controls.Label) ((System.Windows.Controls.Label)target));
                     return;
                 case 4:
-                    this.statusLabel = ((System.Windows.Controls.Label) (LabelCast.ToLabel(target)));
+                    this.statusLabel = ((System.Windows.Controls.Label) ((System.Windows.Controls.Label)target));
                     return;
                 case 5:
-                    this.firstNameTextBox = ((System.Windows.Controls.TextBox) (TextBoxCasts.AsTextBox(target)));
+                    this.firstNameTextBox = ((System.Windows.Controls.TextBox) (target as System.Windows.Controls.TextBox));
                     return;
                 case 6:
-                    this.numberTextBox = ((System.Windows.Controls.TextBox) (TextBoxCasts.AsTextBox(target)));
-                    DriftSlot.cefe06c18297b69e4778931c3a18900a9(((System.Windows.Controls.TextBox) (numberTextBox)), new System.Windows.Input.TextCompositionEventHandler(this.NumberTextBox_PreviewTextInput));
+                    this.numberTextBox = ((System.Windows.Controls.TextBox) (target as System.Windows.Controls.TextBox));
+                    ((System.Windows.Controls.TextBox) (numberTextBox)).PreviewTextInput += new System.Windows.Input.TextCompositionEventHandler(this.NumberTextBox_PreviewTextInput);
                     return;
                 case 7:
-                    this.playerNameLabel = ((System.Windows.Controls.Label) (LabelCast.ToLabel(target)));
+                    this.playerNameLabel = ((System.Windows.Controls.Label) ((System.Windows.Controls.Label)target));
                     return;
                 case 8:
-                    this.contentGrid = ((System.Windows.Controls.Grid) (CastToGrid.AsGrid(target)));
+                    this.contentGrid = ((System.Windows.Controls.Grid) (target as System.Windows.Controls.Grid));
                     return;
                 case 9:
-                    this.changeFirstNameButton = ((System.Windows.Controls.Button) (ButtonCaster.CastToButton(target)));
-                    Slot47.cefe06c18297b69e4778931c3a18900a9(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                    MouseLeaveBinder.Attach(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
-                    SharedSlot116.cefe06c18297b69e4778931c3a18900a9(((System.Windows.Controls.Button) (changeFirstNameButton)), new System.Windows.RoutedEventHandler(this.btnChangeFirstName_Click));
+                    this.changeFirstNameButton = ((System.Windows.Controls.Button) ((System.Windows.Controls.Button)target));
+                    ((System.Windows.Controls.Button) (changeFirstNameButton)).MouseEnter += new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter);
+                    ((System.Windows.Controls.Button) (changeFirstNameButton)).MouseLeave += new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave);
+                    ((System.Windows.Controls.Button) (changeFirstNameButton)).Click += new System.Windows.RoutedEventHandler(this.btnChangeFirstName_Click);
                     return;
                 case 10:
-                    this.hintLabel = ((System.Windows.Controls.Label) (LabelCast.ToLabel(target)));
+                    this.hintLabel = ((System.Windows.Controls.Label) ((System.Windows.Controls.Label)target));
                     return;
                 case 11:
-                    this.rankLabel = ((System.Windows.Controls.Label) (LabelCast.ToLabel(target)));
+                    this.rankLabel = ((System.Windows.Controls.Label) ((System.Windows.Controls.Label)target));
                     return;
                 case 12:
-                    this.messageLabel = ((System.Windows.Controls.Label) (LabelCast.ToLabel(target)));
+                    this.messageLabel = ((System.Windows.Controls.Label) ((System.Windows.Controls.Label)target));
                     return;
             }
             this.isContentLoaded = ResourceBinaryReader.ReadInt32(36140) != 0;

@@ -44,11 +44,7 @@ namespace App.Views
     {
         internal static Delegate CreateDelegate(Type type, object target, string method) { return Delegate.CreateDelegate(type, target, method); }
 
-        internal static Delegate Call(Type type, object target, string method) { return Delegate.CreateDelegate(type, target, method); }
-
         internal static Delegate Invoke(Type type, object target, string method) { return Delegate.CreateDelegate(type, target, method); }
-
-        internal static Delegate c7b3d4b8209eb30b9e9eaccddd3480ffd(Type type, object target, string method) { return Delegate.CreateDelegate(type, target, method); }
     }
 
     internal sealed class Holder88

@@ -7,8 +7,6 @@ namespace App.Views
     {
         internal static void LoadComponent(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
 
-        internal static void Call(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
-
         internal static void Invoke(object component, Uri resourceLocator) { Application.LoadComponent(component, resourceLocator); }
 
     }

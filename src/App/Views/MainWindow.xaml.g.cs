@@ -98,7 +98,7 @@ namespace App.Views
             this.statusLabel = ((System.Windows.Controls.Label)(target));
             return;
             case 18:
-            this.loadingIndicator = KitImageControlCast.CastToKitImageControl(target);
+            this.loadingIndicator = (KitImageControl)target;
             return;
             case 19:
             this.detailsPanel = ((KitImageControl2)(target));

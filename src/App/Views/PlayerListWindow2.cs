@@ -240,9 +240,9 @@ namespace App.Views
                 // One direction sorts by the bare name; the other sorts by the name with a suffix
                 // appended.
                 if ((int)direction == ResourceBinaryReader.ReadInt32(36008))
-                    listView.ItemsSource = KayakHolder.OrderBy(Queryable.AsQueryable(listView.ItemsSource), sortBy, ObjectArrayHolder.Values);
+                    listView.ItemsSource = System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(Queryable.AsQueryable(listView.ItemsSource), sortBy, ObjectArrayHolder.Values ?? new object[0]);
                 else
-                    listView.ItemsSource = KayakHolder.OrderBy(Queryable.AsQueryable(listView.ItemsSource), string.Concat(sortBy, ResourceStringReader.ReadString(84834)), ObjectArrayHolder.Values);
+                    listView.ItemsSource = System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(Queryable.AsQueryable(listView.ItemsSource), string.Concat(sortBy, ResourceStringReader.ReadString(84834)), ObjectArrayHolder.Values ?? new object[0]);
             }
             catch (Exception ex)
             {

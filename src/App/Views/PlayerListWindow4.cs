@@ -195,11 +195,9 @@ namespace App.Views
                                 0;
 
             System.Uri resourceLocator =
-              Slot40.Call(ResourceStringReader.ReadString(116408),
-                          (System.UriKind)ResourceBinaryReader.ReadInt32(32556));
+              new System.Uri(ResourceStringReader.ReadString(116408), (System.UriKind)ResourceBinaryReader.ReadInt32(32556));
 
-            ComponentLoader.Call(this,
-                                 resourceLocator);
+            System.Windows.Application.LoadComponent(this, resourceLocator);
         }
 
         [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
@@ -210,9 +208,7 @@ namespace App.Views
                        string handler)
         {
             return
-              Holder85.Call(delegateType,
-                            this,
-                            handler);
+              System.Delegate.CreateDelegate(delegateType, this, handler);
         }
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -225,25 +221,21 @@ namespace App.Views
             {
                 playerList
                   =
-                  ListViewCaster.CastToListView(target);
-                ClickBinder.AddClickHandler(playerList,
-                                            System.Windows.Controls.Primitives
-                                              .ButtonBase.ClickEvent,
-                                            new
+                  (System.Windows.Controls.ListView)target;
+                playerList.AddHandler(System.Windows.Controls.Primitives
+                                              .ButtonBase.ClickEvent, new
                                             System.Windows.RoutedEventHandler(GridViewColumnHeaderClickedHandler));
 
-                SharedSlot101.Invoke(playerList,
-                                     new
-                                     System.Windows.Controls.SelectionChangedEventHandler(list1_SelectionChanged));
-                SingletonHolder1312.Invoke(playerList,
-                                           new
-                                           System.Windows.Input.MouseButtonEventHandler(list1_MouseDoubleClick));
+                playerList.SelectionChanged += new
+                                     System.Windows.Controls.SelectionChangedEventHandler(list1_SelectionChanged);
+                playerList.MouseDoubleClick += new
+                                           System.Windows.Input.MouseButtonEventHandler(list1_MouseDoubleClick);
             }
             else if (connectionId == ResourceBinaryReader.ReadInt32(32564))
             {
                 playerGrid
                   =
-                  GridViewCast.CastToGridView(target);
+                  (System.Windows.Controls.GridView)target;
             }
             else
             {

@@ -92,14 +92,14 @@ namespace App.Views {
             }
             this.isContentLoaded = ResourceBinaryReader.ReadInt32(18936) != 0;
 
-            System.Uri resourceLocator = Slot40.c7b3d4b8209eb30b9e9eaccddd3480ffd(ResourceStringReader.ReadString(72389), ((System.UriKind)(ResourceBinaryReader.ReadInt32(18940))));
-            ComponentLoader.LoadComponent(this, resourceLocator);
+            System.Uri resourceLocator = new Uri(ResourceStringReader.ReadString(72389), (System.UriKind)(ResourceBinaryReader.ReadInt32(18940)));
+            Application.LoadComponent(this, resourceLocator);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         internal System.Delegate CreateDelegate(System.Type delegateType, string handler) {
-            return Holder85.c7b3d4b8209eb30b9e9eaccddd3480ffd(delegateType, this, handler);
+            return Delegate.CreateDelegate(delegateType, this, handler);
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -111,37 +111,37 @@ namespace App.Views {
 
             switch (id - ResourceBinaryReader.ReadInt32(18944)) {
                 case 0:
-                    this.TeamGroupBox = GroupBoxCast.CastToGroupBox(target);
+                    this.TeamGroupBox = (GroupBox)target;
                     return;
                 case 1:
-                    this.FirstNameLabel = LabelCast.ToLabel(target);
+                    this.FirstNameLabel = (Label)target;
                     return;
                 case 2:
-                    this.LastNameLabel = LabelCast.ToLabel(target);
+                    this.LastNameLabel = (Label)target;
                     return;
                 case 3:
-                    this.MiddleNameLabel = LabelCast.ToLabel(target);
+                    this.MiddleNameLabel = (Label)target;
                     return;
                 case 4:
-                    this.RatingTextBox = TextBoxCasts.AsTextBox(target);
+                    this.RatingTextBox = target as TextBox;
                     return;
                 case 5:
-                    this.PlayerNameLabel = LabelCast.ToLabel(target);
+                    this.PlayerNameLabel = (Label)target;
                     return;
                 case 6:
-                    this.ContentGrid = CastToGrid.AsGrid(target);
+                    this.ContentGrid = target as Grid;
                     return;
                 case 7:
-                    this.ChangeTeamButton = ButtonCaster.CastToButton(target);
-                    Slot47.cefe06c18297b69e4778931c3a18900a9(this.ChangeTeamButton, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter));
-                    MouseLeaveBinder.Attach(this.ChangeTeamButton, new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave));
-                    SharedSlot116.cefe06c18297b69e4778931c3a18900a9(this.ChangeTeamButton, new System.Windows.RoutedEventHandler(this.btnChangeTeam_Click));
+                    this.ChangeTeamButton = (Button)target;
+                    this.ChangeTeamButton.MouseEnter += new System.Windows.Input.MouseEventHandler(this.FirstName_MouseEnter);
+                    this.ChangeTeamButton.MouseLeave += new System.Windows.Input.MouseEventHandler(this.FirstName_MouseLeave);
+                    this.ChangeTeamButton.Click += new System.Windows.RoutedEventHandler(this.btnChangeTeam_Click);
                     return;
                 case 8:
-                    this.ErrorLabel = LabelCast.ToLabel(target);
+                    this.ErrorLabel = (Label)target;
                     return;
                 case 9:
-                    this.TeamStatusLabel = LabelCast.ToLabel(target);
+                    this.TeamStatusLabel = (Label)target;
                     return;
             }
             this.isContentLoaded = ResourceBinaryReader.ReadInt32(18948) != 0;

@@ -22,18 +22,6 @@ namespace App.Views
             return panel == null ? -1 : panel.Children.IndexOf(a0);
         }
     }
-
-    /// <summary>
-    /// Orders a list by a property path, "Name" or "Name desc" (the dynamic-query OrderBy). The
-    /// values are the parameters such an ordering may name; a plain path names none.
-    /// </summary>
-    internal sealed class KayakHolder
-    {
-        internal static IQueryable OrderBy(IQueryable source, string ordering, object[] values)
-        {
-            return System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(source, ordering, values ?? new object[0]);
-        }
-    }
 }
 
 namespace App.Views

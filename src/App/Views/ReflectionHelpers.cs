@@ -13,11 +13,11 @@ namespace App.Views {
                 }
                 if (string.Equals(columnName, string.Empty)) {
                     if ((int) direction == ResourceBinaryReader.ReadInt32(45720)) {
-                        listView.ItemsSource = KayakHolder.OrderBy(System.Linq.Queryable.AsQueryable(listView.ItemsSource), columnName, ObjectArrayHolder.Values);
+                        listView.ItemsSource = System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(System.Linq.Queryable.AsQueryable(listView.ItemsSource), columnName, ObjectArrayHolder.Values ?? new object[0]);
                     } else {
                         // The other direction sorts on columnName joined with a stored suffix
                         // rather than on the column name alone.
-                        listView.ItemsSource = KayakHolder.OrderBy(System.Linq.Queryable.AsQueryable(listView.ItemsSource), string.Concat(columnName, ResourceStringReader.ReadString(84834)), ObjectArrayHolder.Values);
+                        listView.ItemsSource = System.Linq.Dynamic.Core.DynamicQueryableExtensions.OrderBy(System.Linq.Queryable.AsQueryable(listView.ItemsSource), string.Concat(columnName, ResourceStringReader.ReadString(84834)), ObjectArrayHolder.Values ?? new object[0]);
                     }
                 }
             } catch (System.Exception ex) {

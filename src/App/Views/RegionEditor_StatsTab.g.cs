@@ -94,14 +94,14 @@ namespace App.Views {
                 return;
             }
             this.isContentLoaded = ResourceBinaryReader.ReadInt32(29772) != 0;
-            System.Uri resourceLocater = Slot40.CreateUri(ResourceStringReader.ReadString(107860), (System.UriKind)ResourceBinaryReader.ReadInt32(29776));
-            ComponentLoader.LoadComponent(this, resourceLocater);
+            System.Uri resourceLocater = new System.Uri(ResourceStringReader.ReadString(107860), (System.UriKind)ResourceBinaryReader.ReadInt32(29776));
+            System.Windows.Application.LoadComponent(this, resourceLocater);
         }
         
         [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
         [System.Diagnostics.DebuggerNonUserCode]
         internal System.Delegate CreateDelegate(System.Type delegateType, string handler) {
-            return Holder85.CreateDelegate(delegateType, this, handler);
+            return System.Delegate.CreateDelegate(delegateType, this, handler);
         }
         
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -110,39 +110,39 @@ namespace App.Views {
         void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
             switch (connectionId - ResourceBinaryReader.ReadInt32(29780)) {
                 case 0:
-                    this.RegionGroup = GroupBoxCast.CastToGroupBox(target);
+                    this.RegionGroup = (System.Windows.Controls.GroupBox)target;
                     break;
                 case 1:
-                    this.TitleLabel = LabelCast.ToLabel(target);
+                    this.TitleLabel = (System.Windows.Controls.Label)target;
                     break;
                 case 2:
-                    this.PopulationBox = TextBoxCasts.AsTextBox(target);
+                    this.PopulationBox = target as System.Windows.Controls.TextBox;
                     break;
                 case 3:
-                    this.AreaBox = TextBoxCasts.AsTextBox(target);
+                    this.AreaBox = target as System.Windows.Controls.TextBox;
                     break;
                 case 4:
-                    this.CodeBox = TextBoxCasts.AsTextBox(target);
+                    this.CodeBox = target as System.Windows.Controls.TextBox;
                     break;
                 case 5:
-                    this.RegionNameBox = TextBoxCasts.AsTextBox(target);
+                    this.RegionNameBox = target as System.Windows.Controls.TextBox;
                     break;
                 case 6:
-                    this.NationComboBox = ComboBoxCaster.CastToComboBox(target);
+                    this.NationComboBox = (System.Windows.Controls.ComboBox)target;
                     break;
                 case 7:
-                    this.StatusBox = TextBoxCasts.AsTextBox(target);
+                    this.StatusBox = target as System.Windows.Controls.TextBox;
                     break;
                 case 8:
-                    this.LanguageLinkButton = ButtonCaster.CastToButton(target);
-                    SharedSlot116.AddClick(this.LanguageLinkButton, new System.Windows.RoutedEventHandler(this.clkLbl_Language_Click));
+                    this.LanguageLinkButton = (System.Windows.Controls.Button)target;
+                    this.LanguageLinkButton.Click += new System.Windows.RoutedEventHandler(this.clkLbl_Language_Click);
                     break;
                 case 9:
-                    this.ChangeLanguageButton = ButtonCaster.CastToButton(target);
-                    SharedSlot116.AddClick(this.ChangeLanguageButton, new System.Windows.RoutedEventHandler(this.btnChange_Language_Click));
+                    this.ChangeLanguageButton = (System.Windows.Controls.Button)target;
+                    this.ChangeLanguageButton.Click += new System.Windows.RoutedEventHandler(this.btnChange_Language_Click);
                     break;
                 case 10:
-                    this.NotesBox = TextBoxCasts.AsTextBox(target);
+                    this.NotesBox = target as System.Windows.Controls.TextBox;
                     break;
                 default:
                     this.isContentLoaded = ResourceBinaryReader.ReadInt32(29784) != 0;

@@ -100,11 +100,9 @@ namespace App.Views
                                 0;
 
             System.Uri resourceLocator =
-              Slot40.Call(ResourceStringReader.ReadString(115983),
-                          (System.UriKind)ResourceBinaryReader.ReadInt32(32516));
+              new System.Uri(ResourceStringReader.ReadString(115983), (System.UriKind)ResourceBinaryReader.ReadInt32(32516));
 
-            ComponentLoader.Call(this,
-                                 resourceLocator);
+            System.Windows.Application.LoadComponent(this, resourceLocator);
         }
 
         [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
@@ -115,9 +113,7 @@ namespace App.Views
                        string handler)
         {
             return
-              Holder85.Call(delegateType,
-                            this,
-                            handler);
+              System.Delegate.CreateDelegate(delegateType, this, handler);
         }
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -131,40 +127,39 @@ namespace App.Views
                 case 0:
                     retirementGroup
                       =
-                      GroupBoxCast.CastToGroupBox(target);
+                      (System.Windows.Controls.GroupBox)target;
                     break;
 
                 case 1:
                     nameLabel
                       =
-                      LabelCast.ToLabel(target);
+                      (System.Windows.Controls.Label)target;
                     break;
 
                 case 2:
                     detailLabel
                       =
-                      LabelCast.ToLabel(target);
+                      (System.Windows.Controls.Label)target;
                     break;
 
                 case 3:
                     changePlayerButton
                       =
-                      ButtonCaster.CastToButton(target);
-                    SharedSlot116.Invoke(changePlayerButton,
-                                         new
-                                         System.Windows.RoutedEventHandler(btnChangePlayer_Click));
+                      (System.Windows.Controls.Button)target;
+                    changePlayerButton.Click += new
+                                         System.Windows.RoutedEventHandler(btnChangePlayer_Click);
                     break;
 
                 case 4:
                     personLabel
                       =
-                      LabelCast.ToLabel(target);
+                      (System.Windows.Controls.Label)target;
                     break;
 
                 case 5:
                     retirementDateBox
                       =
-                      TextBoxCasts.AsTextBox(target);
+                      target as System.Windows.Controls.TextBox;
                     break;
 
                 default:

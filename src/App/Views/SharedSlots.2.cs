@@ -13,17 +13,14 @@ namespace App.Views
 
     internal sealed class SharedSlot101
     {
-        internal static void Invoke(Selector selector, SelectionChangedEventHandler handler) { selector.SelectionChanged += handler; }
         internal static void Attach(Selector selector, SelectionChangedEventHandler handler) { selector.SelectionChanged += handler; }
         internal static void AddSelectionChanged(Selector selector, SelectionChangedEventHandler handler) { selector.SelectionChanged += handler; }
     }
 
     internal sealed class SharedSlot116
     {
-        internal static void Invoke(ButtonBase button, RoutedEventHandler handler) { button.Click += handler; }
         internal static void Call(ButtonBase button, RoutedEventHandler handler) { button.Click += handler; }
         internal static void Attach(ButtonBase button, RoutedEventHandler handler) { button.Click += handler; }
         internal static void AddClick(ButtonBase button, RoutedEventHandler handler) { button.Click += handler; }
-        internal static void cefe06c18297b69e4778931c3a18900a9(ButtonBase button, RoutedEventHandler handler) { button.Click += handler; }
     }
 }

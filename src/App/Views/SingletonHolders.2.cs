@@ -18,11 +18,6 @@ namespace App.Views
         internal static int Build(Version version) { return version.Build; }
     }
 
-    internal sealed class SingletonHolder1312
-    {
-        internal static void Invoke(Control control, MouseButtonEventHandler handler) { control.MouseDoubleClick += handler; }
-    }
-
     internal sealed class SingletonHolder23
     {
         internal static void SetTitle(Window window, string title) { window.Title = title; }

@@ -20,7 +20,5 @@ namespace App.Views
     internal sealed class DriftSlot
     {
         internal static void Attach(UIElement element, TextCompositionEventHandler handler) { element.PreviewTextInput += handler; }
-
-        internal static void cefe06c18297b69e4778931c3a18900a9(UIElement element, TextCompositionEventHandler handler) { element.PreviewTextInput += handler; }
     }
 }

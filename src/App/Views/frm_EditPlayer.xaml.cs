@@ -226,8 +226,8 @@ namespace App.Views {
                 return;
             }
             isContentLoaded = ResourceBinaryReader.ReadInt32(35100) != 0;
-            global::System.Uri d = Slot40.Invoke(ResourceStringReader.ReadString(122186), (global::System.UriKind)ResourceBinaryReader.ReadInt32(35104));
-            ComponentLoader.Invoke(this, d);
+            global::System.Uri d = new System.Uri(ResourceStringReader.ReadString(122186), (global::System.UriKind)ResourceBinaryReader.ReadInt32(35104));
+            System.Windows.Application.LoadComponent(this, d);
         }
         
         /// <summary>
@@ -237,7 +237,7 @@ namespace App.Views {
         [global::System.Diagnostics.DebuggerNonUserCode()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         internal global::System.Delegate CreateDelegate(global::System.Type delegateType, string handler) {
-            return Holder85.Invoke(delegateType, this, handler);
+            return System.Delegate.CreateDelegate(delegateType, this, handler);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
@@ -249,18 +249,18 @@ namespace App.Views {
             // base. Both buttons get their click handlers only here, when connected.
             switch (d - ResourceBinaryReader.ReadInt32(35108)) {
                 case 0:
-                this.staffGroupBox = GroupBoxCast.CastToGroupBox(target);
+                this.staffGroupBox = (System.Windows.Controls.GroupBox)target;
                 break;
                 case 1:
-                this.staffListBox = ListBoxCast.ToListBox(target);
+                this.staffListBox = (System.Windows.Controls.ListBox)target;
                 break;
                 case 2:
-                this.clearButton = ButtonCaster.CastToButton(target);
-                SharedSlot116.Call(this.clearButton, new global::System.Windows.RoutedEventHandler(this.btnClear_Click));
+                this.clearButton = (System.Windows.Controls.Button)target;
+                this.clearButton.Click += new global::System.Windows.RoutedEventHandler(this.btnClear_Click);
                 break;
                 case 3:
-                this.selectAllButton = ButtonCaster.CastToButton(target);
-                SharedSlot116.Call(this.selectAllButton, new global::System.Windows.RoutedEventHandler(this.btnSelectAll_Click));
+                this.selectAllButton = (System.Windows.Controls.Button)target;
+                this.selectAllButton.Click += new global::System.Windows.RoutedEventHandler(this.btnSelectAll_Click);
                 break;
                 default:
                 this.isContentLoaded = ResourceBinaryReader.ReadInt32(35112) != 0;
