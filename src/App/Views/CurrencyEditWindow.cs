@@ -1,5 +1,6 @@
 namespace App.Views {
     using System;
+using System.Linq;
     using System.Windows;
     using System.Windows.Automation;
     using System.Windows.Controls;
@@ -78,7 +79,7 @@ namespace App.Views {
                 // The lookup matches on the CodeBox text. If a currency with that code exists,
                 // only its rate and name are overwritten, so an existing code is updated rather
                 // than added a second time.
-                Norvatec.Framework.Managers.Currency existing = SharedInstanceHolder81.Invoke(Assets.SeasonStart.Currencies, new Predicate<Norvatec.Framework.Managers.Currency>(this.HasMatchingCode));
+                Norvatec.Framework.Managers.Currency existing = Assets.SeasonStart.Currencies.FirstOrDefault(this.HasMatchingCode);
                 if (existing == null)
                 {
                     Assets.SeasonStart.Currencies.Add(this.currentCurrency);

@@ -56,7 +56,7 @@ namespace App.Views {
         private void SetupColumns(DataGrid grid) {
             grid.Columns.Clear();
             grid.Columns.Add(CreateColumn(ResourceStringReader.ReadString(73655), ResourceBinaryReader.ReadInt32(19244), "", ResourceBinaryReader.ReadInt32(19248) != 0));
-            grid.Columns.Add(CreateColumn(ResourceStringReader.ReadString(73672), ResourceBinaryReader.ReadInt32(19252), Holder93.Invoke(ResourceStringReader.ReadString(73683), ResourceBinaryReader.ReadInt32(19256) != 0 ? Visibility.Visible : Visibility.Collapsed), ResourceBinaryReader.ReadInt32(19260) != 0));
+            grid.Columns.Add(CreateColumn(ResourceStringReader.ReadString(73672), ResourceBinaryReader.ReadInt32(19252), ResourceBinaryReader.ReadInt32(19256) != 0 ? ResourceStringReader.ReadString(73683) : string.Empty, ResourceBinaryReader.ReadInt32(19260) != 0));
         }
 
         private DataGridColumn CreateColumn(string propertyName, int? width, string columnName = "", bool checkReadOnly = true) {

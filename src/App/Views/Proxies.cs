@@ -10,11 +10,4 @@ namespace App.Views
     {
         internal static int Invoke(Player player) { return player.Contract == null ? 0 : player.Contract.BonusesAndClauses.Count(b => !b.IsBonus); }
     }
-
-    // A column's name is given only while the column is shown; CreateColumn then falls back to the
-    // property name.
-    internal sealed class Holder93
-    {
-        internal static string Invoke(string name, Visibility visibility) { return visibility == Visibility.Visible ? name : string.Empty; }
-    }
 }

@@ -1,6 +1,7 @@
 namespace App.Views
 {
     using System;
+using System.Linq;
     using System.Windows;
     using System.Windows.Input;
     using System.Windows.Media;
@@ -55,7 +56,7 @@ namespace App.Views
             var host = (GameContext2)Window.GetWindow(this).DataContext;
             // The primary staff member is chosen by pointer identity with ptr, not by value
             // equality.
-            this.assignmentState.PrimaryStaff = InstanceHolder69.Invoke(host.StaffMembers, new Predicate<Staff>(staff => object.ReferenceEquals(staff.Pointer, ptr)));
+            this.assignmentState.PrimaryStaff = host.StaffMembers.FirstOrDefault(staff => object.ReferenceEquals(staff.Pointer, ptr));
             // This must run before the selected-staff branch, because it resets the backgrounds
             // and visibility of all four comparison groups.
             LoadPrimaryStaff();

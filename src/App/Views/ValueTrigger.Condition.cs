@@ -1,5 +1,6 @@
 namespace App.Views {
     using System;
+    using System.Linq;
     using System.Diagnostics;
     using System.Xml.Serialization;
     using Norvatec.Windows.Wpf.Pages;
@@ -220,10 +221,10 @@ namespace App.Views {
             // other value leaves source null and takes the early return below.
             switch ((int)eventType - ResourceBinaryReader.ReadInt32(42992)) {
                 case 0:
-                    source = PlayerFinder.Find(((GameContext2)Database).AllPlayers, new Predicate<Norvatec.Framework.GameObjects.Player>(IsMatchingPlayer));
+                    source = ((GameContext2)Database).AllPlayers.FirstOrDefault(IsMatchingPlayer);
                     break;
                 case 1:
-                    source = InstanceHolder69.cefe06c18297b69e4778931c3a18900a9(((GameContext2)Database).AllStaff, new Predicate<Norvatec.Framework.GameObjects.Staff>(IsMatchingStaff));
+                    source = ((GameContext2)Database).AllStaff.FirstOrDefault(IsMatchingStaff);
                     break;
                 case 2:
                     source = ((GameContext2)Database).AllClubs.Find(new Predicate<Norvatec.Framework.GameObjects.Club>(IsMatchingClub));
