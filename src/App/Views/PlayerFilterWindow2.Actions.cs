@@ -18,7 +18,7 @@ namespace App.Views
                 // of 300 becomes 44 rather than failing.
                 byte level = (byte)Level;
                 ItemState filter = Filter;
-                // The limit starts with no value and goes to NullableIntResetter by ref before
+                // The limit starts with no value and is set to null once more before
                 // AdvanceValue reads it.
                 int? limit = default;
                 limit = null;
@@ -88,7 +88,7 @@ namespace App.Views
             public static Predicate<Player> PlayerFilter;
             public static Predicate<Club> ClubFilter;
             /// <summary>
-            /// Created once through ActionsFactory and shared through this static field.
+            /// Created once with new StaffPlayerActions() and shared through this static field.
             /// </summary>
             public static readonly PlayerFilterWindow2.StaffPlayerActions Instance = new PlayerFilterWindow2.StaffPlayerActions();
 
@@ -139,12 +139,12 @@ namespace App.Views
 
             /// <summary>
             /// Unlike the staff and attribute setters, these setters give AdvanceValue a cap read
-            /// through ResourceBinaryReader instead of a limit passed through NullableIntResetter.
+            /// through ResourceBinaryReader instead of a limit reset to null.
             /// </summary>
             internal void SetTrainingScore(Player player) => player.TrainingScore = Page.AdvanceValue((sbyte)player.Age, (sbyte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47168)));
 
             /// <summary>
-            /// The nation name is matched against Text through TextMatcher.
+            /// The nation name is matched against Text with string.Contains.
             /// </summary>
             internal bool HasNationName(Nation nation) => nation.Name.Contains(Text);
 
@@ -153,7 +153,7 @@ namespace App.Views
             internal void SetAgeRating(Player player) => player.Morale = Page.AdvanceValue((byte)player.Morale, (byte)Skill, Mode, new int?(ResourceBinaryReader.ReadInt32(47176)));
 
             /// <summary>
-            /// The step is not Skill but the value DualHolder135 gives for the page's PhysicalStat,
+            /// The step is not Skill but the page's PhysicalStat.Value,
             /// cast to short; the next three setters follow the same pattern with their own stat.
             /// </summary>
             internal void SetBonus(Player player) => player.Bonus = Page.AdvanceValue((short)player.Bonus, (short)Page.PhysicalStat.Value, Mode, new int?(ResourceBinaryReader.ReadInt32(47180)));
@@ -167,13 +167,13 @@ namespace App.Views
             internal void SetFitness(Player player) => player.Fitness = Page.AdvanceValue((short)player.Fitness, (short)Page.FitnessStat.Value, Mode, new int?(ResourceBinaryReader.ReadInt32(47196)));
 
             /// <summary>
-            /// Number is passed by ref, so what Holder122.Call leaves in it carries over to the
+            /// Number is passed by ref, so what GetValueOrDefault leaves in it carries over to the
             /// next player.
             /// </summary>
             internal void SetNumber(Player player) => player.Number = Number.GetValueOrDefault();
 
             /// <summary>
-            /// The number is written to the object Holder21 returns for the player, not to the
+            /// The number is written to the player's Contract (SquadNumber), not to the
             /// player itself.
             /// </summary>
             internal void SetNumberFromClub(Player player) => player.Contract.SquadNumber = Number.GetValueOrDefault();
@@ -205,7 +205,7 @@ namespace App.Views
                 // check box.
                 int flag = (int)Toggle.Tag;
                 // IsChecked on a WPF check box is a bool? and is null in the indeterminate state,
-                // so it goes through NullableBoolRef rather than being used directly.
+                // so it goes through GetValueOrDefault rather than being used directly.
                 bool? isChecked = Toggle.IsChecked;
                 target.SetFlag(flag, isChecked.GetValueOrDefault());
             }
@@ -234,7 +234,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Only the status held in StatusEntry is passed on, through DefaultValueHolder007.
+            /// Only the status held in StatusEntry is passed on, as StatusEntry.Key.
             /// </summary>
             internal void SetClubStatus(Club club) => club.Status = StatusEntry.Key;
         }
@@ -252,7 +252,7 @@ namespace App.Views
             internal void ApplyDribbling(Player player)
             {
                 // The new value is written to the attributes object, not the player; the current
-                // value is read through a second InstanceHolder131 call.
+                // value is read through a second TechnicalAttributes lookup.
                 TechnicalAttributes attributes = player.TechnicalAttributes;
                 PlayerFilterWindow2 owner = Owner;
                 sbyte current = (sbyte)player.TechnicalAttributes.Dribbling;

@@ -7,9 +7,9 @@ namespace App.Views
         private sealed partial class AttributeSyncHandlers
         {
             /// <summary>
-            /// Reads one mental attribute with MentalValueReader1, passes it to AdvanceValue along
+            /// Reads one mental attribute, Level_Of_Determination, passes it to AdvanceValue along
             /// with the rating, the Filter state and the limit, and stores the result with
-            /// CleatHolder. Every handler below follows these same steps, and only the reader and
+            /// an assignment to it. Every handler below follows these same steps, and only the reader and
             /// the writer change. Each reader and writer pair must address the same attribute, or
             /// one attribute's new value is written into another.
             /// </summary>
@@ -26,7 +26,7 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 // The null here is not what AdvanceValue receives. The limit is passed by
-                // reference, so the call gets whatever ResetNullableInt leaves in it.
+                // reference, so the call gets whatever the second `limit = null` leaves in it.
                 int? limit = null;
                 limit = null;
                 // AdvanceValue runs on the owner window captured above, and its result goes to the
@@ -35,8 +35,8 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Same steps as ApplyMentalAttribute1: reads with Holder138 and writes with
-            /// SharedSlot17.
+            /// Same steps as ApplyMentalAttribute1: reads and writes the attribute
+            /// Level_Of_Discipline.
             /// </summary>
             internal void ApplyMentalAttribute2(Staff staff)
             {
@@ -51,8 +51,8 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Same steps as ApplyMentalAttribute1: reads with HolderType002 and writes with
-            /// SingletonHolder018.
+            /// Same steps as ApplyMentalAttribute1: reads and writes the attribute
+            /// Man_Management.
             /// </summary>
             internal void ApplyMentalAttribute3(Staff staff)
             {
@@ -67,8 +67,8 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Same steps as ApplyMentalAttribute1: reads with MotivatingReader and writes with
-            /// MentalResultWriter4.
+            /// Same steps as ApplyMentalAttribute1: reads and writes the attribute
+            /// Motivating.
             /// </summary>
             internal void ApplyMentalAttribute4(Staff staff)
             {
@@ -83,9 +83,9 @@ namespace App.Views
             }
 
             /// <summary>
-            /// The coaching handlers fetch their attributes with InstanceHolder904 for both the
+            /// The coaching handlers fetch their attributes from staff.CoachingAttributes for both the
             /// read and the write. Otherwise they follow the mental handlers step for step. This
-            /// one pairs SingletonHolder062 with CoachingResultWriter1.
+            /// one reads and writes BestFormation.
             /// </summary>
             internal void ApplyCoachingAttribute1(Staff staff)
             {
@@ -102,7 +102,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs CoachingValueReader2 with CoachingResultWriter2.
+            /// Reads and writes CoachingAttributes.Discipline.
             /// </summary>
             internal void ApplyCoachingAttribute2(Staff staff)
             {
@@ -117,7 +117,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs SharedSlot52 with CoachingResultWriter3.
+            /// Reads and writes CoachingAttributes.Judgement.
             /// </summary>
             internal void ApplyCoachingAttribute3(Staff staff)
             {
@@ -132,7 +132,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs FieldHolder with Holder007.
+            /// Reads and writes CoachingAttributes.Level.
             /// </summary>
             internal void ApplyCoachingAttribute4(Staff staff)
             {
@@ -147,7 +147,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs EddyHolder with CoachingResultWriter5.
+            /// Reads and writes CoachingAttributes.Motivation.
             /// </summary>
             internal void ApplyCoachingAttribute5(Staff staff)
             {
@@ -162,7 +162,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs Holder063 with HeadlineHolder.
+            /// Reads and writes CoachingAttributes.PreferedFormation4_1_4_1.
             /// </summary>
             internal void ApplyCoachingAttribute6(Staff staff)
             {
@@ -177,7 +177,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs InstanceHolder702 with SingletonHolder34.
+            /// Reads and writes CoachingAttributes.PreferedFormation4_2_3_1.
             /// </summary>
             internal void ApplyCoachingAttribute7(Staff staff)
             {
@@ -192,7 +192,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs SingletonHolder89 with SingletonHolder612.
+            /// Reads and writes CoachingAttributes.PreferedFormation4_4_2.
             /// </summary>
             internal void ApplyCoachingAttribute8(Staff staff)
             {
@@ -207,7 +207,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs Holder039 with SingletonHolder1143.
+            /// Reads and writes CoachingAttributes.PreferedFormation4_4_3.
             /// </summary>
             internal void ApplyCoachingAttribute9(Staff staff)
             {
@@ -222,7 +222,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs InstanceHolder12 with SharedInstanceHolder42.
+            /// Reads and writes CoachingAttributes.PreferedFormation4_5_1.
             /// </summary>
             internal void ApplyCoachingAttribute10(Staff staff)
             {
@@ -237,9 +237,9 @@ namespace App.Views
             }
 
             /// <summary>
-            /// The personality handlers fetch their attributes with StateSlot029 and otherwise
-            /// repeat the same steps. This one pairs PersonalityValueReader1 with
-            /// SingletonHolder11.
+            /// The personality handlers fetch their attributes from staff.PersonalityAttributes and otherwise
+            /// repeat the same steps. This one reads and writes
+            /// Adaptability.
             /// </summary>
             internal void ApplyPersonalityAttribute1(Staff staff)
             {
@@ -254,7 +254,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs SharedInstanceHolder006 with SingletonHolder072.
+            /// Reads and writes PersonalityAttributes.Ambition.
             /// </summary>
             internal void ApplyPersonalityAttribute2(Staff staff)
             {
@@ -269,7 +269,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs SlotHolder95 with SharedSlot111.
+            /// Reads and writes PersonalityAttributes.ControversyType.
             /// </summary>
             internal void ApplyPersonalityAttribute3(Staff staff)
             {
@@ -284,7 +284,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs SharedInstanceHolder116 with Holder094.
+            /// Reads and writes PersonalityAttributes.Loyalty.
             /// </summary>
             internal void ApplyPersonalityAttribute4(Staff staff)
             {
@@ -299,7 +299,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs SingletonHolder1103 with Holder34.
+            /// Reads and writes PersonalityAttributes.Pressure.
             /// </summary>
             internal void ApplyPersonalityAttribute5(Staff staff)
             {
@@ -314,7 +314,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs InstanceHolder0712 with Holder1432.
+            /// Reads and writes PersonalityAttributes.ProfessionalType.
             /// </summary>
             internal void ApplyPersonalityAttribute6(Staff staff)
             {
@@ -329,7 +329,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs SingletonHolder015 with DossierHolder.
+            /// Reads and writes PersonalityAttributes.Sportsmanship.
             /// </summary>
             internal void ApplyPersonalityAttribute7(Staff staff)
             {
@@ -344,7 +344,7 @@ namespace App.Views
             }
 
             /// <summary>
-            /// Pairs TemperamentReader with Holder091.
+            /// Reads and writes PersonalityAttributes.Temperament.
             /// </summary>
             internal void ApplyPersonalityAttribute8(Staff staff)
             {

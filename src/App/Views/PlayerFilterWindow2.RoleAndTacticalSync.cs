@@ -25,7 +25,7 @@ namespace App.Views
                 // passed alongside it.
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
-                // The limit starts with no value and is passed by reference, so ResetNullableInt
+                // The limit starts with no value and is then set by `limit = null`, which alone
                 // decides what AdvanceValue receives. Nothing else in this handler sets it.
                 System.Nullable<int> limit = default(System.Nullable<int>);
                 limit = null;

@@ -20,7 +20,7 @@ namespace App.Views
                 // AdvanceValue runs.
                 TechnicalAttributes attributes = player.TechnicalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                // The current value is read through a second InstanceHolder131 call, not through
+                // The current value is read through a second TechnicalAttributes lookup, not through
                 // the attributes local. The read and the later write should therefore both target
                 // the same player.
                 sbyte current = (sbyte)player.TechnicalAttributes.Defending;
@@ -31,11 +31,11 @@ namespace App.Views
                 // uses that single mode for its computation.
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                // AdvanceValue receives whatever ResetNullableInt leaves in limit, which need not
+                // AdvanceValue receives whatever `limit = null` leaves in limit, which can only
                 // be the null assigned above. Each Apply method makes this call in the same place,
                 // so keep it between the declaration and the AdvanceValue call.
                 limit = null;
-                // InstanceHolder095 must write the same attribute that TechnicalValueReader1 read.
+                // The Defending write must address the same attribute that the Defending read used.
                 // If a reader is paired with another slot's writer, one attribute's adjusted value
                 // is stored in a different attribute.
                 attributes.Defending = owner.AdvanceValue(current, rating, adjustment, limit);
@@ -131,21 +131,21 @@ namespace App.Views
 
             /// <summary>
             /// Same steps as the technical methods, applied to one goalkeeping attribute obtained
-            /// through GoalKeeperAttributesReader. Each ApplyGoalKeeperAttributeN differs only in
+            /// through player.GoalKeeperAttributes. Each ApplyGoalKeeperAttributeN differs only in
             /// which reader supplies the current value and which writer stores the result.
             /// </summary>
             internal void ApplyGoalKeeperAttribute1(Player player)
             {
                 GoalKeeperAttributes attributes = player.GoalKeeperAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                // The current value comes from a fresh GoalKeeperAttributesReader call rather than
+                // The current value comes from a fresh GoalKeeperAttributes lookup rather than
                 // from attributes. Both calls receive the same player.
                 sbyte current = (sbyte)player.GoalKeeperAttributes.Aerial;
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
                 limit = null;
-                // InstanceHolder272 must address the attribute that InstanceHolder473 read.
+                // The Aerial write must address the attribute that the Aerial read used.
                 // Otherwise the adjusted value of one goalkeeping attribute overwrites another.
                 attributes.Aerial = owner.AdvanceValue(current, rating, adjustment, limit);
             }
@@ -276,21 +276,21 @@ namespace App.Views
 
             /// <summary>
             /// Same steps as the technical methods, applied to one mental attribute obtained
-            /// through MentalAttributesReader. The three ApplyMentalAttributeN methods differ only
+            /// through player.MentalAttributes. The three ApplyMentalAttributeN methods differ only
             /// in their reader and writer pair.
             /// </summary>
             internal void ApplyMentalAttribute1(Player player)
             {
                 MentalAttributes attributes = player.MentalAttributes;
                 PlayerFilterWindow2 owner = Owner;
-                // The current value is read through a second MentalAttributesReader call on the
+                // The current value is read through a second MentalAttributes lookup on the
                 // same player, not through the attributes local.
                 sbyte current = (sbyte)player.MentalAttributes.Adaptability;
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
                 limit = null;
-                // AdaptabilityWriter must write the attribute that StateSlot026 read. A mismatched pair
+                // The Adaptability write must address the attribute that the Adaptability read used. A mismatched pair
                 // would move an adjusted mental value into a different attribute.
                 attributes.Adaptability = owner.AdvanceValue(current, rating, adjustment, limit);
             }
