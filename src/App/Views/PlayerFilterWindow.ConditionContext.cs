@@ -17,7 +17,7 @@ namespace App.Views
             {
                 // The group reader must run on the player first, because the value reader takes
                 // the group object rather than the player. Rules 01 to 07 all read from the group
-                // that InstanceHolder131 returns. Nothing checks the player for null here, so a
+                // in player.TechnicalAttributes. Nothing checks the player for null here, so a
                 // null player goes straight to the group reader, and that reader decides what
                 // happens.
                 return Owner.IsWithinRange((sbyte)player.TechnicalAttributes.Heading, LowerBound, MaxLevel);
@@ -55,7 +55,7 @@ namespace App.Views
 
             internal bool MatchesPlayerRule08(Player player)
             {
-                // Rules 08 to 18 read from the group that GoalKeeperAttributesReader returns, so
+                // Rules 08 to 18 read from the group in player.GoalKeeperAttributes, so
                 // they all go through that one lookup. A value reader written for another group
                 // can't be swapped in here unless the inner call changes with it.
                 return Owner.IsWithinRange((sbyte)player.GoalKeeperAttributes.Aerial, LowerBound, MaxLevel);
@@ -113,7 +113,7 @@ namespace App.Views
 
             internal bool MatchesPlayerRule19(Player player)
             {
-                // Rules 19 to 32 read from the group that MentalAttributesReader returns. The
+                // Rules 19 to 32 read from the group in player.MentalAttributes. The
                 // outer and inner readers must stay paired as they are.
                 return Owner.IsWithinRange((sbyte)player.MentalAttributes.Adaptability, LowerBound, MaxLevel);
             }
@@ -185,7 +185,7 @@ namespace App.Views
 
             internal bool MatchesPlayerRule33(Player player)
             {
-                // Rules 33 to 40 read from the group that StateSlot029 returns, not from the
+                // Rules 33 to 40 read from the group in player.PersonalityAttributes, not from the
                 // player directly. A value reader for these rules has to accept that group's type.
                 return Owner.IsWithinRange((sbyte)player.PersonalityAttributes.Adaptability, LowerBound, MaxLevel);
             }
@@ -227,7 +227,7 @@ namespace App.Views
 
             internal bool MatchesPlayerRule41(Player player)
             {
-                // Rules 41 to 47 read from the group that SharedSlot99 returns. LowerBound and
+                // Rules 41 to 47 read from the group in player.PhysicalAttributes. LowerBound and
                 // MaxLevel are read again on every call, so changing them on this context affects
                 // the next evaluation without rebuilding the rule.
                 return Owner.IsWithinRange((sbyte)player.PhysicalAttributes.Agility, LowerBound, MaxLevel);

@@ -63,7 +63,7 @@ namespace App.Views
 
 			internal bool IsTeamStatusMatch(Norvatec.Framework.GameObjects.Player player)
 			{
-				// Only players passing HasContractChecker are compared; the rest take a
+				// Only players with HasContract true are compared; the rest take a
 				// resource-read value.
 				return (((!player.HasContract) ? ResourceBinaryReader.ReadInt32(47096) : ((player.Contract.TeamStatus == this.StatusEntry.Key) ? 1 : 0)) != 0);
 			}
@@ -117,9 +117,9 @@ namespace App.Views
 
 			internal bool IsClubNationMatch(Norvatec.Framework.GameObjects.Club club)
 			{
-				// The nation comparison runs only when ClubNationReader's result differs from
+				// The nation comparison runs only when club.Nation differs from
 				// StateSlot100.Owner; other clubs take a resource-read value. The nations are
-				// compared by InstanceHolder0511's value, not by reference.
+				// compared by their Id, not by reference.
 				return (((!(club.Nation != StateSlot100.Owner)) ? ResourceBinaryReader.ReadInt32(47108) : ((club.Nation.Id == this.nation.Id) ? 1 : 0)) != 0);
 			}
 		}
@@ -192,7 +192,7 @@ namespace App.Views
 
 			/// <summary>
 			/// All seven tests share LowerBound and MaxLevel; each reads a different value from
-			/// InstanceHolder131's result.
+			/// player.TechnicalAttributes.
 			/// </summary>
 			internal bool MatchesScoutAttributeA(Norvatec.Framework.GameObjects.Player player)
 			{

@@ -9,7 +9,7 @@ namespace App.Views {
         internal sealed partial class Handlers {
             
             internal bool IsWithinStaffWindow(Norvatec.Framework.GameObjects.Staff staff) {
-                // Holder21 is read only after HasContractChecker passes, and every rule in this
+                // Contract is read only after HasContract is true, and every rule in this
                 // class keeps that order. A staff member who fails the check falls through to the
                 // stored default at the end.
                 if (staff.HasContract) {
@@ -95,7 +95,7 @@ namespace App.Views {
             
             internal bool IsPlayerUnassigned(Norvatec.Framework.GameObjects.Player player) {
                 // The conditional operator binds more loosely than ==, so the comparison with the
-                // stored code applies only in the branch where HasContractChecker passes. A player
+                // stored code applies only in the branch where HasContract is true. A player
                 // who fails that check gets the stored fallback as it is. IsPlayerOnLeave and
                 // IsPlayerOnContract have the same shape and differ only in the code and fallback
                 // they read.
@@ -129,7 +129,7 @@ namespace App.Views {
             }
             
             internal bool MatchesNation(Norvatec.Framework.GameObjects.Staff staff) {
-                // Nations are compared by the InstanceHolder0511 value of each, not by reference.
+                // Nations are compared by the Id of each, not by reference.
                 // A staff nation that fails the StateSlot100.Owner check gets the stored fallback
                 // without its key being read.
                 return ((!(staff.Nation != StateSlot100.Owner) ? ResourceBinaryReader.ReadInt32(46964) : (staff.Nation.Id == this.Nation.Id ? 1 : 0)) != 0);
@@ -157,8 +157,8 @@ namespace App.Views {
             
             internal bool MatchesJob(Norvatec.Framework.GameObjects.Staff staff) {
                 // A staff member whose own job equals the entry's key gets a stored result at
-                // once. Otherwise the job from Holder21 is compared instead, but only when
-                // HasContractChecker passes and Holder21 differs from StateSlot100.Owner. In every other
+                // once. Otherwise the job from the Contract is compared instead, but only when
+                // HasContract is true and Contract differs from StateSlot100.Owner. In every other
                 // case the result is a second stored value.
                 return ((staff.Job.Type != this.JobEntry.Key) ? (staff.HasContract && staff.Contract != (object)StateSlot100.Owner ? (JobType)staff.Contract.JobType == this.JobEntry.Key ? 1 : 0 : ResourceBinaryReader.ReadInt32(46968)) : ResourceBinaryReader.ReadInt32(46972)) != 0;
             }
@@ -174,7 +174,7 @@ namespace App.Views {
             }
             
             internal bool IsWithinAgeRange(Norvatec.Framework.GameObjects.Staff staff) {
-                // When HasContractChecker fails, the && stops before the age is read, so that staff
+                // When HasContract is false, the && stops before the age is read, so that staff
                 // member gets the stored fallback. The lower bound is inclusive, while the upper
                 // test is a strict greater-than, so an age equal to MaxAge does not count as above
                 // it.
@@ -192,8 +192,8 @@ namespace App.Views {
             }
             
             /// <summary>
-            /// This checks the player's whole nation list from Holder096. HasNationMember, by
-            /// contrast, looks only at the single nation from SharedInstanceHolder14.
+            /// This checks the player's whole nation list from GetNations(). HasNationMember, by
+            /// contrast, looks only at the single nation in its Nation property.
             /// </summary>
             internal bool HasNation(Norvatec.Framework.GameObjects.Player player) {
                 // This uses the same caching as NationFilter: the delegate bound to this instance

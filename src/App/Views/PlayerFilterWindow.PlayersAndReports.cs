@@ -446,7 +446,7 @@ namespace App.Views
             }
             System.Xml.XmlNode appendedClauses = variables.AppendChild(section);
             section = document.CreateElement(ResourceStringReader.ReadString(36739));
-            // Every check box in PlayerList becomes its own element under one section. Slot16 on
+            // Every check box in PlayerList becomes its own element under one section. The Name of
             // that box gives the element's name.
             System.Collections.IEnumerator playerEnumerator = ((IEnumerable)this.PlayerList.Items).GetEnumerator();
             try

@@ -9,7 +9,7 @@ namespace App.Views
     /// <summary>
     /// Below the minimum, the result is a stored int, any nonzero value counting as true; otherwise
     /// the above-maximum test, as 1 or 0, is compared with a second stored int. The bounds are
-    /// converted through DualHolder135 on every call, so edits to them apply to the next check.
+    /// read from the spinners' Value on every call, so edits to them apply to the next check.
     /// </summary>
     private bool IsStrengthOutsideBounds(Player player)
       => ((short)player.Morale < MinStrength.Value
@@ -40,7 +40,7 @@ namespace App.Views
     #region Roles
 
     /// <summary>
-    /// Each role pair reads one value from InstanceHolder234's result. The "Below" half compares
+    /// Each role pair reads one value from player.Positions. The "Below" half compares
     /// the less-than result, as 1 or 0, with a stored int, so that int decides which side it
     /// selects. The other half matches only exact equality with the same Role constant.
     /// </summary>
@@ -168,7 +168,7 @@ namespace App.Views
     #region Leagues & clubs
 
     /// <summary>
-    /// Uses ObjectIdentityChecker rather than Equals, like the upper-rank check.
+    /// Uses object.ReferenceEquals rather than Equals, like the upper-rank check.
     /// </summary>
     private bool IsLeagueWithinLowerRank(League league)
       => object.ReferenceEquals(league.Context, LowerRank);
@@ -179,7 +179,7 @@ namespace App.Views
 
 
     /// <summary>
-    /// Fitness and morale read the same SlotHolder69 value and differ only in their bounds and the
+    /// Fitness and morale read the same player.Rating value and differ only in their bounds and the
     /// flag. The flag is true for any nonzero stored int.
     /// </summary>
     private bool IsFitnessInRange(Player player)

@@ -26,7 +26,7 @@ namespace App.Views {
             /// </summary>
             internal bool MatchesFilter01(Norvatec.Framework.GameObjects.Staff staff) {
                 // There is no null check here; the staff argument goes straight into
-                // InstanceHolder904. Filters 01 to 07 all read their value from that object.
+                // staff.CoachingAttributes. Filters 01 to 07 all read their value from that object.
                 return this.Owner.IsWithinRange((sbyte)staff.CoachingAttributes.Level, this.MinLevel, this.MaxLevel);
             }
             
@@ -55,8 +55,8 @@ namespace App.Views {
             }
             
             /// <summary>
-            /// From filter 08 on, the value comes from the object StateSlot029 returns for the
-            /// staff member instead of from InstanceHolder904.
+            /// From filter 08 on, the value comes from the PersonalityAttributes object of the
+            /// staff member instead of from CoachingAttributes.
             /// </summary>
             internal bool MatchesFilter08(Norvatec.Framework.GameObjects.Staff staff) {
                 return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.Adaptability, this.MinLevel, this.MaxLevel);
@@ -87,7 +87,7 @@ namespace App.Views {
             }
             
             internal bool MatchesFilter15(Norvatec.Framework.GameObjects.Staff staff) {
-                // This is the last filter of the StateSlot029 group. A new filter here has to pass
+                // This is the last filter of the PersonalityAttributes group. A new filter here has to pass
                 // the same MinLevel and MaxLevel to keep the shared range.
                 return this.Owner.IsWithinRange((sbyte)staff.PersonalityAttributes.Temperament, this.MinLevel, this.MaxLevel);
             }
