@@ -6,7 +6,7 @@ namespace App.Views {
         private bool IsRatingInRange(Club club) {
             int result;
             // The && chain short-circuits, so the list is indexed and the spinner read only after
-            // the team count exceeds the stored threshold. Every later clause calls ClubTeamsReader
+            // the team count exceeds the stored threshold. Every later clause reads club.Teams
             // again rather than keeping one result.
             if (club.Teams.Count > ResourceBinaryReader.ReadInt32(11048)
                 && (object)club.Teams != null
@@ -206,7 +206,7 @@ namespace App.Views {
             }
 
             /// <summary>
-            /// Staff that fail HasContractChecker get the stored fallback without any date being
+            /// Staff without a contract (HasContract false) get the stored fallback without any date being
             /// read.
             /// </summary>
             internal bool HasBirthdayPassed(Staff staff) {
@@ -243,7 +243,7 @@ namespace App.Views {
                         return (beyond ? 1 : 0) == ResourceBinaryReader.ReadInt32(46832);
                     }
                 }
-                // Staff failing HasContractChecker, and spans not above the first threshold, all
+                // Staff with HasContract false, and spans not above the first threshold, all
                 // end here.
                 return ResourceBinaryReader.ReadInt32(46836) != 0;
             }

@@ -241,7 +241,7 @@ namespace App.Views {
                 // The starting value is always replaced by one of the two branches below, so only
                 // the branch values take effect.
                 sbyte prid = (sbyte)ResourceBinaryReader.ReadInt32(31356);
-                // The level used for prid depends on whether InstanceHolder912.Invoke on
+                // The level used for prid depends on whether the GameVersion of
                 // Assets.SeasonStart equals a resource value.
                 if (Assets.SeasonStart.GameVersion == ResourceBinaryReader.ReadInt32(31364))
                 {

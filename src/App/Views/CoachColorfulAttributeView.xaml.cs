@@ -111,7 +111,7 @@ namespace App.Views {
 
             /// <summary>
             /// Personality attributes follow the same read, step and write sequence. Their
-            /// container comes from StateSlot029 rather than from MentalAttributesReader.
+            /// container comes from PersonalityAttributes rather than from MentalAttributes.
             /// </summary>
             internal void UpdatePersonalityAttribute01(Norvatec.Framework.GameObjects.Player player) {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = player.PersonalityAttributes;
@@ -182,7 +182,7 @@ namespace App.Views {
             }
 
             /// <summary>
-            /// Physical attributes use the same sequence. Their container comes from SharedSlot99,
+            /// Physical attributes use the same sequence. Their container comes from PhysicalAttributes,
             /// and it is fetched once for the local and once for the read.
             /// </summary>
             internal void UpdatePhysicalAttribute01(Norvatec.Framework.GameObjects.Player player) {

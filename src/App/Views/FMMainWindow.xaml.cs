@@ -28,7 +28,7 @@ namespace App.Views
 
 			/// <summary>
 			/// Assign Context before filtering; each staff member is cast to BaseObject and
-			/// compared against Context with ObjectIdentityChecker.AreIdentical.
+			/// compared against Context with object.ReferenceEquals.
 			/// </summary>
 			internal bool IsStaffMatch(Staff staff) => object.ReferenceEquals(staff.ObjectAddress, Context);
 		}

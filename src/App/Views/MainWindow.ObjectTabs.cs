@@ -236,7 +236,7 @@ namespace App.Views
             tab.Tag = context;
             tabs.Items.Add(tab);
 
-            // The tag below uses the context of the object returned by InstanceHolder1143.Get, not
+            // The tag below uses the context of the object in stadium.Details, not
             // the stadium's context.
             if (stadium.Details != StateSlot100.Owner)
             {

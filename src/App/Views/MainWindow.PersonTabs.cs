@@ -57,7 +57,7 @@ namespace App.Views
                 }
 
                 // The first true check wins, so a person passing both checks gets the club from
-                // InstanceHolder83 rather than Holder21. Keep this order when adding cases.
+                // LoanContract rather than Contract. Keep this order when adding cases.
                 if (playerStaff.Loan != null)
                 {
                     var club = playerStaff.LoanContract.Club;
@@ -146,8 +146,8 @@ namespace App.Views
                 // The title's menu (copy name, actions) acts on this player.
                 this.BuildContextMenu(player);
 
-                // As in RefreshPlayerStaffTab, the InstanceHolder83 check comes before the
-                // Holder21 check.
+                // As in RefreshPlayerStaffTab, the Loan check comes before the
+                // HasContract check.
                 if (player.Loan != null)
                 {
                     var club = player.LoanContract.Club;
@@ -192,7 +192,7 @@ namespace App.Views
         {
             try
             {
-                // Staff titles have no number segment, and only the Holder21 club is considered
+                // Staff titles have no number segment, and only the Contract club is considered
                 // for the button.
                 Staff staff = (Staff)tab.Tag;
 
@@ -221,15 +221,15 @@ namespace App.Views
                     // so the image does not depend on which of them matches.
                     this.LoadFallbackImage(staff.Nation);
 
-                    // The nation branch is taken only when StaticHolder123 gives an object that
+                    // The nation branch is taken only when staff.Nation holds an object that
                     // differs from StateSlot100.Owner. It is checked before the
                     // fallback object.
                     if (staff.Nation != StateSlot100.Owner)
                     {
                         var nation = staff.Nation;
                         this.SecondaryButton.Content = string.Concat(nation, ResourceStringReader.ReadString(4704), staff.NationalTeamRole);
-                        // The tag is the result of looking up the nation through Holder1242 and
-                        // this window's SlotHolder66 value, not the nation object itself.
+                        // The tag is the result of looking up the nation through its Pointer and
+                        // this window's GameContext, not the nation object itself.
                         this.SecondaryButton.Tag = nation.Pointer.GetObject<Nation>(this.GameContext);
                     }
                     else if (staff.CurrentTeam != StateSlot100.Owner)
@@ -237,7 +237,7 @@ namespace App.Views
                         var fallback = staff.CurrentTeam;
                         this.SecondaryButton.Content = string.Concat(fallback.Club.Name, ResourceStringReader.ReadString(4704), staff.ClubRole);
                         // As with the nation, the tag is looked up from the fallback object and
-                        // this window's SlotHolder66 value rather than being the fallback itself.
+                        // this window's GameContext rather than being the fallback itself.
                         this.SecondaryButton.Tag = fallback.Pointer.GetObject<Club>(this.GameContext);
                     }
                     else

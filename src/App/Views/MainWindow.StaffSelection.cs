@@ -63,7 +63,7 @@ namespace App.Views {
             x.Content = typeof(PlayerTeamPanel);
             x.Tag = e;
             int di = db.Add(x);
-            // This tab is built only when the value from InstanceHolder59 differs from
+            // This tab is built only when the person's Retire value differs from
             // StateSlot100.Owner. Unlike most pages, it is tagged with the person's Details rather
             // than the load context.
             if (d.Retire != (object)StateSlot100.Owner) {

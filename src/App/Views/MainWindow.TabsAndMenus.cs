@@ -151,7 +151,7 @@ namespace App.Views
 
                     loadingIndicator.Visibility = (Visibility)ResourceBinaryReader.ReadInt32(6876);
 
-                    // Each brush goes through ImageRefresher before use. The background goes only
+                    // Each brush is frozen (Freeze) before use. The background goes only
                     // to colorBand, and the foreground goes to the two buttons and two labels.
                     SolidColorBrush background = new SolidColorBrush(ColorConversions.ToColor(league.PrimaryColor));
                     background.Freeze();
@@ -253,7 +253,7 @@ namespace App.Views
         private void FavoriteMenuShowClub(object sender, RoutedEventArgs e)
         {
             LoadContext favoriteAppliedShowInNationalTeam = (LoadContext)((MenuItem)e.Source).Tag;
-            // Resolved through ClubResolver, the same lookup used for clubs elsewhere in this
+            // Resolved through GetObject<Club>, the same lookup used for clubs elsewhere in this
             // window.
             ShowStatus(favoriteAppliedShowInNationalTeam.GetObject<Club>(this.GameContext), ResourceBinaryReader.ReadInt32(7028) != 0, "");
         }

@@ -82,7 +82,7 @@ namespace App.Views
         }
 
         /// <summary>
-        /// This checks a difference rather than a single getter: Holder057 minus InstanceHolder005,
+        /// This checks a difference rather than a single getter: PotentialAbility minus CurrentAbility,
         /// the two values tested on their own in ranges 8 and 7. With 15 and 12 the checked value
         /// is 3. It can be negative, so the controls need to allow values below zero for such staff
         /// to fall inside.
@@ -96,7 +96,7 @@ namespace App.Views
 
         /// <summary>
         /// Reading l.Nation throws NullReferenceException when l is null. A league passes only when
-        /// AreIdentical holds for its Nation and ageFilter.
+        /// object.ReferenceEquals holds for its Nation and ageFilter.
         /// </summary>
         private bool isLeague(League l)
         {

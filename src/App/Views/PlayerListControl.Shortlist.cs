@@ -76,7 +76,7 @@ namespace App.Views
                 System.Collections.Generic.IEnumerable<Norvatec.Framework.GameObjects.Person> people = System.Linq.Enumerable.Cast<Norvatec.Framework.GameObjects.Person>((System.Collections.IEnumerable)selectedItems);
                 string ids = string.Join(ResourceStringReader.ReadString(39351), System.Linq.Enumerable.Select<Norvatec.Framework.GameObjects.Person, string>(people, person =>
                 {
-                    // A local copy is needed because IdFormatter takes the id by ref.
+                    // A local copy is needed because id.ToString() takes the id by ref.
                     int id = person.Id;
                     return id.ToString();
                 }));

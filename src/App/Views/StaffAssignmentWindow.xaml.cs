@@ -146,8 +146,8 @@ namespace App.Views
         /// <summary>
         /// Each branch compares one field of the primary staff member with one field of the
         /// selected one. On a match it highlights the two groups that display those fields:
-        /// PrimaryStaffGroup and DetailsGroup show the Holder014 values, and SecondaryStaffGroup
-        /// and AlternateGroup show the ValeHolder values.
+        /// PrimaryStaffGroup and DetailsGroup show the NationalTeamRole values, and SecondaryStaffGroup
+        /// and AlternateGroup show the ClubRole values.
         /// </summary>
         private void CompareStaff()
         {
@@ -190,8 +190,8 @@ namespace App.Views
             {
                 this.PrimaryStaffGroup.Background = BrushCache.Value;
                 this.AlternateGroup.Background = BrushCache.Value;
-                // This is a cross comparison: the primary's ValeHolder value against the selected
-                // member's Holder014 value. That is why SecondaryStaffGroup and DetailsGroup are
+                // This is a cross comparison: the primary's ClubRole value against the selected
+                // member's NationalTeamRole value. That is why SecondaryStaffGroup and DetailsGroup are
                 // highlighted, not a matching pair.
                 if (string.Equals(primary.ClubRole, selected.NationalTeamRole))
                 {

@@ -60,7 +60,7 @@ namespace App.Views
             // The predicate reads Pointer, so it must be set before the search runs.
             lookup.Pointer = ptr;
             // Assigns playerStaff from the search on every call. When that result equals
-            // StateSlot100.Owner, the staff member comes from Slot52 with the load pointer;
+            // StateSlot100.Owner, the staff member comes from GetObject<Staff> with the load pointer;
             // otherwise it is derived from the matched entry.
             if ((this.playerStaff = ((GameContext2)Window.GetWindow(this).DataContext).PlayerStaffs.Find(new Predicate<PlayerStaff>(lookup.MatchesPlayer))) == StateSlot100.Owner)
             {

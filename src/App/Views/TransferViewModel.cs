@@ -42,7 +42,7 @@ namespace App.Views
             this.PlayerAdd = player.ObjectAddress;
 
             // This chain and the next differ only in the step applied right after
-            // SharedInstanceHolder50; keep the rest of the two chains matched.
+            // transfer.Info; keep the rest of the two chains matched.
             this.SellerTeam = transfer.Info.FromTeam.Club.Name.ToString();
 
             this.BuyerTeam = transfer.Info.ToTeam.Club.Name.ToString();

@@ -27,8 +27,8 @@ namespace App.Views
             try
             {
                 Player p;
-                // A pointer that matches no PlayerStaff of the host is built with PlayerFactory; a
-                // matching one is built with ContractHolder2.
+                // A pointer that matches no PlayerStaff of the host is built with GetObject<Player>; a
+                // matching one is built with GetObject<PlayerStaff>.
                 if (((HostView)Window.GetWindow(this).DataContext).PlayerStaffs.Find((PlayerStaff s)
 					=> s.Pointer == ptr) == null)
                     p = ptr.GetObject<Player>(((MainWindow)Window.GetWindow(this)).Adapter);

@@ -59,14 +59,14 @@ namespace App.Views
                     args[ResourceBinaryReader.ReadInt32(5532)] = ResourceStringReader.ReadString(21712);
                     args[ResourceBinaryReader.ReadInt32(5536)] = Assets.SeasonStart.LastCheckedVersion;
                     args[ResourceBinaryReader.ReadInt32(5540)] = ResourceStringReader.ReadString(21821);
-                    // The helper is started only when InstanceHolder33 returns true for the result
+                    // The helper is started only when Accept is true for the result
                     // of the message; otherwise nothing further happens.
                     if (ErrorLogger.ShowMessage(filePath,
                             string.Concat(args),
                             StaticHolder1292.Text).Accept)
                     {
                         this.Save();
-                        // The last argument subtracts a stored offset from what InstanceHolder032
+                        // The last argument subtracts a stored offset from what IndexOf
                         // returns, so a result smaller than that offset gives a negative value.
                         string configFilePath = Environment.CommandLine.Substring(ResourceBinaryReader.ReadInt32(5544), Environment.CommandLine.IndexOf((char) ResourceBinaryReader.ReadInt32(5548), ResourceBinaryReader.ReadInt32(5552)) - ResourceBinaryReader.ReadInt32(5556));
                         System.Diagnostics.ProcessStartInfo processInfo =
@@ -103,7 +103,7 @@ namespace App.Views
             try
             {
                 // When the check on TitleLabel matches the stored value, the method queues itself
-                // again through StaticHolder018 and returns, so the labels are only written by
+                // again through Dispatcher.BeginInvoke and returns, so the labels are only written by
                 // that later call. This lets the background worker call it directly.
                 if ((TitleLabel.Dispatcher.CheckAccess() ? 1 : 0) == ResourceBinaryReader.ReadInt32(5560))
                 {
@@ -131,7 +131,7 @@ namespace App.Views
                             ClockSource.GetCurrent().GameDate;
                         objArray1[ResourceBinaryReader.ReadInt32(5588)] = ResourceText.Translate(
                             ResourceStringReader.ReadString(22350));
-                        // SlotHolder66 is called and cast to GameContext2 for each count. A
+                        // GameContext is read and cast to GameContext2 for each count. A
                         // failing cast ends the update in the empty catch.
                         objArray1[ResourceBinaryReader.ReadInt32(5592)] = (object)
                             ((GameContext2)
@@ -160,7 +160,7 @@ namespace App.Views
                 }
                 else
                 {
-                    // When DefaultHolder17 is false, all three labels are emptied.
+                    // When IsReady() is false, all three labels are emptied.
                     TitleLabel.Content = "";
                     StatusLabel2.Content = "";
                     StatusLabel.Content = "";
@@ -172,7 +172,7 @@ namespace App.Views
         }
         /// <summary>
         /// Runs as BackgroundWorker.DoWork, off the UI thread, so label updates go through
-        /// StaticHolder018 or RefreshUserLabels.
+        /// Dispatcher.BeginInvoke or RefreshUserLabels.
         /// </summary>
         private void worker_dataUpdate_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {

@@ -6,7 +6,7 @@ namespace App.Views {
     public sealed partial class WonderKidsFinder : ScheduledNotification {
 
         /// <summary>
-        /// Gives the field a value before RecurrenceBinder runs, so it is not null during that
+        /// Gives the field a value before the IsRecurrent setter runs, so it is not null during that
         /// call; the loaded ids replace it afterwards.
         /// </summary>
         List<int> _wonderKids;

@@ -71,7 +71,7 @@ namespace App.Views
                 ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(37424), NameGroup);
                 ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(37428), ContactGroup);
                 ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(37432), AvailabilityGroup);
-                // AddressGroup is saved in this layout only when InstanceHolder115 returns the
+                // AddressGroup is saved in this layout only when AddressGroup.Visibility is the
                 // expected byte.
                 if ((byte)AddressGroup.Visibility == ResourceBinaryReader.ReadInt32(37436))
                     ReflectionHelpers.SaveGroupState(ResourceBinaryReader.ReadInt32(37440), AddressGroup);
