@@ -93,9 +93,6 @@ namespace App.Views
             InitializeMenu();
             CheckBox checkBox = promotionCheckBox;
             bool? isChecked = default(bool?);
-            // The checkbox receives whatever value the resetter leaves in the nullable, starting
-            // from null.
-            isChecked = null;
             checkBox.IsChecked = isChecked;
         }
 

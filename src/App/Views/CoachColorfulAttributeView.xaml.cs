@@ -19,9 +19,6 @@ namespace App.Views {
                 // to the object held in the local, and both fetches use the same player.
                 sbyte current = (sbyte)player.MentalAttributes.Level_Of_Determination;
                 System.Nullable<int> limit = null;
-                // limit is passed by reference, so AdvanceValue gets whatever the resetter leaves
-                // in it, not necessarily the null assigned above.
-                limit = null;
                 // Rating is narrowed to sbyte, which is unchecked by default, so only values from
                 // -128 to 127 arrive unchanged. For example, 130 would arrive as -126. The new
                 // value is built from the value read before this write, so calling the method
@@ -33,7 +30,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Level_Of_Discipline;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Level_Of_Discipline = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -41,7 +37,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Man_Management;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Man_Management = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -49,7 +44,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Motivating;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Motivating = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -57,7 +51,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Tactical_Knowledge;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Tactical_Knowledge = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -65,7 +58,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Aggression;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Aggression = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -73,7 +65,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Anticipation;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Anticipation = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -81,7 +72,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Bravery;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Bravery = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -89,7 +79,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Composure;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Composure = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -97,7 +86,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Concentration;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Concentration = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -105,7 +93,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.MentalAttributes attributes = player.MentalAttributes;
                 sbyte current = (sbyte)player.MentalAttributes.Decisions;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Decisions = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -119,7 +106,6 @@ namespace App.Views {
                 // method.
                 sbyte current = (sbyte)player.PersonalityAttributes.Adaptability;
                 System.Nullable<int> limit = null;
-                limit = null;
                 // The result lands in the PersonalityAttributes object taken at the start of the
                 // method.
                 attributes.Adaptability = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
@@ -129,7 +115,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = player.PersonalityAttributes;
                 sbyte current = (sbyte)player.PersonalityAttributes.Ambition;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Ambition = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -137,7 +122,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = player.PersonalityAttributes;
                 sbyte current = (sbyte)player.PersonalityAttributes.ControversyType;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.ControversyType = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -145,7 +129,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = player.PersonalityAttributes;
                 sbyte current = (sbyte)player.PersonalityAttributes.Loyalty;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Loyalty = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -153,7 +136,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = player.PersonalityAttributes;
                 sbyte current = (sbyte)player.PersonalityAttributes.Pressure;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Pressure = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -161,7 +143,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = player.PersonalityAttributes;
                 sbyte current = (sbyte)player.PersonalityAttributes.ProfessionalType;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.ProfessionalType = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -169,7 +150,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = player.PersonalityAttributes;
                 sbyte current = (sbyte)player.PersonalityAttributes.Sportsmanship;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Sportsmanship = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -177,7 +157,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PersonalityAttributes attributes = player.PersonalityAttributes;
                 sbyte current = (sbyte)player.PersonalityAttributes.Temperament;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Temperament = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -189,7 +168,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PhysicalAttributes attributes = player.PhysicalAttributes;
                 sbyte current = (sbyte)player.PhysicalAttributes.Agility;
                 System.Nullable<int> limit = null;
-                limit = null;
                 // As in the other groups, Rating is cast to sbyte before the step. A Rating
                 // outside the sbyte range changes sign or magnitude here.
                 attributes.Agility = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
@@ -199,7 +177,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PhysicalAttributes attributes = player.PhysicalAttributes;
                 sbyte current = (sbyte)player.PhysicalAttributes.Endurance;
                 System.Nullable<int> limit = null;
-                limit = null;
                 attributes.Endurance = Owner.AdvanceValue(current, (sbyte)Rating, Adjustment, limit);
             }
 
@@ -207,7 +184,6 @@ namespace App.Views {
                 Norvatec.Framework.GameObjects.PhysicalAttributes attributes = player.PhysicalAttributes;
                 sbyte current = (sbyte)player.PhysicalAttributes.Power;
                 System.Nullable<int> limit = null;
-                limit = null;
                 // This is the last update in the set. Every method here takes the same limit
                 // handling and the same Rating and Adjustment, so changing either one changes all
                 // of them together.

@@ -71,84 +71,72 @@ namespace App.Views {
             internal void RecordStat01(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = (byte)staff.TransferValue;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.TransferValue = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat02(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = (byte)staff.Morale;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.Morale = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat03(Norvatec.Framework.GameObjects.Staff staff) {
                 short current = (short)staff.ROLE;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.ROLE = this.Page.AdvanceValue(current, ((short)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat04(Norvatec.Framework.GameObjects.Staff staff) {
                 short current = (short)staff.Availability;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.Availability = this.Page.AdvanceValue(current, ((short)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat05(Norvatec.Framework.GameObjects.Staff staff) {
                 short current = (short)staff.Attributes;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.Attributes = this.Page.AdvanceValue(current, ((short)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat06(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = ((byte)staff.CurrentAbility);
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.CurrentAbility = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat07(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = ((byte)staff.PotentialAbility);
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.PotentialAbility = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat08(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = (byte)staff.Arrivals;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.Arrivals = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat09(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = (byte)staff.Arrivals;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.Arrivals = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat10(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = (byte)staff.Consistency;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.Consistency = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat11(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = (byte)staff.StaffMentalAttributes.Level_Of_Discipline;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.HitsTheBall = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
             
             internal void RecordStat12(Norvatec.Framework.GameObjects.Staff staff) {
                 byte current = (byte)staff.HitsTheBall;
                 System.Nullable<int> limit = null;
-                limit = null;
                 staff.HitsTheBall = this.Page.AdvanceValue(current, ((byte)(this.Level)), this.Filter, limit);
             }
         }

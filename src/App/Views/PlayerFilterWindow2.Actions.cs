@@ -18,10 +18,7 @@ namespace App.Views
                 // of 300 becomes 44 rather than failing.
                 byte level = (byte)Level;
                 ItemState filter = Filter;
-                // The limit starts with no value and is set to null once more before
-                // AdvanceValue reads it.
                 int? limit = default;
-                limit = null;
                 target.CoachingRating = page.AdvanceValue(current, level, filter, limit);
             }
 
@@ -33,7 +30,6 @@ namespace App.Views
                 byte level = (byte)Level;
                 ItemState filter = Filter;
                 int? limit = default;
-                limit = null;
                 target.ScoutingRating = page.AdvanceValue(current, level, filter, limit);
             }
 
@@ -45,7 +41,6 @@ namespace App.Views
                 byte level = (byte)Level;
                 ItemState filter = Filter;
                 int? limit = default;
-                limit = null;
                 target.MedicalRating = page.AdvanceValue(current, level, filter, limit);
             }
 
@@ -57,7 +52,6 @@ namespace App.Views
                 byte level = (byte)Level;
                 ItemState filter = Filter;
                 int? limit = default;
-                limit = null;
                 target.FitnessRating = page.AdvanceValue(current, level, filter, limit);
             }
         }
@@ -261,7 +255,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                limit = null;
                 attributes.Dribbling = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -273,7 +266,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                limit = null;
                 attributes.Passing = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -285,7 +277,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                limit = null;
                 attributes.Shooting = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -297,7 +288,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                limit = null;
                 attributes.Defending = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -309,7 +299,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                limit = null;
                 attributes.Heading = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -321,7 +310,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = default;
-                limit = null;
                 attributes.Stamina = owner.AdvanceValue(current, rating, adjustment, limit);
             }
         }

@@ -25,10 +25,7 @@ namespace App.Views
                 // outside -128 to 127, so 130 becomes -126 before AdvanceValue sees it.
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
-                // The null here is not what AdvanceValue receives. The limit is passed by
-                // reference, so the call gets whatever the second `limit = null` leaves in it.
                 int? limit = null;
-                limit = null;
                 // AdvanceValue runs on the owner window captured above, and its result goes to the
                 // object fetched at the start of the method.
                 attributes.Level_Of_Determination = owner.AdvanceValue(current, rating, state, limit);
@@ -46,7 +43,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Level_Of_Discipline = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -62,7 +58,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Man_Management = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -78,7 +73,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Motivating = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -97,7 +91,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.BestFormation = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -112,7 +105,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Discipline = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -127,7 +119,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Judgement = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -142,7 +133,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Level = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -157,7 +147,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Motivation = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -172,7 +161,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.PreferedFormation4_1_4_1 = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -187,7 +175,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.PreferedFormation4_2_3_1 = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -202,7 +189,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.PreferedFormation4_4_2 = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -217,7 +203,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.PreferedFormation4_4_3 = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -232,7 +217,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.PreferedFormation4_5_1 = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -249,7 +233,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Adaptability = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -264,7 +247,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Ambition = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -279,7 +261,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.ControversyType = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -294,7 +275,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Loyalty = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -309,7 +289,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Pressure = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -324,7 +303,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.ProfessionalType = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -339,7 +317,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Sportsmanship = owner.AdvanceValue(current, rating, state, limit);
             }
 
@@ -354,7 +331,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState state = Filter;
                 int? limit = null;
-                limit = null;
                 attributes.Temperament = owner.AdvanceValue(current, rating, state, limit);
             }
         }

@@ -25,10 +25,7 @@ namespace App.Views
                 // passed alongside it.
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
-                // The limit starts with no value and is then set by `limit = null`, which alone
-                // decides what AdvanceValue receives. Nothing else in this handler sets it.
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 // All arguments are evaluated before the writer runs. If AdvanceValue throws, the
                 // writer is never reached for this staff member.
                 attributes.Command = owner.AdvanceValue(currentValue, rating, filter, limit);
@@ -45,7 +42,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Judging_Ability = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -61,7 +57,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Judging_Potential = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -77,7 +72,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.The_Ability_and_Potential_to_judge_other_players = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -93,7 +87,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Working_with_Youngsters = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -110,7 +103,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Aerials = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -125,7 +117,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Defending = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -140,7 +131,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Heading = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -155,7 +145,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Jumping = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -170,7 +159,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Long_Passes = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -185,7 +173,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Pace = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -200,7 +187,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Passing = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -215,7 +201,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Positioning = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -230,7 +215,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Set_Pieces_Ability = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -245,7 +229,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Short_Passing = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -260,7 +243,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Stamina = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -275,7 +257,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Strength = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -290,7 +271,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Tackling = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -305,7 +285,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Technique = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -321,7 +300,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Adaptability = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -336,7 +314,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Determination = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
 
@@ -351,7 +328,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState filter = this.Filter;
                 System.Nullable<int> limit = default(System.Nullable<int>);
-                limit = null;
                 attributes.Discipline = owner.AdvanceValue(currentValue, rating, filter, limit);
             }
         }

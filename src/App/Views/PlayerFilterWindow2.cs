@@ -31,10 +31,6 @@ namespace App.Views
                 // uses that single mode for its computation.
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                // AdvanceValue receives whatever `limit = null` leaves in limit, which can only
-                // be the null assigned above. Each Apply method makes this call in the same place,
-                // so keep it between the declaration and the AdvanceValue call.
-                limit = null;
                 // The Defending write must address the same attribute that the Defending read used.
                 // If a reader is paired with another slot's writer, one attribute's adjusted value
                 // is stored in a different attribute.
@@ -49,7 +45,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Heading = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -61,7 +56,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Shooting = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -73,7 +67,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Stamina = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -85,7 +78,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Dribbling = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -97,7 +89,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Passing = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -109,7 +100,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Corners = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -121,7 +111,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Crossing = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -144,7 +133,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 // The Aerial write must address the attribute that the Aerial read used.
                 // Otherwise the adjusted value of one goalkeeping attribute overwrites another.
                 attributes.Aerial = owner.AdvanceValue(current, rating, adjustment, limit);
@@ -158,7 +146,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Communication = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -170,7 +157,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.DirectFreeKick = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -182,7 +168,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.GoalKick = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -194,7 +179,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Handling = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -206,7 +190,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Kicking = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -218,7 +201,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.OneOnOnes = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -230,7 +212,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.OneVsOnes = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -242,7 +223,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Reflexes = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -254,7 +234,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Rushing = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -266,7 +245,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.ThrowFrequency = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -289,7 +267,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 // The Adaptability write must address the attribute that the Adaptability read used. A mismatched pair
                 // would move an adjusted mental value into a different attribute.
                 attributes.Adaptability = owner.AdvanceValue(current, rating, adjustment, limit);
@@ -303,7 +280,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Determination = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
@@ -315,7 +291,6 @@ namespace App.Views
                 sbyte rating = (sbyte)Rating;
                 ItemState adjustment = Adjustment;
                 int? limit = null;
-                limit = null;
                 attributes.Discipline = owner.AdvanceValue(current, rating, adjustment, limit);
             }
 
