@@ -20,7 +20,7 @@ namespace App.Views {
 
         public void BindClauseView() {
             this.SetVisibility();
-            this.clauseLabel.Visibility = true ? Visibility.Visible : Visibility.Collapsed;
+            this.clauseLabel.Visibility = Visibility.Visible;
             this.clauseTextBox.DataContext = this.selectedClause;
             Binding binding = new Binding("Value");
             binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;

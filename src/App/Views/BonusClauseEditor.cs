@@ -78,7 +78,7 @@ namespace App.Views
                 this.AmountLabel.Visibility = Visibility.Collapsed;
                 if (amountType == BonusAndClauseAmountType.Normal_Field_Plus)
                 {
-                    this.DescriptionLabel.Visibility = true ? Visibility.Visible : Visibility.Collapsed;
+                    this.DescriptionLabel.Visibility = Visibility.Visible;
                 }
                 else
                 {

@@ -34,7 +34,7 @@ namespace App.Views
             this.FirstStagePanel.Visibility = Visibility.Collapsed;
             this.SecondStagePanel.Visibility = Visibility.Collapsed;
 
-            this.AmountLabel.Visibility = true ? Visibility.Visible : Visibility.Collapsed;
+            this.AmountLabel.Visibility = Visibility.Visible;
             this.NameLabel.Content = Bonus.Competition.Name;
 
             Stage s = Bonus.Stage;

@@ -38,29 +38,29 @@ namespace App.Views
 
         public void ApplyOptionStates()
         {
-            ClauseApplyLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyValueLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            OptionLabel03.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseNoteLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyDateLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            OptionLabel06.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            OptionLabel07.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseTitleLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyNoteLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyEndTitle.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyStartLabel.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            OptionLabel12.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            ClauseApplyLabel.Visibility = Visibility.Collapsed;
+            ClauseApplyValueLabel.Visibility = Visibility.Collapsed;
+            OptionLabel03.Visibility = Visibility.Collapsed;
+            ClauseNoteLabel.Visibility = Visibility.Collapsed;
+            ClauseApplyDateLabel.Visibility = Visibility.Collapsed;
+            OptionLabel06.Visibility = Visibility.Collapsed;
+            OptionLabel07.Visibility = Visibility.Collapsed;
+            ClauseTitleLabel.Visibility = Visibility.Collapsed;
+            ClauseApplyNoteLabel.Visibility = Visibility.Collapsed;
+            ClauseApplyEndTitle.Visibility = Visibility.Collapsed;
+            ClauseApplyStartLabel.Visibility = Visibility.Collapsed;
+            OptionLabel12.Visibility = Visibility.Collapsed;
 
-            OptionLabel13.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            OptionLabel14.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyLabelSixtyEight.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyLabelSixtyNine.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyLabelSeventyOne.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyLabelSeventyTwo.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyLabelSeventyFour.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyLabelSeventyFive.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyLabelSeventySeven.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
-            ClauseApplyLabelSeventyEight.Visibility = false ? Visibility.Visible : Visibility.Collapsed;
+            OptionLabel13.Visibility = Visibility.Collapsed;
+            OptionLabel14.Visibility = Visibility.Collapsed;
+            ClauseApplyLabelSixtyEight.Visibility = Visibility.Collapsed;
+            ClauseApplyLabelSixtyNine.Visibility = Visibility.Collapsed;
+            ClauseApplyLabelSeventyOne.Visibility = Visibility.Collapsed;
+            ClauseApplyLabelSeventyTwo.Visibility = Visibility.Collapsed;
+            ClauseApplyLabelSeventyFour.Visibility = Visibility.Collapsed;
+            ClauseApplyLabelSeventyFive.Visibility = Visibility.Collapsed;
+            ClauseApplyLabelSeventySeven.Visibility = Visibility.Collapsed;
+            ClauseApplyLabelSeventyEight.Visibility = Visibility.Collapsed;
         }
 
         #region Events handlers

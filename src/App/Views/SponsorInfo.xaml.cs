@@ -47,7 +47,7 @@ namespace App.Views
 
             // Runs after Initialize so the matching item already exists to be selected.
             this.TypeSelector.SelectedValue = this.Sponsor.Type;
-            this.ValueLabel.Visibility = true ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            this.ValueLabel.Visibility = System.Windows.Visibility.Visible;
             // A fixed pattern and culture keep day before month whatever the machine culture is.
             this.DateBox.Text = this.Sponsor.EndDate.ToString("dd/MM/yyyy", CultureInfo.GetCultureInfo("en-GB"));
         }
