@@ -59,9 +59,9 @@ namespace App.Views {
         }
 
         private bool IsBelowLowerPointsBound(Club club) {
-            if (club.Points < ClauseApplyCardThirty.Value)
+            if (club.Points < ClauseApplyCardThirtyFour.Value)
                 return ResourceBinaryReader.ReadInt32(11100) != 0;
-            bool aboveUpper = club.Points > ClauseApplyCardThirtyOne.Value;
+            bool aboveUpper = club.Points > ClauseApplyCardThirtyFive.Value;
             return (aboveUpper ? 1 : 0) == ResourceBinaryReader.ReadInt32(11096);
         }
 
