@@ -64,8 +64,8 @@ namespace App.Views {
             
             internal void ApplyFilter(Norvatec.Framework.GameObjects.Staff staff) => staff.TrainingScore = Page.AdvanceValue(((sbyte)staff.Age), ((sbyte)this.Level), this.Filter, ResourceBinaryReader.ReadInt32(47160));
             
-            internal void CheckLabel(Norvatec.Framework.GameObjects.Staff staff) {
-                bool matches = ReflectionHelpers.IsRegexMatch(staff.Nation.Name, this.Label);
+            internal bool CheckLabel(Norvatec.Framework.GameObjects.Staff staff) {
+                return ReflectionHelpers.IsRegexMatch(staff.Nation.Name, this.Label);
             }
             
             internal void RecordStat01(Norvatec.Framework.GameObjects.Staff staff) {

@@ -213,9 +213,9 @@ namespace App.Views
             {
             }
 
-            internal void CheckClubName(Club club)
+            internal bool CheckClubName(Club club)
             {
-                ReflectionHelpers.IsRegexMatch(club.Nation.Name, Text);
+                return ReflectionHelpers.IsRegexMatch(club.Nation.Name, Text);
             }
         }
 

@@ -87,6 +87,10 @@ namespace App.Views
         {
             ActionContext context = new ActionContext();
             context.Page = this;
+            // The nation list narrows the staff worked on to those of the nation picked.
+            context.Label = StaffRoleCombo.SelectedItem as string;
+            if (!string.IsNullOrEmpty(context.Label))
+                targets = targets.FindAll(context.CheckLabel);
             System.Action<NumericSpinner, System.Action<Staff>> apply = (box, setter) => {
                 context.Level = box.Value;
                 context.Filter = box.IncrementType;
@@ -129,6 +133,13 @@ namespace App.Views
         {
             if (clubs == null)
                 return;
+            // The nation list narrows the clubs worked on to those of the nation picked, for this
+            // pass only.
+            List<Club> picked = clubs;
+            ClubNationContext nation = new ClubNationContext();
+            nation.Text = ClubKitCombo.SelectedItem as string;
+            if (!string.IsNullOrEmpty(nation.Text))
+                clubs = clubs.FindAll(nation.CheckClubName);
             ApplyClubValue(ClubStat2, SetSlider01);
             ApplyClubValue(ClubStat3, SetSlider02);
             ApplyClubValue(ClubStat4, SetSlider03);
@@ -145,11 +156,8 @@ namespace App.Views
                 status.StatusEntry = (KeyValuePair<ClubStatus, string>)ClubLeagueCombo.SelectedItem;
                 clubs.ForEach(status.SetClubStatus);
             }
-            ClubNationContext nation = new ClubNationContext();
-            nation.Text = ClubKitCombo.SelectedItem as string;
-            if (!string.IsNullOrEmpty(nation.Text))
-                clubs.ForEach(nation.CheckClubName);
             clubs.ForEach(club => GameObjectManager.WriteObject(club));
+            clubs = picked;
         }
 
         private void ApplyClubValue(NumericSpinner box, System.Action<Club> setter)
