@@ -275,7 +275,9 @@ namespace App.Views {
         {
             try
             {
-                var keys = resources.Keys.GetEnumerator();
+                // The keys are copied first: replacing an entry while the dictionary's own keys are
+                // enumerated would end the enumeration.
+                var keys = new System.Collections.ArrayList(resources.Keys).GetEnumerator();
                 while (keys.MoveNext())
                 {
                     string key = (string)keys.Current;
