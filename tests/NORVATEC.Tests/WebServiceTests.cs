@@ -116,6 +116,15 @@ namespace NORVATEC.Tests
 
             Assert.False(Get<ServicePlayer[]>("GetPlayers?name=4&page=0")[0].IsInjured);
             Assert.Equal("No such PresetName", Get<string>("ExecutePreset?PresetName=Nothing"));
+
+            // Lifting a team's bans lifts Brekke's ban and leaves his injury.
+            string banned = Path.Combine(TestGame.Folder, "banned.xml");
+            File.WriteAllText(banned, File.ReadAllText(TestGame.GameFile).Replace("IsInjured=\"true\"", "IsInjured=\"true\" IsBanned=\"true\""));
+            TestGame.Load(banned);
+            Assert.True(Get<bool>("RemoveTeamBans?teamId=1"));
+            ServicePlayer brekke = Get<ServicePlayer[]>("GetPlayers?name=4&page=0")[0];
+            Assert.False(brekke.IsBanned);
+            Assert.True(brekke.IsInjured);
         }
 
         [Fact]

@@ -141,7 +141,7 @@ namespace Norvatec.Services
                 {
                     foreach (Player p in team.Players)
                     {
-                        var re = ActionManager.PerformAction(ActionTypes.RemoveInjury, p.GameId, DestinationType.Player);
+                        var re = ActionManager.PerformAction(ActionTypes.RemoveBans, p.GameId, DestinationType.Player);
                     }
                     result = true;
                 }

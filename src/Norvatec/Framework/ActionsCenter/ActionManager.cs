@@ -200,7 +200,7 @@ namespace Norvatec.Framework.ActionsCenter
         }
 
         /// <summary>
-        /// Changes the object as the action says and writes it into the game: a player's injury,
+        /// Changes the object as the action says and writes it into the game: a player's injury, bans,
         /// inspiration, morale, condition and fitness; a staff member's morale; for a club, nation
         /// or city, each of its players. False when the action does nothing to the object.
         /// </summary>
@@ -217,6 +217,9 @@ namespace Norvatec.Framework.ActionsCenter
                         break;
                     case ActionTypes.Inspire:
                         player.IsInspired = true;
+                        break;
+                    case ActionTypes.RemoveBans:
+                        player.IsBanned = false;
                         break;
                     case ActionTypes.DestroyPlayer:
                         player.IsInspired = false;

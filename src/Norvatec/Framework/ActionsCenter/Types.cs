@@ -36,6 +36,7 @@ namespace Norvatec.Framework.ActionsCenter
         HealFromService,
         Inspire,
         RemoveInjury,
+        RemoveBans,
         DestroyPlayer
     }
 

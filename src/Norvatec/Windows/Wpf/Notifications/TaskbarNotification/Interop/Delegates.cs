@@ -10,5 +10,5 @@ namespace Norvatec.Windows.Wpf.Notifications.TaskbarNotification.Interop
     /// <param name="wparam">Additional message-specific information.</param>
     /// <param name="lparam">Additional message-specific information.</param>
     /// <returns>The return value is the result of the message processing and depends on the message.</returns>
-    public delegate long WindowProcedureHandler(nint hwnd, uint uMsg, uint wparam, uint lparam);
+    public delegate nint WindowProcedureHandler(nint hwnd, uint uMsg, nint wparam, nint lparam);
 }
