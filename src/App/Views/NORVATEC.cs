@@ -62,7 +62,7 @@ namespace App.Views
         public static extern System.IntPtr CreateWindowEx(int exStyle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string className, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string windowName, int style, int x, int y, int width, int height, uint parent, int menu, int instance, int param);
 
         [System.Runtime.InteropServices.DllImport("USER32.DLL", EntryPoint = "DefWindowProc")]
-        public static extern long DefWindowProc(System.IntPtr hWnd, uint msg, uint wParam, uint lParam);
+        public static extern System.IntPtr DefWindowProc(System.IntPtr hWnd, uint msg, System.IntPtr wParam, System.IntPtr lParam);
 
         /// <summary>
         /// Returns the class atom, or zero when registration fails; with SetLastError set,
